@@ -1,0 +1,204 @@
+using System;
+using System.Collections.Generic;
+using DevExpress.Utils;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base.ViewInfo;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using Jalrirel.VIZDesign.Util;
+using VIZMConnector;
+
+namespace Jalrirel.VIZDesign.Controls
+{
+	public partial class ClashResultControl : DevExpress.XtraEditors.XtraUserControl, SHResouce
+	{
+		public enum FocusedView
+		{
+			AssemblyView,
+			PartView
+		}
+
+		private void ClearGroupControl1Text(object sender, System.EventArgs e)
+		{
+			((System.Windows.Forms.Control)groupControl1).Text = "";
+		}
+
+		private void ClearGroupControl2Text(object sender, System.EventArgs e)
+		{
+			((System.Windows.Forms.Control)groupControl2).Text = "";
+		}
+
+		/// <summary>
+		/// Removes every node, so the tree stays empty until it is filled again.
+		/// </summary>
+		private void ClearTreeList1Nodes(object sender, System.EventArgs e)
+		{
+			treeList1.Nodes.Clear();
+		}
+
+		private void ClearTreeList2Nodes(object sender, System.EventArgs e)
+		{
+			treeList2.Nodes.Clear();
+		}
+
+		/// <summary>
+		/// This replaces any filter currently active on the result view with the configured filter
+		/// string.
+		/// </summary>
+		private void ApplyClashResultFilter(object sender, System.EventArgs e)
+		{
+			((DevExpress.XtraGrid.Views.Base.ColumnView)gvClashTestResult).ActiveFilterString = Configuration.ClashResultFilterString1;
+		}
+
+		/// <summary>
+		/// Each block runs through Invoke, so it executes on the UI thread and blocks the caller
+		/// until done. The title is therefore always set before the grid is rebound. Invoke throws
+		/// if the control's handle has not been created yet.
+		/// </summary>
+		private void ShowClashResult(List<ClashResultVO> list, string title, bool bAssembly)
+		{
+			((System.Windows.Forms.Control)lbResult).Invoke((Delegate)(EventHandler)delegate
+			{
+				((System.Windows.Forms.Control)lbResult).Text = title;
+			});
+			((System.Windows.Forms.Control)gcClashTestResult).Invoke((Delegate)(EventHandler)delegate
+			{
+				gcClashTestResultStatus.FieldName = "Common.ClashTestStatus";
+				// An empty list leaves the alignment from the previous call in place.
+				if (list.Count != 0)
+				{
+					// Only the first item decides alignment for all three position columns, so a
+					// list mixing frame and plain locations is aligned by its first entry.
+					if (list[0].IsFrameLocation)
+					{
+						gcClashTestResultPosX.AppearanceCell.TextOptions.HAlignment = HorzAlignment.Near;
+						gcClashTestResultPosY.AppearanceCell.TextOptions.HAlignment = HorzAlignment.Near;
+						gcClashTestResultPosZ.AppearanceCell.TextOptions.HAlignment = HorzAlignment.Near;
+					}
+					else
+					{
+						gcClashTestResultPosX.AppearanceCell.TextOptions.HAlignment = HorzAlignment.Far;
+						gcClashTestResultPosY.AppearanceCell.TextOptions.HAlignment = HorzAlignment.Far;
+						gcClashTestResultPosZ.AppearanceCell.TextOptions.HAlignment = HorzAlignment.Far;
+					}
+				}
+			});
+			((System.Windows.Forms.Control)gcClashTestResult).Invoke((Delegate)(EventHandler)delegate
+			{
+				if (bAssembly)
+				{
+					foreach (ClashResultVO item in list)
+					{
+						// Display strings are filled in before binding in both branches. In the
+						// assembly branch they are written to the input items ahead of the mapping
+						// call.
+						item.ResultFlagString = GetStrClashResultFlag(item.ResultFlag);
+						item.ResultTypeString = GetStrClashResultType(item.ResultType);
+					}
+					gcClashTestResult.DataSource = ClashDataAssemblyMapping(list);
+				}
+				else
+				{
+					foreach (ClashResultVO item2 in list)
+					{
+						item2.ResultFlagString = GetStrClashResultFlag(item2.ResultFlag);
+						item2.ResultTypeString = GetStrClashResultType(item2.ResultType);
+					}
+					gcClashTestResult.DataSource = list;
+				}
+				InitControl(bAssembly);
+				SetColumnFilterInfo();
+				((DevExpress.XtraGrid.Views.Base.ColumnView)gvClashTestResult).FocusedRowChanged += gridView1_FocusedRowChanged;
+				gcClashTestResult.RefreshDataSource();
+				// With no rows, the current selection and focus are left as they are.
+				if (GetGridCount() > 0)
+				{
+					((DevExpress.XtraGrid.Views.Base.ColumnView)gvClashTestResult).ClearSelection();
+					// Resetting focus to -1 first makes the next assignment a real change even
+					// when row 0 was already focused, so FocusedRowChanged still fires for the
+					// first row.
+					if (((DevExpress.XtraGrid.Views.Base.ColumnView)gvClashTestResult).FocusedRowHandle <= 0)
+					{
+						((DevExpress.XtraGrid.Views.Base.ColumnView)gvClashTestResult).FocusedRowHandle = -1;
+					}
+					// GetVisibleRowHandle(0) gives the first row in the view's current sort and
+					// filter order, which need not be list[0].
+					int visibleRowHandle = ((DevExpress.XtraGrid.Views.Base.ColumnView)gvClashTestResult).GetVisibleRowHandle(0);
+					((DevExpress.XtraGrid.Views.Base.ColumnView)gvClashTestResult).FocusedRowHandle = visibleRowHandle;
+					((DevExpress.XtraGrid.Views.Base.ColumnView)gvClashTestResult).SelectRow(visibleRowHandle);
+				}
+			});
+		}
+
+		private void ShowAssemblyResultCount(List<ClashResultVO> listAssembly, int nExcept)
+		{
+			((System.Windows.Forms.Control)lbResult).Invoke((Delegate)(EventHandler)delegate
+			{
+				// A zero exclusion count selects the shorter "Result" key and leaves nExcept out
+				// of the arguments. Any other value, negative included, takes the "Result1" key
+				// with nExcept placed after the total count.
+				if (nExcept == 0)
+				{
+					((System.Windows.Forms.Control)lbResult).Text = string.Format("Dialog.ClashResult.Lb.Result", strTitle, a, b, c, listAssembly.Count, clashTaskVO.ResultList.Count, ResourceManager.GetResource(string.Intern("Common.FilteringCount"), "Common.FilteringCount"), ResourceManager.GetResource(string.Intern("Common.ClashGrouping"), "Common.ClashGrouping"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping1"), "Dialog.ClashResult.Rdo.AfterGrouping1"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping2"), "Dialog.ClashResult.Rdo.AfterGrouping2"));
+				}
+				else
+				{
+					((System.Windows.Forms.Control)lbResult).Text = string.Format("Dialog.ClashResult.Lb.Result1", strTitle, a, b, c, listAssembly.Count, clashTaskVO.ResultList.Count, nExcept, ResourceManager.GetResource(string.Intern("Common.FilteringCount"), "Common.FilteringCount"), ResourceManager.GetResource(string.Intern("Common.ClashGrouping"), "Common.ClashGrouping"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping1"), "Dialog.ClashResult.Rdo.AfterGrouping1"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping2"), "Dialog.ClashResult.Rdo.AfterGrouping2"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.ExceptView1"), "DIALOG_CLASH_RESULT_RDO_EXCEPT_VIEW1"));
+				}
+			});
+		}
+
+		private void ShowResultCount(List<ClashResultVO> list, int nExcept)
+		{
+			((System.Windows.Forms.Control)lbResult).Invoke((Delegate)(EventHandler)delegate
+			{
+				// Same layout as the assembly summary: shown count, then the task's total result
+				// count, then the exclusion count only when it is non-zero.
+				if (nExcept == 0)
+				{
+					((System.Windows.Forms.Control)lbResult).Text = string.Format("Dialog.ClashResult.Lb.Result", strTitle, a, b, c, list.Count, clashTaskVO.ResultList.Count, ResourceManager.GetResource(string.Intern("Common.FilteringCount"), "Common.FilteringCount"), ResourceManager.GetResource(string.Intern("Common.ClashGrouping"), "Common.ClashGrouping"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping1"), "Dialog.ClashResult.Rdo.AfterGrouping1"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping2"), "Dialog.ClashResult.Rdo.AfterGrouping2"));
+				}
+				else
+				{
+					((System.Windows.Forms.Control)lbResult).Text = string.Format("Dialog.ClashResult.Lb.Result1", strTitle, a, b, c, list.Count, clashTaskVO.ResultList.Count, nExcept, ResourceManager.GetResource(string.Intern("Common.FilteringCount"), "Common.FilteringCount"), ResourceManager.GetResource(string.Intern("Common.ClashGrouping"), "Common.ClashGrouping"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping1"), "Dialog.ClashResult.Rdo.AfterGrouping1"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping2"), "Dialog.ClashResult.Rdo.AfterGrouping2"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.ExceptView1"), "DIALOG_CLASH_RESULT_RDO_EXCEPT_VIEW1"));
+				}
+			});
+		}
+
+		private void ShowFilteredResultCount(List<ClashResultVO> list, int nExcept)
+		{
+			((System.Windows.Forms.Control)lbResult).Invoke((Delegate)(EventHandler)delegate
+			{
+				// The return ends the zero-exclusion case, so the line below is reached only when
+				// nExcept is non-zero.
+				if (nExcept == 0)
+				{
+					((System.Windows.Forms.Control)lbResult).Text = string.Format("Dialog.ClashResult.Lb.Result", strTitle, a, b, c, list.Count, clashTaskVO.ResultList.Count, ResourceManager.GetResource(string.Intern("Common.FilteringCount"), "Common.FilteringCount"), ResourceManager.GetResource(string.Intern("Common.ClashGrouping"), "Common.ClashGrouping"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping1"), "Dialog.ClashResult.Rdo.AfterGrouping1"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping2"), "Dialog.ClashResult.Rdo.AfterGrouping2"));
+					return;
+				}
+				((System.Windows.Forms.Control)lbResult).Text = string.Format("Dialog.ClashResult.Lb.Result1", strTitle, a, b, c, list.Count, clashTaskVO.ResultList.Count, nExcept, ResourceManager.GetResource(string.Intern("Common.FilteringCount"), "Common.FilteringCount"), ResourceManager.GetResource(string.Intern("Common.ClashGrouping"), "Common.ClashGrouping"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping1"), "Dialog.ClashResult.Rdo.AfterGrouping1"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping2"), "Dialog.ClashResult.Rdo.AfterGrouping2"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.ExceptView1"), "DIALOG_CLASH_RESULT_RDO_EXCEPT_VIEW1"));
+			});
+		}
+
+		/// <summary>
+		/// Unlike the other summaries, this one takes the title from clashTaskVO.Title instead of
+		/// strTitle. The shown count is the number of selected indexes.
+		/// </summary>
+		private void ShowSelectedResultCount(int[] indexes, int nExcept)
+		{
+			((System.Windows.Forms.Control)lbResult).Invoke((Delegate)(EventHandler)delegate
+			{
+				if (nExcept == 0)
+				{
+					((System.Windows.Forms.Control)lbResult).Text = string.Format("Dialog.ClashResult.Lb.Result", clashTaskVO.Title, a, b, c, indexes.Length, clashTaskVO.ResultList.Count, ResourceManager.GetResource(string.Intern("Common.FilteringCount"), "Common.FilteringCount"), ResourceManager.GetResource(string.Intern("Common.ClashGrouping"), "Common.ClashGrouping"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping1"), "Dialog.ClashResult.Rdo.AfterGrouping1"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping2"), "Dialog.ClashResult.Rdo.AfterGrouping2"));
+				}
+				else
+				{
+					((System.Windows.Forms.Control)lbResult).Text = string.Format("Dialog.ClashResult.Lb.Result1", clashTaskVO.Title, a, b, c, indexes.Length, clashTaskVO.ResultList.Count, nExcept, ResourceManager.GetResource(string.Intern("Common.FilteringCount"), "Common.FilteringCount"), ResourceManager.GetResource(string.Intern("Common.ClashGrouping"), "Common.ClashGrouping"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping1"), "Dialog.ClashResult.Rdo.AfterGrouping1"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping2"), "Dialog.ClashResult.Rdo.AfterGrouping2"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.ExceptView1"), "DIALOG_CLASH_RESULT_RDO_EXCEPT_VIEW1"));
+				}
+			});
+		}
+	}
+}

@@ -1,0 +1,529 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Columns;
+using DevExpress.XtraVerticalGrid;
+using DevExpress.XtraVerticalGrid.Events;
+using DevExpress.XtraVerticalGrid.Rows;
+using Jalrirel.VIZDesign.Enums;
+using Jalrirel.VIZDesign.Util;
+
+namespace Jalrirel.VIZDesign.Dialogs
+{
+    public partial class Frm3DTrans : XtraForm, SHResouce
+    {
+        private DevExpress.XtraEditors.Repository.RepositoryItemComboBox RepCombo;
+
+        public AxVIZCore3DMLib.AxVIZCore3DM vizzard;
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public void SetLanguage()
+        {
+            // When resources are not loaded, the designer's Korean captions stay as they are. The
+            // title has no fallback text.
+            if (!ResourceManager.IsLoaded)
+            {
+                return;
+            }
+            Text = ResourceManager.GetResource("KEY_UI_WINFORM_TXT_TITLE_3DTrans");
+            labInputFile.Text = ResourceManager.GetResource("KEY_UI_WINFORM_TXT_INPUTFILE", "입력 파일");
+            btnInputFile.Text = ResourceManager.GetResource("KEY_UI_WINFORM_TXT_BROWSE", "찾아보기");
+            cbSavePath.Text = ResourceManager.GetResource("KEY_UI_WINFORM_TXT_INPUTFILEPATH_SAVE", "입력파일 경로에 저장");
+            labOutputFile.Text = ResourceManager.GetResource("KEY_UI_WINFORM_TXT_OUTPUTFILE", "출력 파일");
+            btnOutputFile.Text = ResourceManager.GetResource("KEY_UI_WINFORM_TXT_BROWSE", "찾아보기");
+            labOutputFormat.Text = ResourceManager.GetResource("KEY_UI_WINFORM_TXT_OUTPUTFORMAT", "출력 포맷");
+            btnTrans.Text = ResourceManager.GetResource("KEY_UI_WINFORM_TXT_TRANSLATION", "변환 시작");
+            btnClose.Text = ResourceManager.GetResource("KEY_UI_WINFORM_TXT_CLOSE", "닫기");
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public Frm3DTrans()
+        {
+            InitializeComponent();
+            // The branches in btnTrans_Click are keyed by SelectedIndex (0 STEP, 1 IGES, 2 CATIA
+            // V5, 3 ACIS, 4 MOX, 5 HOOPS, 6 JT, 7 SolidWorks), so those indexes follow the order
+            // of the Add calls in this constructor. Inserting or reordering an item shifts every
+            // later branch.
+            cbOutputFormat.Properties.Items.Add("STEP");
+            cbOutputFormat.Properties.Items.Add("IGES");
+            cbOutputFormat.SelectedIndex = 0;
+            SetLanguage();
+            SetCommonOption();
+            RepCombo = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
+            RepCombo.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            // Every property of type CADVersion shown in the grid is edited through RepCombo. With
+            // the text editor disabled, only the listed versions can be picked, and
+            // treeList1_FocusedNodeChanged refills that list per node.
+            DevExpress.XtraVerticalGrid.Rows.DefaultEditor item = new DevExpress.XtraVerticalGrid.Rows.DefaultEditor(typeof(CADVersion), RepCombo);
+            propertyGridControl1.DefaultEditors.Add(item);
+            // The root node carries the common options, and each format node below it carries that
+            // format's options. The grid edits the tagged object in place, which is what
+            // btnTrans_Click later reads.
+            DevExpress.XtraTreeList.Nodes.TreeListNode treeListNode = treeList1.AppendNode(new object[1] { "옵션" }, null, Configuration.ExportOptionCommon);
+            if (Configuration.ExportOptionSTEP != null)
+            {
+                treeList1.AppendNode(new object[1] { "STEP" }, treeListNode, Configuration.ExportOptionSTEP);
+            }
+            // STEP options are offered under any licence, while CATIA V5, ACIS, MOX, HOOPS, JT and
+            // SolidWorks need CheckCAD2CADPro. SolidWorks also needs the Parasolid kernel.
+            if (MelvoRaVIZDesign.CheckCAD2CADPro())
+            {
+                if (Configuration.ExportOptionCATIAV5 != null)
+                {
+                    treeList1.AppendNode(new object[1] { "CATIAV5" }, treeListNode, Configuration.ExportOptionCATIAV5);
+                    cbOutputFormat.Properties.Items.Add("CATIA V5");
+                }
+                if (Configuration.ExportOptionACIS != null)
+                {
+                    treeList1.AppendNode(new object[1] { "ACIS" }, treeListNode, Configuration.ExportOptionACIS);
+                    cbOutputFormat.Properties.Items.Add("ACIS");
+                }
+                cbOutputFormat.Properties.Items.Add("MOX");
+                cbOutputFormat.Properties.Items.Add("HOOPS");
+                cbOutputFormat.Properties.Items.Add("JT");
+                if (App.IsPSkernel() && Configuration.ExportOptionParasoiid != null)
+                {
+                    treeList1.AppendNode(new object[1] { "SolidWorks" }, treeListNode, Configuration.ExportOptionParasoiid);
+                    cbOutputFormat.Properties.Items.Add("SolidWorks");
+                }
+            }
+            treeList1.ExpandAll();
+            treeList1.FocusedNode = treeListNode;
+            string value = UserConf.Get(USERCONFIGURATION_KEYS.EXPORT_SAVE_INPUTFOLDER.ToString());
+            // The setting is stored from bool.ToString(), which gives "True" or "False", hence the
+            // case-insensitive match. Setting Checked here fires cbSavePath_CheckedChanged, which
+            // writes the same value back.
+            if (!string.IsNullOrEmpty(value) && value.Equals("true", StringComparison.OrdinalIgnoreCase))
+            {
+                cbSavePath.Checked = true;
+            }
+            try
+            {
+                string text = string.Empty;
+                if (App.Current != null)
+                {
+                    // A null OpenFileName yields a null directory and an empty box. Any exception
+                    // clears the box and is rethrown, so the dialog is never constructed.
+                    text = Path.GetDirectoryName(App.Current.OpenFileName);
+                }
+                txtOutputFile.Text = text;
+            }
+            catch (Exception)
+            {
+                txtOutputFile.Text = "";
+                throw;
+            }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void CoomonOption(ref string Argument)
+        {
+            if (Configuration.ExportOptionCommon == null)
+            {
+                return;
+            }
+            // Each flag is appended only when on, so the engine's own default applies when it is
+            // off.
+            if (Configuration.ExportOptionCommon.Healing)
+            {
+                Argument += " -Heal on";
+            }
+            if (Configuration.ExportOptionCommon.FreeSurface)
+            {
+                Argument += " -Free_Surface on";
+            }
+            if (Configuration.ExportOptionCommon.FreePoint)
+            {
+                Argument += " -Free_Point on";
+            }
+            if (Configuration.ExportOptionCommon.FreeCurve)
+            {
+                Argument += " -Free_Curve on";
+            }
+            if (Configuration.ExportOptionCommon.HiddenEntity)
+            {
+                Argument += " -Hidden_Entity on";
+            }
+            if (Configuration.ExportOptionCommon.SuppressedEntity)
+            {
+                Argument += " -Suppressed_Entity on";
+            }
+            // Visible-layer filtering is the one option always sent, as either on or off, so the
+            // engine never falls back to its default for it.
+            if (Configuration.ExportOptionCommon.ReadVisibleLayerOnly)
+            {
+                Argument += " -OnlyVisibleLayer on";
+            }
+            else
+            {
+                Argument += " -OnlyVisibleLayer off";
+            }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void SetCommonOption()
+        {
+            // The dialog starts from the application's load options each time it opens, replacing
+            // whatever common options were set in an earlier session of this dialog.
+            Configuration.ExportOptionCommon.Healing = App.option.LoadOptionHealing;
+            Configuration.ExportOptionCommon.FreeSurface = App.option.LoadOptionFreeSurface;
+            Configuration.ExportOptionCommon.FreePoint = App.option.LoadOptionFreePoint;
+            Configuration.ExportOptionCommon.FreeCurve = App.option.LoadOptionFreeCurve;
+            Configuration.ExportOptionCommon.HiddenEntity = App.option.LoadOptionHiddenEntity;
+            Configuration.ExportOptionCommon.SuppressedEntity = App.option.LoadOptionSuppressedEntity;
+            Configuration.ExportOptionCommon.ReadVisibleLayerOnly = App.option.LoadOptionReadVisibleLayerOnly;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void btnInputFile_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog openFileDialog = new OpenFileDialog();
+            openFileDialog.Title = "CAD 파일 열기";
+            openFileDialog.Filter = Configuration.ExporterOpenFilter;
+            openFileDialog.RestoreDirectory = true;
+            if (openFileDialog.ShowDialog(this) != DialogResult.OK)
+            {
+                return;
+            }
+            txtInputFile.Text = openFileDialog.FileName;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void btnOutputFile_Click(object sender, EventArgs e)
+        {
+            FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
+            if (!txtOutputFile.Text.Equals(string.Empty))
+            {
+                folderBrowserDialog.SelectedPath = txtOutputFile.Text;
+            }
+            if (folderBrowserDialog.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+            txtOutputFile.Text = folderBrowserDialog.SelectedPath;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void btnTrans_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (!MelvoRaVIZDesign.IsCertifyLicense)
+                {
+                    XtraMessageBox.Show(ResourceManager.GetResource("KEY_UI_WINFORM_MSG_NEED_STANDARD", "현재 라이선스에서는 지원하지 않습니다."));
+                    return;
+                }
+                if (!MelvoRaVIZDesign.CheckCAD2CADLicense())
+                {
+                    XtraMessageBox.Show(ResourceManager.GetResource("KEY_UI_WINFORM_MSG_NEED_CAD2CADPRO", "현재 라이선스에서는 지원하지 않습니다."));
+                    return;
+                }
+                // With "save to input path" checked, the output folder is ignored and only an
+                // input file is required.
+                if (!cbSavePath.Checked)
+                {
+                    if (string.IsNullOrEmpty(txtInputFile.Text) || string.IsNullOrEmpty(txtOutputFile.Text))
+                    {
+                        return;
+                    }
+                }
+                else if (string.IsNullOrEmpty(txtInputFile.Text))
+                {
+                    return;
+                }
+
+                base.Cursor = Cursors.WaitCursor;
+                FileInfo fileInfo = new FileInfo(txtInputFile.Text);
+                // The output is built from the folder plus the input name without its extension.
+                // For example, C:\in\part.x_t with folder D:\out gives D:\out\part, and the format
+                // branch below may then add an extension.
+                string text = txtOutputFile.Text + Path.DirectorySeparatorChar + fileInfo.Name.Substring(0, fileInfo.Name.Length - fileInfo.Extension.Length);
+                if (cbSavePath.Checked)
+                {
+                    text = fileInfo.DirectoryName + Path.DirectorySeparatorChar + fileInfo.Name.Substring(0, fileInfo.Name.Length - fileInfo.Extension.Length);
+                }
+                string text2 = "\"";
+                // The current process id is sent quoted after -VIZ on every engine call.
+                string text3 = System.Diagnostics.Process.GetCurrentProcess().Id.ToString();
+                int num = 0;
+                if (cbOutputFormat.SelectedIndex == 0)
+                {
+                    text += ".step";
+                    string text4 = $"-I{txtInputFile.Text} -O{text} -Type step -VIZ {text2}{text3}{text2}";
+                    // ExportOptionSTEP is dereferenced without the null check the constructor
+                    // applies before adding its node.
+                    text4 += $" -CF {Configuration.ExportOptionSTEP.CADVersion.Value}";
+                    CoomonOption(ref text4);
+
+                    // Success is judged only by whether the expected file exists after the engine
+                    // exits; the engine's exit code is never read.
+                    Process(text4);
+
+                    if (File.Exists(text))
+                    {
+                        num = 1;
+                    }
+                    else
+                    {
+                        num = 0;
+                    }
+                }
+                else if (cbOutputFormat.SelectedIndex == 1)
+                {
+                    text += ".igs";
+                    string text5 = $"-I{txtInputFile.Text} -O{text} -Type iges -VIZ {text2}{text3}{text2}";
+                    CoomonOption(ref text5);
+
+                    Process(text5);
+
+                    if (File.Exists(text))
+                    {
+                        num = 1;
+                    }
+                    else
+                    {
+                        num = 0;
+                    }
+                }
+                else if (cbOutputFormat.SelectedIndex == 2)
+                {
+                    // For CATIA V5, ACIS and JT no extension is passed in -O, so the engine
+                    // chooses it. Success is therefore probed under every extension it may write:
+                    // .CATPart or .CATProduct, .sat or .sab, and .jt.
+                    string text6 = $"-I{txtInputFile.Text} -O{text} -Type catiav5 -VIZ {text2}{text3}{text2}";
+                    text6 += $" -CF {Configuration.ExportOptionCATIAV5.CADVersion.Value}";
+                    CoomonOption(ref text6);
+
+                    Process(text6);
+
+                    if (File.Exists(text + ".CATPart"))
+                    {
+                        num = 1;
+                    }
+                    else if (File.Exists(text + ".CATProduct"))
+                    {
+                        num = 1;
+                    }
+                    else
+                    {
+                        num = 0;
+                    }
+                }
+                else if (cbOutputFormat.SelectedIndex == 3)
+                {
+                    string text7 = $"-I{txtInputFile.Text} -O{text} -Type acis -VIZ {text2}{text3}{text2}";
+                    text7 += $" -CF {Configuration.ExportOptionACIS.CADVersion.Value}";
+                    CoomonOption(ref text7);
+
+                    Process(text7);
+
+                    if (File.Exists(text + ".sat"))
+                    {
+                        num = 1;
+                    }
+                    else if (File.Exists(text + ".sab"))
+                    {
+                        num = 1;
+                    }
+                    else
+                    {
+                        num = 0;
+                    }
+                }
+                else if (cbOutputFormat.SelectedIndex == 4)
+                {
+                    text += ".mox";
+                    string text8 = $"-I{txtInputFile.Text} -O{text} -Type mox -VIZ {text2}{text3}{text2}";
+                    CoomonOption(ref text8);
+
+                    Process(text8);
+
+                    if (File.Exists(text))
+                    {
+                        num = 1;
+                    }
+                    else
+                    {
+                        num = 0;
+                    }
+                }
+                else if (cbOutputFormat.SelectedIndex == 5)
+                {
+                    text += ".hsf";
+                    string text9 = $"-I{txtInputFile.Text} -O{text} -Type hoops -VIZ {text2}{text3}{text2}";
+                    CoomonOption(ref text9);
+
+                    Process(text9);
+
+                    if (File.Exists(text))
+                    {
+                        num = 1;
+                    }
+                    else
+                    {
+                        num = 0;
+                    }
+                }
+                else if (cbOutputFormat.SelectedIndex == 6)
+                {
+                    string text10 = $"-I{txtInputFile.Text} -O{text} -Type jt -VIZ {text2}{text3}{text2}";
+                    CoomonOption(ref text10);
+
+                    Process(text10);
+
+                    if (File.Exists(text + ".jt"))
+                    {
+                        num = 1;
+                    }
+                    else
+                    {
+                        num = 0;
+                    }
+                }
+                else if (cbOutputFormat.SelectedIndex == 7)
+                {
+                    // IsBinary picks .SLDPRT, otherwise .prt. The same path is both passed to the
+                    // engine and checked afterwards, so the two stay in step.
+                    if (Configuration.ExportOptionParasoiid.IsBinary)
+                    {
+                        text += ".SLDPRT";
+                    }
+                    else
+                    {
+                        text += ".prt";
+                    }
+                    string text11 = $"-I{txtInputFile.Text} -O{text} -Type parasolid -VIZ {text2}{text3}{text2}";
+                    text11 += $" -CF {Configuration.ExportOptionParasoiid.CADVersion.Value}";
+                    CoomonOption(ref text11);
+
+                    Process(text11);
+
+                    if (File.Exists(text))
+                    {
+                        num = 1;
+                    }
+                    else
+                    {
+                        num = 0;
+                    }
+                }
+                // The cursor is reset here and in the catch block, because this method sets it but
+                // has no finally.
+                base.Cursor = Cursors.Default;
+                if (num == 1)
+                {
+                    XtraMessageBox.Show(this, ResourceManager.GetResource("KEY_UI_WINFORM_MSG_TRANSLATION_COMPLETED", "변환이 완료었습니다."));
+                }
+                else
+                {
+                    XtraMessageBox.Show(this, ResourceManager.GetResource("KEY_UI_WINFORM_MSG_ERROR", "오류"));
+                }
+            }
+            catch (Exception ex)
+            {
+                base.Cursor = Cursors.Default;
+                App.frmMain.ShowException(ex);
+            }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void Process(string argument)
+        {
+            // The engine is started by bare file name with shell execution off, so Windows
+            // resolves it through its normal executable search rather than from a fixed path.
+            ProcessStartInfo startInfo = new ProcessStartInfo("VIZXEngine_x64.exe");
+            startInfo.Arguments = argument;
+            System.Diagnostics.Process process = new System.Diagnostics.Process();
+            startInfo.UseShellExecute = false;
+            startInfo.ErrorDialog = false;
+            startInfo.CreateNoWindow = true;
+            process.StartInfo = startInfo;
+            process.Start();
+            // This blocks the UI thread until the engine exits, which is why the caller shows the
+            // wait cursor first. A format with index beyond 7 never reaches this call and ends in
+            // the error message.
+            process.WaitForExit();
+            process.Close();
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Close();
+            }
+            catch (Exception ex)
+            {
+                App.frmMain.ShowException(ex);
+            }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void cbOutputFormat_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void treeList1_FocusedNodeChanged(object sender, FocusedNodeChangedEventArgs e)
+        {
+            // The grid and the version list are emptied before the null check, so focusing no node
+            // or an untagged node leaves an empty grid rather than the previous format's options.
+            propertyGridControl1.Rows.Clear();
+            RepCombo.Items.Clear();
+            propertyGridControl1.SelectedObject = null;
+            propertyGridControl1.Refresh();
+            if (e.Node == null || e.Node.Tag == null)
+            {
+                return;
+            }
+            List<CADVersion> list = new List<CADVersion>();
+            // The common node keeps an empty version list because it has no CADVersion property.
+            if (!(e.Node.Tag is ExportOptionCommon))
+            {
+                if (e.Node.Tag is ExportOptionCATIAV5)
+                {
+                    list = ((ExportOptionCATIAV5)e.Node.Tag).GetVersions();
+                }
+                else if (e.Node.Tag is ExportOptionACIS)
+                {
+                    list = ((ExportOptionACIS)e.Node.Tag).GetVersions();
+                }
+                else if (e.Node.Tag is ExportOptionParasoiid)
+                {
+                    list = ((ExportOptionParasoiid)e.Node.Tag).GetVersions();
+                }
+                else if (e.Node.Tag is ExportOptionSTEP)
+                {
+                    list = ((ExportOptionSTEP)e.Node.Tag).GetVersions();
+                }
+            }
+            // The object is bound before RepCombo is refilled. The combo only supplies dropdown
+            // items, so the order matters for what the list holds, not for binding.
+            propertyGridControl1.SelectedObject = e.Node.Tag;
+            RepCombo.Items.AddRange(list);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void propertyGridControl1_CustomDrawTreeButton(object sender, CustomDrawTreeButtonEventArgs e)
+        {
+            // Every row is forced open whenever its expand button is drawn, so nested option rows
+            // cannot stay collapsed.
+            e.Row.Expanded = true;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void cbSavePath_CheckedChanged(object sender, EventArgs e)
+        {
+            // The choice is saved immediately on every change, including the one triggered from
+            // the constructor, rather than when a conversion runs.
+            UserConf.Save(USERCONFIGURATION_KEYS.EXPORT_SAVE_INPUTFOLDER.ToString(), cbSavePath.Checked.ToString());
+        }
+    }
+}

@@ -1,0 +1,332 @@
+namespace Jalrirel.VIZDesign
+{
+    using Jalrirel.VIZDesign.Interface;
+    using Jalrirel.VIZDesign.Util;
+    using System;
+    using System.Collections.Generic;
+    using System.Diagnostics;
+    using System.IO;
+    using System.Runtime.CompilerServices;
+    using System.Threading;
+    using System.Xml;
+    using VIZMConnector;
+
+    public class UDAThread
+    {
+        private string m_Argument;
+        private string m_OutputXMLPath;
+        private string m_FilePath;
+        public bool m_bUDA;
+        public bool m_IsOpen;
+        public List<NodeVO> m_NodeVOList;
+        public Thread m_ThUda;
+        public Thread m_ThUdaSet;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void SetOutputXML(string file)
+        {
+            // This sets only the model path shown in the progress dialog. It does not change the
+            // output XML path.
+            this.m_FilePath = file;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool IsOutputXML(string file)
+        {
+            FileInfo info = new FileInfo(file);
+            string str = Configuration.ConfigurationXMLPath + @"\" + info.Name.Substring(0, info.Name.Length - info.Extension.Length) + ".xml";
+            bool flag = false;
+            // This is true only for the exact path built by the last UDAProcess call. The
+            // comparison is case-sensitive.
+            if (this.m_OutputXMLPath == str)
+            {
+                flag = true;
+            }
+            return flag;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void UDAProcess(object filePath)
+        {
+            // Both flags are reset so SetUDAData and callers wait for a fresh conversion.
+            this.m_bUDA = false;
+            this.m_IsOpen = false;
+            string str = Convert.ToString(filePath);
+            this.m_FilePath = str;
+            FileInfo info = new FileInfo(str);
+            // The output XML is named after the model file without its extension and is placed in
+            // the configuration folder. IsOutputXML rebuilds the same path to compare against it.
+            this.m_OutputXMLPath = Configuration.ConfigurationXMLPath + @"\" + info.Name.Substring(0, info.Name.Length - info.Extension.Length) + ".xml";
+            DirectoryInfo info2 = new DirectoryInfo(Configuration.ConfigurationXMLPath);
+            if (!info2.Exists)
+            {
+                info2.Create();
+            }
+            string str2 = "VIZMInterface.exe";
+            string str3 = Process.GetCurrentProcess().Id.ToString();
+            string directoryName = info.DirectoryName;
+            // Arguments, in order: model path, output XML path, model folder, exe name, and this
+            // process's id. The first four are quoted so paths with spaces stay intact.
+            // string.Format has no placeholders here, so it returns the string unchanged.
+            this.m_Argument = string.Format("\"" + str + "\"" + " \"" + this.m_OutputXMLPath + "\"" + " \"" + directoryName + "\"" + " \"" + str2 + "\"" + " " + str3, new object[0]);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void ProcessUDA()
+        {
+            ProcessStartInfo startInfo = new ProcessStartInfo("VIZMInterface.exe");
+            startInfo.Arguments = this.m_Argument;
+            Process process = new Process();
+            startInfo.UseShellExecute = false;
+            startInfo.ErrorDialog = false;
+            startInfo.CreateNoWindow = true;
+            process.StartInfo = startInfo;
+            process.Start();
+            // This blocks until the converter exits. m_IsOpen is set only after it exits, and its
+            // exit code is not checked.
+            process.WaitForExit();
+            process.Close();
+            this.m_IsOpen = true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void UDASetProcess()
+        {
+            this.m_ThUdaSet = new Thread(new ThreadStart(this.SetUDAData));
+            // As a background thread it will not keep the application alive on shutdown.
+            this.m_ThUdaSet.IsBackground = true;
+            this.m_ThUdaSet.Start();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void SetUDAData()
+        {
+            bool flag = false;
+            while (!flag)
+            {
+                // Work starts only once m_ThUda has stopped, meaning the converter has finished
+                // writing the XML. m_bUDA keeps the apply step from running twice. If m_ThUda is
+                // null this line throws.
+                if ((this.m_ThUda.ThreadState == System.Threading.ThreadState.Stopped) && !this.m_bUDA)
+                {
+                    if (!System.IO.File.Exists(this.m_OutputXMLPath))
+                    {
+                        // If the converter produced no XML, the method returns before the progress
+                        // dialog opens, so the dialog is never shown or hidden.
+                        return;
+                    }
+                    IVIZZARD.ShowProgressFileDlg(App.vizzard, 10, ResourceManager.GetResource("Assets", "MSG_LOAD_CLASS_CONFIGURATION"), this.m_FilePath);
+                    XmlDocument document = new XmlDocument();
+                    document.Load(this.m_OutputXMLPath);
+                    XmlNodeList elementsByTagName = document.GetElementsByTagName("Section");
+                    Dictionary<int, Dictionary<string, string>> dictionary = new Dictionary<int, Dictionary<string, string>>();
+                    Dictionary<int, string> dictionary2 = new Dictionary<int, string>();
+                    int num = 0;
+                    int num3 = 0;
+                    foreach (XmlNode node in elementsByTagName)
+                    {
+                        XmlNodeList childNodes = node.ChildNodes;
+                        Dictionary<string, string> dictionary3 = new Dictionary<string, string>();
+                        // The node name is taken from the first attribute of the Section's parent
+                        // element, so attribute order in the XML decides which model node a
+                        // section matches.
+                        string str = node.ParentNode.Attributes[0].Value;
+                        foreach (XmlNode node3 in childNodes)
+                        {
+                            int num4;
+                            XmlAttributeCollection attributes = node3.Attributes;
+                            int num5 = attributes.Count;
+                            for (num4 = 0; num4 < num5; num4++)
+                            {
+                                XmlAttribute attribute = attributes[num4];
+                                // Each key is the attribute name plus the index of its child
+                                // within the section, so "Name0", "Value0", "Type0" belong to the
+                                // first child. A repeated attribute name on one child would make
+                                // Add throw.
+                                string key = string.Format("{0}{1}", attribute.Name, num3);
+                                dictionary3.Add(key, attribute.Value);
+                            }
+                            num3++;
+                        }
+                        dictionary2.Add(num, str);
+                        dictionary.Add(num, dictionary3);
+                        num++;
+                        // The child index restarts for each section, so keys are unique only
+                        // within one section's dictionary.
+                        num3 = 0;
+                    }
+                    List<NodeVO> allObjects = IVIZZARD.GetAllObjects(App.vizzard);
+                    int count = allObjects.Count;
+                    for (int i = 0; i < count; i++)
+                    {
+                        // Each model node is compared with every section, so a node whose name
+                        // matches several sections gets all of their properties.
+                        for (int j = 0; j < num; j++)
+                        {
+                            string nodeName = allObjects[i].NodeName;
+                            string strB = dictionary2[j];
+                            if (nodeName.Equals(strB))
+                            {
+                                int num9 = dictionary[j].Count;
+                                Dictionary<string, string> dictionary4 = new Dictionary<string, string>();
+                                dictionary4 = dictionary[j];
+                                num3 = 0;
+                                string str3 = "";
+                                string str4 = "";
+                                for (int k = 0; k < num9; k++)
+                                {
+                                    string str5 = "Name";
+                                    bool flag2 = false;
+                                    // Attributes are read in fixed groups of three per child: k%3
+                                    // of 0 is Name, 1 is Value, 2 is Type. Type is only used to
+                                    // advance num3, so with 2 children (6 keys) num3 runs
+                                    // 0,0,0,1,1,1.
+                                    switch ((k % 3))
+                                    {
+                                        case 0:
+                                            {
+                                                str5 = "Name";
+                                                string str6 = string.Format("{0}{1}", str5, num3);
+                                                str3 = dictionary4[str6];
+                                                break;
+                                            }
+                                        case 1:
+                                            {
+                                                str5 = "Value";
+                                                string str7 = string.Format("{0}{1}", str5, num3);
+                                                str4 = dictionary4[str7];
+                                                flag2 = true;
+                                                break;
+                                            }
+                                        case 2:
+                                            str5 = "Type";
+                                            num3++;
+                                            break;
+                                    }
+                                    // A property is written only after its Value step has run
+                                    // (flag2), and only when its Name is not "NONE" or empty, so a
+                                    // pair whose name is filtered out is skipped and never sent.
+                                    if ((((str3.CompareTo("NONE") != 0) && !str3.Equals("")) && (str3 != "")) && flag2)
+                                    {
+                                        IVIZZARD.UpdatePropertyValue(App.vizzard, allObjects[i].Index, str3, str4, 0, 0);
+                                        flag2 = false;
+                                        str3 = "";
+                                        str4 = "";
+                                    }
+                                }
+                            }
+                        }
+                        // The integer division happens before the float cast, so progress steps in
+                        // whole percents. For example, i=2 of count=3 gives 300/3=100. If count is
+                        // 0 the loop never runs, so there is no division.
+                        int num10 = Convert.ToInt32(((float)(((i + 1) * 100) / count)));
+                        IVIZZARD.SetProgressValue(App.vizzard, num10);
+                    }
+                    this.m_bUDA = true;
+                }
+                // The loop ends only after the data has been applied. Until then it polls without
+                // sleeping.
+                if ((this.m_ThUda.ThreadState == System.Threading.ThreadState.Stopped) && this.m_bUDA)
+                {
+                    flag = true;
+                }
+            }
+            IVIZZARD.HideProgressFileDlg(App.vizzard);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void SetImportUDAData()
+        {
+            bool flag = false;
+            if (!System.IO.File.Exists(this.m_OutputXMLPath))
+            {
+                flag = true;
+            }
+            else
+            {
+                // The loop body always sets flag, so it runs exactly once when the XML exists.
+                while (!flag)
+                {
+                    XmlDocument document = new XmlDocument();
+                    document.Load(this.m_OutputXMLPath);
+                    XmlNodeList elementsByTagName = document.GetElementsByTagName("Section");
+                    Dictionary<int, Dictionary<string, string>> dictionary = new Dictionary<int, Dictionary<string, string>>();
+                    Dictionary<int, string> dictionary2 = new Dictionary<int, string>();
+                    int num = 0;
+                    int num4 = 0;
+                    foreach (XmlNode node in elementsByTagName)
+                    {
+                        XmlNodeList childNodes = node.ChildNodes;
+                        Dictionary<string, string> dictionary3 = new Dictionary<string, string>();
+                        string str = node.ParentNode.Attributes[0].Value;
+                        foreach (XmlNode node3 in childNodes)
+                        {
+                            int num5;
+                            XmlAttributeCollection attributes = node3.Attributes;
+                            int num6 = attributes.Count;
+                            for (num5 = 0; num5 < num6; num5++)
+                            {
+                                XmlAttribute attribute = attributes[num5];
+                                string key = string.Format("{0}{1}", attribute.Name, num4);
+                                dictionary3.Add(key, attribute.Value);
+                            }
+                            num4++;
+                        }
+                        dictionary2.Add(num, str);
+                        dictionary.Add(num, dictionary3);
+                        num++;
+                        num4 = 0;
+                    }
+                    // m_NodeVOList must be set before this call, or Count throws.
+                    List<NodeVO> list = this.m_NodeVOList;
+                    int count = list.Count;
+                    for (int i = 0; i < count; i++)
+                    {
+                        for (int j = 0; j < num; j++)
+                        {
+                            string nodeName = list[i].NodeName;
+                            string strB = dictionary2[j];
+                            if (nodeName.Equals(strB))
+                            {
+                                int num10 = dictionary[j].Count;
+                                Dictionary<string, string> dictionary4 = new Dictionary<string, string>();
+                                dictionary4 = dictionary[j];
+                                for (int k = 0; k < num10; k++)
+                                {
+                                    string str3 = "Name";
+                                    switch ((k % 3))
+                                    {
+                                        case 0:
+                                            str3 = "Name";
+                                            break;
+
+                                        case 1:
+                                            str3 = "Value";
+                                            break;
+
+                                        case 2:
+                                            str3 = "Type";
+                                            break;
+                                    }
+                                    // num4 is still 0 here because the parse loop reset it and
+                                    // nothing in this loop advances it, so every lookup uses the
+                                    // first child's keys.
+                                    string str4 = string.Format("{0}{1}", str3, num4);
+                                    string str5 = dictionary4[str4];
+                                    if (((str5.CompareTo("NONE") != 0) && !str5.Equals("")) && (str5 != ""))
+                                    {
+                                        // Here the property name is the literal "Name", "Value" or
+                                        // "Type", not the attribute's Name value. This differs
+                                        // from SetUDAData.
+                                        IVIZZARD.UpdatePropertyValue(App.vizzard, list[i].Index, str3, str5, 0, 0);
+                                    }
+                                }
+                            }
+                        }
+                    }
+                    flag = true;
+                }
+            }
+        }
+    }
+}
