@@ -11,17 +11,11 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.ViewInfo;
-using ExcelManager;
-using Jalrirel.AnimationAPI;
 using Jalrirel.VIZDesign.Controls;
 using Jalrirel.VIZDesign.Data;
 using Jalrirel.VIZDesign.Dialogs;
 using Jalrirel.VIZDesign.Interface;
-using Jalrirel.VIZDesign.Product;
-using Jalrirel.VIZDesign.UDA;
-using Jalrirel.VIZDesign.UDA.Controls;
 using Jalrirel.VIZDesign.Util;
-using JalriRel.VIZDesign2.Util;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -35,7 +29,6 @@ using System.Runtime.CompilerServices;
 using System.Security.Permissions;
 using System.Threading;
 using System.Windows.Forms;
-using VIZDesignUi.Properties;
 using VIZMConnector;
 
 namespace Jalrirel.VIZDesign

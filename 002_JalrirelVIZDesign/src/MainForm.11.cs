@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Data.Filtering;
-using JalrirelConfigurations.Util;
 using Jalrirel.VIZDesign.Controls;
 using Jalrirel.VIZDesign.Dialogs;
 using Jalrirel.VIZDesign.Interface;
@@ -15,13 +14,9 @@ using AxVIZCore3DMLib;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraBars.Helpers;
 using DevExpress.Utils;
-using JalrirelConfigurations;
 using System.Windows.Forms.VisualStyles;
-using VIZSERVER.Service.VIZDESIGNService.Entity;
 using DevExpress.XtraEditors;
 using System.Security.Permissions;
-using VIZSERVER.Service.VIZDESIGNService.Services;
-using JalrirelConfigurations.Services;
 
 namespace Jalrirel.VIZDesign
 {

@@ -37,12 +37,9 @@ namespace Jalrirel.VIZDesign
 	using DevExpress.XtraVerticalGrid.Rows;
 
 	using Jalrirel.License;
-	using Jalrirel.Util;
 	using Jalrirel.VIZDesign.Data;
 	using Jalrirel.VIZDesign.Interface;
-	using Jalrirel.VIZDesign.Process;
 	using Jalrirel.VIZDesign.Util;
-	using Jalrirel.WebSVR.WebSVRClient;
 
 	using VIZMConnector;
 

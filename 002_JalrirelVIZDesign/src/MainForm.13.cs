@@ -15,16 +15,11 @@ using DevExpress.XtraEditors.Controls;
 
 using Jalrirel.License;
 using Jalrirel.VIZDesign.Controls;
-using Jalrirel.VIZDesign.DataObjects;
 using Jalrirel.VIZDesign.Dialogs;
 using Jalrirel.VIZDesign.Interface;
-using Jalrirel.VIZDesign.TabPage;
-using Jalrirel.VIZDesign.Tree;
 using Jalrirel.VIZDesign.Util;
 
-using Convertor;
 using VIZMConnector;
-using VIZDesign.Dialogs;
 
 namespace Jalrirel.VIZDesign
 {

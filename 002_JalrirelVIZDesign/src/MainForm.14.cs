@@ -25,9 +25,6 @@ namespace Jalrirel.VIZDesign
     using Jalrirel.VIZDesign.Dialogs;
     using Jalrirel.VIZDesign.Interface;
     using Jalrirel.VIZDesign.Util;
-    using Jalrirel.VIZDesign.Views;
-    using Jalrirel.VIZDesign.Views._2DViewer;
-    using Jalrirel.VIZDesign.Views._3DViewer;
     using VIZMConnector;
 
     /// <summary>

@@ -11,7 +11,6 @@ using DevExpress.XtraLayout.Utils;
 
 using VIZMConnector;
 using Jalrirel.VIZDesign.Dialogs;
-using Jalrirel.VIZDesign.VIZView;
 using Jalrirel.VIZDesign.Interface;
 using Jalrirel.VIZDesign.Util;
 

@@ -15,17 +15,9 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraVerticalGrid;
-using MarkupTypeConnector;
-using Jalrirel.LicenseControl;
-using Jalrirel.VIZDesign.BusinessLogic.Behavior;
-using Jalrirel.VIZDesign.Commands;
-using Jalrirel.VIZDesign.Commands.Settings;
 using Jalrirel.VIZDesign.Controls;
 using Jalrirel.VIZDesign.Interface;
-using Jalrirel.VIZDesign.Popup;
-using Jalrirel.VIZDesign.Interaction;
 using Jalrirel.VIZDesign.Util;
-using Jalrirel.VIZDesign.VMUtils;
 using Timer = System.Windows.Forms.Timer;
 using VIZMConnector;
 

@@ -22,15 +22,8 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.Nodes.Operations;
-using Jalrirel.VIZConnector;
 using Jalrirel.VIZDesign.Util;
-using Jalrirel.VIZDesign.Util.Localization;
-using VIZCore.Shared.ClashInterop;
-using VIZCore.Shared.DataModels.ExchangeObjectData;
-using VIZCore.Shared.Graphics;
-using VIZCore.Shared.Interop;
 using VIZMConnector;
-using VIZSupport.Util;
 
 namespace Jalrirel.VIZDesign
 {

@@ -7,12 +7,7 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Jalrirel.License;
-using Jalrirel.ThreeYearsTestVer;
-using Jalrirel.VIZDesign.Business;
-using Jalrirel.VIZDesign.Class;
-using Jalrirel.VIZDesign.Control;
 using Jalrirel.VIZDesign.Interface;
-using Jalrirel.VIZDesign.Resources;
 using Jalrirel.VIZDesign.Util;
 using ResourceManager = Jalrirel.VIZDesign.Util.ResourceManager;
 

@@ -1,25 +1,13 @@
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using Jalrirel.License;
-using Jalrirel.VIZDesign.Command;
 using Jalrirel.VIZDesign.Controls;
-using Jalrirel.VIZDesign.Controls.page.Communication;
-using Jalrirel.VIZDesign.Controls.page.Model;
-using Jalrirel.VIZDesign.Controls.page.Model.Image;
-using Jalrirel.VIZDesign.Controls.page.Model.Image.Attribute;
-using Jalrirel.VIZDesign.Controls.page.Model.Layer;
-using Jalrirel.VIZDesign.Controls.page.Model.Object;
-using Jalrirel.VIZDesign.Controls.page.Model.Object.Attribute;
-using Jalrirel.VIZDesign.Controls.page.Model.Subsystem;
 using Jalrirel.VIZDesign.Util;
-using Jalrirel.VIZMConnector;
-using Jalrirel.VIZMConnector.Viz3DConnector;
 using System.Drawing;
 using System.Security.Permissions;
 using System.Security.Principal;
 using System.ServiceModel;
 using System.Windows.Forms;
-using TCRLICENSE;
 
 namespace Jalrirel.VIZDesign
 {

@@ -6,12 +6,9 @@ using Jalrirel.VIZDesign.Data;
 using DevExpress.XtraBars;
 using System.Drawing;
 using System.ServiceModel;
-using Jalrirel.Control;
-using TALRETEC.VRDesign.Interface;
 using System.Drawing.Imaging;
 using Jalrirel.VIZDesign.Util;
 using Jalrirel.VIZDesign.Resources;
-using Jalrirel.DataIO;
 using System.Diagnostics.Eventing.Reader;
 using DevExpress.XtraVerticalGrid;
 

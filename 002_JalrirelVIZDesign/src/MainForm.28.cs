@@ -1,19 +1,16 @@
 #region using
 using System;
 using System.Windows.Forms;
-using Common;
 using Jalrirel.VIZDesign.Interface;
 using VIZMConnector;
 using DevExpress.XtraEditors;
 using Jalrirel.VIZDesign.Util;
-using Jalrirel.License.Interface;
 using Jalrirel.License;
 
 using System.ComponentModel.DataAnnotations;
 using System.Runtime.CompilerServices;
 using System.ServiceModel;
 using System.Security.Permissions;
-using Jalrirel.BizMessenger;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using AxVIZCore3DMLib;
@@ -21,13 +18,8 @@ using Jalrirel.VIZDesign.Data;
 using System.Security.Policy;
 using System.Web;
 using DevExpress.XtraBars.Docking;
-using VIZMConnector.Data.Vizzard.Device;
 using DevExpress.XtraTreeList;
-using Jalrirel.VIZDesign.Extension;
-using Jalrirel.VIZDesign.Window;
-using Jalrirel.VIZDesign.UI;
 using Aspose.Cells;
-using Jalrirel.VIZDesign.Extension.Common;
 
 #endregion
 

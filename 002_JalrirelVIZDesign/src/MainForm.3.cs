@@ -5,12 +5,8 @@ using System.IO;
 using VIZMConnector;
 using Jalrirel.VIZDesign;
 using Jalrirel.VIZDesign.Dialogs;
-using Jalrirel.VIZDesign.FrmView;
-using Jalrirel.VIZDesign.Frm3DView;
-using Jalrirel.VIZDesign.Frm2DView;
 using Jalrirel.VIZDesign.Util;
 using Jalrirel.VIZDesign.Interface;
-using Jalrirel.VIZDesign.Model;
 
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;

@@ -33,10 +33,8 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraVerticalGrid;
 
 using Jalrirel.VIZDesign.Util;
-using Jalrirel.VIZDesign.Visualization;
 
 using VIZMConnector;
-using Jalrirel.VIZDesign.EXE.Metadata;
 using VizPart = VIZMConnector.VIZPart;
 using VIZ_3DM_VER = VIZMConnector.VIZ_3DM_VER;
 using Jalrirel.VIZDesign.Interface;

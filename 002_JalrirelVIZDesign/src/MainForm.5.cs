@@ -8,15 +8,12 @@ using DevExpress.LookAndFeel;
 using DevExpress.Skins;
 using DevExpress.XtraBars;
 using DevExpress.XtraPrinting;
-using Jalrirel.SHLicense.SHSGlobalObject;
 using Jalrirel.VIZDesign.Interface;
 using System.Reflection.Emit;
 using System.Runtime.CompilerServices;
 using Dir = Jalrirel.VIZDesign.SHConfing.Directory;
 using Control = System.Windows.Forms.Control;
 using Fil = Jalrirel.VIZDesign.SHConfing.File;
-using Jalrirel.VIZDesign.CADCollaboration;
-using Jalrirel.VIZDesign.CADCollaboration.Model;
 using static Jalrirel.VIZDesign.FileIO.ApplicationIni;
 using Jalrirel.VIZDesign.Util;
 using System.Data.SqlClient;
@@ -30,28 +27,6 @@ namespace Jalrirel.VIZDesign
         #region Radio Check
 
 
-        /// <summary>
-        /// An enum field that has never been set holds its zero value, which is _2DRefAxisCoord
-        /// here. So with no earlier click, the reference group repeats the reference coordinate
-        /// measurement.
-        /// </summary>
-        public enum _2DRefMeasure
-        {
-            _2DRefAxisCoord,                //Ref. Coord
-            _2DRefAxisXDirectionLength,     //Ref.Axis X Length
-            _2DRefAxisYDirectionLength      //Ref.Axis Y Length
-        }
-
-        /// <summary>
-        /// Zero is _2DDiameter, so a circle group that has never been set repeats the diameter
-        /// measurement.
-        /// </summary>
-        public enum _2DCircleMeasure
-        {
-            _2DDiameter,            //Diameter
-            _2DRadius,              //Radius
-            _2DCircumferenceLength  //Circumference Length
-        }
 
         /// <summary>
         /// Setting this makes the group button copy the chosen child button's caption, description,

@@ -8,13 +8,11 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraTreeList.Nodes;
-using Jalrirel.VIZDesign.Behaviours;
 using Jalrirel.VIZDesign.Controls;
 using Jalrirel.VIZDesign.Data;
 using Jalrirel.VIZDesign.Dialogs;
 using Jalrirel.VIZDesign.Interface;
 using Jalrirel.VIZDesign.Util;
-using Jalrirel.VIZDesign.VIZServiceModel;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -23,7 +21,6 @@ using System.IO;
 using System.IO.Pipes;
 using System.Windows.Forms;
 using VIZMConnector;
-using Vizzard.vizResemble.Common;
 
 namespace Jalrirel.VIZDesign
 {

@@ -15,8 +15,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Jalrirel.VIZDesign.Util;
 using DevExpress.XtraGrid.Views.Layout;
-using Jalrirel.VIZDesign.Mockup;
-using Jalrirel.VIZDesign.Common;
 
 namespace Jalrirel.VIZDesign
 {

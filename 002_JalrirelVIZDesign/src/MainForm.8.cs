@@ -6,7 +6,6 @@ using DevExpress.XtraEditors;
 using Jalrirel.VIZDesign.Interface;
 using Jalrirel.VIZDesign.Dialogs;
 using DevExpress.XtraGrid.Views.Base;
-using UIForm;
 using DevExpress.XtraTreeList.Nodes.Operations;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.Utils.Menu;

@@ -6,62 +6,6 @@ namespace Jalrirel.VIZDesign
 {
 	public partial class MainForm : RibbonForm, IViewState, System.Windows.Forms.IMessageFilter, SHResouce
 	{
-		private DevExpress.XtraBars.BarEditItem btnControlColor;
-
-		private DevExpress.XtraBars.BarEditItem btnControlAlpha;
-
-		private DevExpress.XtraEditors.Repository.RepositoryItemTrackBar repositoryItemObjectAlpha;
-
-		private DevExpress.XtraBars.BarCheckItem btnClashResult;
-
-		private DevExpress.XtraBars.BarCheckItem ckAssembly;
-
-		private DevExpress.XtraBars.BarCheckItem btnClashOnlyVisible;
-
-		private DevExpress.XtraBars.Docking.DockPanel dockPanelFastSearch;
-
-		private DevExpress.XtraBars.Docking.DockPanel dockPanelMove;
-
-		private DevExpress.XtraBars.Docking.DockPanel dockPanelRotate;
-
-		private DevExpress.XtraBars.BarCheckItem ckSelfGroup;
-
-		private DevExpress.XtraBars.Docking.DockPanel dockPanelClashTestResult;
-
-		private DevExpress.XtraBars.BarButtonItem btnSymmetry;
-
-		private DevExpress.XtraBars.BarButtonItem btnAbsRefAxis;
-
-		private DevExpress.XtraBars.BarButtonItem btnOriginRefAxis;
-
-		private DevExpress.XtraBars.BarButtonItem btn3PointsRefAxis;
-
-		private DevExpress.XtraBars.BarButtonItem btn2PointsRefAxis;
-
-		private DevExpress.XtraBars.BarButtonItem btnNormalRefAxis;
-
-		private DevExpress.XtraBars.BarButtonItem btnRefAxis;
-
-		private DevExpress.XtraBars.BarButtonItem btn2EdgeRefAxis;
-
-		private DevExpress.XtraBars.BarButtonItem btnMirrorMoveXAxis;
-
-		private DevExpress.XtraBars.BarButtonItem btnMirrorMoveYAxis;
-
-		private DevExpress.XtraBars.BarButtonItem btnMirrorMoveZAxis;
-
-		private DevExpress.XtraBars.BarButtonItem btnMirrorMoveSurface;
-
-		private ReferenceAxis _ReferenceAxisButtonType;
-
-		private MirroMoveAxis _MirroMoveAxisButtonType;
-
-		public bool FilterSurface
-		{
-			get;
-			set;
-		}
-
 		private void btnClashOnlyVisible_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
 			try

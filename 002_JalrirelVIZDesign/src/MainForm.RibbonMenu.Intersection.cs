@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using Jalrirel.VIZDesign.Document;
 using Jalrirel.VIZDesign.Interface;
-using Jalrirel.VIZDesign.UIElem;
 using Jalrirel.VIZDesign.Util;
 
 

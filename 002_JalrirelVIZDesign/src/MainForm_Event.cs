@@ -13,7 +13,6 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraVerticalGrid;
 using Jalrirel.VIZDesign.Util;
-using Jalrirel.VIZDesign.SubForm;
 using Jalrirel.VIZDesign.Interface;
 using VIZMConnector;
 using Jalrirel.VIZDesign.Dialogs;

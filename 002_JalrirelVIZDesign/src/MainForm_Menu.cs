@@ -2,8 +2,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraPrinting.HtmlExport.Native;
 using Jalrirel.VIZDesign.Dialogs;
 using Jalrirel.VIZDesign.Interface;
-using Jalrirel.VIZDesign.Services.SHWCF;
-using Jalrirel.VIZDesign.Services.SHWCF.ModelSideServices;
 using Jalrirel.VIZDesign.Util;
 using System;
 using System.Windows.Forms;

@@ -4,21 +4,16 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using VIZMConnector;
-using VIZMConnector.WCF;
 using AxVIZCore2DMLib;
 using AxVIZCore3DMLib;
-using Jalrirel.VIZDesign.Style;
-using Jalrirel.VIZDesign.ActiveX;
 using Jalrirel.VIZDesign.Dialogs;
 using Jalrirel.VIZDesign.Util;
 using Jalrirel.VIZDesign.Controls;
 using Jalrirel.VIZDesign.Interface;
-using Jalrirel.VIZDesign.Model;
 using Jalrirel.VIZDesign.Property;
 using DevExpress.Utils;
 using DevExpress.XtraTreeList;
 using Timeline.Control;
-using Timeline.Render;
 
 namespace Jalrirel.VIZDesign
 {

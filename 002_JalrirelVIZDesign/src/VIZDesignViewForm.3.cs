@@ -9,11 +9,9 @@ namespace Jalrirel.VIZDesign
     using DevExpress.XtraVerticalGrid.Rows;
     using Jalrirel.VIZDesign.Controls;
     using Jalrirel.VIZDesign.Data;
-    using Jalrirel.VIZDesign.Data.Tree;
     using Jalrirel.VIZDesign.Dialogs;
     using Jalrirel.VIZDesign.Interface;
     using Jalrirel.VIZDesign.Property;
-    using Jalrirel.VIZDesign.Tool;
     using Jalrirel.VIZDesign.Util;
     using System;
     using System.Collections.Generic;

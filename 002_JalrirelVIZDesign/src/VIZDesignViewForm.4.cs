@@ -20,7 +20,6 @@ using VIZMConnector;
 using Jalrirel.VIZDesign.Controls;
 using Jalrirel.VIZDesign.Dialogs;
 
-using VIZMConnector.COMInterface;
 using Jalrirel.VIZDesign.Util;
 
 using DevExpress.XtraGrid.Columns;
@@ -30,8 +29,6 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 
 using DevExpress.XtraVerticalGrid.Rows;
 using DevExpress.XtraGrid.Views.Layout;
-using JalriRel.VIZzard2_Client;
-using VIZMConnector.ServerCallback;
 using System.ServiceModel;
 
 namespace Jalrirel.VIZDesign

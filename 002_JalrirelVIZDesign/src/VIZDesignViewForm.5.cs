@@ -3,14 +3,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using AxVIZCore3DMLib;
 using DevExpress.XtraEditors;
-using JalriRel.SPINNING3D.Controls.Interface;
-using JalriRel.SPINNING3D.Controls.Vwcoords;
 using Jalrirel.VIZDesign.Controls;
 using Jalrirel.VIZDesign.Interface;
 using VIZMConnector;
-using VIZMConnector.DM;
-using VIZMConnector.DM.Interface;
-using VIZMConnector.Interface;
 
 namespace Jalrirel.VIZDesign
 {

@@ -9,12 +9,10 @@ namespace Jalrirel.VIZDesign
     using Jalrirel.VIZDesign.Util;
     using Jalrirel.VIZDesign.Controls;
     using System.Drawing;
-    using Jalrirel.VIZDesign.Core;
     using System.Linq;
     using Jalrirel.VIZDesign.Interface;
     using System.IO;
     using System.Runtime.CompilerServices;
-    using Jalrirel.VIZDesign.Animation;
 
     public partial class VIZDesignViewForm : XtraForm, IViewState, IVIZDesignView
     {

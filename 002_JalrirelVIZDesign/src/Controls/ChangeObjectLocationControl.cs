@@ -1,7 +1,6 @@
 using System;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using Jalrirel.VIZDesign.BusinessManager;
 using Jalrirel.VIZDesign.Interface;
 using Jalrirel.VIZDesign.Util;
 using AxVIZCore3DMLib;

@@ -10,7 +10,6 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using Jalrirel.VIZDesign.Dialogs;
 using Jalrirel.VIZDesign.Interface;
-using Jalrirel.VIZDesign.ServiceManger;
 using Jalrirel.VIZDesign.Util;
 using System;
 using System.Collections.Generic;

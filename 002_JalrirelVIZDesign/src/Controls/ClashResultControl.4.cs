@@ -16,7 +16,6 @@ namespace Jalrirel.VIZDesign.Controls
     using Jalrirel.VIZDesign.Controls;
     using Jalrirel.VIZDesign.Dialogs;
     using Jalrirel.VIZDesign.Interface;
-    using Jalrirel.VIZDesign.Reports;
     using Jalrirel.VIZDesign.Util;
     using System;
     using System.Collections.Generic;

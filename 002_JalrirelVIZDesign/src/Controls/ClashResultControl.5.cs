@@ -20,34 +20,6 @@ namespace Jalrirel.VIZDesign.Controls
 	{
 		private Action<string, string>					ant;	//필터가 변경되면 캡션 정보를 변경한다.
 
-		/// <summary>
-		/// Set by AllHotPoint and cleared by arrow-key navigation in the grid.
-		/// </summary>
-		public bool										IsAllHotPoint = false;
-		public bool										IsAssembly = false;
-		public AxVIZCore3DMLib.AxVIZCore3DM				vizzard;
-																				
-		/// <summary>																
-		/// 간섭테스트 결과 예외처리 목록 관리자											
-		/// </summary>																
-		public ClashTestExceptionList					ClashTestExceptionManager;
-		public ClashTaskVO								clashTaskVO;
-
-		private GridControl								gcClashTestResult;
-		private GridView								gvClashTestResult;
-		private GridColumn								gcClashTestResultType;
-		private GridColumn								gcClashTestResultItem1;
-		private GridColumn								gcClashTestResultItem2;
-		private GridColumn								gcClashTestResultDistance;
-		private SplitContainerControl					splitContainerControl1;
-		private SplitContainerControl					splitContainerControl2;
-		private GridColumn								gcClashTestResultStatus;
-		private ComboBoxEdit							cbResultFlag;
-		private GridColumn								gcClashTestResultComment;
-		private CheckEdit								ckPermeate;
-		private CheckEdit								ckContact;
-		private CheckEdit								ckApproach;
-		private GridColumn								gcClashTestResultExcept;
 
 
 		/// <summary>

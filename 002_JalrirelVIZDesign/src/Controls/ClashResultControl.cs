@@ -6,10 +6,8 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList;
 using Jalrirel.VIZDesign.Dialogs;
 using Jalrirel.VIZDesign.Util;
-using Jalrirel.VIZDesign.Util.AZ;
 using VIZMConnector;
 using System;
-using ControlLib;
 
 namespace Jalrirel.VIZDesign.Controls
 {

@@ -8,7 +8,7 @@ using System.IO;
 using DevExpress.XtraGrid.Columns;
 
 using Jalrirel.VIZDesign.Util;
-using App;
+using static Jalrirel.VIZDesign.App;
 using System.Collections.Generic;
 using DevExpress.XtraEditors;
 using System.Linq;

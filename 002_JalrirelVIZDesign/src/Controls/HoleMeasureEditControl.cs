@@ -1,6 +1,5 @@
 using Aspose.Cells;
 using DevExpress.Data;
-using Jalrirel.VIZDesign.Grid;
 using Jalrirel.VIZDesign.Util;
 using System;
 using System.Collections.Generic;

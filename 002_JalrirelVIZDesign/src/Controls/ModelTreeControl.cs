@@ -12,7 +12,6 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using Jalrirel.VIZDesign.Dialogs;
 using Jalrirel.VIZDesign.Interface;
-using Jalrirel.VIZDesign.Preferences;
 using Jalrirel.VIZDesign.Util;
 using VIZMConnector;
 

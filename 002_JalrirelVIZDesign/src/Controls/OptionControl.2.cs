@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Jalrirel.VIZDesign.Enumeration;
-using Jalrirel.VIZDesign.Info;
 using Jalrirel.VIZDesign.Interface;
 using Jalrirel.VIZDesign.Util;
 using DevExpress.XtraBars.Alerter;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Jalrirel.VIZDesign.Storages.Setup;
 using Jalrirel.VIZDesign.Util;
 using VIZMConnector;
 using DevExpress.XtraBars.Ribbon;

@@ -542,10 +542,5 @@ namespace Jalrirel.VIZDesign.Controls
                 RegistryHelper.SetRootRegistryExt(value, App.FILE_RV_EXT);
             }
         }
-
-        private void ckFileAss_Autodesk_CheckedChanged(object sender, EventArgs e)
-        {
-            FileAss_Autodesk = ckFileAss_Autodesk.Checked;
-        }
     }    
 }

@@ -6,17 +6,12 @@ using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraVerticalGrid.Events;
 using DevExpress.XtraVerticalGrid.Rows;
 using Jalrirel.License;
-using Jalrirel.License.SHVIZM;
-using Jalrirel.VIZDesign.AppConfigCommon;
 using Jalrirel.VIZDesign.Controls;
 using Jalrirel.VIZDesign.Properties;
 using Jalrirel.VIZDesign.Util;
-using Jalrirel.VIZDesign.Util.Report;
 using System;
 using System.IO;
 using System.Windows.Forms;
-using Jalrirel.VIZDesign.RegistryManager;
-using Jalrirel.VIZDesign.Reference;
 using DevExpress.XtraPrinting;
 
 namespace Jalrirel.VIZDesign.Controls

@@ -11,7 +11,6 @@ using System.Runtime.Serialization.Json;
 using System.Web.UI;
 using VIZMConnector;
 using System.Xml.Serialization;
-using Jalrirel.TechLib;
 using Jalrirel.VIZDesign.Data;
 
 namespace Jalrirel.VIZDesign.Data

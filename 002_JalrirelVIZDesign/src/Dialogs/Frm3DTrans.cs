@@ -11,7 +11,6 @@ using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraVerticalGrid.Events;
 using DevExpress.XtraVerticalGrid.Rows;
-using Jalrirel.VIZDesign.Enums;
 using Jalrirel.VIZDesign.Util;
 
 namespace Jalrirel.VIZDesign.Dialogs

@@ -10,7 +10,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Text;
 using System.Xml;
-using VIZMConnector.Util;
 using ControlExtension = Jalrirel.VIZDesign.Util.ControlExtension;
 using ResourceManager = Jalrirel.VIZDesign.Util.ResourceManager;
 

@@ -1,5 +1,4 @@
 using AxVIZCore3DMLib;
-using Jalrirel.VIZDesign.UserHelper;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Reflection.Emit;
 using VIZMConnector;
-using Jalrirel.VIZDesign.Graphics;
 using System.Windows.Forms;
 using AxVIZCore3DMLib;
 using System.Drawing;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Jalrirel.VIZDesign;
 using Jalrirel.VIZDesign.Controls;
 using Jalrirel.VIZDesign.Dialogs;
-using Jalrirel.VIZDesign.Util.Drawing;
 using Jalrirel.VIZDesign.Interface;
 using Jalrirel.VIZDesign.Util;
 using DevExpress.XtraBars.Ribbon;

@@ -8,9 +8,7 @@ using System.Runtime.CompilerServices;
 using Jalrirel.VIZDesign.Interface;
 using Jalrirel.VIZDesign.Properties;
 using Timeline.ValueObject;
-using Timeline.Manager;
 using Timeline.Control;
-using Jalrirel.VIZDesign.DataManager;
 using ZQB08sNFyYuCS2dgYu.nDeX59D3t7sUSfLmp;
 using System.Threading;
 
