@@ -204,18 +204,18 @@ namespace Jalrirel.VIZDesign
 		{
 			// Every preset is added with 0 as its value, and the first entry becomes the initial
 			// selection.
-			ScreenSizeList = new List<DescriptonVO>();
+			ScreenSizeList = new List<CADVersion>();
 
-			ScreenSizeList.Add(new DescriptonVO(StringTable.Get(55958), 0));
-			ScreenSizeList.Add(new DescriptonVO(StringTable.Get(13822), 0));
-			ScreenSizeList.Add(new DescriptonVO(StringTable.Get(13756), 0));
-			ScreenSizeList.Add(new DescriptonVO(StringTable.Get(13840), 0));
-			ScreenSizeList.Add(new DescriptonVO(StringTable.Get(13862), 0));
-			ScreenSizeList.Add(new DescriptonVO(StringTable.Get(13886), 0));
-			ScreenSizeList.Add(new DescriptonVO(StringTable.Get(13910), 0));
-			ScreenSizeList.Add(new DescriptonVO(StringTable.Get(13936), 0));
-			ScreenSizeList.Add(new DescriptonVO(StringTable.Get(13960), 0));
-			ScreenSizeList.Add(new DescriptonVO(StringTable.Get(13986), 0));
+			ScreenSizeList.Add(new CADVersion(StringTable.Get(55958), 0));
+			ScreenSizeList.Add(new CADVersion(StringTable.Get(13822), 0));
+			ScreenSizeList.Add(new CADVersion(StringTable.Get(13756), 0));
+			ScreenSizeList.Add(new CADVersion(StringTable.Get(13840), 0));
+			ScreenSizeList.Add(new CADVersion(StringTable.Get(13862), 0));
+			ScreenSizeList.Add(new CADVersion(StringTable.Get(13886), 0));
+			ScreenSizeList.Add(new CADVersion(StringTable.Get(13910), 0));
+			ScreenSizeList.Add(new CADVersion(StringTable.Get(13936), 0));
+			ScreenSizeList.Add(new CADVersion(StringTable.Get(13960), 0));
+			ScreenSizeList.Add(new CADVersion(StringTable.Get(13986), 0));
 
 			repositoryItemComboBox13.Items.AddRange(ScreenSizeList);
 

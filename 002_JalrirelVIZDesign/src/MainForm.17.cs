@@ -176,10 +176,8 @@ namespace Jalrirel.VIZDesign
             // list must already hold at least two items when this runs. With fewer items this
             // indexer throws, and the remaining home-tab captions below are never set. Entries
             // from index 2 on keep whatever description they already had.
-            ScreenSizeList[0].Descripton = ResourceManager.GetResource(GlobalCodeDictionaryLanguageImsi.ScreenSizeFirstDescription);
-            // Descripton is the member name as it stands. Renaming it here without renaming the
-            // member will not compile.
-            ScreenSizeList[1].Descripton = ResourceManager.GetResource(GlobalCodeDictionaryLanguageImsi.ScreenSizeSecondDescription);
+            ScreenSizeList[0].Description = ResourceManager.GetResource(GlobalCodeDictionaryLanguageImsi.ScreenSizeFirstDescription);
+            ScreenSizeList[1].Description = ResourceManager.GetResource(GlobalCodeDictionaryLanguageImsi.ScreenSizeSecondDescription);
             ResourceManager.SetMenuResource(btnSelectionWithImageCapture, GlobalCodeDictionaryLanguageImsi.MenuSelectionWithImageCapture);
             ResourceManager.SetMenuResource(btnSelectionPrint, GlobalCodeDictionaryLanguageImsi.MenuSelectionPrint);
             ResourceManager.SetMenuResource(btnScreenViewControl, GlobalCodeDictionaryLanguageImsi.MenuScreenViewControl);

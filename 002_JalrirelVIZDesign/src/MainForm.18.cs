@@ -186,13 +186,13 @@ namespace Jalrirel.VIZDesign
 
             // These writes sit outside the try block, so RotateAxisList must already hold at least
             // three entries when this runs; a shorter list throws out of the method.
-            RotateAxisList[0].Descripton = ResourceManager.GetResource(GetRInf(8942));
+            RotateAxisList[0].Description = ResourceManager.GetResource(GetRInf(8942));
             // Entry order matters: index 1 takes the text for resource 8960, so reordering the
             // list changes which axis shows which description.
-            RotateAxisList[1].Descripton = ResourceManager.GetResource(GetRInf(8960));
+            RotateAxisList[1].Description = ResourceManager.GetResource(GetRInf(8960));
             // Third axis entry; its resource id continues the step of 18 from the two above, not
             // the step of 28 used by the menu items.
-            RotateAxisList[2].Descripton = ResourceManager.GetResource(GetRInf(8978));
+            RotateAxisList[2].Description = ResourceManager.GetResource(GetRInf(8978));
 
             // Align view is labelled after the rotate axis descriptions, so it is only reached
             // once those three list writes succeed.

@@ -531,10 +531,10 @@ namespace Jalrirel.VIZDesign
         {
             // The indices 0, 1 and 2 are the values stored with each entry. The first entry, the
             // top view, is preselected.
-            RotateAxisList = new List<DescriptonVO>();
-            RotateAxisList.Add(new DescriptonVO(LocRM.GetString("TopView"), 0));
-            RotateAxisList.Add(new DescriptonVO(LocRM.GetString("FrontView"), 1));
-            RotateAxisList.Add(new DescriptonVO(LocRM.GetString("SideView"), 2));
+            RotateAxisList = new List<CADVersion>();
+            RotateAxisList.Add(new CADVersion(LocRM.GetString("TopView"), 0));
+            RotateAxisList.Add(new CADVersion(LocRM.GetString("FrontView"), 1));
+            RotateAxisList.Add(new CADVersion(LocRM.GetString("SideView"), 2));
 
             this.repositoryItemComboBox23.Items.AddRange(RotateAxisList);
             this.btnRotateAxis.EditValue = RotateAxisList[0];

@@ -988,7 +988,7 @@ namespace Jalrirel.VIZDesign
         /// Created empty. The screen-size choices are added later, so the list holds nothing before
         /// that.
         /// </summary>
-        public List<DescriptonVO> ScreenSizeList = new List<DescriptonVO>();
+        public List<CADVersion> ScreenSizeList = new List<CADVersion>();
         #endregion 화면비율
 
         #region UDAThread
@@ -1302,7 +1302,7 @@ namespace Jalrirel.VIZDesign
         /// <summary>
         /// Created empty. The rotate-axis choices are added later.
         /// </summary>
-        private List<DescriptonVO> RotateAxisList = new List<DescriptonVO>();
+        private List<CADVersion> RotateAxisList = new List<CADVersion>();
 
         /// <summary>
         /// Starts at 1.

@@ -152,7 +152,7 @@ namespace Jalrirel.VIZDesign
             #endregion
 
             App.UseGstar = false;
-            SelectProductImageForm select = new SelectProductImageForm();
+            SelectProductForm select = new SelectProductForm();
             // The dialog is shown only when more than one product is offered; cancelling it ends
             // startup.
             if (!select.IsSingleProduct && select.ShowDialog() != System.Windows.Forms.DialogResult.OK)

@@ -78,7 +78,7 @@ namespace Jalrirel.VIZDesign.Controls
         {
             // The stored mode is the position of the chosen item in SelectNodeModeList. If the
             // item is not in the list, IndexOf gives -1, which the setter ignores.
-            this.SelectNodeMode = this.SelectNodeModeList.IndexOf((DescriptonVO)cbSelectNodeMode.EditValue);
+            this.SelectNodeMode = this.SelectNodeModeList.IndexOf((CADVersion)cbSelectNodeMode.EditValue);
         }
 
         public int SelectNodeMode
@@ -90,7 +90,7 @@ namespace Jalrirel.VIZDesign.Controls
                 {
                     // Casting a null edit value gives null, and IndexOf then returns -1. The catch
                     // only covers a missing list or an edit value of another type.
-                    return this.SelectNodeModeList.IndexOf((DescriptonVO)cbSelectNodeMode.EditValue);
+                    return this.SelectNodeModeList.IndexOf((CADVersion)cbSelectNodeMode.EditValue);
                 }
                 catch (Exception)
                 {
@@ -107,7 +107,7 @@ namespace Jalrirel.VIZDesign.Controls
                 if (value == -1 || this.SelectNodeModeList == null || this.SelectNodeModeList.Count == 0)
                     return;
 
-                if (value != this.SelectNodeModeList.IndexOf((DescriptonVO)cbSelectNodeMode.EditValue))
+                if (value != this.SelectNodeModeList.IndexOf((CADVersion)cbSelectNodeMode.EditValue))
                 {
                     // The handler is detached around the assignment. Otherwise setting EditValue
                     // would call cbSelectNodeMode_EditValueChanged, which calls this setter again.

@@ -13,8 +13,8 @@ namespace Jalrirel.VIZDesign.Controls
 		public string
 		AxisMoveDefault;
 		public string AxisRotateDefault;
-		public System.Collections.Generic.List<Jalrirel.VIZDesign.Data.DescriptonVO> SelectNodeModeList;
-		public System.Collections.Generic.List<Jalrirel.VIZDesign.Data.DescriptonVO> ReturnLIcenseList;
+		public System.Collections.Generic.List<Jalrirel.VIZDesign.CADVersion> SelectNodeModeList;
+		public System.Collections.Generic.List<Jalrirel.VIZDesign.CADVersion> ReturnLIcenseList;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetLanguage()
 		{
@@ -100,31 +100,31 @@ namespace Jalrirel.VIZDesign.Controls
 			"OptionSelectionKeyMouseALTLP");
 			imageComboBoxEdit1.SelectedIndex=selectedIndex;
 			this.SelectNodeModeList[
-			0].Descripton=ResourceManager
+			0].Description=ResourceManager
 			.GetResource(
 			"OptionCompleteModel");
 			this.SelectNodeModeList[
-			1].Descripton=ResourceManager
+			1].Description=ResourceManager
 			.GetResource(
 			"OptionDesignParts");
 			this.SelectNodeModeList[
-			2].Descripton=ResourceManager
+			2].Description=ResourceManager
 			.GetResource(
 			"OptionAssemblyParts");
 			this.ReturnLIcenseList[
-			0].Descripton=ResourceManager
+			0].Description=ResourceManager
 			.GetResource(
 			"DongleUseHigherLicense");
 			this.ReturnLIcenseList[
-			1].Descripton=ResourceManager
+			1].Description=ResourceManager
 			.GetResource(
 			"DongleUseHighLicense");
 			this.ReturnLIcenseList[
-			2].Descripton=ResourceManager
+			2].Description=ResourceManager
 			.GetResource(
 			"DongleUseLowLicense");
 			this.ReturnLIcenseList[
-			3].Descripton=ResourceManager
+			3].Description=ResourceManager
 			.GetResource(
 			"DongleUseLowerLicense");
 			selectedIndex=
@@ -173,18 +173,18 @@ namespace Jalrirel.VIZDesign.Controls
 			new ImportOptionHoops();
 			InitializeComponent();
 			this.SelectNodeModeList=
-			new System.Collections.Generic.List<Jalrirel.VIZDesign.Data.DescriptonVO>();
+			new System.Collections.Generic.List<Jalrirel.VIZDesign.CADVersion>();
 			this.
 			SelectNodeModeList.Add(
-new Jalrirel.VIZDesign.Data.DescriptonVO("OptionCompleteModel",
+new Jalrirel.VIZDesign.CADVersion("OptionCompleteModel",
 			0));
 			this.
 			SelectNodeModeList.Add(
-new Jalrirel.VIZDesign.Data.DescriptonVO("OptionDesignParts",
+new Jalrirel.VIZDesign.CADVersion("OptionDesignParts",
 			1));
 			this.
 			SelectNodeModeList.Add(
-new Jalrirel.VIZDesign.Data.DescriptonVO("OptionAssemblyParts",
+new Jalrirel.VIZDesign.CADVersion("OptionAssemblyParts",
 			2));
 			cbSelectNodeMode.Properties.Items.
 			Clear();
@@ -192,22 +192,22 @@ new Jalrirel.VIZDesign.Data.DescriptonVO("OptionAssemblyParts",
 			this.cbSelectNodeMode.Properties.Items.Add(this.SelectNodeModeList[1]);
 			this.cbSelectNodeMode.Properties.Items.Add(this.SelectNodeModeList[2]);
 			this.ReturnLIcenseList=
-			new System.Collections.Generic.List<Jalrirel.VIZDesign.Data.DescriptonVO>();
+			new System.Collections.Generic.List<Jalrirel.VIZDesign.CADVersion>();
 			this.
 			ReturnLIcenseList.Add(
-new Jalrirel.VIZDesign.Data.DescriptonVO("DongleUseHigherLicense",
+new Jalrirel.VIZDesign.CADVersion("DongleUseHigherLicense",
 			0));
 			this.
 			ReturnLIcenseList.Add(
-new Jalrirel.VIZDesign.Data.DescriptonVO("DongleUseHighLicense",
+new Jalrirel.VIZDesign.CADVersion("DongleUseHighLicense",
 			1));
 			this.
 			ReturnLIcenseList.Add(
-new Jalrirel.VIZDesign.Data.DescriptonVO("DongleUseLowLicense",
+new Jalrirel.VIZDesign.CADVersion("DongleUseLowLicense",
 			2));
 			this.
 			ReturnLIcenseList.Add(
-new Jalrirel.VIZDesign.Data.DescriptonVO("DongleUseLowerLicense",
+new Jalrirel.VIZDesign.CADVersion("DongleUseLowerLicense",
 			3));
 			cbLicenseReturnType.Properties.Items.
 			Clear();

@@ -141,7 +141,7 @@ namespace Jalrirel.VIZDesign.Controls
 				var undercurSideTolAngle = (float)Convert.ToDouble(this.txtUndercurSideTolAngle.Text);
 				IVIZZARD.SetUndercutSideTolAngle(this.vizzard, undercurSideTolAngle);
 				base.Cursor = Cursors.WaitCursor;
-				SplashScreenManager.ShowForm(this, typeof(FrmWait), true, true);
+				SplashScreenManager.ShowForm(this, typeof(Jalrirel.VIZDesign.Main.WaitForm1), true, true);
 				IVIZZARD.BuildUndercutMeshWithCurrentSetting(this.vizzard);
 			    LogHelper.InsertFunctionLog(this.strTopMenu, this.strGroupMenu, this.btnUndercut.Text);
 			}

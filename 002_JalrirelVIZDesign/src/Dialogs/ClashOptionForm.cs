@@ -91,12 +91,12 @@ namespace Jalrirel.VIZDesign.Dialogs
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem4;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem1;
 
-        public List<DescriptonVO> ClashResultRangeTypeList { get; set; }
+        public List<CADVersion> ClashResultRangeTypeList { get; set; }
 
         //图元视觉效果
-        public List<DescriptonVO> ClashResultViewType { get; set; }
+        public List<CADVersion> ClashResultViewType { get; set; }
         //碰撞点列表渲染样式
-        public List<DescriptonVO> ClashResultViewZoomList { get; set; }
+        public List<CADVersion> ClashResultViewZoomList { get; set; }
 
         public void SetLanguage()
         {
@@ -131,15 +131,15 @@ namespace Jalrirel.VIZDesign.Dialogs
 
             // The description lists are indexed 0 to 2, so this method must not run before the
             // constructor has filled them.
-            ClashResultRangeTypeList[0].Descripton = ResourceManager.GetResource("ClashOption.ClashResultRangeTypeList.Full");
-            ClashResultRangeTypeList[1].Descripton = ResourceManager.GetResource("ClashOption.ClashResultRangeTypeList.Grid");
-            ClashResultRangeTypeList[2].Descripton = ResourceManager.GetResource("ClashOption.ClashResultRangeTypeList.Percent");
-            ClashResultViewType[0].Descripton = ResourceManager.GetResource("ClashOption.ClashResultViewType.Mode1");
-            ClashResultViewType[1].Descripton = ResourceManager.GetResource("ClashOption.ClashResultViewType.Mode2");
-            ClashResultViewType[2].Descripton = ResourceManager.GetResource("ClashOption.ClashResultViewType.Mode3");
-            ClashResultViewZoomList[0].Descripton = ResourceManager.GetResource("ClashOption.ClashResultViewZoomList.Automatic");
-            ClashResultViewZoomList[1].Descripton = ResourceManager.GetResource("ClashOption.ClashResultViewZoomList.Enlarge");
-            ClashResultViewZoomList[2].Descripton = ResourceManager.GetResource("ClashOption.ClashResultViewZoomList.Reduce");
+            ClashResultRangeTypeList[0].Description = ResourceManager.GetResource("ClashOption.ClashResultRangeTypeList.Full");
+            ClashResultRangeTypeList[1].Description = ResourceManager.GetResource("ClashOption.ClashResultRangeTypeList.Grid");
+            ClashResultRangeTypeList[2].Description = ResourceManager.GetResource("ClashOption.ClashResultRangeTypeList.Percent");
+            ClashResultViewType[0].Description = ResourceManager.GetResource("ClashOption.ClashResultViewType.Mode1");
+            ClashResultViewType[1].Description = ResourceManager.GetResource("ClashOption.ClashResultViewType.Mode2");
+            ClashResultViewType[2].Description = ResourceManager.GetResource("ClashOption.ClashResultViewType.Mode3");
+            ClashResultViewZoomList[0].Description = ResourceManager.GetResource("ClashOption.ClashResultViewZoomList.Automatic");
+            ClashResultViewZoomList[1].Description = ResourceManager.GetResource("ClashOption.ClashResultViewZoomList.Enlarge");
+            ClashResultViewZoomList[2].Description = ResourceManager.GetResource("ClashOption.ClashResultViewZoomList.Reduce");
             // The selection is saved before the items are rebuilt and restored afterwards, so a
             // language change keeps the chosen export type. Clearing the items would otherwise
             // reset the selection.
@@ -147,35 +147,35 @@ namespace Jalrirel.VIZDesign.Dialogs
             cbImage1.Properties.Items.Clear();
             // The item order here defines the index written to Configuration as
             // CLASHRESULT_EXPORTTYPE, so reordering these lines changes what gets exported.
-            cbImage1.Properties.Items.Add(new DescriptonVO(ResourceManager.GetResource("ExportType.None"), 0));
-            cbImage1.Properties.Items.Add(new DescriptonVO(ResourceManager.GetResource("ExportType.ListImage"), 1));
-            cbImage1.Properties.Items.Add(new DescriptonVO(ResourceManager.GetResource("ExportType.ViewImage"), 2));
-            cbImage1.Properties.Items.Add(new DescriptonVO(ResourceManager.GetResource("ExportType.ListViewImage"), 3));
-            cbImage1.Properties.Items.Add(new DescriptonVO(ResourceManager.GetResource("ExportType.ListExcel"), 4));
+            cbImage1.Properties.Items.Add(new CADVersion(ResourceManager.GetResource("ExportType.None"), 0));
+            cbImage1.Properties.Items.Add(new CADVersion(ResourceManager.GetResource("ExportType.ListImage"), 1));
+            cbImage1.Properties.Items.Add(new CADVersion(ResourceManager.GetResource("ExportType.ViewImage"), 2));
+            cbImage1.Properties.Items.Add(new CADVersion(ResourceManager.GetResource("ExportType.ListViewImage"), 3));
+            cbImage1.Properties.Items.Add(new CADVersion(ResourceManager.GetResource("ExportType.ListExcel"), 4));
             cbImage1.SelectedIndex = index;
             index = cbImage2.SelectedIndex;
             cbImage2.Properties.Items.Clear();
-            cbImage2.Properties.Items.Add(new DescriptonVO(ResourceManager.GetResource("ExportType.None"), 0));
-            cbImage2.Properties.Items.Add(new DescriptonVO(ResourceManager.GetResource("ExportType.ListImage"), 1));
-            cbImage2.Properties.Items.Add(new DescriptonVO(ResourceManager.GetResource("ExportType.ViewImage"), 2));
-            cbImage2.Properties.Items.Add(new DescriptonVO(ResourceManager.GetResource("ExportType.ListViewImage"), 3));
-            cbImage2.Properties.Items.Add(new DescriptonVO(ResourceManager.GetResource("ExportType.ListExcel"), 4));
+            cbImage2.Properties.Items.Add(new CADVersion(ResourceManager.GetResource("ExportType.None"), 0));
+            cbImage2.Properties.Items.Add(new CADVersion(ResourceManager.GetResource("ExportType.ListImage"), 1));
+            cbImage2.Properties.Items.Add(new CADVersion(ResourceManager.GetResource("ExportType.ViewImage"), 2));
+            cbImage2.Properties.Items.Add(new CADVersion(ResourceManager.GetResource("ExportType.ListViewImage"), 3));
+            cbImage2.Properties.Items.Add(new CADVersion(ResourceManager.GetResource("ExportType.ListExcel"), 4));
             cbImage2.SelectedIndex = index;
             index = cbImage3.SelectedIndex;
             cbImage3.Properties.Items.Clear();
-            cbImage3.Properties.Items.Add(new DescriptonVO(ResourceManager.GetResource("ExportType.None"), 0));
-            cbImage3.Properties.Items.Add(new DescriptonVO(ResourceManager.GetResource("ExportType.ListImage"), 1));
-            cbImage3.Properties.Items.Add(new DescriptonVO(ResourceManager.GetResource("ExportType.ViewImage"), 2));
-            cbImage3.Properties.Items.Add(new DescriptonVO(ResourceManager.GetResource("ExportType.ListViewImage"), 3));
-            cbImage3.Properties.Items.Add(new DescriptonVO(ResourceManager.GetResource("ExportType.ListExcel"), 4));
+            cbImage3.Properties.Items.Add(new CADVersion(ResourceManager.GetResource("ExportType.None"), 0));
+            cbImage3.Properties.Items.Add(new CADVersion(ResourceManager.GetResource("ExportType.ListImage"), 1));
+            cbImage3.Properties.Items.Add(new CADVersion(ResourceManager.GetResource("ExportType.ViewImage"), 2));
+            cbImage3.Properties.Items.Add(new CADVersion(ResourceManager.GetResource("ExportType.ListViewImage"), 3));
+            cbImage3.Properties.Items.Add(new CADVersion(ResourceManager.GetResource("ExportType.ListExcel"), 4));
             cbImage3.SelectedIndex = index;
             index = cbImage4.SelectedIndex;
             cbImage4.Properties.Items.Clear();
-            cbImage4.Properties.Items.Add(new DescriptonVO(ResourceManager.GetResource("ExportType.None"), 0));
-            cbImage4.Properties.Items.Add(new DescriptonVO(ResourceManager.GetResource("ExportType.ListImage"), 1));
-            cbImage4.Properties.Items.Add(new DescriptonVO(ResourceManager.GetResource("ExportType.ViewImage"), 2));
-            cbImage4.Properties.Items.Add(new DescriptonVO(ResourceManager.GetResource("ExportType.ListViewImage"), 3));
-            cbImage4.Properties.Items.Add(new DescriptonVO(ResourceManager.GetResource("ExportType.ListExcel"), 4));
+            cbImage4.Properties.Items.Add(new CADVersion(ResourceManager.GetResource("ExportType.None"), 0));
+            cbImage4.Properties.Items.Add(new CADVersion(ResourceManager.GetResource("ExportType.ListImage"), 1));
+            cbImage4.Properties.Items.Add(new CADVersion(ResourceManager.GetResource("ExportType.ViewImage"), 2));
+            cbImage4.Properties.Items.Add(new CADVersion(ResourceManager.GetResource("ExportType.ListViewImage"), 3));
+            cbImage4.Properties.Items.Add(new CADVersion(ResourceManager.GetResource("ExportType.ListExcel"), 4));
             cbImage4.SelectedIndex = index;
             btnClose.Text = ResourceManager.GetResource("Label.Close");
         }
@@ -187,23 +187,23 @@ namespace Jalrirel.VIZDesign.Dialogs
         /// </summary>
         public ClashOptionForm(){
             InitializeComponent();
-            this.ClashResultRangeTypeList = new List<DescriptonVO>();
-            this.ClashResultRangeTypeList.Add(new DescriptonVO("整个集合", 0));
-            this.ClashResultRangeTypeList.Add(new DescriptonVO("碰撞集合", 1));
-            this.ClashResultRangeTypeList.Add(new DescriptonVO("百分比", 2));
+            this.ClashResultRangeTypeList = new List<CADVersion>();
+            this.ClashResultRangeTypeList.Add(new CADVersion("整个集合", 0));
+            this.ClashResultRangeTypeList.Add(new CADVersion("碰撞集合", 1));
+            this.ClashResultRangeTypeList.Add(new CADVersion("百分比", 2));
 
-            this.ClashResultViewType = new List<DescriptonVO>();
-            this.ClashResultViewType.Add(new DescriptonVO("模式一", 0));
-            this.ClashResultViewType.Add(new DescriptonVO("模式二", 1));
-            this.ClashResultViewType.Add(new DescriptonVO("模式三", 2));
+            this.ClashResultViewType = new List<CADVersion>();
+            this.ClashResultViewType.Add(new CADVersion("模式一", 0));
+            this.ClashResultViewType.Add(new CADVersion("模式二", 1));
+            this.ClashResultViewType.Add(new CADVersion("模式三", 2));
 
-            this.ClashResultViewZoomList = new List<DescriptonVO>();
+            this.ClashResultViewZoomList = new List<CADVersion>();
             // The zoom entries take their numbers from CLASHRESULT_VIEWZOOMTYPE, but LoadOption
             // and the zoom handler use the position in the list. Both agree only while the list
             // order matches the enum values.
-            this.ClashResultViewZoomList.Add(new DescriptonVO("自动", (int)CLASHRESULT_VIEWZOOMTYPE.AUTOMATIC));
-            this.ClashResultViewZoomList.Add(new DescriptonVO("放大", (int)CLASHRESULT_VIEWZOOMTYPE.ENLARGE));
-            this.ClashResultViewZoomList.Add(new DescriptonVO("缩小", (int)CLASHRESULT_VIEWZOOMTYPE.REDUCE));
+            this.ClashResultViewZoomList.Add(new CADVersion("自动", (int)CLASHRESULT_VIEWZOOMTYPE.AUTOMATIC));
+            this.ClashResultViewZoomList.Add(new CADVersion("放大", (int)CLASHRESULT_VIEWZOOMTYPE.ENLARGE));
+            this.ClashResultViewZoomList.Add(new CADVersion("缩小", (int)CLASHRESULT_VIEWZOOMTYPE.REDUCE));
         }
 
         public void InitClash()
@@ -526,7 +526,7 @@ namespace Jalrirel.VIZDesign.Dialogs
             {
                 // The combo's selected object is turned into its list position, so the property
                 // receives 0 to 2 rather than the description object.
-                this.ClashResultRangeType = this.ClashResultRangeTypeList.IndexOf((DescriptonVO)this.cbClashResultRangeType.EditValue);
+                this.ClashResultRangeType = this.ClashResultRangeTypeList.IndexOf((CADVersion)this.cbClashResultRangeType.EditValue);
                 IVIZZARD.EnableRender(this.vizzard, true);
             }
             catch (Exception error)
@@ -536,14 +536,14 @@ namespace Jalrirel.VIZDesign.Dialogs
         }
         public int ClashResultRangeType
         {
-            get { return this.ClashResultRangeTypeList.IndexOf((DescriptonVO)this.cbClashResultRangeType.EditValue); }
+            get { return this.ClashResultRangeTypeList.IndexOf((CADVersion)this.cbClashResultRangeType.EditValue); }
             set
             {
                 // Reassigning the combo's EditValue would raise
                 // cbClashResultRangeType_EditValueChanged, which sets this property again; the
                 // handler is detached around the write to stop that loop. The setter still always
                 // pushes the mode to the viewer, even when the selection did not change.
-                if (value != this.ClashResultRangeTypeList.IndexOf((DescriptonVO)this.cbClashResultRangeType.EditValue))
+                if (value != this.ClashResultRangeTypeList.IndexOf((CADVersion)this.cbClashResultRangeType.EditValue))
                 {
                     this.cbClashResultRangeType.EditValueChanged -= this.cbClashResultRangeType_EditValueChanged;
                     // The value indexes ClashResultRangeTypeList directly, so only 0, 1 or 2 are
@@ -625,7 +625,7 @@ namespace Jalrirel.VIZDesign.Dialogs
         {
             try
             {
-                this.ClashResultSuroundType = this.ClashResultViewType.IndexOf((DescriptonVO)this.rbClashResultSuroundType.EditValue);
+                this.ClashResultSuroundType = this.ClashResultViewType.IndexOf((CADVersion)this.rbClashResultSuroundType.EditValue);
                 IVIZZARD.EnableRender(this.vizzard, true);
             }
             catch (Exception error)
@@ -639,10 +639,10 @@ namespace Jalrirel.VIZDesign.Dialogs
         /// </summary>
         public int ClashResultSuroundType
         {
-            get { return this.ClashResultViewType.IndexOf((DescriptonVO)this.rbClashResultSuroundType.EditValue); }
+            get { return this.ClashResultViewType.IndexOf((CADVersion)this.rbClashResultSuroundType.EditValue); }
             set
             {
-                if (value != this.ClashResultViewType.IndexOf((DescriptonVO)this.rbClashResultSuroundType.EditValue))
+                if (value != this.ClashResultViewType.IndexOf((CADVersion)this.rbClashResultSuroundType.EditValue))
                 {
                     this.rbClashResultSuroundType.EditValueChanged -= this.rbClashResultSuroundType_EditValueChanged;
                     // Only values 0 to 2 are valid indexes; LoadOption falls back to 2 when
@@ -783,7 +783,7 @@ namespace Jalrirel.VIZDesign.Dialogs
         {
             try
             {
-                this.ClashResultType = this.ClashResultViewType.IndexOf((DescriptonVO)this.rbClashResultType.EditValue);
+                this.ClashResultType = this.ClashResultViewType.IndexOf((CADVersion)this.rbClashResultType.EditValue);
                 IVIZZARD.EnableRender(this.vizzard, true);
             }
             catch (Exception error)
@@ -793,10 +793,10 @@ namespace Jalrirel.VIZDesign.Dialogs
         }
         public int ClashResultType
         {
-            get { return this.ClashResultViewType.IndexOf((DescriptonVO)this.rbClashResultType.EditValue); }
+            get { return this.ClashResultViewType.IndexOf((CADVersion)this.rbClashResultType.EditValue); }
             set
             {
-                if (value != this.ClashResultViewType.IndexOf((DescriptonVO)this.rbClashResultType.EditValue))
+                if (value != this.ClashResultViewType.IndexOf((CADVersion)this.rbClashResultType.EditValue))
                 {
                     this.rbClashResultType.EditValueChanged -= this.rbClashResultType_EditValueChanged;
                     this.rbClashResultType.EditValue = this.ClashResultViewType[value];
@@ -827,7 +827,7 @@ namespace Jalrirel.VIZDesign.Dialogs
             {
                 // The zoom type is stored as its list position, the same form LoadOption reads
                 // back.
-                MainForm.ClashViewType = this.ClashResultViewZoomList.IndexOf((DescriptonVO)this.btnClrashViewType.EditValue);
+                MainForm.ClashViewType = this.ClashResultViewZoomList.IndexOf((CADVersion)this.btnClrashViewType.EditValue);
             }
             catch (Exception error)
             {

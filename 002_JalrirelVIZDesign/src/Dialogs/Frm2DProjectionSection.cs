@@ -61,11 +61,11 @@ namespace Jalrirel.VIZDesign.Dialogs
             this.cbCarLineType.Properties.Items.Clear();
             // The item values 0, 1 and 2 are cast to OPENGL_EXPORT2D_CARLINE_COORD_TYPE at export
             // time, so they must stay in step with that enum.
-            this.cbCarLineType.Properties.Items.Add(new DescriptonVO(ResourceManager.GetResource("MM"), 0));
-            this.cbCarLineType.Properties.Items.Add(new DescriptonVO(ResourceManager.GetResource("Coord."), 1));
+            this.cbCarLineType.Properties.Items.Add(new CADVersion(ResourceManager.GetResource("MM"), 0));
+            this.cbCarLineType.Properties.Items.Add(new CADVersion(ResourceManager.GetResource("Coord."), 1));
 
-            this.cbCarLineType.Properties.Items.Add(new DescriptonVO(ResourceManager.GetResource("Both."), 2));
-            // Selecting index 0 ensures EditValue holds a DescriptonVO before OK is pressed.
+            this.cbCarLineType.Properties.Items.Add(new CADVersion(ResourceManager.GetResource("Both."), 2));
+            // Selecting index 0 ensures EditValue holds a CADVersion before OK is pressed.
             cbCarLineType.SelectedIndex = 0;
 
             try
@@ -224,7 +224,7 @@ namespace Jalrirel.VIZDesign.Dialogs
                     , (bool)this.ckViewName.EditValue
                     , (bool)this.ckFaceColor.EditValue
                     , (bool)this.ckCarLine.EditValue
-                    , (VIZMConnector.OPENGL_EXPORT2D_CARLINE_COORD_TYPE)(Int16)((DescriptonVO)this.cbCarLineType.EditValue).Value
+                    , (VIZMConnector.OPENGL_EXPORT2D_CARLINE_COORD_TYPE)(Int16)((CADVersion)this.cbCarLineType.EditValue).Value
                     , carlineShapeType
                     , Convert.ToSingle(this.txtCarLineGap.EditValue)
                     , Convert.ToSingle(this.txtCarLineFontSize.EditValue)

@@ -652,7 +652,7 @@ namespace Jalrirel.VIZDesign.Dialogs
             this.OutputResult = 0;
             this.WorkPercent = 0;
             this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
-            SplashScreenManager.ShowForm(this, typeof(FrmWait), true, true);
+            SplashScreenManager.ShowForm(this, typeof(Jalrirel.VIZDesign.Main.WaitForm1), true, true);
             SplashScreenManager.Default.SetWaitFormDescription("Processing...");
             // The first delegate polls every 50 ms until WorkPercent reaches 100, then closes the
             // wait form. The second runs after it and picks its message from OutputResult, so

@@ -923,7 +923,7 @@ namespace Jalrirel.VIZDesign.Dialogs
             this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
             // The wait form and the background worker start together; UpdateProgressWork keeps the
             // form up and ShowExportResult reports OutputResult after it closes.
-            SplashScreenManager.ShowForm(this, typeof(Jalrirel.VIZDesign.Dialogs.FrmWait), true, true);
+            SplashScreenManager.ShowForm(this, typeof(Jalrirel.VIZDesign.Main.WaitForm1), true, true);
             SplashScreenManager.Default.SetWaitFormDescription("Exporting...");
             ControlExtension.SHBgWorker(this, new Action(UpdateProgressWork), new Action(ShowExportResult));
             #endregion

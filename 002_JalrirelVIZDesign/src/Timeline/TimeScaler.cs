@@ -9,6 +9,15 @@ namespace Timeline
     /// </summary>
     public class TimeScaler
     {
+        /// <summary>
+        /// The nType of MoveViewPosition and MoveViewPanning: 0 moves the view left, 1 right.
+        /// </summary>
+        public static class MoveDirection
+        {
+            public const int Left = 0;
+            public const int Right = 1;
+        }
+
         #region Member Variable
         private DateTime dtRatioStartTime;              //전체 기간 시작 
         private DateTime dtStartTime;                   //전체 기간 시작 

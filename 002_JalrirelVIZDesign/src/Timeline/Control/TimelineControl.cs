@@ -634,11 +634,11 @@ namespace Timeline.Control
           float fDeltaX = beforePos.X - curPos.X;
           if (fDeltaX < 0)
           {
-            render.timeScaler.MoveViewPanning(TimelineScaleViewer.MoveDirection.Left, fDeltaX);
+            render.timeScaler.MoveViewPanning(TimeScaler.MoveDirection.Left, fDeltaX);
           }
           else if (fDeltaX > 0)
           {
-            render.timeScaler.MoveViewPanning(TimelineScaleViewer.MoveDirection.Right, fDeltaX);
+            render.timeScaler.MoveViewPanning(TimeScaler.MoveDirection.Right, fDeltaX);
           }
           beforePos = curPos;
         }
@@ -702,14 +702,14 @@ namespace Timeline.Control
             if (curPos.X > this.Width)
             {
               float dX = render.GetIndexWidth();
-              render.timeScaler.MoveViewPosition(TimelineScaleViewer.MoveDirection.Right, 10);
+              render.timeScaler.MoveViewPosition(TimeScaler.MoveDirection.Right, 10);
               SetCursorPos(MousePosition.X - Convert.ToInt32(dX), MousePosition.Y);
             }
             else if (curPos.X < 0)
             {
               float dX = render.GetTickFormXPos(100);
               float dX1 = render.GetIndexWidth();
-              render.timeScaler.MoveViewPosition(TimelineScaleViewer.MoveDirection.Left, 10);
+              render.timeScaler.MoveViewPosition(TimeScaler.MoveDirection.Left, 10);
               SetCursorPos(MousePosition.X + Convert.ToInt32(dX1), MousePosition.Y);
             }
           }
@@ -730,12 +730,12 @@ namespace Timeline.Control
           {
             if (curPos.X > this.Width)
             {
-              render.timeScaler.MoveViewPosition(TimelineScaleViewer.MoveDirection.Right, 10);
+              render.timeScaler.MoveViewPosition(TimeScaler.MoveDirection.Right, 10);
               SetCursorPos(MousePosition.X - 100, MousePosition.Y);
             }
             else if (curPos.X < 0)
             {
-              render.timeScaler.MoveViewPosition(TimelineScaleViewer.MoveDirection.Left, 10);
+              render.timeScaler.MoveViewPosition(TimeScaler.MoveDirection.Left, 10);
               // At view start 0 there is nothing further left, so the cursor is not warped back.
               if (render.timeScaler.ViewStartTime.Ticks != 0)
               {
@@ -755,11 +755,11 @@ namespace Timeline.Control
         float fDeltaX = beforePos.X - curPos.X;
         if (fDeltaX < 0)
         {
-          render.timeScaler.MoveViewPanning(TimelineScaleViewer.MoveDirection.Left, fDeltaX);
+          render.timeScaler.MoveViewPanning(TimeScaler.MoveDirection.Left, fDeltaX);
         }
         else if (fDeltaX > 0)
         {
-          render.timeScaler.MoveViewPanning(TimelineScaleViewer.MoveDirection.Right, fDeltaX);
+          render.timeScaler.MoveViewPanning(TimeScaler.MoveDirection.Right, fDeltaX);
         }
         beforePos = curPos;
       }
