@@ -2,6 +2,8 @@ using System;
 using Jalrirel.License.Core;
 using Jalrirel.VIZDesign;
 using Jalrirel.VIZDesign.Util;
+using RegistryHelper = Jalrirel.VIZDesign.Util.RegistryHelper;
+using HardwareHelper = Jalrirel.License.Core.HardwareHelper;
 using System.Diagnostics;
 using DevExpress.XtraPrinting.Preview;
 using DevExpress.Utils;

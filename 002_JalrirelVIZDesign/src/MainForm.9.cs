@@ -14,6 +14,8 @@ using Jalrirel.VIZDesign.Controls;
 using Jalrirel.VIZDesign.Dialogs;
 using Jalrirel.VIZDesign.LicenseService;
 using Jalrirel.VIZDesign.Util;
+using RegistryHelper = Jalrirel.License.Core.RegistryHelper;
+using HardwareHelper = Jalrirel.License.Core.HardwareHelper;
 using System;
 using System.Collections.Generic;
 using System.Drawing.Printing;

@@ -463,7 +463,7 @@ namespace Jalrirel.VIZDesign
                 // The local date check only applies to files that carry authority. When the date
                 // check fails, the file is not opened and false is returned.
                 if (vizzard.HasAuthority(file)) {
-                    if (!Jalrirel.License.MelvoRaVIZDesign.CompareLocalDate()) {
+                    if (!MelvoRaVIZDesign.CompareLocalDate()) {
                         XtraMessageBox.Show(String.Format(Util.ResourceManager.GetResource("OldFile", "Old File") + " is not opened.", file), Util.ResourceManager.GetResource("Error", "Error"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return false;
                     }

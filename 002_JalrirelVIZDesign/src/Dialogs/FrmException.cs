@@ -6,6 +6,8 @@ namespace Jalrirel.VIZDesign.Dialogs
     using Jalrirel.License.Core;
     using Jalrirel.VIZDesign.LicenseService;
     using Jalrirel.VIZDesign.Util;
+    using RegistryHelper = Jalrirel.License.Core.RegistryHelper;
+    using HardwareHelper = Jalrirel.License.Core.HardwareHelper;
     using System;
     using System.IO;
     using System.Runtime.CompilerServices;

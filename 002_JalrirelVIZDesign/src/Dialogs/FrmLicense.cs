@@ -13,6 +13,7 @@ using Jalrirel.VIZDesign.LicenseService;
 using Jalrirel.VIZDesign.Util;
 using System.Diagnostics;
 using RegistryHelper = Jalrirel.License.Core.RegistryHelper;
+using HardwareHelper = Jalrirel.License.Core.HardwareHelper;
 namespace Jalrirel.VIZDesign.Dialogs
 {
     public class FrmLicense : XtraForm
@@ -155,7 +156,7 @@ namespace Jalrirel.VIZDesign.Dialogs
 
                     if (!IsConnectedLicenseServer)
                     {
-                        if (Configuration.GetLanguageType() == LanguageCodes.Kor)
+                        if ((int)Configuration.GetLanguageType() == (int)LanguageCodes.Kor)
                             DevExpress.XtraEditors.XtraMessageBox.Show("License server 가 연결되지 않았습니다.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         else
                             DevExpress.XtraEditors.XtraMessageBox.Show("License server is disconnected.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -214,7 +215,7 @@ namespace Jalrirel.VIZDesign.Dialogs
                     {
                         MelvoRaVIZDesign.CertifiedLicenseType = CertifiedLicenseTypes.NONE;
                         LicenseClient licenseClient = new LicenseClient();
-                        DevExpress.XtraEditors.XtraMessageBox.Show(licenseClient.GetCertificationResultMessage(codeCertify, (Configuration.GetLanguageType() == LanguageCodes.Kor) ? LanguageCodes.Kor : LanguageCodes.Eng), CBase64.Decode("aW5mb3JtYXRpb24="), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        DevExpress.XtraEditors.XtraMessageBox.Show(licenseClient.GetCertificationResultMessage(codeCertify, ((int)Configuration.GetLanguageType() == (int)LanguageCodes.Kor) ? LanguageCodes.Kor : LanguageCodes.Eng), CBase64.Decode("aW5mb3JtYXRpb24="), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                         return;
                     }
@@ -227,7 +228,7 @@ namespace Jalrirel.VIZDesign.Dialogs
                 {
                     MelvoRaVIZDesign.CertifiedLicenseType = CertifiedLicenseTypes.NONE;
                     LicenseClient licenseClient = new LicenseClient();
-                    DevExpress.XtraEditors.XtraMessageBox.Show(licenseClient.GetCertificationResultMessage(CertificationResultCodes.FAIL_NETWORK_CONNECTION, (Configuration.GetLanguageType() == LanguageCodes.Kor) ? LanguageCodes.Kor : LanguageCodes.Eng), CBase64.Decode("aW5mb3JtYXRpb24="), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    DevExpress.XtraEditors.XtraMessageBox.Show(licenseClient.GetCertificationResultMessage(CertificationResultCodes.FAIL_NETWORK_CONNECTION, ((int)Configuration.GetLanguageType() == (int)LanguageCodes.Kor) ? LanguageCodes.Kor : LanguageCodes.Eng), CBase64.Decode("aW5mb3JtYXRpb24="), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                     return;
                 }
@@ -245,7 +246,7 @@ namespace Jalrirel.VIZDesign.Dialogs
                 if (codeCertify != CertificationResultCodes.AUTHENTICATION_SUCCESS)
                 {
                     MelvoRaVIZDesign.CertifiedLicenseType = CertifiedLicenseTypes.NONE;
-                    DevExpress.XtraEditors.XtraMessageBox.Show(MelvoRaVIZDesign.licenseClient.GetCertificationResultMessage(codeCertify, (Configuration.GetLanguageType() == LanguageCodes.Kor) ? LanguageCodes.Kor : LanguageCodes.Eng), CBase64.Decode("aW5mb3JtYXRpb24="), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    DevExpress.XtraEditors.XtraMessageBox.Show(MelvoRaVIZDesign.licenseClient.GetCertificationResultMessage(codeCertify, ((int)Configuration.GetLanguageType() == (int)LanguageCodes.Kor) ? LanguageCodes.Kor : LanguageCodes.Eng), CBase64.Decode("aW5mb3JtYXRpb24="), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
                 MelvoRaVIZDesign.IsCertifyLicense = true;
@@ -454,14 +455,14 @@ namespace Jalrirel.VIZDesign.Dialogs
                     
                     if (IsConnectedLicenseServer)
                     {
-                        if (Configuration.GetLanguageType() == LanguageCodes.Kor)
+                        if ((int)Configuration.GetLanguageType() == (int)LanguageCodes.Kor)
                             DevExpress.XtraEditors.XtraMessageBox.Show("Testing connection success", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         else
                             DevExpress.XtraEditors.XtraMessageBox.Show("Testing connection success", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                     else
                     {
-                        if (Configuration.GetLanguageType() == LanguageCodes.Kor)
+                        if ((int)Configuration.GetLanguageType() == (int)LanguageCodes.Kor)
                             DevExpress.XtraEditors.XtraMessageBox.Show("License server 가 연결되지 않았습니다.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         else
                             DevExpress.XtraEditors.XtraMessageBox.Show("License server is disconnected.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Error);
