@@ -47,6 +47,26 @@ namespace Jalrirel.VIZDesign
     }
 
     /// <summary>
+    /// What the 2D engine's Is3DDWG finds in a DWG/DXF file; OpenFile picks the view by it.
+    /// </summary>
+    public enum Is3DDwgType
+    {
+        Is3DDwgNot3D = 0,
+        IsNot2D = 1,
+        Is3DDwg = 2
+    }
+
+    /// <summary>
+    /// How the clash result view zooms to a result; the option list holds them in this order.
+    /// </summary>
+    public enum CLASHRESULT_VIEWZOOMTYPE
+    {
+        AUTOMATIC = 0,
+        ENLARGE = 1,
+        REDUCE = 2
+    }
+
+    /// <summary>
     /// License return period choices. NONE is last (3), not 0, so a default-initialised value is
     /// MIN, not NONE.
     /// </summary>

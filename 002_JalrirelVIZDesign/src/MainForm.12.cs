@@ -43,7 +43,6 @@ namespace Jalrirel.VIZDesign
 
 	using VIZMConnector;
 
-	using ApproachCheckType = Jalrirel.VIZDesign.ClashResult.ApproachCheckType;
 
 	public partial class MainForm : RibbonForm, IViewState, IMessageFilter, Util.SHResouce
 	{

@@ -55,7 +55,7 @@ namespace Jalrirel.VIZDesign
                 }
                 else if (App.IsCurrent2DView()) 
                 {
-                    App.vizzard2D.LoadReview(openFileDlg.FileName);
+                    ISH_VIZ2D.LoadReview(App.vizzard2D, openFileDlg.FileName);
                     App.GetCurrent2DVIZDesignView().RefreshReview();  
                 }
                 LogHelper.InsertFunctionLog(e);

@@ -19,7 +19,6 @@ using Jalrirel.VIZDesign.Dialogs;
 using Jalrirel.VIZDesign.Interface;
 using Jalrirel.VIZDesign.Util;
 using VIZMConnector;
-using Action = Jalrirel.VIZDesign.Util.Action;
 using Cursor = System.Windows.Forms.Cursor;
 using TreeNodeAttachEventArgs = DevExpress.XtraTreeList.TreeNodeAttachEventArgs;
 

@@ -3,6 +3,7 @@ using DevExpress.XtraEditors;
 using Jalrirel.License;
 using Jalrirel.VIZDesign.Controls;
 using Jalrirel.VIZDesign.Util;
+using VIZMConnector;
 using System.Drawing;
 using System.Security.Permissions;
 using System.Security.Principal;

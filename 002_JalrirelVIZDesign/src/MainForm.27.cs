@@ -8,7 +8,6 @@ using System.Drawing;
 using System.ServiceModel;
 using System.Drawing.Imaging;
 using Jalrirel.VIZDesign.Util;
-using Jalrirel.VIZDesign.Resources;
 using System.Diagnostics.Eventing.Reader;
 using DevExpress.XtraVerticalGrid;
 

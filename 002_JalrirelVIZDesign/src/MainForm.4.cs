@@ -8,17 +8,7 @@ using System.ServiceModel;
 using System.ServiceModel.Description;
 using System.ServiceModel.Channels;
 
-using VIZM=Jalrirel.VIZDesign.Interface.ISH_VIZMine;
-using Construction=Jalrirel.VIZDesign.Interface.ISH_VIZConstruction;
-using ConstructionTreeView=Jalrirel.VIZDesign.Interface.ISH_TreeView;
-using Assembly=Jalrirel.VIZDesign.Interface.ISH_VIZAssembly;
-using AssemblyTreeView=Jalrirel.VIZDesign.Interface.ISH_TreeView;
-using Part=Jalrirel.VIZDesign.Interface.ISH_VIZPart;
-using PartTreeView=Jalrirel.VIZDesign.Interface.ISH_TreeView;
-using SelectionSetTreeView = Jalrirel.VIZDesign.Interface.ISH_TreeView;
 using _2D=Jalrirel.VIZDesign.Interface.ISH_VIZ2D;
-using UI=Jalrirel.VIZDesign.Interface.ISH_VIZMineUI;
-using IImportExportSetting=Jalrirel.VIZDesign.Interface.ISH_ImportExportSetting;
 
 
 using DevExpress.XtraPrinting;
@@ -35,8 +25,6 @@ using DevExpress.XtraVerticalGrid;
 using Jalrirel.VIZDesign.Util;
 
 using VIZMConnector;
-using VizPart = VIZMConnector.VIZPart;
-using VIZ_3DM_VER = VIZMConnector.VIZ_3DM_VER;
 using Jalrirel.VIZDesign.Interface;
 
 namespace Jalrirel.VIZDesign

@@ -11,10 +11,7 @@ using DevExpress.XtraPrinting;
 using Jalrirel.VIZDesign.Interface;
 using System.Reflection.Emit;
 using System.Runtime.CompilerServices;
-using Dir = Jalrirel.VIZDesign.SHConfing.Directory;
 using Control = System.Windows.Forms.Control;
-using Fil = Jalrirel.VIZDesign.SHConfing.File;
-using static Jalrirel.VIZDesign.FileIO.ApplicationIni;
 using Jalrirel.VIZDesign.Util;
 using System.Data.SqlClient;
 

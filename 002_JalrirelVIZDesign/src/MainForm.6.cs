@@ -62,7 +62,7 @@ namespace Jalrirel.VIZDesign
                 // The selected area type is stored before the measurement starts. It is stored
                 // even if Start2DMeasurement then throws.
                 _2DAreaMeasureButtonType = _2DAreaMeasure._2DPolygonArea;
-                App.vizzard2D.Start2DMeasurement(CAD2D_MOUSEMODE.MM_MEASURE_POLYGON_AREA);
+                ISH_VIZ2D.Start2DMeasurement(App.vizzard2D, CAD2D_MOUSEMODE.MM_MEASURE_POLYGON_AREA);
 
                 LogHelper.InsertFunctionLog(this.rPage2D.Text, this.rgp2DMeasure.Text, e);
                 ShowStatusBarMessage(e);
@@ -81,7 +81,7 @@ namespace Jalrirel.VIZDesign
                     return;
 
                 _2DAreaMeasureButtonType = _2DAreaMeasure._2DCircleArea;
-                App.vizzard2D.Start2DMeasurement(CAD2D_MOUSEMODE.MM_MEASURE_CIRCLE_AREA);
+                ISH_VIZ2D.Start2DMeasurement(App.vizzard2D, CAD2D_MOUSEMODE.MM_MEASURE_CIRCLE_AREA);
 
                 LogHelper.InsertFunctionLog(this.rPage2D.Text, this.rgp2DMeasure.Text, e);
                 ShowStatusBarMessage(e);
@@ -188,7 +188,7 @@ namespace Jalrirel.VIZDesign
                     return;
 
                 _2DNoteButtonType = _2DNote._2DDrawLine;
-                App.vizzard2D.Start2DMeasurement(CAD2D_MOUSEMODE.MM_MEASURE_LINE);
+                ISH_VIZ2D.Start2DMeasurement(App.vizzard2D, CAD2D_MOUSEMODE.MM_MEASURE_LINE);
 
                 LogHelper.InsertFunctionLog(this.rPage2D.Text, this.rgp2DControl.Text, e);
                 ShowStatusBarMessage(e);
@@ -208,7 +208,7 @@ namespace Jalrirel.VIZDesign
                     return;
 
                 _2DNoteButtonType = _2DNote._2DDrawRect;
-                App.vizzard2D.Start2DMeasurement(CAD2D_MOUSEMODE.MM_MEASURE_BOX);
+                ISH_VIZ2D.Start2DMeasurement(App.vizzard2D, CAD2D_MOUSEMODE.MM_MEASURE_BOX);
 
                 LogHelper.InsertFunctionLog(this.rPage2D.Text, this.rgp2DControl.Text, e);
                 ShowStatusBarMessage(e);
@@ -227,7 +227,7 @@ namespace Jalrirel.VIZDesign
                     return;
 
                 _2DNoteButtonType = _2DNote._2DCircle;
-                App.vizzard2D.Start2DMeasurement(CAD2D_MOUSEMODE.MM_MEASURE_CIRCLE);
+                ISH_VIZ2D.Start2DMeasurement(App.vizzard2D, CAD2D_MOUSEMODE.MM_MEASURE_CIRCLE);
 
                 LogHelper.InsertFunctionLog(this.rPage2D.Text, this.rgp2DControl.Text, e);
                 ShowStatusBarMessage(e);

@@ -687,7 +687,7 @@ namespace Jalrirel.VIZDesign
         {
             get 
             {
-                IVIZDesignView view = App.GetCurrent3DVIZDesignView();
+                VIZDesignViewForm view = App.GetCurrent3DVIZDesignView();
 
                 return view.RenderForcedOpaque;
             }
@@ -701,7 +701,7 @@ namespace Jalrirel.VIZDesign
                 ckTransparency.Checked = value;
                 ckTransparency.CheckedChanged += new ItemClickEventHandler(this.ckTransparency_CheckedChanged);
 
-                IVIZDesignView view = App.GetCurrent3DVIZDesignView();
+                VIZDesignViewForm view = App.GetCurrent3DVIZDesignView();
 
                 view.RenderForcedOpaque = value;
             }

@@ -91,7 +91,7 @@ namespace Jalrirel.VIZDesign
         /// point-to-surface min distance, still count as measurements. RK_CUSTOM_LENGTH does not.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsMeasurementReview(VIZMConnector.Review_Kind Review_Kind)
+        public static bool IsMeasurementReview(this VIZMConnector.Review_Kind Review_Kind)
         {
             switch (Review_Kind)
             {
@@ -145,7 +145,7 @@ namespace Jalrirel.VIZDesign
         /// RK_USER_VIEW, RK_FOLDER and RK_DRAW are neither notes nor measurements.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static bool IsNoteReview(VIZMConnector.Review_Kind Review_Kind)
+        public static bool IsNoteReview(this VIZMConnector.Review_Kind Review_Kind)
         {
             switch (Review_Kind) {
                 case VIZMConnector.Review_Kind.RK_SURFACE_NOTE:

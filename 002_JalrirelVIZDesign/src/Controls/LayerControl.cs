@@ -51,7 +51,7 @@ namespace Jalrirel.VIZDesign.Controls {
             treeListView.Nodes.Clear();
             treeListView.BeginUnboundLoad();
 
-            var layers = vizzard.GetLayers();
+            var layers = ISH_VIZ2D.GetLayers(vizzard);
             for(int i = 0; i < layers.Count; i++) {
                 var layer = layers[i];
                 // Setting Checked here raises no handler call to the viewer, because the state

@@ -602,7 +602,7 @@ public partial class FrmPrint : Form
 	{
 		if(ctrl == null)
 			return;
-		float[] fScreenSize		= ctrl.GetImageSize();
+		float[] fScreenSize		= ISH_VIZ2D.GetImageSize(ctrl);
 		double UnitScale	= 1.0;
 		float fMagnif = ctrl.GetZoomRatio();
 
@@ -1067,7 +1067,7 @@ public partial class FrmPrint : Form
 			bottomMargin = bounds.Height - (margins.Top + (margins.Bottom - margins.Height));
 		}
 
-		float[] fimageSize	= ctrl.GetImageSize();
+		float[] fimageSize	= ISH_VIZ2D.GetImageSize(ctrl);
 		int iImageHeight		= (int)fimageSize[1];
 		int iImageWidth		= (int)fimageSize[0];
 		float fRatioWidth	  = 0;
@@ -1137,7 +1137,7 @@ public partial class FrmPrint : Form
 		}
 		else if(cbPrintTarget.SelectedIndex == 0)
 		{
-			float[] fScreenSize = ctrl.GetScreenSize();
+			float[] fScreenSize = ISH_VIZ2D.GetScreenSize(ctrl);
 			width = (int)fScreenSize[0];
 			height = (int)fScreenSize[1];
 		}
@@ -1154,7 +1154,7 @@ public partial class FrmPrint : Form
 
 		m_img = null;
 		bool bGray = cbMonochrome.Checked;
-		m_img = ctrl.RenderToDC(width, height, e.PageSettings.PrinterResolution.X, e.PageSettings.PrinterResolution.Y, iPrintType, false, bGray, scaleToImg, scaleToImgUnit, cbPrintTarget.SelectedIndex, start_x, end_x, start_y, end_y);
+		m_img = ISH_VIZ2D.RenderToDC(ctrl, width, height, e.PageSettings.PrinterResolution.X, e.PageSettings.PrinterResolution.Y, iPrintType, false, bGray, scaleToImg, scaleToImgUnit, cbPrintTarget.SelectedIndex, start_x, end_x, start_y, end_y);
 
 		if(m_img != null)
 		{
@@ -1388,7 +1388,7 @@ public partial class FrmPrint : Form
 		// Hides the dialog while the user drags an area on the drawing. The control is expected to
 		// call SetDragArea with the result.
 		this.Hide();
-		ctrl.GetDragPoint(this);
+		ISH_VIZ2D.GetDragPoint(ctrl, this);
 	}
 }
 }

@@ -1,0 +1,130 @@
+// Stand-in for the 2D engine's COM interfaces (VIZCore2DMLib): the methods the program calls through
+// AxVIZCore2DMLib.AxVIZCore2DM and the events it listens to. RenderToDC hands back the picture as object
+// (IPictureDisp in COM); the wrapper turns it into an Image.
+namespace VIZCore2DMLib
+{
+	public interface _DVIZCore2DM
+	{
+		void AboutBox();
+		void AddSnapShot(string strTitle, string strDescription);
+		void AddVisualNote(string strTitle, string strDescription);
+		void BoxZoom();
+		void CloseSearchText();
+		void Compare();
+		void DeleteAllMeasure(bool bNeedCallback);
+		void DeleteAllReview(bool bNeedCallback);
+		void DeleteAllSnapshot(bool bNeedCallback);
+		void DeleteAllVisualNote(bool bNeedCallback);
+		void DeleteReview(short nIndex, bool bNeedCallback);
+		void ExportFile(string strFile, short nType);
+		void FitAll();
+		int GetCompareColorChangedColorIndex();
+		int GetCompareDeletedColorIndex();
+		int GetCompareNewColorIndex();
+		int GetCompareTextChangedColorIndex();
+		int GetCompareTextColorChangedColorIndex();
+		int GetCompareUnChangedColorIndex();
+		bool GetDWGText2Vector();
+		int GetDecimalPoint();
+		void GetDragPoint();
+		string GetImageSize();
+		string GetLayers();
+		int GetMarkupLineWidth();
+		int GetMeasureDrawLineItemWidth(short nIndex);
+		int GetMeasureDrawLineWidth();
+		int GetMeasureItemDecimalPoint(short nIndex);
+		int GetMeasureItemLineWidth(short nIndex);
+		double GetMeasureItemScale(short nIndex);
+		int GetMeasureItemUnit(short nIndex);
+		int GetMeasureLineWidth();
+		int GetMeasureLineWidth2();
+		bool GetMeasureRepeatMode();
+		double GetMeasureScale();
+		int GetMeasureUnit();
+		string GetPrintPenWidth();
+		string GetReviews();
+		string GetScreenSize();
+		int GetStateOfDragTextToClipboard();
+		double GetTextHeightMulFactor();
+		float GetZoomRatio();
+		ushort Is3DDWG(string strFile);
+		bool IsMeasureChanged();
+		bool IsVisualNodeOnlyText(short nIndex);
+		void LoadReview(string strFile, bool bAppend);
+		void MiniView();
+		void MonoView();
+		void MoveToMeasurePos(short nIndex);
+		void NextSearchText();
+		void Open(string strFile);
+		void Print();
+		bool RegisterRuntimeKey(string strKey, string strCode);
+		void Render();
+		object RenderToDC(short xSize, short ySize, short logX, short logY, short iPrintAreaType, bool bPrintPreviewMode, bool bPrintMonocrom, float fScaleX, float fScaleY, short nIndex, float fMinX, float fMaxX, float fMinY, float fMaxY);
+		void SaveJPG(string strFile, int nQuality);
+		void SaveReview(string strFile);
+		void SelectReview(short nIndex);
+		void SetAllMarkupColor(uint colText, uint colLine, uint colBackground, bool bDrawBackground, short nChangeIdxFlag);
+		void SetAllMeasureColor(uint colText, uint colLine, uint colBackground, bool bDrawBackground, short nChangeIdxFlag);
+		void SetCompareColorChangedColorIndex(ushort nColorIndex);
+		void SetCompareDeletedColorIndex(ushort nColorIndex);
+		void SetCompareFile(string strFile);
+		void SetCompareFilter(string strFilter);
+		void SetCompareNewColorIndex(ushort nColorIndex);
+		void SetCompareTextChangedColorIndex(ushort nColorIndex);
+		void SetCompareTextColorChangedColorIndex(ushort nColorIndex);
+		void SetCompareUnChangedColorIndex(ushort nColorIndex);
+		void SetDWGText2Vector(bool bText2Vector);
+		void SetDecimalPoint(int nNum, bool bNeedCallback);
+		void SetDragArea2Clipboard();
+		void SetDragArea2ClipboardGrey();
+		void SetDragArea2ClipboardInv();
+		void SetDragText2Clipboard();
+		void SetDragTextToFile(string strFile);
+		void SetFixedDrawScale(bool bFixedDrawScale, bool bApplyAllMeasure);
+		void SetLanguage(string strLanguageType, string strFilePath);
+		int SetLicenseFile(string strFile);
+		void SetMarkupColor(uint colText, uint colLine, uint colBackground, bool bDrawBackground);
+		void SetMarkupLineWidth(int nWidth, bool bApplyAllMarkup);
+		void SetMeasureColor(uint colText, uint colLine, uint colBackground, bool bDrawBackground);
+		void SetMeasureDrawLineItemWidth(short nIndex, int nWidth);
+		void SetMeasureDrawLineWidth(int nWidth);
+		void SetMeasureItemDecimalPoint(short nIndex, int nNum, bool bNeedCallback);
+		void SetMeasureItemLineWidth(short nIndex, int nWidth);
+		void SetMeasureItemScale(short nIndex, double dScale, bool bNeedCallback);
+		void SetMeasureItemUnit(short nIndex, short nUnit, bool bNeedCallback);
+		void SetMeasureLineWidth(int nWidth);
+		void SetMeasureLineWidth2(int nWidth, bool bApplyAllMeasure);
+		void SetMeasureRepeatMode(bool bRepeat);
+		void SetMeasureScale(double dScale, bool bNeedCallback);
+		void SetMeasureUnit(short nUnit, bool bNeedCallback, bool bApplyAllMeasure);
+		void SetPrintPenWidth(float[] fPenWidths);
+		void SetReferenceAngle(float fAngle);
+		void SetTextHeightMulFactor(double dFactor);
+		void SetUseZoomMousePos(bool bUse);
+		void SetWheelZoomDir(bool bForwardZoomIn);
+		void SetZoomRatio(float fRatio);
+		void ShowAllMeasure(bool bShow, bool bNeedCallback);
+		void ShowAllReview(bool bShow, bool bNeedCallback);
+		void ShowAllSnapshot(bool bShow, bool bNeedCallback);
+		void ShowAllVisualNote(bool bShow, bool bNeedCallback);
+		void ShowLayer(short nIndex, bool bShow);
+		void ShowReview(short nIndex, bool bShow, bool bNeedCallback);
+		void Start2DMeasurement(short nMode);
+		void TextSearch2D(string strText);
+		void UndoSearchText();
+		void UpdateReviewDescription(short nIndex, string strDescription);
+		void UpdateReviewTitle(short nIndex, string strTitle);
+		void Zoom(bool bZoomIn, float fRatio);
+		void ZoomByKey(bool bZoomIn);
+	}
+	public interface _DVIZCore2DMEvents
+	{
+		void OnUpdateReview();
+		void OnProgressShow();
+		void OnProgressHide();
+		void OnProgressState(int step, int percentage);
+		void OnDragPrintArea(string vDragArea);
+		void OnCompareFileSelected(string szCompareFile);
+		void OnCompareClose();
+	}
+}
