@@ -1046,6 +1046,27 @@ namespace Jalrirel.VIZDesign
 
         #endregion
 
+        // Extensions that the file-association options register with Windows.
+        public const string FILE_STL_EXT = ".stl";
+        public const string FILE_CATIA4_EXT = ".model", FILE_CATIA4_EXT2 = ".mdl", FILE_CATIA4_EXT3 = ".exp";
+        public const string FILE_CATIA5_EXT = ".catpart", FILE_CATIA5_EXT2 = ".catproduct", FILE_CATIA5_EXT3 = ".cgr";
+        public const string FILE_UGNX_EXT = ".prt", FILE_PTC_EXT = ".asm", FILE_JT_EXT = ".jt";
+        public const string FILE_STEP_EXT = ".step", FILE_STEP_EXT2 = ".stp";
+        public const string FILE_IGES_EXT = ".iges", FILE_IGES_EXT2 = ".igs";
+        public const string FILE_X_T_EXT = ".x_t", FILE_X_T_EXT2 = ".x_b", FILE_X_T_EXT3 = ".xmt_txt", FILE_X_T_EXT4 = ".xmt_bin";
+        public const string FILE_SLDPRT_EXT = ".sldprt", FILE_ASMDRW_EXT = ".sldasm";
+        public const string FILE_IPT_EXT = ".ipt", FILE_IAM_EXT = ".iam";
+        public const string FILE_PAR_EXT = ".par", FILE_PWD_EXT = ".pwd";
+        public const string FILE_XML_EXT = ".3dxml";
+        public const string FILE_SAT_EXT = ".sat", FILE_SESSION_EXT = ".session", FILE_EXCHANGE_EXT = ".exp", FILE_DLV_EXT = ".dlv";
+        public const string FILE_RVW_EXT = ".rvw", FILE_RV_EXT = ".rv";
+
+        // The multi-file converter: its program, the pipe it reads the edited objects from and its
+        // data file.
+        public const string MULTI_CHECK_SERVER_1 = "VIZDesignMultiTrans";
+        public static string PIPE_SubServerPath => Path.Combine(Application.StartupPath, "PipeTransmulti.exe");
+        public static string MULTI_SHPDB => Path.Combine(Configuration.ConfigurationPath, "MultiTrans.shpdb");
+
         /// <summary>
         /// The static constructor runs before the first use of App, so FreeLicenseCode and
         /// ApplicationName are set before any title is built.

@@ -254,6 +254,40 @@ namespace Jalrirel.VIZDesign
         public static CLASHRESULT_EXPORTTYPE ClashTestResultExportImage4;
         public static bool ClashTestResultExportBackColor { get; set; }
         public static bool ShowScreenItem { get; set; }
+        /// <summary>
+        /// The report fields of a clash test export: its name, author, organisation, the kind of
+        /// elements it lists and the export format.
+        /// </summary>
+        public static string ClashTestResultName { get; set; } = string.Empty;
+        public static string ClashTestResultCreater { get; set; } = string.Empty;
+        public static string ClashTestResultAffiliation { get; set; } = string.Empty;
+        public static VIZMConnector.CLASHRESULTELEMENTS_TYPE ClashTestResultElements { get; set; }
+        public static VIZMConnector.CLASHTESTRESULTEXPORT_FORMAT ClashTestResultExportFormat { get; set; } = VIZMConnector.CLASHTESTRESULTEXPORT_FORMAT.CSV_NO_IMAGE;
+        /// <summary>
+        /// The program beside the executable that turns an exported clash result XML into Excel.
+        /// </summary>
+        public static string ApplicationResultConverterFileName { get; set; } = "ClashResultConverter.exe";
+        /// <summary>
+        /// The language of the user interface, as ResourceManager holds it.
+        /// </summary>
+        public static string Language
+        {
+            get { return ResourceManager.Language; }
+            set { ResourceManager.Language = value; }
+        }
+        /// <summary>
+        /// Save As filters of a 2D drawing. Each entry holds one "(", and the DTK entries are
+        /// appended to one of the others, so they begin with "|".
+        /// </summary>
+        public static string Save2DFileAs { get; set; } = "DWG file(*.dwg)|*.dwg|DXF file(*.dxf)|*.dxf";
+        public static string AddFilter_Exporter_DFC { get; set; } = "DFC file(*.dfc)|*.dfc|DWG file(*.dwg)|*.dwg|DXF file(*.dxf)|*.dxf";
+        public static string AddFilter_Exporter_DFCX { get; set; } = "DFCX file(*.dfcx)|*.dfcx|DWG file(*.dwg)|*.dwg|DXF file(*.dxf)|*.dxf";
+        public static string AddFilter_Exporter_DTK { get; set; } = "|DTK file(*.dtk)|*.dtk";
+        public static string AddFilter_3DCore_Exporter { get; set; } = "|DTK file(*.dtk)|*.dtk";
+        /// <summary>
+        /// The extension of AutoCAD drawings, upper case as the callers compare it.
+        /// </summary>
+        public static string DWGFile { get; set; } = ".DWG";
 
         public static bool IsHoops { get; set; }
         /// <summary>

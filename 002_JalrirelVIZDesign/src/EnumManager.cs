@@ -197,3 +197,25 @@ namespace Jalrirel.VIZDesign
         bool UseVideoMemory { get; set; }
     }
 }
+
+namespace Jalrirel.VIZDesign
+{
+    /// <summary>
+    /// Indices into the image list of the clash result trees.
+    /// </summary>
+    public enum TreeImages
+    {
+        LEAF = 0,
+        NODE = 1,
+        FILL = 2,
+        HALFFILL = 3
+    }
+
+    /// <summary>
+    /// OSVERSIONINFOEX.wProductType, as Win32 defines it.
+    /// </summary>
+    public enum ProductType : byte
+    {
+        VER_NT_SERVER = 3
+    }
+}

@@ -24,6 +24,7 @@ namespace Jalrirel.VIZDesign
         dtkErrorOpenFiles = -2,
         dtkErrorAllocation = -1,
         dtkNoError = 0,
+        dtkErrorNone = dtkNoError,
         dtkErrorUserBreak = 1
 
     }

@@ -20,6 +20,8 @@ namespace Jalrirel.VIZDesign
 		/// </summary>
 		public enum importReadingMode_Hoops
 		{
+			Solid = 0,
+			eReadingTypeObjectDrivenAsNeeded = 1,
 			TessellationOnly = 2
 		}
 
@@ -34,13 +36,16 @@ namespace Jalrirel.VIZDesign
 			Medium,
 			High,
 			ExtraHigh,
-			Custom
+			Custom,
+			eQualityCustom = Custom
 		}
 
 		public enum importQualityCustomLimit_Hoops
 		{
 			Ratio,
-			Height
+			Height,
+			ChordHeightAndAngle,
+			ePreset
 		}
 
 		/// <summary>

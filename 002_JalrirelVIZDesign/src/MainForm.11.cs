@@ -22,6 +22,11 @@ namespace Jalrirel.VIZDesign
 {
     public partial class MainForm : DevExpress.XtraBars.Ribbon.RibbonForm, IViewState, IMessageFilter, SHResouce
     {
+        /// <summary>
+        /// The language of the user interface, as ResourceManager holds it.
+        /// </summary>
+        private string UILang => Util.ResourceManager.Language;
+
         #region
 
         [MethodImpl(MethodImplOptions.NoInlining)]

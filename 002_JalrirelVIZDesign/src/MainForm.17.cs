@@ -7,6 +7,7 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraTreeList.Nodes;
 using Jalrirel.VIZDesign.Util;
 using System.Resources;
+using ResourceManager = Jalrirel.VIZDesign.Util.ResourceManager;
 using System.Windows.Forms;
 
 namespace Jalrirel.VIZDesign

@@ -64,7 +64,7 @@ namespace Jalrirel.VIZDesign {
                // FrmNote has three outcomes: Retry means pick a surface node in the model, OK
                // means add a note from the typed description, and any other result cancels and
                // clears the markup mode.
-               FrmNote dialog = new FrmNote(Review_Kind.RK_SURFACE_NOTE, ResourceManager.GetResource("3DFV_NOTE_Comment"), App.vizzard);
+               FrmAttributeMulti dialog = new FrmAttributeMulti(Review_Kind.RK_SURFACE_NOTE, ResourceManager.GetResource("3DFV_NOTE_Comment"), App.vizzard);
                dialog.NoteSymbol = CanSymbal;
                dialog.NoteSymboText = SymballText;
                dialog.SymballlAutoIncrease = SymballlAutoIncrease;
@@ -174,7 +174,7 @@ namespace Jalrirel.VIZDesign {
                ControlHandle = false;
             }
 
-            FrmNote dialog = new FrmNote(Review_Kind.RK_2D_NOTE, ResourceManager.GetResource("3DFV_2DNOTE_Comment"), App.vizzard);
+            FrmAttributeMulti dialog = new FrmAttributeMulti(Review_Kind.RK_2D_NOTE, ResourceManager.GetResource("3DFV_2DNOTE_Comment"), App.vizzard);
             // Any pending surface pick mode is cancelled before the dialog opens, so the surface
             // path will show its dialog again next time.
             IsMarkupSurfaceModelSelection = false;
@@ -215,7 +215,7 @@ namespace Jalrirel.VIZDesign {
                ControlHandle = false;
             }
 
-            FrmNote dialog = new FrmNote(Review_Kind.RK_3D_NOTE, ResourceManager.GetResource("3DFV_3DNOTE_Comment"), App.vizzard);
+            FrmAttributeMulti dialog = new FrmAttributeMulti(Review_Kind.RK_3D_NOTE, ResourceManager.GetResource("3DFV_3DNOTE_Comment"), App.vizzard);
             // Same rules as the 2D note: any pending surface pick is cancelled, and an empty
             // description counts as a cancel.
             IsMarkupSurfaceModelSelection = false;

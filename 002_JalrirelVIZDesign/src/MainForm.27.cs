@@ -337,6 +337,13 @@ namespace Jalrirel.VIZDesign
             }
         }
 
+        private bool bVideoMemoryUse;
+
+        /// <summary>
+        /// The view-mode captions of the status bar, from the program's Strings resources.
+        /// </summary>
+        private static readonly System.Resources.ResourceManager LocRM = Resources.Strings.ResourceManager;
+
         public bool UseVideoMemory
         {
             get

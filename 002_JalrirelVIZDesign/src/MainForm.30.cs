@@ -43,6 +43,36 @@ namespace Jalrirel.VIZDesign
 		/// </summary>
 		private void OnLicenseDisconnected(object sender, System.EventArgs e) { DisconnectedLicense(); }
 
+        /// <summary>
+        /// The number of the clash test whose results the clash summary reports.
+        /// </summary>
+        public static int ClashTestTaskID { get; set; }
+
+        // The selection settings of IViewState, kept in the option page and the ribbon as MouseOverColor is.
+        public bool PreMouseSelection
+        {
+            get => optionControl1.PreMouseSelection;
+            set => optionControl1.PreMouseSelection = value;
+        }
+
+        public bool RealMouseSelection
+        {
+            get => optionControl1.RealtimeMouseSelection;
+            set => optionControl1.RealtimeMouseSelection = value;
+        }
+
+        public System.Drawing.Color SelectSurfaceColor
+        {
+            get => optionControl1.SelectColor;
+            set => optionControl1.SelectColor = value;
+        }
+
+        public bool MouseOverSurfaceSelectMode
+        {
+            get => checkfilterSurface.Checked;
+            set => FilterSurface = value;
+        }
+
         public enum AngleLineMeasure
         {
             _2EdgeXYAngle = 0,

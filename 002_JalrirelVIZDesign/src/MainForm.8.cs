@@ -53,7 +53,7 @@ namespace Jalrirel.VIZDesign
             catch (Exception ex)
             {
                 // Exceptions are shown to the user instead of escaping the ribbon event.
-                base.ShowException(ex);
+                this.ShowException(ex);
             }
         }
 
@@ -106,7 +106,7 @@ namespace Jalrirel.VIZDesign
             }
             catch (Exception ex)
             {
-                base.ShowException(ex);
+                this.ShowException(ex);
             }
         }
 
@@ -128,7 +128,7 @@ namespace Jalrirel.VIZDesign
             }
             catch (Exception ex)
             {
-                base.ShowException(ex);
+                this.ShowException(ex);
             }
         }
 
@@ -150,7 +150,7 @@ namespace Jalrirel.VIZDesign
             }
             catch (Exception ex)
             {
-                base.ShowException(ex);
+                this.ShowException(ex);
             }
 
         }
@@ -178,7 +178,7 @@ namespace Jalrirel.VIZDesign
             }
             catch (Exception ex)
             {
-                base.ShowException(ex);
+                this.ShowException(ex);
             }
         }
         #endregion
@@ -195,7 +195,7 @@ namespace Jalrirel.VIZDesign
             catch (Exception ex)
             {
 
-                base.ShowException(ex);
+                this.ShowException(ex);
             }
         }
         #endregion
@@ -229,7 +229,7 @@ namespace Jalrirel.VIZDesign
             }
             catch (Exception ex)
             {
-                base.ShowException(ex);
+                this.ShowException(ex);
             }
         }
         #endregion
@@ -246,7 +246,7 @@ namespace Jalrirel.VIZDesign
             catch (Exception ex)
             {
 
-                base.ShowException(ex);
+                this.ShowException(ex);
             }
 
         }
@@ -283,7 +283,7 @@ namespace Jalrirel.VIZDesign
             catch (Exception ex)
             {
 
-                base.ShowException(ex);
+                this.ShowException(ex);
             }
 
 
@@ -314,7 +314,7 @@ namespace Jalrirel.VIZDesign
             catch (Exception ex)
             {
 
-                base.ShowException(ex);
+                this.ShowException(ex);
             }
         }
         #endregion
@@ -339,7 +339,7 @@ namespace Jalrirel.VIZDesign
             catch (Exception ex)
             {
 
-                base.ShowException(ex);
+                this.ShowException(ex);
             }
         }
         #endregion

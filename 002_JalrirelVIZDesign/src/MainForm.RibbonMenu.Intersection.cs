@@ -83,7 +83,7 @@ namespace Jalrirel.VIZDesign
                 // Rendering is turned back on before the early return, otherwise the view would
                 // stay frozen.
                 IVIZZARD.EnableRender(App.vizzard, true);
-                XtraMessageBox.Show(ResourceManager.GetResource(SHResouce.STR_SelectObjectNot), ResourceManager.GetResource(SHResouce.STR_Warning), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                XtraMessageBox.Show(ResourceManager.GetResource(SHResouceKeys.STR_SelectObjectNot), ResourceManager.GetResource(SHResouceKeys.STR_Warning), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
 
@@ -859,7 +859,7 @@ namespace Jalrirel.VIZDesign
                 if (bSetCliping == false)
                 {
                     this.btnSectionClipiingOneway.Checked = false;
-                    XtraMessageBox.Show(ResourceManager.GetResource(SHResouce.STR_ZoneChoice), ResourceManager.GetResource(SHResouce.STR_Information), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    XtraMessageBox.Show(ResourceManager.GetResource(SHResouceKeys.STR_ZoneChoice), ResourceManager.GetResource(SHResouceKeys.STR_Information), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     currentSection.ClipingType = VIZMConnector.ClipingType.None;
                 }
                 else

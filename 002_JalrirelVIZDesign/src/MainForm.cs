@@ -68,26 +68,26 @@ namespace Jalrirel.VIZDesign
         /// Starts at None, so the split button has no clipboard mode until the user picks one from
         /// its menu.
         /// </summary>
-        _2DClipboardImage __2DClipboardImageButtonType = _2DClipboardImage.None;
+        _2DClipboardImage __2DClipboardImageButtonType = _2DClipboardImage.DragArea2Clipboard;
         /// <summary>
         /// Each of the 2D "ButtonType" fields below stores the last item picked in its drop-down
         /// group. Pressing the group's main button then repeats that kind of measure without
         /// opening the menu again.
         /// </summary>
-        _2DRefMeasure __2DRefMeasureButtonType = _2DRefMeasure.RefPoint;
+        _2DRefMeasure __2DRefMeasureButtonType = _2DRefMeasure._2DRefAxisCoord;
 
         /// <summary>
         /// Circle measures start with Diameter as the default choice.
         /// </summary>
-        _2DCircleMeasure __2DCirlceMeasureButtonType = _2DCircleMeasure.Diameter;
-        _2DLengthMeasure __2DLengthMeasureButtonType = _2DLengthMeasure.PartLength;
-        _2DAngleMeasure __2DAngleMeasureButtonType = _2DAngleMeasure._3PointAngle;
-        _2DAreaMeasure __2DAreaMeasureButtonType = _2DAreaMeasure.Polygon;
+        _2DCircleMeasure __2DCirlceMeasureButtonType = _2DCircleMeasure._2DDiameter;
+        _2DLengthMeasure __2DLengthMeasureButtonType = _2DLengthMeasure._2DStraightLineLength;
+        _2DAngleMeasure __2DAngleMeasureButtonType = _2DAngleMeasure._2D3PointAngle;
+        _2DAreaMeasure __2DAreaMeasureButtonType = _2DAreaMeasure._2DPolygonArea;
 
         /// <summary>
         /// Starts on the plain note kind.
         /// </summary>
-        _2DNote __2DNoteButtonType = _2DNote.Note;
+        _2DNote __2DNoteButtonType = _2DNote._2DVisualNote;
 
         #endregion 2D
 
@@ -1032,26 +1032,26 @@ namespace Jalrirel.VIZDesign
         /// <summary>
         /// Axis-distance measures start on X until another axis is chosen from the drop-down.
         /// </summary>
-        AxisDistance _AxisDistanceButtonType = AxisDistance.X;
+        AxisDistance _AxisDistanceButtonType = AxisDistance.XAxisDistance;
         #endregion AxisDistance
 
         /// <summary>
         /// Gradient-angle measures start on X until another axis is chosen.
         /// </summary>
-        GradientAngle _GradientAngleButtonType = GradientAngle.X;
+        GradientAngle _GradientAngleButtonType = GradientAngle.GradientXAxisAngle;
 
         #region AngleLineMeasure
         /// <summary>
         /// Line-angle measures start on the XY plane.
         /// </summary>
-        AngleLineMeasure _AngleLineMeasureButtonType = AngleLineMeasure.XY;
+        AngleLineMeasure _AngleLineMeasureButtonType = AngleLineMeasure._2EdgeXYAngle;
         #endregion AngleLineMeasure
 
         #region AngleSurfaceMeasure
         /// <summary>
         /// Surface-angle measures start on the XY plane.
         /// </summary>
-        AngleSurfaceMeasure _AngleSurfaceMeasureButtonType = AngleSurfaceMeasure.XY;
+        AngleSurfaceMeasure _AngleSurfaceMeasureButtonType = AngleSurfaceMeasure.SurfaceXYPlaneAngle;
         #endregion AngleSurfaceMeasure
 
 
@@ -1320,7 +1320,7 @@ namespace Jalrirel.VIZDesign
         /// <summary>
         /// User view drawing starts in arrow-move mode until another draw tool is picked.
         /// </summary>
-        UserviewDrawType _UserviewDrawTypeButtonType = UserviewDrawType.DrawArrowMove;
+        UserviewDrawType _UserviewDrawTypeButtonType = UserviewDrawType.Arrow;
         #endregion UServiewDrawType
     }
 }

@@ -44,6 +44,21 @@ namespace Jalrirel.VIZDesign
 		/// </summary>
 		public static event Action OnLicenseServerKillProcess;
 
+		// Texts of the title bar (App.GetProgramTitle) and of the trial countdown (App.getTrialDDay).
+		public const string Sh64BitMsg = "(64-bit)";
+		public const string Sh32BitMsg = "(32-bit)";
+		public const string Sh3DviewMsg = " - ";
+		public const string ShTrialMsg1 = "Trial version";
+		public const string ShTrialType01 = "TrialType01";
+		public const string ShTrialType01Msg = "(";
+		public const string ShTrialType01Msg2 = " days left)";
+		public const string ShTrialType02 = "TrialType02";
+		public const string ShTrialType02Msg = "The trial period ends in ";
+		public const string ShTrialType02Msg2 = " days.";
+		public const string ShTrialType03Msg = "The trial period has expired.";
+		// The free user's licence code is not in the source.
+		public const string ShFreeUserCode = "";
+
 		
 		/// <summary>
 		/// VIZDEsign 상품군인지 검색

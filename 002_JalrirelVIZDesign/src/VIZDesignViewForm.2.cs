@@ -19,30 +19,30 @@ namespace Jalrirel.VIZDesign
 {
     public partial class VIZDesignViewForm : DevExpress.XtraEditors.XtraForm, IViewState, IVIZDesignView
     {
-        public Dictionary<string, string> OpenedFiles { get => adr; set => adr = value; }
-        public ModelTreeControl ctrlModel { get => ads; set => ads = value; }
-        public NodePropertyControl propertyCtrl { get => adt; set => adt = value; }
-        public SHPropertyControl CommonPropertyCtrl { get => adu; set => adu = value; }
-        public ViewSettingControl viewSettingCtrl { get => adv; set => adv = value; }
-        public ReviewControl ReviewCtrl { get => adw; set => adw = value; }
-        public ClashResultControl ClashResult { get => adx; set => adx = value; }
-        public ClashResultPartCtrl clashResultPartCtrl { get => ady; set => ady = value; }
-        public SectionControl sectionCtrl { get => adz; set => adz = value; }
-        public FastSearchControl fastSearchCtrl { get => aea; set => aea = value; }
-        public ChangeObjectLocationControl MoveCtrl { get => aeb; set => aeb = value; }
-        public ChangeObjectLocationControl RotateCtrl { get => aec; set => aec = value; }
-        public ChangeRefAxisLocationControl RefAxisMoveCtrl { get => aed; set => aed = value; }
-        public ChangeRefAxisLocationControl RefAxisRotateCtrl { get => aee; set => aee = value; }
-        public ChangeRefAxisControl RefAxisCtrl { get => aef; set => aef = value; }
-        public Layer3DControl Layer3DCtrl { get => aeg; set => aeg = value; }
-        public SHPropertyManager PropertyMng { get => aeh; set => aeh = value; }
-        public ViewOptionForm viewOption { get => aei; set => aei = value; }
-        public NoteOptionForm noteOption { get => aej; set => aej = value; }
-        public FrmUserViewDrawOption userViewDrawOption { get => aek; set => aek = value; }
-        public MesasureOptionForm measureOption { get => ael; set => ael = value; }
-        public ClashOptionForm clashOption { get => aem; set => aem = value; }
-        public LayerManager LayerMng { get => aen; set => aen = value; }
-        public TimelineControl animationTimeLineCtrl { get => aeo; set => aeo = value; }
+        public Dictionary<string, string> OpenedFiles { get => _stringTable; set => _stringTable = value; }
+        public ModelTreeControl ctrlModel { get => _modelTreeControl; set => _modelTreeControl = value; }
+        public NodePropertyControl propertyCtrl { get => _nodePropertyControl; set => _nodePropertyControl = value; }
+        public SHPropertyControl CommonPropertyCtrl { get => _propertyControl; set => _propertyControl = value; }
+        public ViewSettingControl viewSettingCtrl { get => _viewSettingControl; set => _viewSettingControl = value; }
+        public ReviewControl ReviewCtrl { get => _reviewControl; set => _reviewControl = value; }
+        public ClashResultControl ClashResult { get => _clashResultControl; set => _clashResultControl = value; }
+        public ClashResultPartCtrl clashResultPartCtrl { get => _clashResultPartCtrl; set => _clashResultPartCtrl = value; }
+        public SectionControl sectionCtrl { get => _sectionControl; set => _sectionControl = value; }
+        public FastSearchControl fastSearchCtrl { get => _fastSearchControl; set => _fastSearchControl = value; }
+        public ChangeObjectLocationControl MoveCtrl { get => _moveObjectControl; set => _moveObjectControl = value; }
+        public ChangeObjectLocationControl RotateCtrl { get => _rotateObjectControl; set => _rotateObjectControl = value; }
+        public ChangeObjectLocationControl RefAxisMoveCtrl { get => _moveRefAxisControl; set => _moveRefAxisControl = value; }
+        public ChangeObjectLocationControl RefAxisRotateCtrl { get => _rotateRefAxisControl; set => _rotateRefAxisControl = value; }
+        public ChangeObjectLocationControl RefAxisCtrl { get => _changeRefAxisControl; set => _changeRefAxisControl = value; }
+        public Layer3DControl Layer3DCtrl { get => _layer3DControl; set => _layer3DControl = value; }
+        public SHPropertyManager PropertyMng { get => _propertyManager; set => _propertyManager = value; }
+        public ViewOptionForm viewOption { get => _viewOptionForm; set => _viewOptionForm = value; }
+        public NoteOptionForm noteOption { get => _noteOptionForm; set => _noteOptionForm = value; }
+        public FrmUserViewDrawOption userViewDrawOption { get => _userViewDrawOptionForm; set => _userViewDrawOptionForm = value; }
+        public MesasureOptionForm measureOption { get => _measureOptionForm; set => _measureOptionForm = value; }
+        public ClashOptionForm clashOption { get => _clashOptionForm; set => _clashOptionForm = value; }
+        public LayerManager LayerMng { get => _layerManager; set => _layerManager = value; }
+        public TimelineControl animationTimeLineCtrl { get => _timelineControl; set => _timelineControl = value; }
         #region Event Handler.
         private void vizzard_OnChangingRenameNode(object sender, _DVIZCore3DMEvents_OnChangingRenameNodeEvent e)
         {

@@ -45,9 +45,9 @@ namespace Jalrirel.VIZDesign
             this.sectionCtrl = new SectionControl { vizzard = this.vizzard, Dock = DockStyle.Fill };
             this.MoveCtrl = new ChangeObjectLocationControl(DialogAxisModes.Move) { vizzard = this.vizzard };
             this.RotateCtrl = new ChangeObjectLocationControl(DialogAxisModes.Rotate) { vizzard = this.vizzard };
-            this.RefAxisMoveCtrl = new ChangeRefAxisLocationControl(DialogAxisModes.Move) { vizzard = this.vizzard };
-            this.RefAxisRotateCtrl = new ChangeRefAxisLocationControl(DialogAxisModes.Rotate) { vizzard = this.vizzard };
-            this.RefAxisCtrl = new ChangeRefAxisControl { vizzard = this.vizzard };
+            this.RefAxisMoveCtrl = new ChangeObjectLocationControl(DialogAxisModes.Move) { vizzard = this.vizzard };
+            this.RefAxisRotateCtrl = new ChangeObjectLocationControl(DialogAxisModes.Rotate) { vizzard = this.vizzard };
+            this.RefAxisCtrl = new ChangeObjectLocationControl { vizzard = this.vizzard };
             this.Layer3DCtrl = new Layer3DControl { vizzard = this.vizzard, Dock = DockStyle.Fill };
             this.fastSearchCtrl = new FastSearchControl { vizzard = this.vizzard };
             this.viewOption = new ViewOptionForm { vizzard = this.vizzard };
@@ -468,7 +468,7 @@ namespace Jalrirel.VIZDesign
                 App.frmMain.SetChagneData(arg3);
                 // The clipping side is switched only for plane sections currently clipping along
                 // the left, and only when arg2 is set.
-                if (arg2 && ((arg3.SectionType == SectionType.Plane) && (arg3.ClipingType == SectionClippingType.AlongLeft)))
+                if (arg2 && ((arg3.SectionType == SectionType.Plane) && (arg3.ClipingType == ClipingType.SingleCliping)))
                 {
                     App.frmMain.SwitchSectionCliping();
                 }

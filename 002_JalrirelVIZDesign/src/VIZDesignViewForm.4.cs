@@ -285,7 +285,7 @@ namespace Jalrirel.VIZDesign
             string name = this.ReviewCtrl.GroupCtrl.GetNewGroupName();
             string title = ResourceManager.GetResource("Create Group");
 
-            Jalrirel.VIZDesign.Dialogs.FrmAttribute dlg = new Jalrirel.VIZDesign.Dialogs.FrmAttribute(title, name);
+            Jalrirel.VIZDesign.Dialogs.FrmAttributeMulti dlg = new Jalrirel.VIZDesign.Dialogs.FrmAttributeMulti(title, name);
             // Cancelling the dialog or leaving the description empty creates no group. The dialog
             // text becomes the group name.
             if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK && !string.IsNullOrEmpty(dlg.Description))
@@ -621,12 +621,12 @@ namespace Jalrirel.VIZDesign
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return aew;
+                return _viewRotateDegree;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                this.aew = value;
+                this._viewRotateDegree = value;
             }
         }
         public bool PlasticMode

@@ -20,8 +20,8 @@ namespace Jalrirel.VIZDesign
 		/// </summary>
 		public bool MarkupConnectMiddleLine
 		{
-			get { return aex; }
-			set { aex = value; }
+			get { return _markupConnectMiddleLine; }
+			set { _markupConnectMiddleLine = value; }
 		}
 
 		#endregion Setting_View
@@ -141,26 +141,26 @@ namespace Jalrirel.VIZDesign
 		/// </summary>
 		public Color MarkupSymbalFontColor
 		{
-			get { return aey; }
-			set { aey = value; }
+			get { return _markupSymbalFontColor; }
+			set { _markupSymbalFontColor = value; }
 		}
 
 		public Color MarkupSymbalBackgroundColor
 		{
-			get { return aez; }
-			set { aez = value; }
+			get { return _markupSymbalBackgroundColor; }
+			set { _markupSymbalBackgroundColor = value; }
 		}
 
 		public int MarkupSymbalFontSize
 		{
-			get { return afa; }
-			set { afa = value; }
+			get { return _markupSymbalFontSize; }
+			set { _markupSymbalFontSize = value; }
 		}
 
 		public int MarkupSymbalSymbalSize
 		{
-			get { return afb; }
-			set { afb = value; }
+			get { return _markupSymbalSymbalSize; }
+			set { _markupSymbalSymbalSize = value; }
 		}
 
 		#endregion Setting_Draw

@@ -19,7 +19,8 @@ namespace Jalrirel.VIZDesign
         public enum AxisModes
         {
             Create,
-            Move
+            Move,
+            Spv3Point
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -705,7 +706,7 @@ namespace Jalrirel.VIZDesign
             this.Margin = new System.Windows.Forms.Padding(7, 8, 7, 8);
             this.Name = "VIZDesignViewForm";
             this.ShowIcon = false;
-            this.Text = global::Jalrirel.VIZDesign.Res.VIZDesignView_CustomerName;
+            this.Text = global::Jalrirel.VIZDesign.Resources.Strings.VIZDesignView_CustomerName;
             this.Activated += new System.EventHandler(this.VIZDesignViewForm_Activated);
             this.Deactivate += new System.EventHandler(this.VIZDesignViewForm_Deactivate);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.VIZDesignForm_FormClosing);

@@ -37,9 +37,9 @@ namespace Jalrirel.VIZDesign
 		private FastSearchControl _fastSearchControl;
 		private ChangeObjectLocationControl _moveObjectControl;
 		private ChangeObjectLocationControl _rotateObjectControl;
-		private ChangeRefAxisLocationControl _moveRefAxisControl;
-		private ChangeRefAxisLocationControl _rotateRefAxisControl;
-		private ChangeRefAxisControl _changeRefAxisControl;
+		private ChangeObjectLocationControl _moveRefAxisControl;
+		private ChangeObjectLocationControl _rotateRefAxisControl;
+		private ChangeObjectLocationControl _changeRefAxisControl;
 		private Layer3DControl _layer3DControl;
 		private SHPropertyManager _propertyManager;
 		private ViewOptionForm _viewOptionForm;
@@ -54,6 +54,12 @@ namespace Jalrirel.VIZDesign
 		private DraftAnalysisControl _draftAnalysisControl;
 		private CompareControl _compareControl;
 		private PanelControl _viewPanel;
+		private float _viewRotateDegree;
+		private bool _markupConnectMiddleLine;
+		private Color _markupSymbalFontColor;
+		private Color _markupSymbalBackgroundColor;
+		private int _markupSymbalFontSize;
+		private int _markupSymbalSymbalSize;
 		public bool IsBackupBackground;
 		private Color BackCor1;
 		private Color BackCor2;

@@ -789,7 +789,7 @@ namespace Jalrirel.VIZDesign.Controls
 
             ReviewVO vo = GetReviewVO(node);
 
-            FrmAttribute dlg = new FrmAttribute(vo.Review_Kind, ResourceManager.GetResource("m_strAttribute", "Properties"), vo.Title);
+            FrmAttributeMulti dlg = new FrmAttributeMulti(vo.Review_Kind, ResourceManager.GetResource("m_strAttribute", "Properties"), vo.Title);
 
             if (dlg.ShowDialog() == DialogResult.OK)
             {

@@ -118,7 +118,7 @@ namespace Jalrirel.VIZDesign.Controls
         ///  좌표 또는 회전에 대한 값을 얻어와 넣는다.
         /// </summary>
         /// <param name="bEnable">True or False</param>
-        public void ReDraw(bool bEnable)
+        public void ReDraw(bool bEnable = true)
         {
             // The values are zeroed before the branch, so a disabled panel always shows 0 on every
             // axis.
@@ -180,6 +180,18 @@ namespace Jalrirel.VIZDesign.Controls
 
                 layoutControl1.Enabled = false;
             }
+        }
+
+        /// <summary>
+        /// The size of a dock panel that holds this control: its own size, and with bFloat the
+        /// border and caption of the floating window around it.
+        /// </summary>
+        public System.Drawing.Size GetPanelSize(bool bFloat)
+        {
+            if (!bFloat)
+                return Size;
+            System.Drawing.Size frame = System.Windows.Forms.SystemInformation.FrameBorderSize;
+            return new System.Drawing.Size(Width + 2 * frame.Width, Height + System.Windows.Forms.SystemInformation.ToolWindowCaptionHeight + 2 * frame.Height);
         }
 
         /// <summary>

@@ -474,9 +474,9 @@ namespace Jalrirel.VIZDesign.Controls
             if (GridViewUtil.GetFilerSotringList(gvClashTestResult).Length == 0)
             {
                 IVIZZARD.EnableRender(vizzard, false);
-                if (this.anp != null)
+                if (this.OnClashTestResultChange != null)
                 {
-                    this.anp();
+                    this.OnClashTestResultChange();
                 }
                 IVIZZARD.ClearClashTestResultItemStatue(vizzard);
                 IVIZZARD.ViewInitPosition(vizzard);
@@ -510,7 +510,7 @@ namespace Jalrirel.VIZDesign.Controls
 
         /// <summary>
         /// Transform restore and rendering stay off while the result item, trees and clash point
-        /// are updated, and are switched back on at the end. anr is only called in assembly mode,
+        /// are updated, and are switched back on at the end. OnClashTestResultPartListChange is only called in assembly mode,
         /// with that group's parts.
         /// </summary>
         public void SetClashView(ClashResultVO clashResultVO)
@@ -518,22 +518,22 @@ namespace Jalrirel.VIZDesign.Controls
             IVIZZARD.EnableRestoreAllNodesTransform(vizzard, false);
             IVIZZARD.EnableRender(vizzard, false);
             IVIZZARD.SetClashTestResultViewMode(vizzard, true);
-            if (this.anq != null)
+            if (this.OnClashTestResultViewModeChange != null)
             {
-                this.anq(true);
+                this.OnClashTestResultViewModeChange(true);
             }
             IVIZZARD.ShowClashTestResultItem(vizzard, clashResultVO.TaskID, clashResultVO.TranslationID, clashResultVO.ResultID, MainForm.ClashViewType, Configuration.ClashTestResultAssembly);
             SetResultTree(clashResultVO, Configuration.ClashTestResultAssembly);
             SetClashPointInfo(clashResultVO.PointX, clashResultVO.PointY, clashResultVO.PointZ, Color.Yellow, clashResultVO.ShapeType, 10, clashResultVO.Distance);
-            if (this.anp != null)
+            if (this.OnClashTestResultChange != null)
             {
-                this.anp();
+                this.OnClashTestResultChange();
             }
             if (Configuration.ClashTestResultAssembly)
             {
-                if (this.anr != null)
+                if (this.OnClashTestResultPartListChange != null)
                 {
-                    this.anr(clashResultVO.listPart);
+                    this.OnClashTestResultPartListChange(clashResultVO.listPart);
                 }
             }
             IVIZZARD.EnableRestoreAllNodesTransform(vizzard, true);
@@ -613,10 +613,10 @@ namespace Jalrirel.VIZDesign.Controls
         }
         private bool HasSnapshotImage()
         {
-            if (Configuration.ClashTestResultExportImage1 == SNAPSHOT_OPTION.NONE
-                && Configuration.ClashTestResultExportImage2 == SNAPSHOT_OPTION.NONE
-                && Configuration.ClashTestResultExportImage3 == SNAPSHOT_OPTION.NONE
-                && Configuration.ClashTestResultExportImage4 == SNAPSHOT_OPTION.NONE)
+            if (Configuration.ClashTestResultExportImage1 == CLASHRESULT_EXPORTTYPE.NONE
+                && Configuration.ClashTestResultExportImage2 == CLASHRESULT_EXPORTTYPE.NONE
+                && Configuration.ClashTestResultExportImage3 == CLASHRESULT_EXPORTTYPE.NONE
+                && Configuration.ClashTestResultExportImage4 == CLASHRESULT_EXPORTTYPE.NONE)
             {
                 return true;
             }

@@ -55,9 +55,9 @@ namespace Jalrirel.VIZDesign.Controls
 			// this call.
 			IVIZZARD.SetOpenGLMemBufferMode(vizzard, 100, 100, false);
 			IVIZZARD.SetClashTestResultViewMode(vizzard, true);
-			if (anq != null)
+			if (OnClashTestResultViewModeChange != null)
 			{
-				anq(true);
+				OnClashTestResultViewModeChange(true);
 			}
 
 			int[] indexList = GridViewUtil.GetFilerSotringList(gvClashTestResult);
@@ -175,9 +175,9 @@ namespace Jalrirel.VIZDesign.Controls
 			int[] indexList = GridViewUtil.GetFilerSotringList(gvClashTestResult);
 
 			IVIZZARD.SetClashTestResultViewMode(vizzard, true);
-			if (anq != null)
+			if (OnClashTestResultViewModeChange != null)
 			{
-				anq(true);
+				OnClashTestResultViewModeChange(true);
 			}
 
 			for (int i = 0; i < indexList.Length; i++)

@@ -47,12 +47,12 @@ namespace Jalrirel.VIZDesign.Controls
             // valid in that view. An empty list skips the loop, and only the background handling
             // and the view-mode switch take effect.
             int[] filerSotringList = Jalrirel.VIZDesign.Util.GridViewUtil.GetFilerSotringList(this.gvClashTestResult);
-            // Result view mode is switched on before the loop, and anq, when assigned, is called
+            // Result view mode is switched on before the loop, and OnClashTestResultViewModeChange, when assigned, is called
             // with true before any row.
             IVIZZARD.SetClashTestResultViewMode(this.vizzard, true);
-            if (this.anq != null)
+            if (this.OnClashTestResultViewModeChange != null)
             {
-                this.anq(true);
+                this.OnClashTestResultViewModeChange(true);
             }
             // The progress bar gets one step per row, and only while it is visible.
             for (int i = 0; i < filerSotringList.Length; i++)

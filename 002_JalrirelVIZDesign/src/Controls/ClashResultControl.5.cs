@@ -18,7 +18,6 @@ namespace Jalrirel.VIZDesign.Controls
 	/// </summary>
 	public partial class ClashResultControl : XtraUserControl, SHResouce
 	{
-		private Action<string, string>					ant;	//필터가 변경되면 캡션 정보를 변경한다.
 
 
 
@@ -470,11 +469,11 @@ namespace Jalrirel.VIZDesign.Controls
 
 				gcClashTestResult.RefreshDataSource();
 
-				if (ant != null)
+				if (OnClashTestResultChangeFilterInfo != null)
 				{
 					// Reports the new type and except filter strings so the caption can follow
 					// them.
-					ant(GetClashTestResultTypeString(), GetClashTestResultExceptString());
+					OnClashTestResultChangeFilterInfo(GetClashTestResultTypeString(), GetClashTestResultExceptString());
 				}
 			}
 			catch (Exception ex)
@@ -502,9 +501,9 @@ namespace Jalrirel.VIZDesign.Controls
 
 				gcClashTestResult.RefreshDataSource();
 
-				if (ant != null)
+				if (OnClashTestResultChangeFilterInfo != null)
 				{
-					ant(GetClashTestResultTypeString(), GetClashTestResultExceptString());
+					OnClashTestResultChangeFilterInfo(GetClashTestResultTypeString(), GetClashTestResultExceptString());
 				}
 			}
 			catch (Exception ex)
@@ -532,9 +531,9 @@ namespace Jalrirel.VIZDesign.Controls
 
 				gcClashTestResult.RefreshDataSource();
 
-				if (ant != null)
+				if (OnClashTestResultChangeFilterInfo != null)
 				{
-					ant(GetClashTestResultTypeString(), GetClashTestResultExceptString());
+					OnClashTestResultChangeFilterInfo(GetClashTestResultTypeString(), GetClashTestResultExceptString());
 				}
 			}
 			catch (Exception ex)

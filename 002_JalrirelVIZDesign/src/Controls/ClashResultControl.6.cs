@@ -149,7 +149,7 @@ namespace Jalrirel.VIZDesign.Controls
                     if (result == null)
                         return;
 
-                    OnClashTestResultPartSelect?.Invoke(result.listPart);
+                    OnClashTestResultDoubleClick?.Invoke(result.listPart);
                 }
             }
             catch (Exception ex)

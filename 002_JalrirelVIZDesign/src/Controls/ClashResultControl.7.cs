@@ -140,9 +140,9 @@ namespace Jalrirel.VIZDesign.Controls
                     Configuration.ClashResultFilterString1 = string.Empty;
                 }
 
-                // ChangeMode must run before the filter is saved, because it applies the new
+                // ApplyClashResultFilter must run before the filter is saved, because it applies the new
                 // filter string to the view. Invoke keeps that call on the control's thread.
-                groupControl1.Invoke(new EventHandler(delegate { ChangeMode(); }));
+                groupControl1.Invoke(new EventHandler(ApplyClashResultFilter));
                 SaveClashResult(Configuration.ClashResultFilterString1);
             }
             catch (Exception ex)
@@ -505,7 +505,7 @@ namespace Jalrirel.VIZDesign.Controls
                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                 System.Threading.Thread.Sleep(0);
 
-                System.Diagnostics.ProcessStartInfo startInfo = new System.Diagnostics.ProcessStartInfo(System.IO.Path.Combine(GlobalVariables.AppPath, Configuration.ApplicationResultConverterFileName));
+                System.Diagnostics.ProcessStartInfo startInfo = new System.Diagnostics.ProcessStartInfo(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, Configuration.ApplicationResultConverterFileName));
                 // The paths are quoted so that input and output paths containing spaces reach the
                 // converter as single arguments.
                 startInfo.Arguments = string.Format("/I \"{0}\" /O \"{1}\"", tempname, fileDialog.FileName);

@@ -24,7 +24,7 @@ namespace Jalrirel.VIZDesign.Controls
         {
             SaveFileDialog dlg = new SaveFileDialog();
             dlg.RestoreDirectory = true;
-            dlg.Filter = Jalrirel.VIZDesign.Util.Configuration.ClashTestResultCsvFilter;
+            dlg.Filter = Configuration.ClashTestResultCsvFilter;
 
             // On cancel, the columns and the grid are left untouched.
             if( dlg.ShowDialog() != DialogResult.OK )
@@ -97,7 +97,7 @@ namespace Jalrirel.VIZDesign.Controls
             SaveFileDialog dlg = new SaveFileDialog();
 
             dlg.RestoreDirectory = true;
-            dlg.Filter = Jalrirel.VIZDesign.Util.Configuration.ClashTestResultCsvFilter;
+            dlg.Filter = Configuration.ClashTestResultCsvFilter;
 
             if( dlg.ShowDialog() != DialogResult.OK )
             {

@@ -545,6 +545,10 @@ namespace Jalrirel.VIZDesign.Controls
             this.ckPermeate.CheckedChanged += new EventHandler(this.ckPermeate_CheckedChanged);
         }
 
+        public bool GetApproachCheckState() => this.ckApproach.Checked;
+        public bool GetContackCheckState() => this.ckContact.Checked;
+        public bool GetPermeateCheckState() => this.ckPermeate.Checked;
+
         #endregion
 
     }

@@ -20,6 +20,10 @@ namespace Jalrirel.VIZDesign.Controls
 
         public event Action<string,string> OnClashTestResultChangeFilterInfo;
 
+        // The snapshot size used when the 3D view reports no client size.
+        private const int VIZ_DEFAULT_WIDTH = 1024;
+        private const int VIZ_DEFAULT_HEIGHT = 1024;
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetLanguage()
         {
@@ -213,7 +217,7 @@ namespace Jalrirel.VIZDesign.Controls
             {
                 groupControl1.Invoke(new EventHandler(delegate
                 {
-                    (LayoutControl as DevExpress.XtraLayout.LayoutControl).HideCustomization();
+                    layoutControl1.HideCustomization();
                 }));
             }
             catch (Exception ee)
@@ -280,16 +284,16 @@ namespace Jalrirel.VIZDesign.Controls
                             // falls back.
                             if (width * height > 0)
                             {
-                                clashResultPartCtrl.ctrlPartCtrl.InitSnap(width, height);
+                                clashResultPartCtrl.InitSnap(width, height);
                             }
                             else
                             {
-                                clashResultPartCtrl.ctrlPartCtrl.InitSnap(VIZ_DEFAULT_WIDTH, VIZ_DEFAULT_HEIGHT);
+                                clashResultPartCtrl.InitSnap(VIZ_DEFAULT_WIDTH, VIZ_DEFAULT_HEIGHT);
                             }
                         }
                         else
                         {
-                            clashResultPartCtrl.ctrlPartCtrl.InitSnap(VIZ_DEFAULT_WIDTH, VIZ_DEFAULT_HEIGHT);
+                            clashResultPartCtrl.InitSnap(VIZ_DEFAULT_WIDTH, VIZ_DEFAULT_HEIGHT);
                         }
                     }
                     

@@ -164,6 +164,14 @@ namespace Jalrirel.VIZDesign.Controls
             // refresh.
             gcClashTestResult.DataSource = listPart;
         }
+        /// <summary>
+        /// Sets the pixel size of the snapshots that this list takes of a clash result.
+        /// </summary>
+        public void InitSnap(int width, int height)
+        {
+            Configuration.ClashTestSnapshotWidth = width;
+            Configuration.ClashTestSnapshotHeight = height;
+        }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Clear()
         {

@@ -410,7 +410,7 @@ namespace Jalrirel.VIZDesign.Controls
             }
             else
             {
-                var frm = new FrmAttribute(vo.Review_Kind, ResourceManager.GetResource("COMMENT"), vo.Title);
+                var frm = new FrmAttributeMulti(vo.Review_Kind, ResourceManager.GetResource("COMMENT"), vo.Title);
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     IVIZZARD.EnableRender(this.vizzard, false);

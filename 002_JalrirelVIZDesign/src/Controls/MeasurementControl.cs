@@ -492,7 +492,7 @@ namespace Jalrirel.VIZDesign.Controls
             }
             else
             {
-                FrmAttribute frm = new FrmAttribute(item.Review_Kind, ResourceManager.GetResource("@COMMON_DATAUPDATE", "Update"), item.Title);
+                FrmAttributeMulti frm = new FrmAttributeMulti(item.Review_Kind, ResourceManager.GetResource("@COMMON_DATAUPDATE", "Update"), item.Title);
 
                 // Form에 TextBox와 Label1개 존재
                 if (frm.ShowDialog() == DialogResult.OK)

@@ -519,7 +519,7 @@ namespace Jalrirel.VIZDesign.Controls
             }
             else
             {
-                FrmAttribute frm = new FrmAttribute(vo.Review_Kind, ResourceManager.GetResource("GT00043", "속성"), vo.Title);
+                FrmAttributeMulti frm = new FrmAttributeMulti(vo.Review_Kind, ResourceManager.GetResource("GT00043", "속성"), vo.Title);
 
                 if (frm.ShowDialog() == DialogResult.OK)
                 {

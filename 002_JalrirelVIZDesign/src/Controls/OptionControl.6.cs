@@ -11,7 +11,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraGrid.Views.Grid;
 using System.ServiceModel;
-using Jalrirel.VIZDesign.App.Controllers;
 using System.Management;
 using DevExpress.XtraBars.Docking2010;
 

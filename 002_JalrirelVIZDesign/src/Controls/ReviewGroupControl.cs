@@ -696,7 +696,7 @@ namespace Jalrirel.VIZDesign.Controls
             {
                 VIZMConnector.ReviewVO item = GetReviewVO(seletedNode);
 
-                Dialogs.FrmAttribute obj = new Dialogs.FrmAttribute(
+                Dialogs.FrmAttributeMulti obj = new Dialogs.FrmAttributeMulti(
                     ResourceManager.GetResource("모델명", "모델명"),
                     item.Title);
                 if (obj.ShowDialog() != DialogResult.OK)

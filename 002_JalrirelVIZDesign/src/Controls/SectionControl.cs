@@ -1283,7 +1283,7 @@ namespace Jalrirel.VIZDesign.Controls
             try
             {
                 SectionVO item = GetSectionVO(seletedNode);
-                FrmAttribute frmRename = new FrmAttribute(ResourceManager.GetResource("COMMON_RENAME", "Rename"));
+                FrmAttributeMulti frmRename = new FrmAttributeMulti(ResourceManager.GetResource("COMMON_RENAME", "Rename"));
                 if (frmRename.ShowDialog() != DialogResult.OK)
                 {
                     return;

@@ -501,7 +501,7 @@ namespace Jalrirel.VIZDesign.Controls
       TreeListNode treeNode = this.GetTreeNode(ID);
       if (treeNode == null)
         return;
-      FrmAttribute frmAttribute = new FrmAttribute(ResourceManager.GetResource("196_속성_액션_이름바꾸기", "Rename"));
+      FrmAttributeMulti frmAttribute = new FrmAttributeMulti(ResourceManager.GetResource("196_속성_액션_이름바꾸기", "Rename"));
       if (frmAttribute.ShowDialog() != DialogResult.OK || string.IsNullOrEmpty(frmAttribute.Description))
         return;
       treeNode.SetValue((object) 0, (object) frmAttribute.Description);

@@ -68,4 +68,35 @@ namespace Jalrirel.VIZDesign.Data
 
         }
     }
+
+    // 파일 노드 속성: the node properties of a file node, whose row carries the domain and the
+    // author of the file after the 20 columns of NodePropertyVO.
+    public class FileNodePropertyVO : NodePropertyVO
+    {
+        [VIZCategory("일반", "T0014-1")]
+        [VIZDisplayName("도메인", "Domain")]
+        [ReadOnly(true)]
+        [Description("")]
+        public String Domain { get; set; }
+
+        [VIZCategory("일반", "T0014-1")]
+        [VIZDisplayName("작성자", "CreateUser")]
+        [ReadOnly(true)]
+        [Description("")]
+        public String CreateUser { get; set; }
+
+        public FileNodePropertyVO(String str) : base(str)
+        {
+            Domain = "";
+            CreateUser = "";
+            if (String.IsNullOrEmpty(str))
+                return;
+            String[] splitStr = IVIZZARD.GetColumnData(str);
+            if (splitStr.Length > 21)
+            {
+                Domain = splitStr[20];
+                CreateUser = splitStr[21];
+            }
+        }
+    }
 }

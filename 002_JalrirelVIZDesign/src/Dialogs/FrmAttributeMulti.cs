@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using VIZMConnector;
 using Jalrirel.VIZDesign.Util;
+using AxVIZCore3DMLib;
 
 namespace Jalrirel.VIZDesign.Dialogs
 {
@@ -22,6 +23,9 @@ namespace Jalrirel.VIZDesign.Dialogs
         private DevExpress.XtraEditors.MemoEdit txtDescription;
         private DevExpress.XtraEditors.CheckEdit ckNoteSymbol;
         private DevExpress.XtraEditors.TextEdit txtNoteSymbol;
+        private DevExpress.XtraEditors.CheckEdit ckSymbolAutoIncrease;
+
+        public AxVIZCore3DM vizzard;
 
         public Review_Kind DialogMode
         {
@@ -42,6 +46,7 @@ namespace Jalrirel.VIZDesign.Dialogs
                 return;
 
              ckNoteSymbol.Text = ResourceManager.GetResource("Frm_Att_MulDig_CkNoteSymbol");
+             ckSymbolAutoIncrease.Text = ResourceManager.GetResource("Frm_Att_MulDig_CkSymbolAutoIncrease", "Auto increase");
              Text = ResourceManager.GetResource("Frm_Att_MulDig_FormTitle");
              btnSelectModel.Text = ResourceManager.GetResource("Frm_Att_MulDig_BtnSelectModel");
              btnOK.Text = ResourceManager.GetResource("Frm_Att_MulDig_BtnOk");
@@ -57,6 +62,10 @@ namespace Jalrirel.VIZDesign.Dialogs
 
         public FrmAttributeMulti(string strTitle) : this() => this.Text = strTitle;
 
+        public FrmAttributeMulti(string strTitle, string strText) : this(strTitle) => this.txtDescription.Text = strText;
+
+        public FrmAttributeMulti(Review_Kind mode, string strTitle, AxVIZCore3DM ctrl) : this(mode, strTitle, string.Empty) => this.vizzard = ctrl;
+
 
         public FrmAttributeMulti(Review_Kind mode, string strTitle, string strText) : this()
         {
@@ -68,12 +77,14 @@ namespace Jalrirel.VIZDesign.Dialogs
             // select-model button.
             this.ckNoteSymbol.Visible = false;
             this.txtNoteSymbol.Visible = false;
+            this.ckSymbolAutoIncrease.Visible = false;
             if (mode == Review_Kind.RK_SURFACE_NOTE)
             {
                 this.btnSelectModel.Visible = false;
                 this.txtDescription.Text = Description;
                 this.ckNoteSymbol.Visible = true;
                 this.txtNoteSymbol.Visible = true;
+                this.ckSymbolAutoIncrease.Visible = true;
             }
         }
 
@@ -89,6 +100,15 @@ namespace Jalrirel.VIZDesign.Dialogs
         {
             get => txtNoteSymbol.Text;
             set => txtNoteSymbol.Text = value;
+        }
+
+        /// <summary>
+        /// Whether the next surface note takes the symbol that follows this one ("A", then "B").
+        /// </summary>
+        public bool SymballlAutoIncrease
+        {
+            get => ckSymbolAutoIncrease.Checked;
+            set => ckSymbolAutoIncrease.Checked = value;
         }
 
         private void btnOK_Click(object sender, EventArgs e)
@@ -148,9 +168,11 @@ namespace Jalrirel.VIZDesign.Dialogs
             this.txtDescription = new DevExpress.XtraEditors.MemoEdit();
             this.ckNoteSymbol = new DevExpress.XtraEditors.CheckEdit();
             this.txtNoteSymbol = new DevExpress.XtraEditors.TextEdit();
+            this.ckSymbolAutoIncrease = new DevExpress.XtraEditors.CheckEdit();
             ((ISupportInitialize) this.txtDescription.Properties).BeginInit();
             ((ISupportInitialize) this.ckNoteSymbol.Properties).BeginInit();
             ((ISupportInitialize) this.txtNoteSymbol.Properties).BeginInit();
+            ((ISupportInitialize) this.ckSymbolAutoIncrease.Properties).BeginInit();
             this.SuspendLayout();
 
             this.btnOK.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
@@ -201,10 +223,19 @@ namespace Jalrirel.VIZDesign.Dialogs
             this.txtNoteSymbol.TabIndex = 7;
             this.txtNoteSymbol.Visible = false;
 
+            this.ckSymbolAutoIncrease.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.ckSymbolAutoIncrease.Location = new Point(210, 161);
+            this.ckSymbolAutoIncrease.Name = "ckSymbolAutoIncrease";
+            this.ckSymbolAutoIncrease.Properties.Caption = "Auto increase";
+            this.ckSymbolAutoIncrease.Size = new Size(82, 19);
+            this.ckSymbolAutoIncrease.TabIndex = 8;
+            this.ckSymbolAutoIncrease.Visible = false;
+
             this.AutoScaleDimensions = new SizeF(7f, 14f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.AutoSize = true;
             this.ClientSize = new Size(466, 195);
+            this.Controls.Add(this.ckSymbolAutoIncrease);
             this.Controls.Add(this.txtNoteSymbol);
             this.Controls.Add(this.ckNoteSymbol);
             this.Controls.Add(this.txtDescription);
@@ -223,6 +254,7 @@ namespace Jalrirel.VIZDesign.Dialogs
             ((ISupportInitialize) this.txtDescription.Properties).EndInit();
             ((ISupportInitialize) this.ckNoteSymbol.Properties).EndInit();
             ((ISupportInitialize) this.txtNoteSymbol.Properties).EndInit();
+            ((ISupportInitialize) this.ckSymbolAutoIncrease.Properties).EndInit();
             this.ResumeLayout(false);
         }
     }

@@ -154,7 +154,7 @@ namespace Jalrirel.VIZDesign.Dialogs
 
                 // A Box row searches node names, so its property column is filled with the
                 // node-name label. Any other type clears the property so one must be chosen.
-                if ((Data.SearchType1)(e.Value) == Data.SearchType1.Box)
+                if ((Data.SearchType1)(e.Value) == Data.SearchType1.모델개체)
                 {
                     vo.SearchType2 = ResourceManager.GetResource("LBL_NODE_NAME", "노드명");
                 }
@@ -192,7 +192,7 @@ namespace Jalrirel.VIZDesign.Dialogs
                 if (vo == null) return;
                 // For Box rows the property cell is locked, keeping the node-name label set in
                 // CellValueChanging.
-                if (vo.SearchType1 == Data.SearchType1.Box)
+                if (vo.SearchType1 == Data.SearchType1.모델개체)
                 {
                     e.RepositoryItem.ReadOnly = true;
                     return;
@@ -273,7 +273,7 @@ namespace Jalrirel.VIZDesign.Dialogs
                 {
                     Data.SearchVO vo = list[i];
 
-                    if (vo.SearchType1 == Data.SearchType1.Box)
+                    if (vo.SearchType1 == Data.SearchType1.모델개체)
                     {
                         // The checkbox means "case sensitive", so its negation is passed. Exact
                         // match is requested only when the condition type is 일치; every other

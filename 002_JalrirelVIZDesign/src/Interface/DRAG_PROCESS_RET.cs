@@ -7,6 +7,8 @@ namespace Jalrirel.VIZDesign.Interface
     {
         DRAG_PROCESS_OK,
         DRAG_PROCESS_NO_SELECTED_AREA,
-        DRAG_PROCESS_NO_TEXT_IN_SELECTED_AREA
+        DRAG_PROCESS_NO_TEXT_IN_SELECTED_AREA,
+        // A dragged area that holds text, the state in which its text can be taken.
+        DRAG_PROCESS_DRAGGING = DRAG_PROCESS_OK
     }
 }

@@ -24,6 +24,27 @@ namespace Jalrirel.VIZDesign.Interface
         public static char DataSplitter => dataSplitter;
         #region VIZ_UI
 
+        /// <summary>
+        /// Gives the keyboard focus to a 2D render window, on the thread of the view form whose
+        /// handle is hWndView: first the form, then the window inside it.
+        /// </summary>
+        public static void Set2DFocus(Control ctrl, IntPtr hWndView)
+        {
+            Control view = Control.FromHandle(hWndView);
+            if (view == null || view.IsDisposed)
+                return;
+            Action focus = () =>
+            {
+                view.Focus();
+                if (ctrl != null && !ctrl.IsDisposed)
+                    ctrl.Focus();
+            };
+            if (view.InvokeRequired)
+                view.BeginInvoke(focus);
+            else
+                focus();
+        }
+
         public static void RefreshControl(AxVIZCore2DM ctrl)
         {
             try
@@ -760,5 +781,13 @@ namespace Jalrirel.VIZDesign.Interface
         }
 
         #endregion
+    }
+
+    /// <summary>
+    /// Steps on the document windows that MainForm runs after opening a drawing.
+    /// </summary>
+    public static class ViewManagerExecute
+    {
+        public static void SetFocusAxTVManager(Control ctrl, IntPtr hWndView) => ISH_VIZ2D.Set2DFocus(ctrl, hWndView);
     }
 }

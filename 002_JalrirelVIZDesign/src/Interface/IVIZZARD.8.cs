@@ -618,7 +618,7 @@ namespace Jalrirel.VIZDesign.Interface
                     }
                     else
                     {
-                        szList += dataSplitter.ToString();
+                        szList += DataSplitter.ToString();
                     }
                     szList += nTarget;
                 }

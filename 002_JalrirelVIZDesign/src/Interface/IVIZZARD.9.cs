@@ -18,7 +18,7 @@ namespace Jalrirel.VIZDesign.Interface
             // The viewer returns one string holding twelve flags split by dataSplitter; each
             // position maps to a fixed snap option, so the field order below must match the
             // viewer's order exactly.
-            string[] datas = ctrl.GetGeoPickSnapData().Split(dataSplitter);
+            string[] datas = ctrl.GetGeoPickSnapData().Split(DataSplitter);
             // If the viewer returns fewer than twelve fields, the index that runs past the end
             // throws and the catch swallows it, so the options read before that point keep their
             // values and the rest stay at their defaults.

@@ -16,6 +16,7 @@ namespace Jalrirel.VIZDesign {
             }
             internal static global::System.Globalization.CultureInfo Culture { get; set; }
             internal static string XYZ => ResourceManager.GetString("XYZ", Culture);
+            internal static string VIZDesignView_CustomerName => ResourceManager.GetString("VIZDesignView_CustomerName", Culture);
         }
     }
 }

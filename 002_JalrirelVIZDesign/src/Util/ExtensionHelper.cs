@@ -90,8 +90,21 @@ namespace Jalrirel.VIZDesign.Util
         }
     }
 
-    public sealed class ExtensionHelper
+    public static class ExtensionHelper
     {
+        /// <summary>
+        /// The extension of the viewer's own model files, lower case as the callers compare it.
+        /// </summary>
+        public const string VIZExtension = ".viz";
+
+        /// <summary>
+        /// The view types that GetViewType answers, by the kind of document.
+        /// </summary>
+        public static class ViewType
+        {
+            public const IVIZDesignViewType Model = IVIZDesignViewType._3D;
+        }
+
         public static List<CadExtension> CADextensions { get; set; }
         public static string extensions { get; set; }
 
@@ -110,7 +123,7 @@ namespace Jalrirel.VIZDesign.Util
             extensions = string.Empty;
         }
 
-        public static bool CanOpen(string FullFilePath)
+        public static bool CanOpen(this string FullFilePath)
         {
             string ext = GetExtension(FullFilePath);
             foreach (var c in CADextensions)
@@ -221,7 +234,7 @@ namespace Jalrirel.VIZDesign.Util
         /// <summary>
         /// [ Version Up ] 입력 types에 포함된 확장자만
         /// </summary>
-        public static string GetAllFormatFilter(IVIZDesignViewType[] types, bool bAllFormattxt = false)
+        public static string GetAllFormatFilter(this IVIZDesignViewType[] types, bool bAllFormattxt = false)
         {
             StringBuilder sb = new StringBuilder();
 
@@ -332,7 +345,7 @@ namespace Jalrirel.VIZDesign.Util
             return IVIZDesignViewType._3D;
         }
 
-        public static string GetFilterName(string FileName)
+        public static string GetFilterName(this string FileName)
         {
             if (CADextensions.Count == 0)
             {

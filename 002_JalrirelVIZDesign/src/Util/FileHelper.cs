@@ -250,7 +250,7 @@ namespace Jalrirel.VIZDesign.Util
 		/// <param name="img"></param>
 		/// <param name="opacityvalue"></param>
 		/// <returns></returns>
-		public static Bitmap ChangeOpacity(Image img, float opacityvalue)
+		public static Bitmap ChangeOpacity(this Image img, float opacityvalue)
 		{
 			Bitmap bmp = new Bitmap(img.Width, img.Height); // Determining Width and Height of Source Image
 			Graphics graphics = Graphics.FromImage(bmp);

@@ -34,6 +34,11 @@ namespace Jalrirel.VIZDesign.Util
             return GetString(strKey);
         }
 
+        public static string FindMsg(string strKey)
+        {
+            return GetResource(strKey);
+        }
+
         /// <summary>
         /// Falls back to strSourceData when the key is missing, its text is empty, or nothing has
         /// been loaded.

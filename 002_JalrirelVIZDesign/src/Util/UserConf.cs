@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Xml;
+using System.Windows.Forms;
 
 namespace Jalrirel.VIZDesign.Util
 {
@@ -130,5 +131,27 @@ namespace Jalrirel.VIZDesign.Util
             }
             doc.Save(path);
         }
+    }
+
+    /// <summary>
+    /// The clash result settings (CLASHRESULTCONFIGURATION_KEYS): the user's values in
+    /// ClashResultConfig.xml of the configuration folder, and the shipped defaults in the file of
+    /// the same name in the Template folder beside the executable.
+    /// </summary>
+    public static class ClashResultConfiguration
+    {
+        private static string ConfigPath => Path.Combine(Configuration.ConfigurationPath, "ClashResultConfig.xml");
+        private static readonly SettingsFile config = new SettingsFile(() => ConfigPath);
+        private static readonly SettingsFile template = new SettingsFile(() => Path.Combine(Application.StartupPath, "Template", "ClashResultConfig.xml"));
+
+        public static string GetClashResultTemplate(string key) => template.Get(key);
+
+        public static string GetClashResultConfig(string key) => config.Get(key);
+
+        public static void SetClashResultConfig(string key, string value) => config.Set(key, value);
+
+        public static bool ClashResultConfigFileExists() => File.Exists(ConfigPath);
+
+        public static void Save() => config.Save();
     }
 }

@@ -141,7 +141,7 @@ namespace Jalrirel.VIZDesign.Util
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void Process(string argument)
         {
-            ((IVIZZARD)App.vizzard).ShowProgressFileDlg(10, "", strFileName);
+            IVIZZARD.ShowProgressFileDlg(App.vizzard, 10, "", strFileName);
 
             // Started by file name alone, so VIZCoreTransEx.exe must be found through the working
             // directory or the system Path.
@@ -181,7 +181,7 @@ namespace Jalrirel.VIZDesign.Util
             // final progress lines are handled before the dialog hides.
             myProcess.WaitForExit();
             myProcess.Close();
-            ((IVIZZARD)App.vizzard).HideProgressFileDlg();
+            IVIZZARD.HideProgressFileDlg(App.vizzard);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void myProcess_OutputDataReceived(object sender, DataReceivedEventArgs e)
@@ -241,7 +241,7 @@ namespace Jalrirel.VIZDesign.Util
                     return;
                 }
 
-                ((IVIZZARD)App.vizzard).SetProgressValue(this.WorkPercent);
+                IVIZZARD.SetProgressValue(App.vizzard, this.WorkPercent);
                 return;
             }
             if (e.Message.Contains("Healed"))
