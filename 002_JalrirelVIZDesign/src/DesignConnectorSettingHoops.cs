@@ -19,7 +19,7 @@ namespace Jalrirel.VIZDesign
         /// Custom quality is the default, so ChordLimit, ChordHeightRatio, MaximumChordHeight and
         /// AngleTolerance are the values in play unless the user picks another quality.
         /// </summary>
-        importQuality_Hoops tessQuality = ImportOptionHoops.importQuality_Hoops.eQualityCustom;
+        importQuality_Hoops tessQuality = ImportOptionHoops.importQuality_Hoops.Custom;
         [Browsable(true)]
         public override importQuality_Hoops TessQuality { get { return tessQuality; } set { tessQuality = value; } }
         importQualityCustomLimit_Hoops chordLimit = ImportOptionHoops.importQualityCustomLimit_Hoops.ePreset;
@@ -102,7 +102,7 @@ namespace Jalrirel.VIZDesign
         importReadingMode_Hoops readingMode = ImportOptionHoops.importReadingMode_Hoops.eReadingTypeObjectDrivenAsNeeded;
         [Browsable(true)]
         public override importReadingMode_Hoops ReadingMode { get { return readingMode; } set { readingMode = value; } }
-        importQuality_Hoops tessQuality = ImportOptionHoops.importQuality_Hoops.eQualityCustom;
+        importQuality_Hoops tessQuality = ImportOptionHoops.importQuality_Hoops.Custom;
         [Browsable(true)]
         public override importQuality_Hoops TessQuality { get { return tessQuality; } set { tessQuality = value; } }
         importQualityCustomLimit_Hoops chordLimit = ImportOptionHoops.importQualityCustomLimit_Hoops.ePreset;

@@ -36,8 +36,7 @@ namespace Jalrirel.VIZDesign
 			Medium,
 			High,
 			ExtraHigh,
-			Custom,
-			eQualityCustom = Custom
+			Custom
 		}
 
 		public enum importQualityCustomLimit_Hoops
