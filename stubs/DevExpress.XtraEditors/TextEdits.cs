@@ -29,7 +29,6 @@ namespace DevExpress.XtraEditors
 			box.MouseDown += (s, e) => OnMouseDown(e);
 			box.MouseUp += (s, e) => OnMouseUp(e);
 			box.Leave += (s, e) => ShowText(false);
-			box.Resize += (s, e) => { if (box.Multiline && box.Height < ClientSize.Height && IsHandleCreated) BeginInvoke((Action)PerformLayout); }; // Mono sizes a new multi-line box to one line
 			Controls.Add(box);
 		}
 		internal virtual TextBox CreateTextBox() => new TextBox();
@@ -70,6 +69,8 @@ namespace DevExpress.XtraEditors
 	{
 		internal override TextBox CreateTextBox() => new TextBox { Multiline = true, AutoSize = false, AcceptsReturn = true, ScrollBars = ScrollBars.Vertical };
 		public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
+		// Mono keeps a docked multi-line box one line high, so the memo sizes it itself.
+		protected override void OnLayout(LayoutEventArgs e) { base.OnLayout(e); box.Bounds = ClientRectangle; }
 		protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMemoEdit();
 	}
 
