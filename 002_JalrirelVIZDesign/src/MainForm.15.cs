@@ -91,7 +91,7 @@ namespace Jalrirel.VIZDesign
                 {
                     // Saving happens only when review data has changed; otherwise the method
                     // returns before logging.
-                    if (App.vizzard.IsReviewDataChanged() == false) return;
+                    if (IVIZZARD.IsReviewDataChanged(App.vizzard) == false) return;
                     App.vizzard.SaveReviewFile();
                 }
                 else if (App.IsCurrent2DView())
@@ -161,7 +161,7 @@ namespace Jalrirel.VIZDesign
                 // Box selection and the control handle cannot both be active, so the handle is
                 // turned off first.
                 if (btnControlHandle.Checked)  ControlHandle = false;
-                App.vizzard.ChangeObjectSelectionMode(ObjectSelectionModes.OBJECT_SELECTION_BOX);
+                IVIZZARD.ChangeObjectSelectionMode(App.vizzard, ObjectSelectionModes.OBJECT_SELECTION_BOX);
                 LogHelper.InsertFunctionLog(e);
             }
             catch (Exception ex)
@@ -176,7 +176,7 @@ namespace Jalrirel.VIZDesign
             try
             {
                 if (App.IsCurrent3DView() == false) return;
-                App.vizzard.SetObjectSelectionAction(ObjectSelectionAction.SELECTION_ALL);
+                IVIZZARD.SetObjectSelectionAction(App.vizzard, ObjectSelectionAction.SELECTION_ALL);
                 LogHelper.InsertFunctionLog(e);
             }
             catch (Exception ex)
@@ -190,7 +190,7 @@ namespace Jalrirel.VIZDesign
             try
             {
                 if (App.IsCurrent3DView() == false) return;
-                App.vizzard.SetObjectSelectionAction(ObjectSelectionAction.CANCEL_SELECTION);
+                IVIZZARD.SetObjectSelectionAction(App.vizzard, ObjectSelectionAction.CANCEL_SELECTION);
                 // Cancel and reverse selection redraw the model tree, so its checked items follow
                 // the new selection.
                 App.GetCurrent3DVIZDesignView().ctrlModel.ReDraw();
@@ -207,7 +207,7 @@ namespace Jalrirel.VIZDesign
             try
             {
                 if (App.IsCurrent3DView() == false) return;
-                App.vizzard.SetObjectSelectionAction(ObjectSelectionAction.REVERSE_SELECTION);
+                IVIZZARD.SetObjectSelectionAction(App.vizzard, ObjectSelectionAction.REVERSE_SELECTION);
                 App.GetCurrent3DVIZDesignView().ctrlModel.ReDraw();
                 LogHelper.InsertFunctionLog(e);
             }
@@ -222,7 +222,7 @@ namespace Jalrirel.VIZDesign
             try
             {
                 if (App.IsCurrent3DView() == false) return;
-                App.vizzard.SetObjectSelectionAction(ObjectSelectionAction.HIDE_SELECTION);
+                IVIZZARD.SetObjectSelectionAction(App.vizzard, ObjectSelectionAction.HIDE_SELECTION);
                 LogHelper.InsertFunctionLog(e);
             }
             catch (Exception ex)
@@ -236,7 +236,7 @@ namespace Jalrirel.VIZDesign
             try
             {
                 if (App.IsCurrent3DView() == false) return;
-                App.vizzard.SetObjectSelectionAction(ObjectSelectionAction.HIDE_UNSELECTION);
+                IVIZZARD.SetObjectSelectionAction(App.vizzard, ObjectSelectionAction.HIDE_UNSELECTION);
                 LogHelper.InsertFunctionLog(e);
             }
             catch (Exception ex)
@@ -251,7 +251,7 @@ namespace Jalrirel.VIZDesign
             try
             {
                 if (App.IsCurrent3DView() == false) return;
-                App.vizzard.SetObjectSelectionAction(ObjectSelectionAction.SHOW_ALL);
+                IVIZZARD.SetObjectSelectionAction(App.vizzard, ObjectSelectionAction.SHOW_ALL);
                 LogHelper.InsertFunctionLog(e);
             }
             catch (Exception ex)
@@ -265,7 +265,7 @@ namespace Jalrirel.VIZDesign
             try
             {
                 if (App.IsCurrent3DView() == false) return;
-                App.vizzard.SetObjectSelectionAction(ObjectSelectionAction.HIDE_ALL);
+                IVIZZARD.SetObjectSelectionAction(App.vizzard, ObjectSelectionAction.HIDE_ALL);
                 LogHelper.InsertFunctionLog(e);
             }
             catch (Exception ex)

@@ -100,7 +100,7 @@ namespace Jalrirel.VIZDesign
                         // previous projection is not restored.
                         if (App.vizzard.GetClashTestResultViewMode())
                         {
-                            App.vizzard.SetClashTestResultViewMode(false);
+                            IVIZZARD.SetClashTestResultViewMode(App.vizzard, false);
                             App.GetCurrent3DVIZDesignView().ControlProjection = ProjectionModes.ORTHOGRAPHIC;
                         }
 
@@ -161,12 +161,12 @@ namespace Jalrirel.VIZDesign
                         }
                         else if (IsOpenFile && e.bPressCtrl == 1)
                         {
-                            if (App.vizzard.CanUndo())
+                            if (IVIZZARD.CanUndo(App.vizzard))
                                 App.vizzard.Undo();
                             // Both buttons are refreshed after an undo, because one undo can
                             // change whether redo and further undo are possible.
-                            btnRedo.Enabled = App.vizzard.CanRedo();
-                            btnUndo.Enabled = App.vizzard.CanUndo();
+                            btnRedo.Enabled = IVIZZARD.CanRedo(App.vizzard);
+                            btnUndo.Enabled = IVIZZARD.CanUndo(App.vizzard);
                         }
                         else if (ControlHandle && IsOpenFile)
                             ControlHandle = false;
@@ -187,10 +187,10 @@ namespace Jalrirel.VIZDesign
                         }
                         else if (IsOpenFile && e.bPressCtrl == 1)
                         {
-                            if (App.vizzard.CanRedo())
+                            if (IVIZZARD.CanRedo(App.vizzard))
                                 App.vizzard.Redo();
-                            btnRedo.Enabled = App.vizzard.CanRedo();
-                            btnUndo.Enabled = App.vizzard.CanUndo();
+                            btnRedo.Enabled = IVIZZARD.CanRedo(App.vizzard);
+                            btnUndo.Enabled = IVIZZARD.CanUndo(App.vizzard);
                         }
                         break;
                         #endregion Undo Redo

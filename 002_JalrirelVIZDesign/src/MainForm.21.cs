@@ -52,7 +52,7 @@ namespace Jalrirel.VIZDesign {
 
                // With no symbol, the position type and font size go as 0. The symbol size and
                // colors go through unchanged.
-               App.vizzard.AddSurfaceNoteWithPickNodeName(CanSymbal,
+               IVIZZARD.AddSurfaceNoteWithPickNodeName(App.vizzard, CanSymbal,
                CanSymbal ? App.GetCurrent3DVIZDesignView().noteOption.MarkupSymbalPositionType : 0, SymballText, CanSymbal ? currentSize : 0,
                App.GetCurrent3DVIZDesignView().noteOption.MarkupSymbalSymbalSize,
                App.GetCurrent3DVIZDesignView().noteOption.MarkupSymbalFontColor,
@@ -88,11 +88,11 @@ namespace Jalrirel.VIZDesign {
                   App.GetCurrent3DVIZDesignView().ReviewCtrl.NoteCtrl.EditMode = false;
                   ShowStatusBarMessage(ResourceManager.GetResource("3DFV_Ready"), ResourceManager.GetResource("3DFV_PickSurfaceNode"));
 
-                  App.vizzard.DeselectAll();
+                  IVIZZARD.DeselectAll(App.vizzard);
 
                   // Unlike the looping branch, this path always passes currentSize as the font
                   // size and zeroes the symbol size when there is no symbol.
-                  App.vizzard.AddSurfaceNoteWithPickNodeName(dialog.NoteSymbol,
+                  IVIZZARD.AddSurfaceNoteWithPickNodeName(App.vizzard, dialog.NoteSymbol,
                      dialog.NoteSymbol ? App.GetCurrent3DVIZDesignView().noteOption.MarkupSymbalPositionType : 0, dialog.NoteSymboText, currentSize, dialog.NoteSymbol ? App.GetCurrent3DVIZDesignView().noteOption.MarkupSymbalSymbalSize : 0,
                      App.GetCurrent3DVIZDesignView().noteOption.MarkupSymbalFontColor,
                      App.GetCurrent3DVIZDesignView().noteOption.MarkupSymbalBackgroundColor, true,
@@ -107,7 +107,7 @@ namespace Jalrirel.VIZDesign {
                   }
                } else if(diaresult == DialogResult.OK) {
 
-                  App.vizzard.AddSurfaceNoteEx(dialog.Description, dialog.NoteSymbol, dialog.NoteSymbol ? App.GetCurrent3DVIZDesignView().noteOption.MarkupSymbalPositionType : 0, dialog.NoteSymboText, currentSize, dialog.NoteSymbol ? App.GetCurrent3DVIZDesignView().noteOption.MarkupSymbalSymbalSize : 0,
+                  IVIZZARD.AddSurfaceNoteEx(App.vizzard, dialog.Description, dialog.NoteSymbol, dialog.NoteSymbol ? App.GetCurrent3DVIZDesignView().noteOption.MarkupSymbalPositionType : 0, dialog.NoteSymboText, currentSize, dialog.NoteSymbol ? App.GetCurrent3DVIZDesignView().noteOption.MarkupSymbalSymbalSize : 0,
                      App.GetCurrent3DVIZDesignView().noteOption.MarkupSymbalFontColor,
                      App.GetCurrent3DVIZDesignView().noteOption.MarkupSymbalBackgroundColor,
                      true, App.GetCurrent3DVIZDesignView().noteOption.MarkupConnectMiddleLine);
@@ -181,7 +181,7 @@ namespace Jalrirel.VIZDesign {
             // An empty description is treated like a cancel: no note is added and the markup mode
             // is cleared.
             if(dialog.ShowDialog() == DialogResult.OK && !string.IsNullOrEmpty(dialog.Description)) {
-               App.vizzard.Add2DNote(dialog.Description);
+               IVIZZARD.Add2DNote(App.vizzard, dialog.Description);
                App.GetCurrent3DVIZDesignView().ReviewCtrl.NoteCtrl.SetNewReviwCheck();
                // With auto-start checked, the 2D note kind is remembered as the active markup
                // type. Otherwise the mode is cleared.
@@ -220,7 +220,7 @@ namespace Jalrirel.VIZDesign {
             // description counts as a cancel.
             IsMarkupSurfaceModelSelection = false;
             if(dialog.ShowDialog() == DialogResult.OK && !string.IsNullOrEmpty(dialog.Description)) {
-               App.vizzard.Add3DNote(dialog.Description);
+               IVIZZARD.Add3DNote(App.vizzard, dialog.Description);
                App.GetCurrent3DVIZDesignView().ReviewCtrl.NoteCtrl.SetNewReviwCheck();
 
                if(btnMarkupAutoStarting.Checked) {

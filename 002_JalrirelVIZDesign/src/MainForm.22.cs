@@ -424,7 +424,7 @@ namespace Jalrirel.VIZDesign
                 // Hole centre needs a target. That is either selected objects or surface-selection
                 // mode. With neither, the button is released and the user is told nothing is
                 // selected, before any wait form opens.
-                if (App.vizzard.GetSelectedObjects(false).Count == 0 && App.GetCurrent3DVIZDesignView().FilterSurface == false)
+                if (IVIZZARD.GetSelectedObjects(App.vizzard, false).Count == 0 && App.GetCurrent3DVIZDesignView().FilterSurface == false)
                 {
                     // Hole centre is a one-shot action, not a mode, so the button must not stay
                     // pressed when nothing runs.

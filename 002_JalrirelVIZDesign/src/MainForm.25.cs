@@ -208,7 +208,7 @@ namespace Jalrirel.VIZDesign
                 // A bounding box needs at least one selected object. With an empty selection the
                 // user is told to pick a part, and the pending review is cancelled before anything
                 // is measured.
-                if (App.vizzard.GetSelectedObjects(false).Count == 0)
+                if (IVIZZARD.GetSelectedObjects(App.vizzard, false).Count == 0)
                 {
                     XtraMessageBox.Show(
                         ResourceManager.GetResource("SHMD_SELECT_PART_REVIEW"),
@@ -260,7 +260,7 @@ namespace Jalrirel.VIZDesign
 
                 // Like the plain bounding box, measuring by surface needs a non-empty selection
                 // first. Otherwise the review is cancelled and the wait form is never shown.
-                if (App.vizzard.GetSelectedObjects(false).Count == 0)
+                if (IVIZZARD.GetSelectedObjects(App.vizzard, false).Count == 0)
                 {
                     XtraMessageBox.Show(
                         ResourceManager.GetResource("SHMD_SELECT_PART_REVIEW"),

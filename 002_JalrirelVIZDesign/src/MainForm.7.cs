@@ -104,7 +104,7 @@ namespace Jalrirel.VIZDesign
         {
             try
             {
-                App.vizzard.UseAniKeyAnimationShowEffect(barAnimationUseEffect.Checked);
+                IVIZZARD.UseAniKeyAnimationShowEffect(App.vizzard, barAnimationUseEffect.Checked);
             }
             catch (Exception ex)
             {
@@ -116,11 +116,11 @@ namespace Jalrirel.VIZDesign
             try
             {
                 if (barAniamtionAxis.EditValue.ToString().Equals("X"))
-                    App.vizzard.SetAniKeyAnimationShowEffectMoveAxis(Axis.X);
+                    IVIZZARD.SetAniKeyAnimationShowEffectMoveAxis(App.vizzard, Axis.X);
                 else if (barAniamtionAxis.EditValue.ToString().Equals("Y"))
-                    App.vizzard.SetAniKeyAnimationShowEffectMoveAxis(Axis.Y);
+                    IVIZZARD.SetAniKeyAnimationShowEffectMoveAxis(App.vizzard, Axis.Y);
                 else if (barAniamtionAxis.EditValue.ToString().Equals("Z"))
-                    App.vizzard.SetAniKeyAnimationShowEffectMoveAxis(Axis.Z);
+                    IVIZZARD.SetAniKeyAnimationShowEffectMoveAxis(App.vizzard, Axis.Z);
             }
             catch (Exception ex)
             {
@@ -362,7 +362,7 @@ namespace Jalrirel.VIZDesign
 
                 // arg1 and arg2 are passed through unchanged from the animation list control to
                 // select what gets exported.
-                App.vizzard.WriteAniKeyAnimationSelection(dlg.FileName, arg1, arg2);
+                IVIZZARD.WriteAniKeyAnimationSelection(App.vizzard, dlg.FileName, arg1, arg2);
 
                 if (System.IO.File.Exists(dlg.FileName))
                     XtraMessageBox.Show(string.Format("{0} Saved.", dlg.FileName), ResourceManager.GetResource("Message.Title", "Save Animation"), MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -450,8 +450,8 @@ namespace Jalrirel.VIZDesign
 
         public void SetAnimationBtnState()
         {
-            bool bIsRepeat = App.vizzard.GetAniKeyAnimationRepeatMode();
-            bool bIsCameraPlay = App.vizzard.GetAniKeyAnimationUseCameraKeyMode();
+            bool bIsRepeat = IVIZZARD.GetAniKeyAnimationRepeatMode(App.vizzard);
+            bool bIsCameraPlay = IVIZZARD.GetAniKeyAnimationUseCameraKeyMode(App.vizzard);
 
             btnAnimationCameraPlay.Checked = bIsCameraPlay;
             btnAnimationRepeat.Checked = bIsRepeat;
@@ -597,11 +597,11 @@ namespace Jalrirel.VIZDesign
             {
                 // Rendering is paused while the result panel is shown so the docking layout change
                 // does not trigger redraws of a half-arranged window.
-                App.vizzard.EnableRender(false);
+                IVIZZARD.EnableRender(App.vizzard, false);
 
                 PanelClashResult = true;
 
-                App.vizzard.EnableRender(true);
+                IVIZZARD.EnableRender(App.vizzard, true);
 
                 dockPanelClashTestResult.Height = 350;
 
@@ -630,7 +630,7 @@ namespace Jalrirel.VIZDesign
 
                 // The test runs as an engine task keyed by the current clash setup index, and the
                 // results come back through eXmockup_OnFinishedClashTestTask.
-                App.vizzard.StartClashTestTask(App.GetCurrent3DVIZDesignView().ClashVO.Index);
+                IVIZZARD.StartClashTestTask(App.vizzard, App.GetCurrent3DVIZDesignView().ClashVO.Index);
                 btnClashStart.Enabled = false;
                 LogHelper.InsertFunctionLog(e);
             }
@@ -705,7 +705,7 @@ namespace Jalrirel.VIZDesign
 
                 dockManager.EndUpdate();
 
-                App.vizzard.SetClashTestResultViewMode(false);
+                IVIZZARD.SetClashTestResultViewMode(App.vizzard, false);
                 ControlProjection = ProjectionModes.ORTHOGRAPHIC;
                 App.vizzard.ViewInitPosition();
                 LogHelper.InsertFunctionLog(e);

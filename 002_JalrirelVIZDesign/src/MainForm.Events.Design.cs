@@ -28,7 +28,7 @@ namespace Jalrirel.VIZDesign
                 if (!App.IsCurrent3DView())
                     return;
                 
-                int nSelectedObjectCount = App.vizzard.GetSelectedObjectCount(true);
+                int nSelectedObjectCount = IVIZZARD.GetSelectedObjectCount(App.vizzard, true);
                 
                 // With nothing selected, a floating move panel shows the warning and stops; a
                 // docked or hidden panel goes on and is opened with its controls redrawn for the
@@ -153,9 +153,9 @@ namespace Jalrirel.VIZDesign
             // With the surface filter on, the alpha comes from the selected surface colour;
             // otherwise it comes from the selected object.
             if (App.GetCurrent3DVIZDesignView().FilterSurface)
-                nAlpha = App.vizzard.GetSelectedSurfaceColorAlpha();
+                nAlpha = IVIZZARD.GetSelectedSurfaceColorAlpha(App.vizzard);
             else
-                nAlpha = App.vizzard.GetSelectedObjectAlpha();
+                nAlpha = IVIZZARD.GetSelectedObjectAlpha(App.vizzard);
             
             btnControlAlpha.EditValue = nAlpha;
         }
@@ -359,7 +359,7 @@ namespace Jalrirel.VIZDesign
 
                 this.ReferenceAxisButtonType = ReferenceAxis.AbsRefAxis;
 
-                string sRefAxisName = App.GetCurrent3DVIZDesignView().ReviewCtrl.AxisCtrl.GetNewName(isAbs: true);
+                string sRefAxisName = App.GetCurrent3DVIZDesignView().ReviewCtrl.AxisCtrl.GetNewName(bAbs: true);
                 // The axis is built from an X direction (1,0,0), a Y direction (0,1,0) and an
                 // origin at (0,0,0), so it lines up with the model's absolute frame.
                 App.vizzard.CreateRefAxis(
@@ -548,9 +548,9 @@ namespace Jalrirel.VIZDesign
                 // With the surface filter on, the axis moves to the bounding-box centre of the
                 // curved surface; otherwise it moves to the part's weight centre.
                 if (App.GetCurrent3DVIZDesignView().FilterSurface)
-                    App.vizzard.MoveRefAxisByCurvedSurfaceBoundBoxCenterMeasure(nRefAxisID);
+                    IVIZZARD.MoveRefAxisByCurvedSurfaceBoundBoxCenterMeasure(App.vizzard, nRefAxisID);
                 else
-                    App.vizzard.MoveRefAxisByPartWeightCenterMeasure(nRefAxisID);
+                    IVIZZARD.MoveRefAxisByPartWeightCenterMeasure(App.vizzard, nRefAxisID);
                 
                 LogHelper.InsertFunctionLog(e);
             }
@@ -671,7 +671,7 @@ namespace Jalrirel.VIZDesign
                 // When checked, rendering is forced opaque; the setter also keeps the check box in
                 // step.
                 this.RenderForcedOpaque = ckTransparency.Checked;
-                App.vizzard.EnableRender(true);
+                IVIZZARD.EnableRender(App.vizzard, true);
             }
             catch (Exception ex)
             {
@@ -719,7 +719,7 @@ namespace Jalrirel.VIZDesign
 
                 // The measurement needs at least one selected part and the surface filter off;
                 // either failing shows the message and stops.
-                List<int> selectedPartList = App.vizzard.GetSelectedObjects(false);
+                List<int> selectedPartList = IVIZZARD.GetSelectedObjects(App.vizzard, false).ConvertAll(n => n.Index);
                 
                 if (selectedPartList.Count == 0 || App.GetCurrent3DVIZDesignView().FilterSurface)
                 {

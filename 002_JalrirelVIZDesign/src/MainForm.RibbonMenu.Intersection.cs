@@ -594,6 +594,31 @@ namespace Jalrirel.VIZDesign
         }
         #endregion
 
+        #region private void repositoryItemSectionMove_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+        /// <summary>
+        /// Pressing a spin button of the step field starts stepping: the upper button moves the
+        /// section forward and the lower one back, one step each timerIntersection tick, until
+        /// MouseUp. The step field itself stays as it is meanwhile.
+        /// </summary>
+        private void repositoryItemSectionMove_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+            try
+            {
+                SpinEdit spin = sender as SpinEdit;
+                if (spin == null || e.Button != MouseButtons.Left || e.X < spin.Width - SystemInformation.VerticalScrollBarWidth)
+                    return;
+                this.SectionMoveSpinRight = e.Y < spin.Height / 2;
+                this.SectionMoveSpinLeft = !this.SectionMoveSpinRight;
+                this.CanSectionMoveEdit = false;
+                this.timerIntersection.Enabled = true;
+            }
+            catch (Exception ex)
+            {
+                this.ShowException(ex);
+            }
+        }
+        #endregion
+
         #region private void repositoryItemSectionMove_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
         /// <summary>
         /// Releasing the mouse ends stepping: the timer stops, both direction flags clear and the

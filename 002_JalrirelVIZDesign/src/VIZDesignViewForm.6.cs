@@ -53,7 +53,7 @@ namespace Jalrirel.VIZDesign
             [MethodImpl(MethodImplOptions.NoInlining)] get { return _MoveModelBox; }
             [MethodImpl(MethodImplOptions.NoInlining)] set {
                 _MoveModelBox = value;
-                vizzard.UseWireBoxRenderUnderControl(value);
+                IVIZZARD.UseWireBoxRenderUnderControl(vizzard, value);
             }
         }
 
@@ -147,7 +147,7 @@ namespace Jalrirel.VIZDesign
             [MethodImpl(MethodImplOptions.NoInlining)]
             get { return App.vizzard.GetRenderProgressive(); }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { App.vizzard.SetRenderProgressive(value); }
+            set { IVIZZARD.SetRenderProgressive(App.vizzard, value); }
         }
 
         public bool FilterPoint {
@@ -271,7 +271,7 @@ namespace Jalrirel.VIZDesign
             RaiseCallback();
             SetLanguage();
 
-            App.TempPath = vizzard.TemporaryPath();
+            App.TempPath = IVIZZARD.TemporaryPath(vizzard);
 
             IgnoreReviwUpdate = false;
 
@@ -356,7 +356,7 @@ namespace Jalrirel.VIZDesign
 
                 // If registration fails, an error is shown and Close is requested. The two
                 // settings below still run in the same try block.
-                if (!vizzard.RegisterRuntimeKey("3DFASTVIEXKEY", "YOUR_RUNTIME_KEY")) {
+                if (!IVIZZARD.RegisterRuntimeKey(vizzard, "3DFASTVIEXKEY", "YOUR_RUNTIME_KEY")) {
                     XtraMessageBox.Show(Util.ResourceManager.GetResource("RegistKey", "License Error"), Util.ResourceManager.GetResource("Error", "Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     Close();
                 }
@@ -389,7 +389,7 @@ namespace Jalrirel.VIZDesign
             // App.option.
             App.frmMain.SetImportLoadOption(file);                                  //Load Plugin Option Wizard
 
-            vizzard.SetUndoredoMaxBuffSize(App.option.LoadOptionUndoRedoBufferSize);
+            IVIZZARD.SetUndoredoMaxBuffSize(vizzard, App.option.LoadOptionUndoRedoBufferSize);
 
             // Exactly one importer is chosen per load. The Hoops branch uses its own set of
             // options, and the stored integers are cast to the Hoops enums.
@@ -397,12 +397,12 @@ namespace Jalrirel.VIZDesign
             {
                 #region Hoops Load Option
                 vizzard.UseHoopsImporter(true);
-                vizzard.SetLoadOptionReadingMode((ReadingMode_Hoops)App.option.LoadOptionHoopsReadingMode);
-                vizzard.SetLoadOptionTessMeshQuality((FacetLevel_Hoops)App.option.LoadOptionHoopsTessQuality);
-                vizzard.SetLoadOptionChordLimit((ChordLimit_Hoops)App.option.LoadOptionHoopsChordLimit);
-                vizzard.SetLoadOptionChordHeightRatio(App.option.LoadOptionHoopsChordHeightRatio);
+                IVIZZARD.SetLoadOptionReadingMode(vizzard, (ReadingMode_Hoops)App.option.LoadOptionHoopsReadingMode);
+                IVIZZARD.SetLoadOptionTessMeshQuality(vizzard, (FacetLevel_Hoops)App.option.LoadOptionHoopsTessQuality);
+                IVIZZARD.SetLoadOptionChordLimit(vizzard, (ChordLimit_Hoops)App.option.LoadOptionHoopsChordLimit);
+                IVIZZARD.SetLoadOptionChordHeightRatio(vizzard, App.option.LoadOptionHoopsChordHeightRatio);
                 vizzard.SetLoadOptionMaximumChordHeight(App.option.LoadOptionHoopsMaximumChordHeight);
-                vizzard.SetLoadOptionAngleTolerance(App.option.LoadOptionHoopsAngleTolerance);
+                IVIZZARD.SetLoadOptionAngleTolerance(vizzard, App.option.LoadOptionHoopsAngleTolerance);
                 vizzard.SetLoadOptionMassProp(App.option.LoadOptionHoopsMassProperty);
                 vizzard.SetLoadOptionShell(App.option.LoadOptionHoopsShell);
                 vizzard.SetLoadOptionUDA(App.option.LoadOptionHoopsUDA);
@@ -416,7 +416,7 @@ namespace Jalrirel.VIZDesign
                 vizzard.SetLoadOptionConstructionAndReferences(App.option.LoadOptionHoopsConstructionAndReferences);
                 vizzard.SetLoadOptionActiveFilter(App.option.LoadOptionHoopsActiveFilter);
                 vizzard.SetLoadOptionPMI(App.option.LoadOptionHoopsPMI);
-                vizzard.SetLoadOptionNumberOfPrcess(App.option.LoadOptionHoopsNumberOfProcsses);
+                IVIZZARD.SetLoadOptionNumberOfPrcess(vizzard, App.option.LoadOptionHoopsNumberOfProcsses);
                 vizzard.SetLoadOptionConvertNURBS(App.option.LoadOptionHoopsConvertNURBS);
                 vizzard.SetLoadOptionHealOrientations(App.option.LoadOptionHoopsHealOrientations);
                 vizzard.SetLoadOptionSplitSurfaceModel(App.option.LoadOptionHoopsSplitSurfaceModel);
@@ -433,11 +433,11 @@ namespace Jalrirel.VIZDesign
                 vizzard.SetLoadOptionUDA(App.option.LoadOptionUDA);
                 vizzard.SetLoadOptionSheetBody(App.option.LoadOptionSheetBody);
                 vizzard.SetLoadOptionMassProp(App.option.LoadOptioMassProp);
-                vizzard.SetLoadOptionMeshQuality((FacetLevel)App.option.LoadOptionTessQuality);
-                vizzard.SetLoadOptionHealing(App.option.LoadOptionHealing);
+                IVIZZARD.SetLoadOptionMeshQuality(vizzard, (FacetLevel)App.option.LoadOptionTessQuality);
+                IVIZZARD.SetLoadOptionHealing(vizzard, App.option.LoadOptionHealing);
                 vizzard.SetLoadOptionFreeSurface(App.option.LoadOptionFreeSurface);
                 // The PS kernel flag comes from App, not from the stored load options.
-                vizzard.SetLoadOptionPS(App.IsPSkernel());
+                IVIZZARD.SetLoadOptionPS(vizzard, App.IsPSkernel());
                 vizzard.SetLoadOptionFreeCurve(App.option.LoadOptionFreeCurve);
                 vizzard.SetLoadOptionFreePoint(App.option.LoadOptionFreePoint);
                 vizzard.SetLoadOptionShell(App.option.LoadOptionShell);
@@ -462,7 +462,7 @@ namespace Jalrirel.VIZDesign
 
                 // The local date check only applies to files that carry authority. When the date
                 // check fails, the file is not opened and false is returned.
-                if (vizzard.HasAuthority(file)) {
+                if (IVIZZARD.HasAuthority(vizzard, file)) {
                     if (!MelvoRaVIZDesign.CompareLocalDate()) {
                         XtraMessageBox.Show(String.Format(Util.ResourceManager.GetResource("OldFile", "Old File") + " is not opened.", file), Util.ResourceManager.GetResource("Error", "Error"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return false;
@@ -479,14 +479,14 @@ namespace Jalrirel.VIZDesign
                     // name.
                     var fileInfo = file.Split('/');
                     string fileName = fileInfo[fileInfo.Length - 1];
-                    IsOpened = vizzard.OpenVIZUrl(fileName, file);
+                    IsOpened = IVIZZARD.OpenVIZUrl(vizzard, fileName, file);
                     if (!IsOpened)
                         return false;
                 }
                 else {
                    
                      // The model tree is built on open, and the shape cache is not used.
-                     IsOpened = vizzard.OpenFile(file, ImportModes.BUILD_MODEL_TREE, UsingShapeCacheModes.NOT_USE_SHAPE_CACHE);
+                     IsOpened = IVIZZARD.OpenFile(vizzard, file, ImportModes.BUILD_MODEL_TREE, UsingShapeCacheModes.NOT_USE_SHAPE_CACHE);
                      // The shape check runs right after OpenFile, before IsOpened is tested, so it
                      // also runs when the open fails.
                      CofirmationModelShape();

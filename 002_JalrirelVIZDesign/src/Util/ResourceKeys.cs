@@ -253,6 +253,14 @@ namespace Jalrirel.VIZDesign.Util
     }
 }
 
+namespace Jalrirel.VIZDesign
+{
+    public static class strings
+    {
+        public const string Deskview = "Deskview";
+    }
+}
+
 namespace VIZM.Base
 {
     public static class Constants

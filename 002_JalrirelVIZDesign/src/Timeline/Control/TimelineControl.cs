@@ -303,8 +303,8 @@ namespace Timeline.Control
     {
       tsRepeat.Checked = bRepeat;
       tsCameraPlay.Checked = bCameraPlay;
-      eXmockup.SetAniKeyAnimationRepeatMode(bRepeat);
-      eXmockup.SetAniKeyAnimationUseCameraKeyMode(bCameraPlay);
+      IVIZZARD.SetAniKeyAnimationRepeatMode(eXmockup, bRepeat);
+      IVIZZARD.SetAniKeyAnimationUseCameraKeyMode(eXmockup, bCameraPlay);
     }
 
     /// <summary>
@@ -1468,11 +1468,11 @@ namespace Timeline.Control
     {
       if (tsRepeat.Checked)
       {
-        eXmockup.SetAniKeyAnimationRepeatMode(true);
+        IVIZZARD.SetAniKeyAnimationRepeatMode(eXmockup, true);
       }
       else
       {
-        eXmockup.SetAniKeyAnimationRepeatMode(false);
+        IVIZZARD.SetAniKeyAnimationRepeatMode(eXmockup, false);
       }
     }
 
@@ -1480,11 +1480,11 @@ namespace Timeline.Control
     {
       if (tsCameraPlay.Checked)
       {
-        eXmockup.SetAniKeyAnimationUseCameraKeyMode(true);
+        IVIZZARD.SetAniKeyAnimationUseCameraKeyMode(eXmockup, true);
       }
       else
       {
-        eXmockup.SetAniKeyAnimationUseCameraKeyMode(false);
+        IVIZZARD.SetAniKeyAnimationUseCameraKeyMode(eXmockup, false);
       }
 
     }
@@ -1626,7 +1626,7 @@ namespace Timeline.Control
       {
         // Frames that fail to produce a file are skipped. They add neither to chunkTime nor to the
         // frame list, so a chunk can cover more than 10 s of animation time.
-        string img = eXmockup.GetAnimationScreenToFile(nWidth, nHeight, t);
+        string img = IVIZZARD.GetAnimationScreenToFile(eXmockup, nWidth, nHeight, t);
         if (File.Exists(img))
         {
           chunkTime += addTime;
