@@ -105,9 +105,9 @@ namespace Jalrirel.VIZDesign
                     }
                     if (loadOption != null)
                     {
-                        App.option.LoadOptionHoopsReadingMode = loadOption.ReadingMode;
-                        App.option.LoadOptionHoopsTessQuality = loadOption.TessQuality;
-                        App.option.LoadOptionHoopsChordLimit = loadOption.ChordLimit;       //INVESTOR_ADD_LOAD CHORD LIMIT CLICK
+                        App.option.LoadOptionHoopsReadingMode = (int)loadOption.ReadingMode;
+                        App.option.LoadOptionHoopsTessQuality = (int)loadOption.TessQuality;
+                        App.option.LoadOptionHoopsChordLimit = (int)loadOption.ChordLimit;       //INVESTOR_ADD_LOAD CHORD LIMIT CLICK
                         App.option.LoadOptionHoopsChordHeightRatio = loadOption.ChordHeightRatio;
                         App.option.LoadOptionHoopsMaximumChordHeight = loadOption.MaximumChordHeight;   //INVESTOR_ADD_LOAD CHORD HEIGHT CLICK
                         App.option.LoadOptionHoopsAngleTolerance = loadOption.AngleTolerance;   //INVESTOR_ADD_LOAD CHORD ANGLE CLICK
@@ -198,7 +198,7 @@ namespace Jalrirel.VIZDesign
                     if (loadOption != null)
                     {
                         App.option.LoadOptionGraphicalMode = loadOption.GraphicalMode;
-                        App.option.LoadOptionTessQuality = loadOption.TessQuality;
+                        App.option.LoadOptionTessQuality = (int)loadOption.TessQuality;
                         App.option.LoadOptionHiddenEntity = loadOption.HiddenEntity;
                         App.option.LoadOptionSuppressedEntity = loadOption.SuppressedEntity;
                         App.option.LoadOptionSheetBody = loadOption.SheetBody;
@@ -248,7 +248,7 @@ namespace Jalrirel.VIZDesign
             App.GetMDIChild();
             LogHelper.InsertFunctionLog(rPageHome.Text, rpgImport.Text, btnNew.Caption);
 
-            this.ImportFile();
+            this.ImportFile(new string[0]);
         }
 
         #endregion
@@ -273,7 +273,7 @@ namespace Jalrirel.VIZDesign
         [MethodImpl(MethodImplOptions.NoInlining)]
         public CrossCadWareResult OpenCrossCadWare2D_Convert(string file)
         {
-            return CrossCadWareDtkInf.ConvertToDXF(file);
+            return CrossCadWareDtkInf.ConvertToDXF(file, null);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -290,7 +290,7 @@ namespace Jalrirel.VIZDesign
                  #region Delegate
                  (task) =>
                  {
-                     resultFile = CrossCadWareDtkInf.ConvertToDXF(fIle);
+                     resultFile = CrossCadWareDtkInf.ConvertToDXF(fIle, null);
                      bConvertDelay = false;
                  });
             #endregion
@@ -866,7 +866,7 @@ namespace Jalrirel.VIZDesign
         {
             if (App.Current != null)
             {
-                this.ImportFile();
+                this.ImportFile(new string[0]);
             }
         }
         #endregion

@@ -329,9 +329,9 @@ namespace Jalrirel.VIZDesign.Dialogs
             importHoops.ReadingMode = (ImportOptionHoops.importReadingMode_Hoops)IVIZZARD.GetLoadOptionReadingMode(App.vizzard);
             importHoops.TessQuality = (ImportOptionHoops.importQuality_Hoops)IVIZZARD.GetLoadOptionTessMeshQuality(App.vizzard);
             importHoops.ChordLimit = (ImportOptionHoops.importQualityCustomLimit_Hoops)IVIZZARD.GetLoadOptionChordLimit(App.vizzard);
-            importHoops.ChordHeightRatio = (double)IVIZZARD.GetLoadOptionChordHeightRatio(App.vizzard);
-            importHoops.MaximumChordHeight = (double)IVIZZARD.GetLoadOptionMaximumChordHeight(App.vizzard);
-            importHoops.AngleTolerance = (double)IVIZZARD.GetLoadOptionAngleTolerance(App.vizzard);
+            importHoops.ChordHeightRatio = (int)IVIZZARD.GetLoadOptionChordHeightRatio(App.vizzard);
+            importHoops.MaximumChordHeight = (float)IVIZZARD.GetLoadOptionMaximumChordHeight(App.vizzard);
+            importHoops.AngleTolerance = (int)IVIZZARD.GetLoadOptionAngleTolerance(App.vizzard);
             importHoops.MassProperty = (bool)IVIZZARD.GetLoadOptionMassProp(App.vizzard);
             importHoops.DisassembleBody = (bool)IVIZZARD.GetLoadOptionShell(App.vizzard);
             importHoops.UDA = (bool)IVIZZARD.GetLoadOptionUDA(App.vizzard);
