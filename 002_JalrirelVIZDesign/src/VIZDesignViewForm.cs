@@ -65,7 +65,7 @@ namespace Jalrirel.VIZDesign
 		private Color BackCor2;
 		private bool _isClashRunning;
 		private ClashTaskVO _currentClashTask;
-		public Stack<bool> RenderStack;
+		public Stack<bool> RenderStack = new Stack<bool>();
 		public SelectNodeMode _SelectNodeMode;
 		private Color _SelectColor;
 		private Color _GradationColor1;
