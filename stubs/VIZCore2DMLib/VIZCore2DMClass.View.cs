@@ -31,7 +31,8 @@ namespace VIZCore2DMLib
 		public void Render() => host.Invalidate();
 		public void FitAll() { var e = Extents; center = new PointF(e.X + e.Width / 2, e.Y + e.Height / 2); zoom = 1; host.Invalidate(); }
 		public void BoxZoom() => mode = 1;
-		public void Zoom(bool bZoomIn, float fRatio) { if (fRatio > 0) ZoomAt(bZoomIn ? fRatio : 1 / fRatio, null); }
+		// fRatio is the step as a fraction (the program passes its percent / 100).
+		public void Zoom(bool bZoomIn, float fRatio) { if (fRatio > 0) ZoomAt(bZoomIn ? 1 + fRatio : 1 / (1 + fRatio), null); }
 		public void ZoomByKey(bool bZoomIn) => ZoomAt(bZoomIn ? 1.25f : 0.8f, null);
 		public void SetZoomRatio(float fRatio) { if (fRatio > 0) { zoom = fRatio; host.Invalidate(); } }
 		public float GetZoomRatio() => zoom;

@@ -1,0 +1,390 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using Jalrirel.VIZDesign;
+using Jalrirel.VIZDesign.Dialogs;
+using Jalrirel.VIZDesign.Interface;
+using VIZMConnector;
+using Xunit;
+
+namespace JalrirelVIZDesign.Tests
+{
+    // The 2D jobs: a drawing opened through MainForm.OpenFile, ribbon items pressed on the main window, the mouse
+    // passed to the drawing's render control, modal dialogs answered as they open, results read where the program shows them.
+    public class Drawing2DTests
+    {
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+        static MainForm Main => AppFixture.Main;
+        static object Get(object o, string name)
+        {
+            for (var t = o.GetType(); t != null; t = t.BaseType) if (t.GetField(name, Any) is FieldInfo f) return f.GetValue(o);
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+        static void Press(string item) => ((BarItem)Get(Main, item)).PerformClick();
+        static T Find<T>(Control c) where T : Control => c is T t ? t : c.Controls.Cast<Control>().Select(Find<T>).FirstOrDefault(x => x != null);
+        static List<string> Names(IEnumerable<TreeListNode> nodes) => nodes.Select(n => n.GetDisplayText(0)).ToList();
+        static string Temp(string name) => Path.Combine(Path.GetTempPath(), "viz2d-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "-" + name);
+
+        static VIZDesign2DViewForm Open2D(string file = "two_layers.dxf")
+        {
+            Assert.True(Main.OpenFile(AppFixture.DataFile(file)));
+            var view = Assert.IsType<VIZDesign2DViewForm>(App.Current);
+            // OpenFile fits the sheet a moment after showing the view; let that happen before the user acts.
+            for (var until = DateTime.Now.AddSeconds(10); view.AxTVManager2D == null && DateTime.Now < until; System.Threading.Thread.Sleep(10)) Application.DoEvents();
+            Assert.Same(view.VIZCore2DM, view.AxTVManager2D);
+            return view;
+        }
+
+        // The mouse on the drawing's render control, as the user drags with the left button.
+        static void Drag(VIZDesign2DViewForm v, Point a, Point b)
+        {
+            void M(string name, Point p) => typeof(Control).GetMethod(name, Any).Invoke(v.VIZCore2DM, new object[] { new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0) });
+            M("OnMouseDown", a); M("OnMouseMove", b); M("OnMouseUp", b);
+        }
+        static Point Mid(VIZDesign2DViewForm v, int dx = 0, int dy = 0) => new Point(v.VIZCore2DM.ClientSize.Width / 2 + dx, v.VIZCore2DM.ClientSize.Height / 2 + dy);
+        static void DragWhole(VIZDesign2DViewForm v) => Drag(v, new Point(1, 1), new Point(v.VIZCore2DM.ClientSize.Width - 2, v.VIZCore2DM.ClientSize.Height - 2));
+        static void Key(VIZDesign2DViewForm v, Keys k) => typeof(Control).GetMethod("OnKeyDown", Any).Invoke(v.VIZCore2DM, new object[] { new KeyEventArgs(k) });
+
+        // What the render control shows, and whether some pixel has the given hue.
+        static Bitmap Shot(VIZDesign2DViewForm v)
+        {
+            var c = v.VIZCore2DM;
+            var bmp = new Bitmap(c.ClientSize.Width, c.ClientSize.Height);
+            c.DrawToBitmap(bmp, new Rectangle(Point.Empty, bmp.Size));
+            return bmp;
+        }
+        static bool Has(Bitmap b, Func<Color, bool> hue)
+        {
+            for (int y = 0; y < b.Height; y++) for (int x = 0; x < b.Width; x++) if (hue(b.GetPixel(x, y))) return true;
+            return false;
+        }
+        static bool Red(Color c) => c.R - Math.Max(c.G, c.B) > 60 && Math.Abs(c.G - c.B) < 40;
+        static bool Magenta(Color c) => c.R - c.G > 60 && c.B - c.G > 60;
+        static bool Blue(Color c) => c.B - Math.Max(c.R, c.G) > 60;
+
+        // Runs act while a timer answers each modal form that opens with the first answer that takes it;
+        // a form no answer takes (an error report, a message box) is closed and fails the test.
+        static void Answering(Action act, params Func<Form, bool>[] answers)
+        {
+            var unexpected = new List<string>();
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            using (var t = new Timer { Interval = 50 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !seen.Contains(f)).ToList())
+                    {
+                        seen.Add(f);
+                        try { if (answers.Any(a => a(f))) continue; }
+                        catch (Exception ex) { unexpected.Add(ex.ToString()); }
+                        unexpected.Add(f.GetType().Name + ": " + string.Join(" | ", Texts(f)));
+                        f.DialogResult = DialogResult.Cancel;
+                    }
+                };
+                t.Start();
+                act();
+                t.Stop();
+            }
+            Assert.Empty(unexpected);
+        }
+        static IEnumerable<string> Texts(Control c) => new[] { c.Text }.Concat(c.Controls.Cast<Control>().SelectMany(Texts)).Where(s => !string.IsNullOrEmpty(s));
+        static Func<Form, bool> On<T>(Action<T> answer) where T : Form => f => { if (!(f is T t)) return false; answer(t); return true; };
+        static void Click(Form f, string button) => ((IButtonControl)Get(f, button)).PerformClick();
+        static void Ok(Form f) => Click(f, "btnOK");
+        // A file dialog (Mono's form behind Open/SaveFileDialog) answered with a path typed in and its Open/Save button pressed.
+        static Func<Form, bool> FileAnswer(string path) => f =>
+        {
+            if (!(f.GetType().GetField("owner", Any)?.GetValue(f) is FileDialog d)) return false;
+            ((ComboBox)Get(d, "fileNameComboBox")).Text = path;
+            ((Button)Get(d, "openSaveButton")).PerformClick();
+            return true;
+        };
+
+        static Func<Form, bool> MessageAnswer(List<string> shown) => f =>
+        {
+            if (f.GetType().Name != "MessageBoxForm") return false;
+            shown.Add(string.Join(" | ", Texts(f)));
+            f.DialogResult = DialogResult.OK;
+            return true;
+        };
+
+        static TreeList Tree(Control c) => (TreeList)Get(c, "treeListView");
+        // A click on the node's check box, found through the tree's own hit test.
+        static void ClickCheck(TreeList tree, TreeListNode node)
+        {
+            for (int y = 0; y < tree.ClientSize.Height; y++)
+                for (int x = 0; x < tree.ClientSize.Width; x++)
+                {
+                    var hit = tree.CalcHitInfo(new Point(x, y));
+                    if (hit.Node != node || Get(hit, "Kind").ToString() != "Check") continue;
+                    foreach (var m in new[] { "OnMouseDown", "OnMouseUp" })
+                        typeof(Control).GetMethod(m, Any).Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+                    return;
+                }
+            Assert.Fail("no check box shown for " + node.GetDisplayText(0));
+        }
+        static List<Review2DVO> Reviews(VIZDesign2DViewForm v) => ISH_VIZ2D.GetReviews(v.VIZCore2DM);
+
+        [Fact]
+        public void OpeningDxfWithTwoLayersListsBothInLayerControl()
+        {
+            var view = Open2D();
+            Assert.Equal(new[] { "Walls", "Labels" }, Names(Tree(view.LayerCtrl).Nodes));
+            Assert.Same(view.LayerCtrl, Find<Jalrirel.VIZDesign.Controls.LayerControl>(App.dpLayer3D.ControlContainer));
+        }
+
+        [Fact]
+        public void UncheckingALayerInLayerControlHidesItsEntities()
+        {
+            var view = Open2D();
+            Assert.True(Has(Shot(view), Blue));
+            var tree = Tree(view.LayerCtrl);
+            ClickCheck(tree, tree.Nodes.First(n => n.GetDisplayText(0) == "Labels"));
+            Assert.False(ISH_VIZ2D.GetLayers(view.VIZCore2DM).Single(l => l.Title == "Labels").Visible);
+            Assert.False(Has(Shot(view), Blue));
+        }
+
+        [Fact]
+        public void ZoomInOutAndFitFromTheRibbon()
+        {
+            var view = Open2D();
+            Press("btn2DZoomin");
+            float zin = ISH_VIZ2D.GetZoomRatio(view.VIZCore2DM);
+            Assert.True(zin > 1, "zoom in: " + zin);
+            Press("btn2DZoomOut"); Press("btn2DZoomOut");
+            Assert.True(ISH_VIZ2D.GetZoomRatio(view.VIZCore2DM) < 1);
+            Press("btn2DFitAll");
+            Assert.Equal(1f, ISH_VIZ2D.GetZoomRatio(view.VIZCore2DM));
+        }
+
+        [Fact]
+        public void BoxZoomZoomsToTheDraggedBox()
+        {
+            var view = Open2D();
+            Press("btn2DViewZoomZone");
+            Drag(view, Mid(view, -20, -10), Mid(view, 20, 10));
+            Assert.True(ISH_VIZ2D.GetZoomRatio(view.VIZCore2DM) > 3);
+        }
+
+        [Fact]
+        public void MonoViewDrawsWithoutColoursAndMiniViewAddsTheOverview()
+        {
+            var view = Open2D();
+            Press("btnMonoView");
+            var mono = Shot(view);
+            Assert.False(Has(mono, c => Magenta(c) || Blue(c)));
+            Press("btnMiniView");
+            var mini = Shot(view);
+            var inset = new Rectangle(mini.Width * 3 / 4 - 4, mini.Height * 3 / 4 - 4, mini.Width / 4, mini.Height / 4);
+            Assert.NotEqual(mono.GetPixel(inset.X, inset.Y + inset.Height / 2), mini.GetPixel(inset.X, inset.Y + inset.Height / 2));
+        }
+
+        [Fact]
+        public void PointToPointLengthMeasureIsListedInReview2DControl()
+        {
+            var view = Open2D();
+            Press("btn2DPointPointLength");
+            Drag(view, Mid(view, -40), Mid(view, 40));
+            var measures = Tree(view.Review2DCtrl).Nodes[1].Nodes;
+            var title = Assert.Single(Names(measures));
+            Assert.StartsWith("L ", title);
+            Assert.True(double.Parse(title.Substring(2).Split(' ')[0], System.Globalization.CultureInfo.InvariantCulture) > 0);
+            Assert.Same(view.Review2DCtrl, Find<Jalrirel.VIZDesign.Controls.Review2DControl>(App.dpReview.ControlContainer));
+        }
+
+        [Fact]
+        public void MeasureOptionDialogSetsTheMeasureLineWidth()
+        {
+            var view = Open2D();
+            Answering(() => Press("btn2DMeasureOption"), On<Mesasure2DOptionForm>(f => { ((SpinEdit)Get(f, "seMeasureLineWidth")).EditValue = 4m; Ok(f); }));
+            Assert.Equal(4, ISH_VIZ2D.GetMeasureLineWidth2(view.VIZCore2DM));
+            Assert.Equal(4, ISH_VIZ2D.GetMeasureLineWidth2(Open2D().VIZCore2DM)); // kept for the next drawing
+        }
+
+        [Fact]
+        public void ScaleFromTheReviewPanelRescalesTheMeasures()
+        {
+            var view = Open2D();
+            Press("btn2DPointPointXDirectionLength");
+            Drag(view, Mid(view, -40), Mid(view, 40));
+            double Value() => double.Parse(Reviews(view).Single().Title.Split(' ')[1], System.Globalization.CultureInfo.InvariantCulture);
+            double before = Value();
+            var panel = view.Review2DCtrl;
+            panel.GetType().GetField("selectedNode", Any).SetValue(panel, Tree(panel).Nodes[1]);
+            Answering(() => ((ToolStripMenuItem)Get(panel, "tmScale")).PerformClick(), On<DrawScaleForm>(f => { f.DrawScale = 2; Ok(f); }));
+            Assert.Equal(before * 2, Value(), 1);
+            Assert.Equal(Reviews(view).Single().Title, Assert.Single(Names(Tree(panel).Nodes[1].Nodes)));
+        }
+
+        [Fact]
+        public void DeleteFromTheReviewPanelRemovesTheMeasure()
+        {
+            var view = Open2D();
+            Press("btn2DCoord");
+            Drag(view, Mid(view), Mid(view));
+            var panel = view.Review2DCtrl;
+            panel.GetType().GetField("selectedNode", Any).SetValue(panel, Tree(panel).Nodes[1].Nodes[0]);
+            ((ToolStripMenuItem)Get(panel, "tmDelete")).PerformClick();
+            Assert.Empty(Tree(panel).Nodes[1].Nodes);
+            Assert.Empty(Reviews(view));
+        }
+
+        [Fact]
+        public void VisualNoteFromTheRibbonIsListedUnderNotes()
+        {
+            var view = Open2D();
+            Answering(() => Press("btn2DVisualNote"), On<Note2DForm>(f => { f.Title = "Door"; f.Description = "check width"; Ok(f); }));
+            Assert.Equal(new[] { "Door" }, Names(Tree(view.Review2DCtrl).Nodes[0].Nodes));
+            Assert.Equal("check width", Reviews(view).Single().Description);
+        }
+
+        [Fact]
+        public void RectangleMarkupIsDrawnByDragging()
+        {
+            var view = Open2D();
+            Press("btn2DDrawRect");
+            Drag(view, Mid(view, -30, -20), Mid(view, 30, 20));
+            Assert.Equal(CAD2D_MEASURE_KIND.MK_BOX, Reviews(view).Single().measureKind);
+            Assert.Single(Tree(view.Review2DCtrl).Nodes[1].Nodes);
+        }
+
+        [Fact]
+        public void SnapshotIsListedInUserView2DControlAndRestoresItsView()
+        {
+            var view = Open2D();
+            Press("btn2DZoomin");
+            float zoom = ISH_VIZ2D.GetZoomRatio(view.VIZCore2DM);
+            Answering(() => Press("btn2DSnapshot"), On<Note2DForm>(f => { f.Title = "Detail"; Ok(f); }));
+            Press("btn2DFitAll");
+            Answering(() => Press("btn2DSnapshot"), On<Note2DForm>(f => { f.Title = "Whole"; Ok(f); }));
+            var tree = Tree(view.UserView2DCtrl);
+            Assert.Equal(new[] { "Detail", "Whole" }, Names(tree.Nodes[0].Nodes));
+            tree.FocusedNode = tree.Nodes[0].Nodes[1];
+            Assert.Equal(1f, ISH_VIZ2D.GetZoomRatio(view.VIZCore2DM));
+            tree.FocusedNode = tree.Nodes[0].Nodes[0];
+            Assert.Equal(zoom, ISH_VIZ2D.GetZoomRatio(view.VIZCore2DM));
+        }
+
+        [Fact]
+        public void CompareColoursTheDrawingUntilEscape()
+        {
+            var view = Open2D();
+            Assert.True(Has(Shot(view), Magenta));
+            Answering(() => Press("btn2DCompare"), FileAnswer(AppFixture.DataFile("two_layers_no_circle.dxf")));
+            var shot = Shot(view);
+            Assert.True(Has(shot, Red));      // the circle, missing from the other drawing
+            Assert.False(Has(shot, Magenta)); // the walls, unchanged
+            Key(view, Keys.Escape);
+            Assert.True(Has(Shot(view), Magenta));
+            Assert.Equal("1", Jalrirel.VIZDesign.Util.UserConf.Get(USERCONFIGURATION_KEYS.COMPARE2D_SET_DELETEDCOLORINDEX.ToString()));
+        }
+
+        [Fact]
+        public void DragCommandsWithoutADraggedAreaOnlyShowAMessage()
+        {
+            Open2D();
+            Clipboard.SetText("before");
+            var shown = new List<string>();
+            foreach (var item in new[] { "btn2DPartLIst", "btnDragText2Clipboard", "btnDragArea2Clipboard" })
+                Answering(() => Press(item), MessageAnswer(shown));
+            Assert.Equal(3, shown.Count);
+            Assert.Equal("before", Clipboard.GetText());
+        }
+
+        [Fact]
+        public void CancellingTheNoteOrSnapshotDialogAddsNothing()
+        {
+            var view = Open2D();
+            Answering(() => Press("btn2DVisualNote"), On<Note2DForm>(f => { f.Title = "x"; Click(f, "btnCancel"); }));
+            Answering(() => Press("btn2DSnapshot"), On<Note2DForm>(f => { f.Title = "x"; Click(f, "btnCancel"); }));
+            Assert.Empty(Reviews(view));
+        }
+
+        [Fact]
+        public void OpeningAFileThatIsNoReviewKeepsTheNotes()
+        {
+            var view = Open2D();
+            Answering(() => Press("btn2DVisualNote"), On<Note2DForm>(f => { f.Title = "Kept"; Ok(f); }));
+            // The error report (FrmException) cannot be built under the test runner: App.ApplicationAllVersion parses the runner's version.
+            Answering(() => Press("btnReviewOpenFile"), FileAnswer(AppFixture.DataFile("two_layers.dxf")), On<FrmException>(f => f.DialogResult = DialogResult.Cancel));
+            Assert.Equal(new[] { "Kept" }, Names(Tree(view.Review2DCtrl).Nodes[0].Nodes));
+        }
+
+        [Fact]
+        public void SaveAsWritesTheDrawingAsDxf()
+        {
+            Open2D();
+            string file = Temp("saved.dxf");
+            Answering(() => Press("btnSaveAs"), FileAnswer(file));
+            var lines = File.ReadAllLines(file).Select(l => l.Trim()).ToList();
+            Assert.Contains("Walls", lines);
+            Assert.Contains("ROOM B", lines);
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void PartListWritesTheTextsOfTheDraggedArea()
+        {
+            var view = Open2D();
+            DragWhole(view);
+            string file = Temp("parts.csv");
+            Answering(() => Press("btn2DPartLIst"), FileAnswer(file));
+            Assert.Equal("\"ROOM A\",\"ROOM B\"", File.ReadAllText(file).Trim());
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void DragAreaAndTextGoToTheClipboard()
+        {
+            var view = Open2D();
+            DragWhole(view);
+            Press("btnDragText2Clipboard");
+            Assert.Contains("ROOM A", Clipboard.GetText());
+            Press("btnDragArea2ClipboardGrey");
+            Assert.True(Clipboard.ContainsImage()); // Mono's X11 clipboard keeps the image but does not hand it back
+        }
+
+        [Fact]
+        public void TextSearchFromTheRibbonBoxCentresTheMatch()
+        {
+            var view = Open2D();
+            Press("btn2DZoomin");
+            var rep = (RepositoryItemButtonEdit)Get(Main, "rep2DTextSearch");
+            var box = rep.CreateEditor();
+            var manager = ((DevExpress.XtraBars.Ribbon.RibbonControl)Get(Main, "ribbonControl")).Manager;
+            manager.GetType().GetProperty("ActiveEditor").SetValue(manager, box);
+            box.EditValue = "room b";
+            rep.RaiseKeyDown(box, new KeyEventArgs(Keys.Return));
+            var shot = Shot(view);
+            Assert.True(Red(shot.GetPixel(Mid(view).X - 6, Mid(view).Y)), "the match is marked at the middle of the view");
+            Press("btn2DSearchCancel");
+            Assert.False(Has(Shot(view), Red));
+        }
+
+        [Fact]
+        public void ReviewSaveAsAndOpenRoundTripTheNotes()
+        {
+            var view = Open2D();
+            Answering(() => Press("btn2DVisualNote"), On<Note2DForm>(f => { f.Title = "Kept"; Ok(f); }));
+            string file = Temp("notes.vzr");
+            Answering(() => Press("btnReviewSaveAs"), FileAnswer(file));
+            ISH_VIZ2D.DeleteAllReview(view.VIZCore2DM);
+            view.RefreshReview();
+            Assert.Empty(Tree(view.Review2DCtrl).Nodes[0].Nodes);
+            Answering(() => Press("btnReviewOpenFile"), FileAnswer(file));
+            Assert.Equal(new[] { "Kept" }, Names(Tree(view.Review2DCtrl).Nodes[0].Nodes));
+            File.Delete(file);
+        }
+
+
+    }
+}
