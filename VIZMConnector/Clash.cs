@@ -1,6 +1,7 @@
 // VIZMConnector (own code, stands in for the maker's connector library): clash test tasks and results.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace VIZMConnector
 {
@@ -61,6 +62,32 @@ namespace VIZMConnector
         public string strY => Row.N(PointY);
         public string strZ => Row.N(PointZ);
         public string ClashLocation => strX + ", " + strY + ", " + strZ;
+        // What the result grids and their filters read by FieldName: the pair's names, the flag and type texts, the point and the except state.
+        public string NodeName => NodeAName;
+        public string AssembNodeName => NodeBName;
+        public string ItemName1 => NodeAName;
+        public string ItemName2 => NodeBName;
+        public string PartNodeA => NodeAName;
+        public string PartNodeB => NodeBName;
+        public string AssembNodeA => AssemblyNodeA;
+        public string AssembNodeB => AssemblyNodeB;
+        public int PartNodeIDA => NodeAId;
+        public int PartNodeIDB => NodeBId;
+        public string Status => ResultFlagString;
+        public string EnableStatusString => ResultFlagString;
+        public string Type => ResultTypeString;
+        public string TypeString => ResultTypeString;
+        public string fullName => ResultTypeString;
+        public float PosX => PointX;
+        public float PosY => PointY;
+        public float PosZ => PointZ;
+        public bool IsSnapshot1No => IsSnapshot1;
+        public bool IsSnapshot2No => IsSnapshot2;
+        public bool IsSnapshot3No => IsSnapshot3;
+        public bool IsSnapshot4No => IsSnapshot4;
+        public bool IsExcept => IsExceptItem;
+        public bool Except => IsExceptItem;
+        public string EnableExceptString => IsExceptItem.ToString();
         public ClashResultVO() { }
         public ClashResultVO(string row)
         {
@@ -111,8 +138,15 @@ namespace VIZMConnector
         public List<NodeVO> MovingGroupNodes { get; set; } = new List<NodeVO>();
         public List<int> MovingRouteList { get; set; } = new List<int>();
         public List<ClashResultVO> ResultList { get; set; } = new List<ClashResultVO>();
-        // What the result grid shows: the task's results.
-        public List<ClashResultVO> BindingList => ResultList;
+        // What the result grid shows: the task's results or, for an assembly-level task (CheckFiexGroupAsm), one row per
+        // assembly pair holding its parts in listPart and showing the part of largest |Distance| (the first on a tie).
+        public List<ClashResultVO> BindingList => !CheckFiexGroupAsm ? ResultList : ResultList.GroupBy(r => r.AssemblyNodeA + "||" + r.AssemblyNodeB).Select(g =>
+        {
+            var row = new ClashResultVO { AssemblyNodeA = g.First().AssemblyNodeA, AssemblyNodeB = g.First().AssemblyNodeB, listPart = g.ToList() };
+            row.SetAssembly(g.Aggregate((m, r) => Math.Abs(r.Distance) > Math.Abs(m.Distance) ? r : m));
+            row.NodeAName = row.AssemblyNodeA; row.NodeBName = row.AssemblyNodeB;
+            return row;
+        }).ToList();
         public IVIZStateSource vizzard { get; set; }
         public ClashTaskVO() { }
         public ClashTaskVO(string row)

@@ -10,7 +10,9 @@ namespace VIZMConnector
     public enum VOLUMN_UNIT { None, CubicMilliMeter, CubicCentiMeter, CubicMeter, Liters, CubicInch, CubicFeet, CubicYard, Gallones, HOP, DOI, MAL }
     public enum MASS_UNIT { }
     public enum CLASHRESULT_IMAGETYPE { ASSEMBLY, PART }
-    public enum NavigationModes { Flight_Navigation, FreeOrbit, Orbit, Pan, Rotate, Walking_Navigation, Zoom }
+    // The engine's scene mode as the program reads it: MainForm.SetViewModeStatus takes 0 rotate, 1 pan, 2 orbit, 4 walking, 5 flight,
+    // and VIZDesignViewForm.NavigationMode casts the scene mode to this enum and reports Zoom as Rotate and Rotate as Pan.
+    public enum NavigationModes { Zoom, Rotate, Orbit, Pan, Walking_Navigation, Flight_Navigation, FreeOrbit }
     public enum FontSize { Size_8, Size_9, Size_10, Size_11, Size_12, Size_14, Size_16, Size_18, Size_20, Size_22, Size_24, Size_26, Size_28, Size_36, Size_48, Size_72 }
     public enum FontSize2 { Size_8, Size_10, Size_12, Size_14, Size_18, Size_24, Size_36, Size_48, Size_72 }
     // Order matters (ISH_VIZ2D.IsMeasurement/IsNote test ranges): measures and shapes MK_LINE..MK_TEXT, markups MK_MARKUP_LINE..MK_MARKUP_TEXT, notes MK_VISUAL_NOTE and MK_SNAPSHOT_ADD..MK_SNAPSHOT_DEL_ALL_MINUS; MK_SNAPSHOT (2D user views) is in neither.

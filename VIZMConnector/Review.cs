@@ -195,7 +195,8 @@ namespace VIZMConnector
         public short SubID { get; set; } = -1;
         public SectionType SectionType { get; set; }
         public ClipingType ClipingType { get; set; }
-        public string Title { get; set; } = string.Empty;
+        // Null until named: the section panel names a section without a title.
+        public string Title { get; set; }
         public bool Show { get; set; }
         public bool Select { get; set; }
         public bool OnlyFree { get; set; }

@@ -91,6 +91,7 @@ namespace Jalrirel.VIZDesign
             this.ClashResult.OnClashTestResultDoubleClick += ClashResult_OnClashTestResultDoubleClick;
             this.ClashResult.OnClashTestResultChangeFilterInfo += ClashResult_OnClashTestResultChangeFilterInfo;
             this.ClashResult.UserViewCtrl = this.viewSettingCtrl;
+            this.ClashResult.clashResultPartCtrl = this.clashResultPartCtrl;
             this.sectionCtrl.OnEditingSection += sectionCtrl_OnEditingSection;
             this.clashResultPartCtrl.OnClashTestResultChange += clashResultPartCtrl_OnClashTestResultChange;
             this.clashResultPartCtrl.OnClashTestResultDelete += clashResultPartCtrl_OnClashTestResultDelete;

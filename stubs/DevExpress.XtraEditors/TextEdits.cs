@@ -135,10 +135,16 @@ namespace DevExpress.XtraEditors
 		internal virtual bool HasPopup => false;
 		// Opens the popup (also on a click in the text of an editor that cannot be typed in).
 		internal virtual void OnDropDown() { }
-		internal ToolStripDropDown ShowPopup(Control content, Action closed)
+		// Picking closes the popup as an item click does, which also lets go of the keyboard capture
+		// (Mono keeps a popup closed by Close() as the capture, and fails on it once it is disposed).
+		internal sealed class Popup : ToolStripDropDown
+		{
+			internal void Pick() { OnItemClicked(new ToolStripItemClickedEventArgs(Items[0])); Close(); }
+		}
+		internal Popup ShowPopup(Control content, Action closed)
 		{
 			var host = new ToolStripControlHost(content) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = content.Size };
-			var drop = new ToolStripDropDown { Padding = Padding.Empty };
+			var drop = new Popup { Padding = Padding.Empty };
 			drop.Items.Add(host);
 			drop.Closed += (s, e) => { closed?.Invoke(); if (IsHandleCreated) BeginInvoke((Action)drop.Dispose); else drop.Dispose(); };
 			drop.Show(this, new Point(0, Height));
@@ -205,8 +211,8 @@ namespace DevExpress.XtraEditors
 			list.Size = new Size(Width, Math.Max(1, Math.Min(Properties.DropDownRows, items.Count)) * list.ItemHeight + 4);
 			int picked = -1;
 			var drop = ShowPopup(list, () => { if (picked >= 0 && picked < items.Count) PushEditValue(ItemValue(items[picked])); });
-			list.MouseClick += (s, e) => { picked = list.IndexFromPoint(e.Location); drop.Close(); };
-			list.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) { picked = list.SelectedIndex; drop.Close(); } };
+			list.MouseClick += (s, e) => { picked = list.IndexFromPoint(e.Location); drop.Pick(); };
+			list.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) { picked = list.SelectedIndex; drop.Pick(); } };
 		}
 	}
 

@@ -1,4 +1,5 @@
-// Stand-in engine, continued: clash tests (a test compares the parts' boxes: overlap deeper than the contact tolerance
+// Stand-in engine, continued: clash tests (a test compares the parts' boxes, group A against group B, against itself
+// (self types) or, without group B, against every other part: overlap deeper than the contact tolerance
 // is a penetration, a gap within it a contact, a gap within the range tolerance a clearance), their results, images and
 // files, and key-frame animations (stored; playing one jumps to its end, since nothing is rendered over time).
 using System;
@@ -78,12 +79,14 @@ namespace VIZCore3DMLib
 			var all = parts(new[] { 0 });
 			var a = t.Groups[0].Count > 0 ? parts(t.Groups[0]) : all;
 			bool self = t.Type == CtSelf || t.Type == CtSelfGroup || t.Groups[1].Count == 0 && t.Groups[0].Count == 0;
-			var b = self ? a : t.Groups[1].Count > 0 ? parts(t.Groups[1]) : all.Except(a).ToList();
+			// Without group B the parts of group A are tested against every other part, each pair once.
+			var b = self ? a : t.Groups[1].Count > 0 ? parts(t.Groups[1]) : all;
+			var pairs = new HashSet<(Node, Node)>();
 			t.Results.Clear();
 			for (int i = 0; i < a.Count; i++)
 				foreach (var y in b.Skip(self ? i + 1 : 0))
 				{
-					var x = a[i]; if (x == y) continue;
+					var x = a[i]; if (x == y || !pairs.Add((x, y)) || pairs.Contains((y, x))) continue;
 					float[] p = BoxOf(new[] { x }), q = BoxOf(new[] { y });
 					var lo = Enumerable.Range(0, 3).Select(k => Math.Max(p[k], q[k])).ToArray();
 					var hi = Enumerable.Range(0, 3).Select(k => Math.Min(p[k + 3], q[k + 3])).ToArray();
@@ -95,7 +98,10 @@ namespace VIZCore3DMLib
 					t.Results.Add(new ClashResult { Id = t.Results.Count, Type = type, Distance = type == 2 ? -depth : gap, Point = Enumerable.Range(0, 3).Select(k => (lo[k] + hi[k]) / 2).ToArray(), A = x, B = y });
 				}
 			t.Tested = true; t.Time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
-			Raise(s => s.OnFinishedClashTestTask(task));
+			// The task runs in the background: its end is reported after this call returns, from the caller's message loop.
+			var loop = System.Threading.SynchronizationContext.Current;
+			if (loop == null) Raise(s => s.OnFinishedClashTestTask(task));
+			else loop.Post(_ => Raise(s => s.OnFinishedClashTestTask(task)), null);
 		}
 		public int GetClashTestResultItemCount(ushort task) => Task(task)?.Results.Count ?? 0;
 		// ClashResultVO row.
@@ -103,7 +109,12 @@ namespace VIZCore3DMLib
 			r.A.Index, r.A.Index, r.A.Name, r.B.Index, r.B.Index, r.B.Name, At(r.A.Parent)?.Name ?? "", At(r.B.Parent)?.Name ?? "", false, r.Comments[0], r.Comments[1] }.Concat(r.Images.Select(i => i ?? "")).ToArray());
 		public string GetClashTestResultItem(ushort task, uint i) => Task(task) != null && i < Task(task).Results.Count ? ResultRow(task, Task(task).Results[(int)i]) : "";
 		public void DeleteClashTestTaskResult(ushort task) { if (Task(task) != null) { Task(task).Results.Clear(); Task(task).Tested = false; } }
-		public void DeleteClashTestResultItem(ushort task, uint id, short translation) => Task(task)?.Results.RemoveAll(r => r.Id == id);
+		// The results after a deleted one move down a number, so the ids stay 0..n-1 (the program renumbers its rows alike).
+		public void DeleteClashTestResultItem(ushort task, uint id, short translation)
+		{
+			var t = Task(task); if (t == null || t.Results.RemoveAll(r => r.Id == id) == 0) return;
+			foreach (var r in t.Results) if (r.Id > id) r.Id--;
+		}
 		public void DeleteClashTestSubResultItem(ushort task, short sub, uint id) => DeleteClashTestResultItem(task, id, sub);
 		public void SetClashTestResultItemFlag(ushort task, short translation, uint id, ushort flag) { if (Result(task, id) != null) Result(task, id).Flag = flag; }
 		public int GetClashTestResultItemFlag(ushort task, short translation, uint id) => Result(task, id)?.Flag ?? 0;

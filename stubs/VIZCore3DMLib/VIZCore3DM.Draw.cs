@@ -1,6 +1,6 @@
 // Stand-in engine, continued: what it draws (it renders no shapes): a plain background and each visible part's box
-// projected isometrically as a rectangle, selected ones outlined in red. The images the program asks for are this
-// drawing written to real image files in the engine's temporary folder.
+// projected by the camera (VIZCore3DM.Camera.cs) as a rectangle, selected ones outlined in red. The images the program
+// asks for are this drawing written to real image files in the engine's temporary folder.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -16,7 +16,6 @@ namespace VIZCore3DMLib
 		private uint background = 0xFFFFFF;
 		private int imageCount;
 
-		private static PointF Project(float x, float y, float z) => new PointF((x - y) * 0.866f, (x + y) * 0.5f - z);
 		private RectangleF Projected(Node n)
 		{
 			var b = BoxOf(new[] { n });
@@ -24,7 +23,7 @@ namespace VIZCore3DMLib
 			float l = pts.Min(p => p.X), t = pts.Min(p => p.Y);
 			return new RectangleF(l, t, pts.Max(p => p.X) - l, pts.Max(p => p.Y) - t);
 		}
-		private Rectangle Screen(Node n, Rectangle view) => Screen(Projected(n), Extent(), view);
+		private Rectangle Screen(Node n, Rectangle view) => Screen(Projected(n), Shown(Extent()), view);
 		private RectangleF Extent()
 		{
 			var list = Parts.Where(n => n.Visible && !n.Unloaded).Select(Projected).ToList();
@@ -37,12 +36,14 @@ namespace VIZCore3DMLib
 			return new Rectangle((int)(ox + r.X * s), (int)(oy + r.Y * s), Math.Max(1, (int)(r.Width * s)), Math.Max(1, (int)(r.Height * s)));
 		}
 		public void Draw(Graphics g, Rectangle view) { viewSize = view.Size; Draw(g, view, Parts, background); }
-		private void Draw(Graphics g, Rectangle view, IEnumerable<Node> parts, uint back)
+		// The view as the camera shows it, or (for a picture of some nodes) those nodes fitted to the image.
+		private void Draw(Graphics g, Rectangle view, IEnumerable<Node> parts, uint back, bool asShown = true)
 		{
 			g.Clear(ColorTranslator.FromOle((int)back));
 			var list = parts.Where(n => n.Visible && !n.Unloaded).ToList();
 			if (list.Count == 0) return;
 			var all = list.Select(Projected).Aggregate(RectangleF.Union);
+			if (asShown) all = Shown(all);
 			foreach (var n in list.OrderBy(n => n.Selected))
 			{
 				var r = Screen(Projected(n), all, view);
@@ -59,15 +60,20 @@ namespace VIZCore3DMLib
 			path = path ?? System.IO.Path.Combine(GetTemporaryPath(), "image" + ++imageCount + ".png");
 			using (var bmp = new Bitmap(w, h))
 			{
-				using (var g = Graphics.FromImage(bmp)) Draw(g, new Rectangle(0, 0, w, h), parts ?? Parts, back);
+				using (var g = Graphics.FromImage(bmp)) Draw(g, new Rectangle(0, 0, w, h), parts ?? Parts, back, parts == null);
 				string ext = System.IO.Path.GetExtension(path).ToLowerInvariant();
-				bmp.Save(path, ext == ".jpg" || ext == ".jpeg" ? ImageFormat.Jpeg : ext == ".bmp" ? ImageFormat.Bmp : ImageFormat.Png);
+				using (var file = File.Create(path)) bmp.Save(file, ext == ".jpg" || ext == ".jpeg" ? ImageFormat.Jpeg : ext == ".bmp" ? ImageFormat.Bmp : ImageFormat.Png);
 			}
 			return path;
 		}
 		public void SetBackgroundColor(uint top, uint bottom) { background = top; Put("BackgroundColor", top, bottom); Redraw(); }
 		public string GetCurrentScreenToFile(ushort w, ushort h, ushort quality, ushort fitInBound, ushort fitForced, uint back, ushort viewSized) => viewSized == 1 ? Picture(0, 0, back) : Picture(w, h, back);
 		public string GetCurrentScreenToFileByMemBuffer() => Picture(0, 0, background);
+		// A 2D drawing of the model (or of a section of it) is the drawing of the visible parts, written to the output file.
+		public void Export2DByProjection(short viewPos, string customViewPos, bool removeHidden, bool coord, string viewName, float scale, float rotate, bool createViewName, bool faceColor, bool carLine, short carLineCoord, short carLineShape, float carLineDistance, float carLineText, float carLineRound, bool zeroPoint, short zeroKind, float viewDistance, float textSize, string output, bool showHidden, bool sectionPlane, int planeId, bool allPlanes, bool sectionColor, uint color)
+		{
+			if (!string.IsNullOrEmpty(output)) Picture(0, 0, background, null, output);
+		}
 		public object GetCurrentScreenByMemBuffer() { var bmp = new Bitmap(viewSize.Width, viewSize.Height); using (var g = Graphics.FromImage(bmp)) Draw(g, new Rectangle(Point.Empty, viewSize), Parts, background); return bmp; }
 		public string GetMiniMapImage(int w, int h, int quality) => Picture(w, h, background);
 		public string GetCurrentSelectNodesPreviewImage(int index, int w, int h, int quality) => Picture(w, h, background, At(index) == null ? new Node[0] : Subtree(At(index)));

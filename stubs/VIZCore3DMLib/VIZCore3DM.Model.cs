@@ -1,6 +1,7 @@
 // Stand-in engine, continued: the model tree. Opens ASCII and binary STL (each solid a part) and VRML (each Shape's
 // IndexedFaceSet a part), its own plain text form (what SaveFile/ExportFile write), and any other file as one file
-// node holding one part with a unit placeholder box, since it reads no geometry from other formats. A node's
+// node holding one part with a unit placeholder box, since it reads no geometry from other formats. Each part read
+// holds one solid body, a tree node only (the part keeps the geometry). A node's
 // number is both its id and its index (index 0 is the root), so both stay stable while nodes come and go.
 using System;
 using System.Collections.Generic;
@@ -84,7 +85,7 @@ namespace VIZCore3DMLib
 					if (parts != null) Log("No shape read from " + file);
 					parts = new List<Node> { new Node { Name = System.IO.Path.GetFileNameWithoutExtension(file), Box = new float[] { 0, 0, 0, 1, 1, 1 }, Area = 6, Volume = 1, Triangles = 12 } };
 				}
-				foreach (var p in parts) { p.Kind = KindPart; p.File = file; Add(p, top.Index); }
+				foreach (var p in parts) { p.Kind = KindPart; p.File = file; Add(p, top.Index); Add(new Node { Name = "Body", Kind = KindBody, File = file }, p.Index); }
 			}
 			Progress(100);
 			modelChanged = true; Redraw();

@@ -1,5 +1,5 @@
 // Stand-in engine, continued: settings whose getter is not the plain mirror of its setter (other names, other
-// layouts); the rest of the settings are in VIZCore3DM.Settings.cs.
+// layouts), and the undo history; the rest of the settings are in VIZCore3DM.Settings.cs.
 using System.Collections.Generic;
 using System.Linq;
 
@@ -30,9 +30,40 @@ namespace VIZCore3DMLib
 		public void MISLFillISPlane(bool fill, bool all) => Put("FillISPlane", fill);
 		public bool MISLIsFillISPlane() => Bag<bool>("FillISPlane");
 		public bool IsInMarkupState() => false;
-		// Nothing here keeps an undo history, no MISC or PMI entities are read, and no holes or drawings are recognised.
-		public int CanUndo() => 0;
-		public int CanRedo() => 0;
+		// Undo history: the nodes' edit state (visibility, colour, transparency, move, turn) before each change that
+		// Redraw sees; opening, importing or removing nodes starts the history over.
+		private readonly Stack<Dictionary<int, string>> undo = new Stack<Dictionary<int, string>>(), redo = new Stack<Dictionary<int, string>>();
+		private Dictionary<int, string> editState;
+		private Dictionary<int, string> EditState() => nodes.Values.ToDictionary(n => n.Index, n => Join(new object[] { n.Visible, n.Color, n.Alpha }.Concat(n.Move.Cast<object>()).Concat(n.Turn.Cast<object>()).ToArray()));
+		private void Track()
+		{
+			var now = EditState();
+			if (editState == null || !editState.Keys.SequenceEqual(now.Keys)) { undo.Clear(); redo.Clear(); }
+			else if (now.Any(e => editState[e.Key] != e.Value)) { undo.Push(editState); redo.Clear(); Raise(s => s.OnChangedUndoRedoState()); }
+			editState = now;
+		}
+		private void Step(Stack<Dictionary<int, string>> from, Stack<Dictionary<int, string>> to)
+		{
+			if (from.Count == 0) return;
+			to.Push(EditState());
+			var state = from.Pop(); var shown = new List<Node>(); var hidden = new List<Node>();
+			foreach (var n in nodes.Values.Where(x => state.ContainsKey(x.Index)))
+			{
+				var c = state[n.Index].Split(Col); bool visible = c[0] == "1";
+				if (visible != n.Visible) (visible ? shown : hidden).Add(n);
+				n.Visible = visible; n.Color = uint.Parse(c[1]); n.Alpha = F(c[2]);
+				for (int i = 0; i < 3; i++) { n.Move[i] = F(c[3 + i]); n.Turn[i] = F(c[6 + i]); }
+			}
+			editState = EditState(); modelChanged = true; Changed?.Invoke();
+			if (shown.Count > 0) Raise(s => s.OnShowValueChanged(Rows(shown), VisShowSel));
+			if (hidden.Count > 0) Raise(s => s.OnShowValueChanged(Rows(hidden), VisHideSel));
+			Raise(s => s.OnChangedUndoRedoState());
+		}
+		public void Undo() => Step(undo, redo);
+		public void Redo() => Step(redo, undo);
+		public int CanUndo() => undo.Count > 0 ? 1 : 0;
+		public int CanRedo() => redo.Count > 0 ? 1 : 0;
+		// No MISC or PMI entities are read, and no holes or drawings are recognised.
 		public int AddGeoHoleCenterInSamePlaneByPartSelecttionIm(string file, bool a, bool b) => 0;
 		public int AddGeoHoleCenterInSamePlaneBySurfaceSelecttionIm(string file, bool a, bool b) => 0;
 		public bool Drawing2DAutomation_Milpin_Type1(string file) => false;

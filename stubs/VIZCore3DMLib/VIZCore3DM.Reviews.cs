@@ -1,7 +1,8 @@
 // Stand-in engine, continued: reviews (folders, notes, markups, measures, user views, reference axes), their
 // comments and styles, review groups of nodes, snapshots, and the review file (.vzr) in the stand-in's own tab-separated
-// form. Notes and measures the real engine places by picking in the view are placed at the model's centre here;
-// only measures computed from node boxes (bound box, part distance) are made without picking.
+// form. Notes and the point and distance measures wait for a click in the view, as the real engine's do; the clicked
+// part stands for the picked point (its box centre). Measures computed from node boxes (bound box, part distance) are
+// made without picking; the measures that pick edges, surfaces or circles take no pick here.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -12,7 +13,7 @@ namespace VIZCore3DMLib
 {
 	internal sealed class Review
 	{
-		public int Id, Parent = -1, Kind, Folder; public string Title = "", Text = "", Style = "", Image = "";
+		public int Id, Parent = -1, Kind, Folder; public string Title = "", Text = "", Style = "", Image = "", Camera = "";
 		public bool Show = true, Selected; public float[] Pos = new float[3];
 		public List<string[]> Comments = new List<string[]>(); public List<int> Nodes = new List<int>();
 	}
@@ -20,7 +21,7 @@ namespace VIZCore3DMLib
 	public partial class VIZCore3DM
 	{
 		// Review_Kind values (VIZMConnector)
-		private const int Rk2DNote = 2, Rk3DNote = 3, RkDraw = 6, RkFolder = 7, RkBoundBox = 12, RkGroup = 23, RkPartMin = 32, RkSurfaceNote = 47, RkRoughness = 48, RkTolerancing = 49, RkRefAxis = 50, RkUserView = 51;
+		private const int Rk2DNote = 2, Rk3DNote = 3, RkDistance = 20, RkPos = 36, RkXAxis = 44, RkDraw = 6, RkFolder = 7, RkBoundBox = 12, RkGroup = 23, RkPartMin = 32, RkSurfaceNote = 47, RkRoughness = 48, RkTolerancing = 49, RkRefAxis = 50, RkUserView = 51;
 		private const int FolderUserView = 3;
 		private const string ReviewHeader = "VIZCore3DM stand-in reviews 1";
 		private readonly List<Review> reviews = new List<Review>();
@@ -30,12 +31,14 @@ namespace VIZCore3DMLib
 
 		private Review Rev(long id) => reviews.FirstOrDefault(r => r.Id == id);
 		private IEnumerable<Review> RevTree(Review r) => new[] { r }.Concat(reviews.Where(c => c.Parent == r.Id).ToList().SelectMany(RevTree));
-		private void Reviewed() { reviewChanged = true; Raise(s => s.OnChangedReviews()); }
-		private int AddReview(int kind, string title, string text = "", float[] pos = null, int parent = -1, int folder = 0, string style = "")
+		// OnChangedReviews tells of reviews the engine made (picked notes and measures, computed measures); what the program
+		// changes itself (folders, groups, titles, visibility, parents, deletions) it shows itself, so those raise nothing.
+		private void Reviewed(bool raise = true) { reviewChanged = true; if (raise) Raise(s => s.OnChangedReviews()); else Redraw(); }
+		private int AddReview(int kind, string title, string text = "", float[] pos = null, int parent = -1, int folder = 0, string style = "", bool raise = true)
 		{
 			if (pos == null) { var b = BoxOf(nodes.Values.Where(n => n.Parent < 0)); pos = new[] { (b[0] + b[3]) / 2, (b[1] + b[4]) / 2, (b[2] + b[5]) / 2 }; }
 			var r = new Review { Id = nextReview++, Kind = kind, Title = title ?? "", Text = text ?? "", Pos = pos, Parent = Rev(parent) == null ? -1 : parent, Folder = folder, Style = style };
-			reviews.Add(r); Reviewed();
+			reviews.Add(r); Reviewed(raise);
 			return r.Id;
 		}
 		private static bool IsMeasure(int kind) => kind == 5 || kind >= 8 && kind <= 46 && kind != RkGroup;
@@ -43,19 +46,57 @@ namespace VIZCore3DMLib
 		public string GetMarkups() => ReviewRows(reviews.Where(r => r.Kind != RkGroup));
 		public string GetUserViews() => ReviewRows(reviews.Where(r => r.Kind == RkUserView || r.Kind == RkFolder && r.Folder == FolderUserView));
 		public string ReviewGroupGet() => ReviewRows(reviews.Where(r => r.Kind == RkGroup));
-		public uint AddFolder(ushort folder, uint parent, string title) => (uint)AddReview(RkFolder, title, "", null, (int)parent, folder);
-		public int AddUserView(string title, string camera) => AddReview(RkUserView, title, camera, null, -1, FolderUserView);
-		public int AddUserViewWithDraw(string title, string description) => AddReview(RkUserView, title, description, null, -1, FolderUserView);
-		public void Add2DNote(string title, string text) => AddReview(Rk2DNote, title, text);
-		public void Add3DNote(string title, string text) => AddReview(Rk3DNote, title, text);
+		public uint AddFolder(ushort folder, uint parent, string title) => (uint)AddReview(RkFolder, title, "", null, (int)parent, folder, "", false);
+		// A user view keeps the current camera (the program passes no camera of its own) and restores it when selected.
+		public int AddUserView(string title, string camera) { int id = AddReview(RkUserView, title, camera, null, -1, FolderUserView); Rev(id).Camera = CameraRow(); return id; }
+		public int AddUserViewWithDraw(string title, string description) { int id = AddReview(RkUserView, title, description, null, -1, FolderUserView); Rev(id).Camera = CameraRow(); return id; }
+		// The command waiting for a click in the view (null: none); it gets the clicked part, or null for the background.
+		private Action<Node> pickCommand;
+		private bool Picked(Node n) { if (pickCommand == null) return false; pickCommand(n); return true; }
+		public void CommandOut() => pickCommand = null;
+		// A note is placed by one click (a surface note only on a part); the command then ends.
+		private void PickNote(int kind, Func<Node, string> title, string text, string style = "") => pickCommand = n =>
+		{
+			if (n == null && kind == RkSurfaceNote) return;
+			pickCommand = null;
+			AddReview(kind, title(n), text, n == null ? null : Centre3(n), -1, 0, style);
+		};
+		public void Add2DNote(string title, string text) => PickNote(Rk2DNote, n => title, text);
+		public void Add3DNote(string title, string text) => PickNote(Rk3DNote, n => title, text);
+		// A measure takes its picks, then starts over while the repeat mode is on.
+		private void PickMeasure(int kind, int count, Func<float[][], string> value)
+		{
+			var picks = new List<float[]>();
+			pickCommand = n =>
+			{
+				if (n == null) return;
+				picks.Add(Centre3(n));
+				if (picks.Count < count) return;
+				var p = picks.ToArray(); picks.Clear();
+				if (Bag<int>("MeasureRepeatMode") == 0) pickCommand = null;
+				string v = value(p);
+				AddReview(kind, v, v, p[count - 1]);
+			};
+		}
+		private string Length(double v) => v.ToString("F" + Bag<int>("MeasurementFloatingpoint", 2), CultureInfo.InvariantCulture) + " mm";
+		private void PickDistance(int kind, Func<float[], float[], double> d) => PickMeasure(kind, 2, p => Length(d(p[0], p[1])));
+		public void AddPosLengthRadiusMeasureOption(bool pos, bool length, bool radius, bool diameter)
+		{
+			if (pos) PickMeasure(RkPos, 1, p => "X " + Length(p[0][0]) + ", Y " + Length(p[0][1]) + ", Z " + Length(p[0][2]));
+			else pickCommand = null;
+		}
+		public void AddGeoDistanceMeasure() => PickDistance(RkDistance, (a, b) => Math.Sqrt(Enumerable.Range(0, 3).Sum(i => Math.Pow(a[i] - b[i], 2))));
+		public void AddGeoDistanceXAxisMeasure() => PickDistance(RkXAxis, (a, b) => Math.Abs(a[0] - b[0]));
+		public void AddGeoDistanceYAxisMeasure() => PickDistance(RkXAxis + 1, (a, b) => Math.Abs(a[1] - b[1]));
+		public void AddGeoDistanceZAxisMeasure() => PickDistance(RkXAxis + 2, (a, b) => Math.Abs(a[2] - b[2]));
 		public void AddSurfaceNote(string title, string text) => AddReview(RkSurfaceNote, title, text);
 		public int Add2DNoteCustom(string title, float x, float y) => AddReview(Rk2DNote, title, "", new[] { x, y, 0 });
 		public int Add3DNoteCustom(string title, float x, float y, float z) => AddReview(Rk3DNote, title, "", new[] { x, y, z });
 		public int AddSurfaceNoteCustom(string title, float x, float y, float z, float tx, float ty, float tz) => AddReview(RkSurfaceNote, title, "", new[] { x, y, z });
 		// Ext style row: UseExtStyle, position type, round text, font size, radius, text colour, back colour, text rectangle, FrontBack (sent inverted).
 		private static string ExtStyle(ushort use, ushort posType, string text, ushort font, float radius, uint textColor, uint backColor, ushort rect, ushort back) => Join(use, posType, text, font, radius, textColor, backColor, rect, back == 0);
-		public void AddSurfaceNoteEx(string title, string text, ushort use, ushort posType, string round, ushort font, float radius, uint textColor, uint backColor, ushort rect, ushort back) => AddReview(RkSurfaceNote, title, text, null, -1, 0, ExtStyle(use, posType, round, font, radius, textColor, backColor, rect, back));
-		public void AddSurfaceNoteWithPickNodeName(ushort use, ushort posType, string round, ushort font, float radius, uint textColor, uint backColor, ushort rect, ushort back) => AddReview(RkSurfaceNote, Current?.Name ?? "", "", Current == null ? null : Centre3(Current), -1, 0, ExtStyle(use, posType, round, font, radius, textColor, backColor, rect, back));
+		public void AddSurfaceNoteEx(string title, string text, ushort use, ushort posType, string round, ushort font, float radius, uint textColor, uint backColor, ushort rect, ushort back) => PickNote(RkSurfaceNote, n => title, text, ExtStyle(use, posType, round, font, radius, textColor, backColor, rect, back));
+		public void AddSurfaceNoteWithPickNodeName(ushort use, ushort posType, string round, ushort font, float radius, uint textColor, uint backColor, ushort rect, ushort back) => PickNote(RkSurfaceNote, n => n.Name, "", ExtStyle(use, posType, round, font, radius, textColor, backColor, rect, back));
 		public void SetReviewItemExtStyle(ushort id, ushort use, ushort posType, string round, ushort font, float radius, uint textColor, uint backColor, ushort rect, ushort back) { if (Rev(id) != null) { Rev(id).Style = ExtStyle(use, posType, round, font, radius, textColor, backColor, rect, back); Reviewed(); } }
 		public string GetReviewItemExtStyle(ushort id) => Rev(id)?.Style ?? "";
 		public void SetSurfaceNoteExtStyle(ushort use, ushort posType, string round, ushort font, float radius, uint textColor, uint backColor, ushort rect, ushort back) => Put("SurfaceNoteExtStyle", ExtStyle(use, posType, round, font, radius, textColor, backColor, rect, back));
@@ -90,19 +131,19 @@ namespace VIZCore3DMLib
 		public string GetMeasureReviewDimensionParams(int id) => Join(Bag<int>("MeasureDisplayUnit"), Bag<int>("MeasurementFloatingpoint", 2), Bag<int>("UseMeasureTextPrefix"), Bag<bool>("HideMeasureUnitString"), Bag<int>("UseMeasureTextDXDYDZ"));
 		public bool HasReviewItemCollisionResultView(int id) => false;
 
-		public void DeleteReview(uint id) { if (Rev(id) == null) return; foreach (var r in RevTree(Rev(id)).ToList()) reviews.Remove(r); Reviewed(); }
+		public void DeleteReview(uint id) { if (Rev(id) == null) return; foreach (var r in RevTree(Rev(id)).ToList()) reviews.Remove(r); Reviewed(false); }
 		private void DeleteReviews(Func<Review, bool> which) { reviews.RemoveAll(r => which(r)); Reviewed(); }
 		public void DeleteAllMarkup() => DeleteReviews(r => r.Kind != RkUserView && r.Kind != RkGroup && r.Kind != RkFolder);
 		public void DeleteAllMeasurement() => DeleteReviews(r => IsMeasure(r.Kind));
 		public void DeleteAllUserView() => DeleteReviews(r => r.Kind == RkUserView);
 		public void DeleteSeletedMarkup() => DeleteReviews(r => r.Selected && r.Kind != RkUserView);
 		public void DeleteUserViewSelectedItem() => DeleteReviews(r => r.Selected && r.Kind == RkUserView);
-		public void UpdateReview(uint id, string title) { if (Rev(id) != null) { Rev(id).Title = title; Reviewed(); } }
-		public void ShowReview(uint id, ushort show) { if (Rev(id) != null) { foreach (var r in RevTree(Rev(id))) r.Show = show == 1; Reviewed(); } }
-		public void SetSeletedReviewItem(uint id) { foreach (var r in reviews) r.Selected = r.Id == id; Redraw(); }
+		public void UpdateReview(uint id, string title) { if (Rev(id) != null && Rev(id).Title != title) { Rev(id).Title = title; Reviewed(false); } }
+		public void ShowReview(uint id, ushort show) { if (Rev(id) != null) { foreach (var r in RevTree(Rev(id))) r.Show = show == 1; Reviewed(false); } }
+		public void SetSeletedReviewItem(uint id) { foreach (var r in reviews) r.Selected = r.Id == id; Redraw(); if (Rev((int)id)?.Kind == RkUserView) SetCamera(Rev((int)id).Camera); }
 		public void AddSelectedReviewItem(uint id) { if (Rev(id) != null) Rev(id).Selected = true; }
 		public void DeselectReviewItemAll() { foreach (var r in reviews) r.Selected = false; }
-		public void MoveReview(int id, int parent) { if (Rev(id) != null && id != parent) { Rev(id).Parent = Rev(parent) == null ? -1 : parent; Reviewed(); } }
+		public void MoveReview(int id, int parent) { if (Rev(id) != null && id != parent) { Rev(id).Parent = Rev(parent) == null ? -1 : parent; Reviewed(false); } }
 		// Gives the reviews of the first list the ids of the second, pair by pair.
 		public void OrderReview(string oldIds, string newIds, uint count)
 		{
@@ -118,7 +159,7 @@ namespace VIZCore3DMLib
 		public void DeleteMarkupAllComment(uint id) { Rev(id)?.Comments.Clear(); reviewChanged = true; }
 
 		// Review groups: named sets of nodes.
-		public int ReviewGroupAdd(string title) { int id = AddReview(RkGroup, title); Rev(id).Nodes.AddRange(selection); return id; }
+		public int ReviewGroupAdd(string title) { int id = AddReview(RkGroup, title, raise: false); Rev(id).Nodes.AddRange(selection); return id; }
 		public void ReviewGroupUpdate(int id) { var r = Rev(id); if (r == null) return; r.Nodes.Clear(); r.Nodes.AddRange(selection); Reviewed(); }
 		public void ReviewGroupShow(int id, bool show) { if (Rev(id) != null) { Rev(id).Show = show; Show(Rev(id).Nodes.Select(i => At(i)).Where(n => n != null), show, show ? VisShowSel : VisHideSel); } }
 		public void ReviewGroupSelect(int id) { if (Rev(id) != null) { Select(Rev(id).Nodes); SelectionChanged(); } }

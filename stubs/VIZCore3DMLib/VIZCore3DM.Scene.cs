@@ -39,14 +39,18 @@ namespace VIZCore3DMLib
 		}
 		public int CreateMultiSectionList(ushort axis, ushort selected) => NewSection(axis, selected == 1);
 		public int CreateMultiSectionListWithPartSelection(ushort axis) => NewSection(axis, true);
+		// By count (distance 0) the planes share the model's length evenly; by distance (count 0) one comes every distance.
+		// With endBound the model's two ends get a plane too.
 		public string CreateMultiSectionLists(ushort count, float distance, ushort endBound, ushort axis)
 		{
 			if (axis > 2) return "";
-			var b = ModelBox(false); var ids = new List<int>();
-			for (int i = 0; i < count; i++)
+			var b = ModelBox(false); var ids = new List<int>(); float len = b[axis + 3] - b[axis], eps = 1e-4f * Math.Max(1, len);
+			if (count > 0) distance = len / (endBound == 1 ? Math.Max(1, count - 1) : count + 1);
+			if (distance <= 0) return "";
+			for (int i = 0; count == 0 || i < count; i++)
 			{
 				float at = b[axis] + distance * (endBound == 1 ? i : i + 1);
-				if (at > b[axis + 3] + 1e-4f) break;
+				if (at > b[axis + 3] + eps || endBound != 1 && at > b[axis + 3] - eps) break;
 				int id = NewSection(axis, false); Sec(id).Planes[0].Centre[axis] = at; ids.Add(id);
 			}
 			return string.Join(Col.ToString(), ids);
@@ -71,12 +75,14 @@ namespace VIZCore3DMLib
 			if (sub < 0 || s.Type == 0) s.Clip = mode;
 			return 1;
 		}
+		// The place of a plane along an axis as a fraction of the model's length; axis 3 is the plane's own axis.
+		private int RateAxis(Plane p, ushort axis) => axis < 3 ? axis : p.Direction < 6 ? p.Direction / 2 : -1;
 		public float GetMultiSectionListAxisRatePosition(ushort id, short sub, ushort axis)
 		{
-			var p = PlaneOf(id, sub); var b = ModelBox(false);
-			return p == null || axis > 2 || b[axis + 3] <= b[axis] ? 0 : (p.Centre[axis] - b[axis]) / (b[axis + 3] - b[axis]);
+			var p = PlaneOf(id, sub); var b = ModelBox(false); int a = p == null ? -1 : RateAxis(p, axis);
+			return a < 0 || b[a + 3] <= b[a] ? 0 : (p.Centre[a] - b[a]) / (b[a + 3] - b[a]);
 		}
-		public void SetMultiSectionListAxisRatePosition(ushort id, short sub, ushort axis, float rate) { var p = PlaneOf(id, sub); var b = ModelBox(false); if (p != null && axis < 3) p.Centre[axis] = b[axis] + rate * (b[axis + 3] - b[axis]); }
+		public void SetMultiSectionListAxisRatePosition(ushort id, short sub, ushort axis, float rate) { var p = PlaneOf(id, sub); var b = ModelBox(false); int a = p == null ? -1 : RateAxis(p, axis); if (a >= 0) p.Centre[a] = b[a] + rate * (b[a + 3] - b[a]); }
 		public int ShowMultiSectionList(short id, short sub, ushort show)
 		{
 			var s = Sec(id); if (s == null) return 0;

@@ -32,10 +32,6 @@ namespace VIZCore3DMLib
 		public void AddGeoCylinderPlaneAngle() { }
 		public void AddGeoCylinderPlaneDistance() { }
 		public void AddGeoDistanceCustomAxisMeasure() { }
-		public void AddGeoDistanceMeasure() { }
-		public void AddGeoDistanceXAxisMeasure() { }
-		public void AddGeoDistanceYAxisMeasure() { }
-		public void AddGeoDistanceZAxisMeasure() { }
 		public void AddGeoEdgeMaxDistanceMeasure() { }
 		public void AddGeoEdgeMinDistanceMeasure() { }
 		public void AddGeoEdgePointMinDistance() { }
@@ -79,7 +75,6 @@ namespace VIZCore3DMLib
 		public void AddMultiSectionListRotation(ushort p0, short p1, float p2, float p3, float p4) { }
 		public void AddOffsetPointByEdge(float value) { }
 		public void AddPosLengthRadiusMeasure() { }
-		public void AddPosLengthRadiusMeasureOption(bool p0, bool p1, bool p2, bool p3) { }
 		public void AddRefAxisBy1PointAxis(float p0, float p1, float p2, float p3, float p4, float p5) { }
 		public void AddRefAxisBy2Edge() { }
 		public void AddRefAxisBy2Point1Edge() { }
@@ -87,14 +82,13 @@ namespace VIZCore3DMLib
 		public void AddRefAxisBySurfaceNormal1Edge() { }
 		public void AddUserViewDrawItem(short value) { }
 		public void AddUserViewText(string value) { }
-		public void BuildUndercutMeshWithCurrentSetting() { }
+		// The undercut mesh (coloured by the undercut settings) is only drawn; the build reports its end.
+		public void BuildUndercutMeshWithCurrentSetting() => Raise(s => s.OnUndercutBuildProgress(100));
 		public void CancelDrawMarkup() { }
 		public void ChangeOptionReviewItemSetup(ushort value) { }
 		public void ClearClashTestResultItemState() { }
 		public void ClearMovingGroupNodeList() { }
-		public void CommandOut() { }
 		public void DeleteReviewItemCustom(ushort p0, ushort p1) { }
-		public void Disassembly(bool p0, int p1, int p2, float p3) { }
 		public void EnableAnimation(ushort value) { Put("EnableAnimation", value); }
 		public void EnableAutoFit(ushort value) { Put("EnableAutoFit", value); }
 		public void EnableAutoLoadModel(ushort value) { }
@@ -105,11 +99,6 @@ namespace VIZCore3DMLib
 		public void EnableRestoreAllNodesTransform(ushort value) { }
 		public void EnableShapeCache(ushort value) { }
 		public void ExitUserViewDrawItemMode() { }
-		public void Export2DByProjection(short p0, string p1, bool p2, bool p3, string p4, float p5, float p6, bool p7, bool p8, bool p9, short p10, short p11, float p12, float p13, float p14, bool p15, short p16, float p17, float p18, string p19, bool p20, bool p21, int p22, bool p23, bool p24, uint p25) { }
-		public void FitAll() { }
-		public void FitScreen() { }
-		public void FlightNavigation() { }
-		public void FocusObject(ushort p0, ushort p1) { }
 		public int GetAddMeasurement() => Bag<int>("AddMeasurement");
 		public int GetAniKeyAnimationRepeatMode() => Bag<int>("AniKeyAnimationRepeatMode");
 		public int GetAniKeyAnimationShowEffect() => Bag<int>("UseAniKeyAnimationShowEffect");
@@ -124,7 +113,8 @@ namespace VIZCore3DMLib
 		public int GetDraftAnalysisAxisDirection() => Bag<int>("DraftAnalysisAxisDirection");
 		public uint GetDraftAnalysisDisplayColor(int value) => Bag<uint>($"DraftAnalysisDisplayColor|{value}");
 		public bool GetDraftAnalysisDisplayLayerUsage(int value) => Bag<bool>($"DraftAnalysisDisplayLayerUsage|{value}");
-		public float GetDraftAnalysisSideTolAngle(int value) => Bag<float>($"DraftAnalysisSideTolAngle|{value}");
+		// The seven draft bands start at 90, 60, ... -90 degrees (each band below the one before, as the panel requires).
+		public float GetDraftAnalysisSideTolAngle(int value) => Bag<float>($"DraftAnalysisSideTolAngle|{value}", 90 - 30 * value);
 		public int GetEnableAnimation() => Bag<int>("EnableAnimation");
 		public int GetEnableAutoFit() => Bag<int>("EnableAutoFit");
 		public int GetEnableInertiaRotateMode() => Bag<int>("EnableInertiaRotateMode");
@@ -213,7 +203,6 @@ namespace VIZCore3DMLib
 		public uint GetReviewNoteItemLineColor() => Bag<uint>("ReviewNoteItemLineColor");
 		public float GetReviewNoteItemLineWidth() => Bag<float>("ReviewNoteItemLineWidth");
 		public int GetReviewNoteItemTextBackTransparent() => Bag<int>("ReviewNoteItemTextBackTransparent");
-		public int GetSceneMode() => Bag<int>("SceneMode");
 		public int GetSectionLineModeParam() => Bag<int>("SectionLineModeParam");
 		public bool GetSelectNodeHandleDisassembleByAxis() => Bag<bool>("SelectNodeHandleDisassembleByAxis");
 		public bool GetSelectNodeHandleDisassembleBySphere() => Bag<bool>("SelectNodeHandleDisassembleBySphere");
@@ -274,14 +263,11 @@ namespace VIZCore3DMLib
 		public void MoveSelectedRefAxis(float p0, float p1, float p2) { }
 		public void Normal01() { }
 		public void Normal02() { }
-		public void Orbit() { }
-		public void Pan() { }
 		public void PickGeoColor() { }
 		public void Point01() { }
 		public void Point02() { }
 		public void Point03() { }
 		public void Print() { }
-		public void Redo() { }
 		public void ReleaseOpenGLMemBufferMode(ushort value) { }
 		public void RemoveSelectedMNodes() { }
 		public int RenderEdge() => 1;
@@ -291,7 +277,6 @@ namespace VIZCore3DMLib
 		public void ResetSelectMISC() { }
 		public void ResetSelectNodeHandleDisassembleSelectionInfo() { }
 		public void ResetViewposByRefAxis() { }
-		public void Rotate() { }
 		public void RotateSelectedRefAxis(float p0, float p1, float p2) { }
 		public void RunMovingGroupAnimation(ushort p0, ushort p1) { }
 		public void SaveHoleCenterMeasureInFolderAsCSV(string p0, short p1) { }
@@ -310,7 +295,6 @@ namespace VIZCore3DMLib
 		public void SetBackgroundMode(ushort value) { }
 		public void SetBoxSelectionAsPrint() { }
 		public void SetBoxSelectionWithImageCapture(bool value) { Put("BoxSelectionWithImageCapture", value); }
-		public void SetCameraMode(ushort value) { }
 		public void SetCameraRotateWithUpVector(ushort value) { }
 		public void SetClashTestCamera(ushort p0, short p1, uint p2) { }
 		public void SetClashTestCurrentCameraInfo() { }
@@ -458,8 +442,6 @@ namespace VIZCore3DMLib
 		public void SetReviewNoteItemLineColor(uint value) { Put("ReviewNoteItemLineColor", value); }
 		public void SetReviewNoteItemLineWidth(float value) { Put("ReviewNoteItemLineWidth", value); }
 		public void SetReviewNoteItemTextBackTransparent(ushort value) { Put("ReviewNoteItemTextBackTransparent", value); }
-		public void SetRotateCamera(float p0, float p1, float p2) { }
-		public void SetRotateCameraByWorldCoordAxis(float p0, float p1, float p2) { }
 		public void SetRotatePivot(float p0, float p1, float p2) { }
 		public void SetSelectNodeHandleDisassembleByAxis(bool value) { Put("SelectNodeHandleDisassembleByAxis", value); }
 		public void SetSelectNodeHandleDisassembleBySphere(bool value) { Put("SelectNodeHandleDisassembleBySphere", value); }
@@ -500,7 +482,6 @@ namespace VIZCore3DMLib
 		public void ShowUndercutPlane(bool value) { Put("ShowUndercutPlane", value); }
 		public void StartMultiView(short value) { }
 		public void StopMovingGroupAnimation() { }
-		public void Undo() { }
 		public void UseAniKeyAnimationShowEffect(ushort value) { Put("UseAniKeyAnimationShowEffect", value); }
 		public void UseGradientAngleCrossRemainAngle(bool value) { Put("UseGradientAngleCrossRemainAngle", value); }
 		public void UseHoopsImporter(bool value) { }
@@ -512,10 +493,7 @@ namespace VIZCore3DMLib
 		public void UseVideoRamWithMeshBuffer(bool value) { }
 		public void UseWireBoxRenderUnderControl(ushort value) { Put("UseWireBoxRenderUnderControl", value); }
 		public string UserGeoMeasureRefPosition() => "";
-		public void ViewInitPosition() { }
 		public void ViewNearPlan(bool value) { }
 		public void WaitGarbageCollector() { }
-		public void WalkingNavigation() { }
-		public void Zoom(ushort p0, float p1) { }
 	}
 }

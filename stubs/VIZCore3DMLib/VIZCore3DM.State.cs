@@ -42,7 +42,9 @@ namespace VIZCore3DMLib
 			Raise(s => s.OnSelectedObjects());
 		}
 		public void SelectAll() { Select(Parts.Where(n => n.Visible).Select(n => n.Index)); Raise(s => s.OnSelectedObjects()); }
-		public void DeselectAll() { Select(new int[0]); Raise(s => s.OnSelectedObject(-1)); }
+		// Called by the program (as in its tree's own selection change), so it raises no selection event; a click on
+		// the background does.
+		public void DeselectAll() => Select(new int[0]);
 		public int IsSelected(uint index) => At(index)?.Selected == true ? 1 : 0;
 		public int GetSelectedObjectCount(ushort children) => children == 1 ? Selected.SelectMany(Subtree).Distinct().Count() : selection.Count;
 		public string GetSelectedObjects(ushort children) => Rows(children == 1 ? Selected.SelectMany(Subtree).Distinct() : Selected);
@@ -53,7 +55,8 @@ namespace VIZCore3DMLib
 		{
 			Raise(s => s.OnActiveXFocused());
 			var hit = Parts.Where(n => n.Visible && !n.Unloaded && Screen(n, view).Contains(p)).OrderBy(n => Screen(n, view).Width * Screen(n, view).Height).FirstOrDefault();
-			if (hit == null && !add) { DeselectAll(); return; }
+			if (Picked(hit)) return;
+			if (hit == null && !add) { DeselectAll(); Raise(s => s.OnSelectedObject(-1)); return; }
 			if (hit != null) { if (add && hit.Selected) Deselect(new[] { hit.Index }); else Select(new[] { hit.Index }, add); }
 			SelectionChanged();
 		}
@@ -62,6 +65,8 @@ namespace VIZCore3DMLib
 		{
 			var changed = list.SelectMany(Subtree).Distinct().ToList();
 			foreach (var n in changed) n.Visible = visible;
+			// A part whose bodies are all hidden is hidden with them.
+			if (!visible) foreach (var p in changed.Where(n => n.Kind == KindBody).Select(n => At(n.Parent)).Distinct().Where(p => p != null && Children(p).All(c => !c.Visible)).ToList()) p.Visible = false;
 			if (visible) foreach (var n in changed.ToList()) for (var p = At(n.Parent); p != null; p = At(p.Parent)) p.Visible = true;
 			Redraw();
 			string rows = Rows(changed);
@@ -169,6 +174,28 @@ namespace VIZCore3DMLib
 			if (backup == null) return;
 			foreach (var n in nodes.Values) if (backup.TryGetValue(n.Index, out var t)) { Array.Copy(t, n.Move, 3); Array.Copy(t, 3, n.Turn, 0, 3); }
 			Redraw();
+		}
+
+		// Exploded view; axis is a DisAssemblyAxis value (VIZMConnector): 0 moves each part away from the centre of them all by
+		// the distance, 1-6 (+X, -X, +Y, -Y, +Z, -Z) move each part one distance further along the axis than the one before it.
+		public void Disassembly(bool animate, int axis, int selectedOnly, float distance)
+		{
+			var list = (selectedOnly == 1 ? Selected.SelectMany(Subtree) : nodes.Values).Where(n => n.Box != null && n.Visible).Distinct().ToList();
+			Func<float[], float[]> centre = b => new[] { (b[0] + b[3]) / 2, (b[1] + b[4]) / 2, (b[2] + b[5]) / 2 };
+			var all = centre(BoxOf(list));
+			if (axis == 0)
+				foreach (var n in list)
+				{
+					var d = centre(BoxOf(new[] { n })).Select((c, i) => c - all[i]).ToArray(); double len = Math.Sqrt(d.Sum(c => c * c));
+					if (len > 1e-6) for (int i = 0; i < 3; i++) n.Move[i] += (float)(d[i] / len * distance);
+				}
+			else if (axis <= 6)
+			{
+				int k = (axis - 1) / 2; float sign = axis % 2 == 1 ? 1 : -1;
+				var order = list.OrderBy(n => sign * centre(BoxOf(new[] { n }))[k]).ToList();
+				for (int i = 0; i < order.Count; i++) order[i].Move[k] += sign * distance * i;
+			}
+			modelChanged = true; Redraw();
 		}
 
 		public void KeyDown(int key, bool ctrl, bool alt, bool shift) => Raise(s => s.OnKeyDown(key, (short)(ctrl ? 1 : 0), (short)(alt ? 1 : 0), (short)(shift ? 1 : 0)));

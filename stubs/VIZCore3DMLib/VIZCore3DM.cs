@@ -24,12 +24,12 @@ namespace VIZCore3DMLib
 		int IEventSource.Advise(object sink) { sinks[++nextCookie] = (_DVIZCore3DMEvents)sink; return nextCookie; }
 		void IEventSource.Unadvise(int cookie) => sinks.Remove(cookie);
 		private void Raise(Action<_DVIZCore3DMEvents> e) { foreach (var s in sinks.Values.ToArray()) e(s); }
-		private void Redraw() => Changed?.Invoke();
+		private void Redraw() { Track(); Changed?.Invoke(); }
 
 		private void Put(string key, params object[] values) => bag[key] = values;
 		private T Bag<T>(string key, T def = default)
 		{
-			if (!bag.TryGetValue(key, out var v) || v.Length == 0) return def;
+			if (!bag.TryGetValue(key, out var v) || v.Length == 0) return def == null && typeof(T) == typeof(string) ? (T)(object)"" : def;
 			if (typeof(T) == typeof(string)) return (T)(object)string.Join(Col.ToString(), v.Select(Str));
 			if (typeof(T) == typeof(bool)) return (T)(object)(v[0] is bool b ? b : Convert.ToDouble(v[0]) != 0);
 			return (T)Convert.ChangeType(v[0] is bool x ? (x ? 1 : 0) : v[0], typeof(T), CultureInfo.InvariantCulture);

@@ -668,9 +668,8 @@ namespace Jalrirel.VIZDesign.Controls
 
         public void DeleteSelectedMeasure()
         {
-            // The loop runs forward while nodes are removed from the tree. This depends on
-            // Selection not shrinking during the removal.
-            for (int i = 0; i < treeListView.Selection.Count; i++)
+            // The loop runs backwards: a node removed from the tree also leaves Selection.
+            for (int i = treeListView.Selection.Count - 1; i >= 0; i--)
             {
                 ReviewVO item = GetReviewVO(treeListView.Selection[i]);
                 TreeListNode node = treeListView.Selection[i];

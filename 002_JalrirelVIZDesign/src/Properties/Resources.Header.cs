@@ -1,5 +1,5 @@
-// The generated header of the Resources class (as the ResX generator writes it); the pieces
-// Resources*.Designer.cs hold its properties, Resources.resx its resources.
+// The header of the Resources class, as the ResX generator writes it but for the resource
+// manager of hidden keys; the pieces Resources*.Designer.cs hold its properties, Resources.resx its resources.
 namespace Jalrirel.VIZDesign.Properties {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -13,9 +13,19 @@ namespace Jalrirel.VIZDesign.Properties {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    resourceMan = new global::System.Resources.ResourceManager("Jalrirel.VIZDesign.Properties.Resources", typeof(Resources).Assembly);
+                    resourceMan = new HiddenKeyResourceManager("Jalrirel.VIZDesign.Properties.Resources", typeof(Resources).Assembly);
                 }
                 return resourceMan;
+            }
+        }
+        // Every key the protector hid evaluates to the empty string at run time, so all of them
+        // find the one blank placeholder that stands under the empty key in Resources.resx. That
+        // placeholder is art: a string asked for under a hidden key is not found.
+        private sealed class HiddenKeyResourceManager : global::System.Resources.ResourceManager {
+            internal HiddenKeyResourceManager(string baseName, global::System.Reflection.Assembly assembly) : base(baseName, assembly) {
+            }
+            public override string GetString(string name, global::System.Globalization.CultureInfo culture) {
+                return name.Length == 0 ? GetObject(name, culture) as string : base.GetString(name, culture);
             }
         }
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]

@@ -1,0 +1,404 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using Jalrirel.VIZDesign;
+using Jalrirel.VIZDesign.Interface;
+using Jalrirel.VIZDesign.Util;
+using Xunit;
+
+namespace JalrirelVIZDesign.Tests
+{
+    // Answers the modal dialogs a job opens: while the action runs, a timer hands each new modal form to answer,
+    // which fills it in and presses its buttons as the user would; a form it leaves open is cancelled.
+    internal static class ModalAnswers
+    {
+        public static List<Form> Run(Action action, Action<Form> answer)
+        {
+            var seen = new List<Form>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !seen.Contains(f)).ToList())
+                {
+                    seen.Add(f);
+                    // Answered from the dialog's own message loop, so that a dialog the answer opens is answered too.
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        try { answer(f); } catch (Exception x) { Console.WriteLine("answer failed: " + x); }
+                        if (f.Visible && f.DialogResult == DialogResult.None) f.DialogResult = DialogResult.Cancel;
+                    }));
+                }
+            };
+            timer.Start();
+            try { action(); Application.DoEvents(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return seen;
+        }
+        public static T Field<T>(object o, string name)
+        {
+            for (var t = o.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+        public static void Click(Form f, string button) => Field<IButtonControl>(f, button).PerformClick();
+        // A file dialog's form: types the name and presses Save/Open.
+        public static bool FileName(Form f, string path)
+        {
+            if (f.GetType().FullName != "System.Windows.Forms.CommonDialog+DialogForm") return false;
+            var dlg = Field<CommonDialog>(f, "owner");
+            Field<ComboBox>(dlg, "fileNameComboBox").Text = path;
+            Field<Button>(dlg, "openSaveButton").PerformClick();
+            return true;
+        }
+    }
+
+    /// <summary>3D analysis (clash test and its exports), animation, and output/settings/help jobs.</summary>
+    public class AnalysisOutputTests : IDisposable
+    {
+        readonly List<string> temp = new List<string>();
+        public void Dispose() { foreach (var f in temp) if (File.Exists(f)) File.Delete(f); }
+        static T Field<T>(object o, string name) => ModalAnswers.Field<T>(o, name);
+        static void Press(string item) => Field<DevExpress.XtraBars.BarItem>(AppFixture.Main, item).PerformClick();
+        string TempFile(string ext) { var f = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ext); temp.Add(f); return f; }
+
+        static VIZDesignViewForm Open(string name)
+        {
+            // The running program's main window has its handle (engine events are marshalled through it).
+            Assert.NotEqual(IntPtr.Zero, AppFixture.Main.Handle);
+            Assert.True(AppFixture.Main.OpenFile(AppFixture.DataFile(name)));
+            return App.GetCurrent3DVIZDesignView();
+        }
+
+        // The rows as the grid shows them: visible column FieldName -> shown value.
+        static List<Dictionary<string, object>> Shown(GridControl gc)
+        {
+            var g = gc.Controls.OfType<DataGridView>().Single();
+            var cols = g.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).ToList();
+            return g.Rows.Cast<DataGridViewRow>().Select(r => cols.ToDictionary(c => ((GridColumn)c.Tag).FieldName, c => r.Cells[c.Index].Value)).ToList();
+        }
+
+        // Opens the model with two overlapping parts and a third apart, and runs the clash test from the ribbon.
+        static VIZDesignViewForm Clash()
+        {
+            var view = Open("clash_overlap.stl");
+            var dialogs = ModalAnswers.Run(() => Press("btnClashStart"), f => f.DialogResult = DialogResult.OK);
+            Assert.Single(dialogs);   // the "search finished" message
+            return view;
+        }
+
+        // Double-clicks a shown row: the pointer is put on it and the grid gets the double click.
+        static void DoubleClickRow(GridControl gc, int row)
+        {
+            var g = gc.Controls.OfType<DataGridView>().Single();
+            var r = g.GetCellDisplayRectangle(0, row, false);
+            Cursor.Position = gc.PointToScreen(new System.Drawing.Point(g.Left + r.X + r.Width / 2, g.Top + r.Y + r.Height / 2));
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(g, new object[] { EventArgs.Empty });
+        }
+
+        [Fact]
+        public void ClashTestShowsTheAssemblyPairAndItsPartsInTheResultPanels()
+        {
+            var view = Clash();
+            var grid = Field<GridControl>(view.ClashResult, "gcClashTestResult");
+            var row = Assert.Single(Shown(grid));
+            Assert.Equal("clash_overlap.stl", row["NodeName"]);
+            Assert.Equal(-4f, row["Distance"]);
+            Assert.Equal(new object[] { 8f, 8f, 8f }, new[] { row["PosX"], row["PosY"], row["PosZ"] });
+            Assert.True(Field<DevExpress.XtraBars.Ribbon.RibbonPageGroup>(AppFixture.Main, "rpgClashExport").Enabled);
+            Press("btnClashResult");
+            DoubleClickRow(grid, 0);
+            var part = Assert.Single(Shown(Field<GridControl>(view.clashResultPartCtrl, "gcClashTestResult")));
+            Assert.Equal(new object[] { "Beam", "Pipe" }, new[] { part["ItemName1"], part["ItemName2"] });
+        }
+
+        [Fact]
+        public void HtmlExportWritesTheShownResultsToTheChosenFile()
+        {
+            Clash();
+            string file = TempFile(".htm");
+            var dialogs = ModalAnswers.Run(() => Press("btnClashExporHTML"), f => ModalAnswers.FileName(f, file));
+            Assert.Equal(2, dialogs.Count);   // the file dialog, then "open the report?" (cancelled)
+            string html = File.ReadAllText(file);
+            Assert.Contains("clash_overlap.stl", html);
+            Assert.Contains((-4f).ToString("f3"), html);
+            Assert.Contains("8.000, 8.000, 8.000", html);
+        }
+
+        [Fact]
+        public void ClashSetupSavesTheRangeToleranceAndTheNextTestFindsTheClearance()
+        {
+            var view = Open("clash_overlap.stl");
+            RangeCheck(25m);
+            Assert.Equal("25", UserConf.Get(USERCONFIGURATION_KEYS.CLASH_SET_CLASHTOLERANCERANGE.ToString()));
+            Assert.Contains(">25<", File.ReadAllText(Configuration.ConfigurationXMLPath));
+            ModalAnswers.Run(() => Press("btnClashStart"), f => f.DialogResult = DialogResult.OK);
+            Press("btnClashResult");
+            DoubleClickRow(Field<GridControl>(view.ClashResult, "gcClashTestResult"), 0);
+            var parts = Shown(Field<GridControl>(view.clashResultPartCtrl, "gcClashTestResult"));
+            // Pipe and Plate, 24.5 apart, are now a clearance beside the penetration.
+            Assert.Equal(new[] { "Beam-Pipe -4.0", "Pipe-Plate 24.5" }, parts.Select(p => p["ItemName1"] + "-" + p["ItemName2"] + " " + ((float)p["Distance"]).ToString("0.0", System.Globalization.CultureInfo.InvariantCulture)));
+        }
+
+        [Fact]
+        public void UserViewExportAddsAFolderWithAViewPerResult()
+        {
+            var view = Clash();
+            Press("btnClashExporUserView");
+            // The user view panel: a folder holding one view per result, numbered.
+            var nodes = Field<DevExpress.XtraTreeList.TreeList>(view.viewSettingCtrl, "treeListView").GetNodeList();
+            Assert.Equal(new[] { 0, 1 }, nodes.Select(n => n.Level));
+            Assert.Contains(Environment.NewLine + "001" + Environment.NewLine, nodes[1].GetDisplayText(0));
+        }
+
+        [Fact]
+        public void DraftAnalysisSendsTheBandAngleToTheEngineAndShowsItWhenOpenedAgain()
+        {
+            var view = Open("two_solids.stl");
+            Press("btnDraftAnalysis");
+            var ctrl = view.draftAnalysisCtrl;
+            Assert.Same(view.panel, ctrl.Parent);
+            Field<Control>(ctrl, "txtLayer2Angle").Text = "45";
+            Field<IButtonControl>(ctrl, "btnDraftAnalysis").PerformClick();
+            Assert.Equal(45f, IVIZZARD.GetDraftAnalysisSideTolAngle(view.vizzard, 1));
+            Field<Control>(ctrl, "txtLayer2Angle").Text = "50";
+            Press("btnDraftAnalysis");
+            Assert.Equal("45", Field<Control>(ctrl, "txtLayer2Angle").Text);
+        }
+
+        [Fact]
+        public void UndercutBuildSendsTheSideAngleAndCloseTheWaitFormWhenTheEngineIsDone()
+        {
+            var view = Open("two_solids.stl");
+            Press("btnUndercut");
+            var ctrl = view.undercutCtrl;
+            Assert.Same(view.panel, ctrl.Parent);
+            Field<Control>(ctrl, "txtUndercurSideTolAngle").Text = "30";
+            Field<IButtonControl>(ctrl, "btnUndercut").PerformClick();
+            Assert.Equal(30f, IVIZZARD.GetUndercurSideTolAngle(view.vizzard));
+            Assert.False(DevExpress.XtraSplashScreen.SplashScreenManager.Default.IsSplashFormVisible);
+        }
+
+        [Fact]
+        public void CompareTakesTheChosenFileAndSendsTheColoursToTheEngine()
+        {
+            var view = Open("two_solids.stl");
+            Press("btn3DCompare");
+            var ctrl = view.compareCtrl;
+            Assert.Same(view.panel, ctrl.Parent);
+            string other = AppFixture.DataFile("clash_overlap.stl");
+            ModalAnswers.Run(() => Field<IButtonControl>(ctrl, "btnCompareSearchFile").PerformClick(), f => ModalAnswers.FileName(f, other));
+            Assert.Equal(other, Field<Control>(ctrl, "txtCompareLoadFile").Text);
+            var dialogs = ModalAnswers.Run(() => Field<IButtonControl>(ctrl, "btnCompare").PerformClick(), f => { });
+            Assert.Empty(dialogs);
+            Assert.Equal(((System.Drawing.Color)Field<DevExpress.XtraEditors.BaseEdit>(ctrl, "btnColor2").EditValue).ToArgb(), IVIZZARD.GetFileCompareDisplayColor(view.vizzard, 1).ToArgb());
+        }
+
+        [Fact]
+        public void ProjectionDialogWritesTheDrawingToTheChosenFile()
+        {
+            Open("two_solids.stl");
+            string file = TempFile(".png");
+            var dialogs = ModalAnswers.Run(() => Press("btn2DProjection"), f =>
+            {
+                if (f is Jalrirel.VIZDesign.Dialogs.Frm2DProjection)
+                {
+                    Field<DevExpress.XtraEditors.CheckEdit>(f, "ckSaveFile").Checked = true;
+                    Field<Control>(f, "txtSaveFilePath").Text = file;
+                    ModalAnswers.Click(f, "btnOK");
+                }
+                else f.DialogResult = DialogResult.No;   // "open the saved file?"
+            });
+            Assert.Equal(2, dialogs.Count);
+            using (var image = System.Drawing.Image.FromFile(file)) Assert.True(image.Width > 0);
+        }
+
+        static string[] AnimationList(VIZDesignViewForm view) =>
+            Field<DevExpress.XtraTreeList.TreeList>(view.animationListCtrl, "tlAnimation").GetNodeList().Select(n => n.GetDisplayText(0)).ToArray();
+
+        [Fact]
+        public void AnimationsAddedAndSavedOpenAgainInTheAnimationList()
+        {
+            var view = Open("two_solids.stl");
+            Press("barAddAnimation");
+            Press("barAddAnimation");
+            Assert.Equal(new[] { "Animation01", "Animation02" }, AnimationList(view));
+            string file = TempFile(".ani");
+            var dialogs = ModalAnswers.Run(() => Press("barSaveAnimation"), f => { if (!ModalAnswers.FileName(f, file)) f.DialogResult = DialogResult.OK; });
+            Assert.Equal(2, dialogs.Count);   // the file dialog, then "Saved."
+            var other = Open("clash_overlap.stl");
+            Assert.Empty(AnimationList(other));
+            ModalAnswers.Run(() => Press("barOpenAnimation"), f => ModalAnswers.FileName(f, file));
+            Assert.Equal(new[] { "Animation01", "Animation02" }, AnimationList(other));
+        }
+
+        [Fact]
+        public void PlayingAnAnimationWithTwoKeysMovesThePlayheadToItsEnd()
+        {
+            var view = Open("two_solids.stl");
+            Press("barAddAnimation");
+            var timeline = view.animationTimeLineCtrl;
+            ToolStripItem Tool(string name) => Field<ToolStripItem>(timeline, name);
+            Tool("tsCamera").PerformClick();
+            for (int i = 0; i < 20; i++) Tool("tsAfterFrame").PerformClick();
+            Tool("tsCamera").PerformClick();
+            Tool("tsRewind").PerformClick();
+            Assert.Equal(2, IVIZZARD.GetAniKeyNum(view.vizzard));
+            Assert.Equal(0, timeline.render.timeScaler.CurrentIndex);
+            Press("btnAnimationPlay");
+            // The engine plays to the animation's end (one frame past the last key) and the playhead follows it.
+            Assert.Equal(view.vizzard.GetAniKeyAnimationTimeLength(), IVIZZARD.GetAniKeyAnimationCurrentTime(view.vizzard));
+            Assert.Equal(21, timeline.render.timeScaler.CurrentIndex);
+        }
+
+        [Fact]
+        public void SaveImageWritesTheViewAsABitmap()
+        {
+            var view = Open("two_solids.stl");
+            string file = TempFile(".bmp");
+            var dialogs = ModalAnswers.Run(() => Press("btnSaveImage"), f => { if (!ModalAnswers.FileName(f, file)) f.DialogResult = DialogResult.OK; });
+            Assert.Equal(2, dialogs.Count);   // the file dialog, then "saved"
+            using (var image = System.Drawing.Image.FromFile(file)) Assert.Equal(System.Drawing.Imaging.ImageFormat.Bmp, image.RawFormat);
+        }
+
+        [Fact]
+        public void SelectionColourChosenOnTheOptionPageAppliesToEveryOpen3DView()
+        {
+            var first = Open("two_solids.stl");
+            var second = Open("clash_overlap.stl");
+            // The main window's Load (LoadUserMenu) loads the option page and wires its editors; the fixture never shows it.
+            App.option.LoadOption();
+            var colour = Field<DevExpress.XtraEditors.BaseEdit>(App.option, "btnSelectColor");
+            var before = (System.Drawing.Color)colour.EditValue;
+            try
+            {
+                colour.EditValue = System.Drawing.Color.Lime;
+                foreach (var view in new[] { first, second })
+                    Assert.Equal(System.Drawing.Color.Lime.ToArgb(), IVIZZARD.GetSurfaceSelectionColor(view.vizzard).ToArgb());
+            }
+            finally { colour.EditValue = before; }
+        }
+
+        [Fact]
+        public void RibbonCustomisationAddsAPageAndSavesTheLayout()
+        {
+            Open("two_solids.stl");
+            string file = TempFile(".xml");
+            var dialogs = ModalAnswers.Run(() => Press("btnUserCustom"), f =>
+            {
+                if (ModalAnswers.FileName(f, file)) return;
+                if (f is SHRiibonNameForm name) { name.Caption = "My_Tab"; ModalAnswers.Click(f, "simpleButton1"); }
+                else if (f is CustomRibbonForm)
+                {
+                    Field<ToolStripItem>(f, "ToolStripCreatePage").PerformClick();
+                    ModalAnswers.Click(f, "btnSave");
+                    f.DialogResult = DialogResult.OK;
+                }
+            });
+            Assert.Equal(3, dialogs.Count);
+            var ribbon = Field<DevExpress.XtraBars.Ribbon.RibbonControl>(AppFixture.Main, "ribbonControl");
+            Assert.Contains(ribbon.Pages.Cast<DevExpress.XtraBars.Ribbon.RibbonPage>(), p => p.Text == "My_Tab");
+            Assert.Contains("My_Tab", File.ReadAllText(file));
+        }
+
+        [Fact]
+        public void PrintPreviewShowsTheViewAndKeepsTheOrientationInTheSettings()
+        {
+            Open("two_solids.stl");
+            System.Drawing.Image shown = null;
+            string saved = null;
+            bool landscapeFirst = false;
+            var dialogs = ModalAnswers.Run(() => Press("btnPrint"), f =>
+            {
+                var preview = (Jalrirel.VIZDesign.Dialogs.PrintPreview)f;
+                shown = preview.ViewImage;
+                var landscape = Field<DevExpress.XtraEditors.CheckEdit>(f, "ckLandscape");
+                landscapeFirst = landscape.Checked;
+                landscape.Checked = !landscape.Checked;
+                saved = UserConf.Get(USERCONFIGURATION_KEYS.PRINT_LANDSCAPE.ToString());
+                landscape.Checked = !landscape.Checked;
+                f.DialogResult = DialogResult.OK;
+            });
+            Assert.Single(dialogs);
+            Assert.NotNull(shown);
+            Assert.Equal(landscapeFirst ? "0" : "1", saved);
+            Assert.Equal(landscapeFirst ? "1" : "0", UserConf.Get(USERCONFIGURATION_KEYS.PRINT_LANDSCAPE.ToString()));
+        }
+
+        // The clash setup dialog: range check on with the given tolerance.
+        static void RangeCheck(decimal tolerance) => ModalAnswers.Run(() => Press("btnClashOption"), f =>
+        {
+            Field<DevExpress.XtraEditors.CheckEdit>(f, "ckClashToleranceRange").Checked = true;
+            Field<DevExpress.XtraEditors.SpinEdit>(f, "btnClashToleranceRange").EditValue = tolerance;
+            ModalAnswers.Click(f, "btnClose");
+        });
+
+        [Fact]
+        public void DeletingAPartResultRenumbersTheRestSoTheCommentReachesTheRightResult()
+        {
+            var assembly = Field<DevExpress.XtraBars.BarCheckItem>(AppFixture.Main, "ckAssembly");
+            var view = Open("clash_overlap.stl");
+            try
+            {
+                assembly.Checked = true;
+                assembly.Checked = false;   // "Group Assembly" off: one row per part pair
+                RangeCheck(25m);
+                ModalAnswers.Run(() => Press("btnClashStart"), f => f.DialogResult = DialogResult.OK);
+                var grid = Field<GridControl>(view.ClashResult, "gcClashTestResult");
+                Assert.Equal(new[] { "Beam", "Pipe" }, Shown(grid).Select(r => (string)r["NodeName"]));
+                Field<ToolStripItem>(view.ClashResult, "tmDelete").PerformClick();   // the focused first row
+                var dialogs = ModalAnswers.Run(() => Field<ToolStripItem>(view.ClashResult, "cmEditComment").PerformClick(), f =>
+                {
+                    Field<Control>(f, "txtComment").Text = "move the pipe";
+                    ModalAnswers.Click(f, "btnOK");
+                });
+                Assert.Single(dialogs);
+                var row = Assert.Single(Shown(grid));
+                Assert.Equal(new object[] { "Pipe", "Plate", "move the pipe" }, new[] { row["NodeName"], row["AssembNodeName"], row["Comment"] });
+                Assert.Equal(1, IVIZZARD.GetClashTestResultItemCount(view.vizzard, view.ClashVO.Index));
+                Assert.Contains("move the pipe", IVIZZARD.GetClashTestResultItem(view.vizzard, view.ClashVO.Index, 0));
+            }
+            finally { assembly.Checked = true; }
+        }
+
+        [Fact]
+        public void RunningTheClashTestAgainAsksFirstAndKeepsTheResultsOnNo()
+        {
+            var view = Clash();
+            var start = Field<DevExpress.XtraBars.BarItem>(AppFixture.Main, "btnClashStart");
+            var asked = ModalAnswers.Run(() => Press("btnClashStart"), f => f.DialogResult = DialogResult.No);
+            Assert.Single(asked);
+            Assert.True(start.Enabled);
+            Assert.Equal(1, IVIZZARD.GetClashTestResultItemCount(view.vizzard, view.ClashVO.Index));
+            IVIZZARD.SetClashTestResultComment(view.vizzard, view.ClashVO.Index, -1, 0, 1, "kept");
+            // Yes drops the earlier results and runs the test again: the question, then "finished".
+            var answers = new Queue<DialogResult>(new[] { DialogResult.Yes, DialogResult.OK });
+            Assert.Equal(2, ModalAnswers.Run(() => Press("btnClashStart"), f => f.DialogResult = answers.Dequeue()).Count);
+            Assert.Equal(1, view.ClashVO.ResultList.Count);
+            Assert.DoesNotContain("kept", IVIZZARD.GetClashTestResultItem(view.vizzard, view.ClashVO.Index, 0));
+        }
+
+        [Fact]
+        public void SelfGroupTestWithNothingSelectedStopsWithACautionAndRunsNothing()
+        {
+            var self = Field<DevExpress.XtraBars.BarCheckItem>(AppFixture.Main, "ckSelfGroup");
+            var view = Open("clash_overlap.stl");
+            try
+            {
+                self.Checked = true;
+                Assert.Single(ModalAnswers.Run(() => Press("btnClashStart"), f => f.DialogResult = DialogResult.OK));   // "Be required GroupA"
+                Assert.True(Field<DevExpress.XtraBars.BarItem>(AppFixture.Main, "btnClashStart").Enabled);
+                Assert.Empty(view.ClashVO.ResultList);
+                Assert.Equal(0, IVIZZARD.GetClashTestResultItemCount(view.vizzard, view.ClashVO.Index));
+            }
+            finally { self.Checked = false; }
+        }
+    }
+}
