@@ -79,6 +79,8 @@ namespace DevExpress.XtraBars
 		public event ItemClickEventHandler ItemClick;
 		public void PerformClick() => OnClick(null);
 		internal virtual void OnClick(BarItemLink link) => ItemClick?.Invoke(this, new ItemClickEventArgs(this, link));
+		public event ItemClickEventHandler ItemDoubleClick;
+		internal void OnDoubleClick(BarItemLink link) => ItemDoubleClick?.Invoke(this, new ItemClickEventArgs(this, link));
 		internal bool IsShown => visibility == BarItemVisibility.Always || visibility == BarItemVisibility.OnlyInRuntime;
 		// Raised on every visible change; true when the item needs a new place (size, visibility), false for a new state.
 		internal event Action<bool> Changed;

@@ -123,8 +123,14 @@ namespace DevExpress.XtraBars
 			int iw = image?.Width ?? 0;
 			button.Size = large ? new Size(Math.Max(44, Math.Max(tw, iw) + 12), 66) : new Size(tw + iw + (iw > 0 && tw > 0 ? 4 : 0) + 14, 22);
 			button.MouseUp += (s, e) => { if (e.Button == MouseButtons.Right) RightClick?.Invoke(link); };
+			int lastClick = 0;
 			button.Click += (s, e) =>
 			{
+				// A second click within the double-click time is also the item's double-click.
+				int now = Environment.TickCount;
+				bool twice = now - lastClick <= SystemInformation.DoubleClickTime;
+				lastClick = twice ? 0 : now;
+				if (twice) item.OnDoubleClick(link);
 				if (item is BarSubItem sub) BarMenus.Build(sub.ItemLinks).Show(button, new Point(0, button.Height));
 				else if (menu) ((BarButtonItem)item).DropDownControl.ShowPopup(button.PointToScreen(new Point(0, button.Height)));
 				else item.OnClick(link);
