@@ -67,17 +67,11 @@ namespace VIZMConnector
         }
     }
 
-    // GroupVO row (GetGroupNode, GetAllGroups): ID § ParentID (-1 for a root group) § Title
+    // GroupVO row (GetGroupNode, GetAllGroups): ID § ParentID (-1 for a root group) § Title; the program reads ParentID only.
     public class GroupVO
     {
-        public int ID { get; set; }
         public int ParentID { get; set; } = -1;
-        public string Title { get; set; } = string.Empty;
-        public GroupVO(string row)
-        {
-            var c = Row.Cols(row);
-            ID = Row.I(c, 0); ParentID = Row.I(c, 1, -1); Title = Row.S(c, 2);
-        }
+        public GroupVO(string row) { ParentID = Row.I(Row.Cols(row), 1, -1); }
     }
 
     // One user property (the program splits GetUserDefinedPropertyData rows key § value itself); OldKey keeps the key as read.

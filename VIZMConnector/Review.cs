@@ -7,7 +7,7 @@ namespace VIZMConnector
 {
     // ReviewVO row (GetMarkups, GetUserViews, ReviewGroupGet): ID § ParentID (-1 at top level) § Review_Kind § FolderKind § Title § Show § Select.
     // Ordering (the panels' Sort): folders before items, then Title (current culture, ignoring case), then ID.
-    public class ReviewVO : IComparable<ReviewVO>, IComparable
+    public class ReviewVO : IComparable<ReviewVO>
     {
         public int ID { get; set; }
         public int ParentID { get; set; } = -1;
@@ -37,17 +37,11 @@ namespace VIZMConnector
         public int CompareTo(object obj) => CompareTo(obj as ReviewVO);
     }
 
-    // ReviewComment row (GetMarkupComments): ID § Description § Author
+    // ReviewComment row (GetMarkupComments): ID § Description § Author; only Description is read.
     public class ReviewComment
     {
-        public int ID { get; set; }
         public string Description { get; set; }
-        public string Author { get; set; }
-        public ReviewComment(string row)
-        {
-            var c = Row.Cols(row);
-            ID = Row.I(c, 0); Description = Row.S(c, 1); Author = Row.S(c, 2);
-        }
+        public ReviewComment(string row) { Description = Row.S(Row.Cols(row), 1); }
     }
 
     public class RewviewStyle

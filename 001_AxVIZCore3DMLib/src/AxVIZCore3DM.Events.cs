@@ -12,29 +12,29 @@ namespace AxVIZCore3DMLib
 	public delegate void _DVIZCore3DMEvents_OnRateOfProgressEventHandler(object sender, _DVIZCore3DMEvents_OnRateOfProgressEvent e);
 	public class _DVIZCore3DMEvents_OnRateOfProgressEvent { public int nRate; public int nType; public _DVIZCore3DMEvents_OnRateOfProgressEvent(int nRate, int nType) { this.nRate = nRate; this.nType = nType; } }
 	public delegate void _DVIZCore3DMEvents_OnChangingObjectColorEventHandler(object sender, _DVIZCore3DMEvents_OnChangingObjectColorEvent e);
-	public class _DVIZCore3DMEvents_OnChangingObjectColorEvent { public uint currentColor; public _DVIZCore3DMEvents_OnChangingObjectColorEvent(uint currentColor) { this.currentColor = currentColor; } }
+	public class _DVIZCore3DMEvents_OnChangingObjectColorEvent { public uint currentColor; }
 	public delegate void _DVIZCore3DMEvents_OnChangingObjectAlphaEventHandler(object sender, _DVIZCore3DMEvents_OnChangingObjectAlphaEvent e);
-	public class _DVIZCore3DMEvents_OnChangingObjectAlphaEvent { public int alpha; public _DVIZCore3DMEvents_OnChangingObjectAlphaEvent(int alpha) { this.alpha = alpha; } }
+	public class _DVIZCore3DMEvents_OnChangingObjectAlphaEvent { public int alpha; }
 	public delegate void _DVIZCore3DMEvents_OnChangingMoveObjectEventHandler(object sender, _DVIZCore3DMEvents_OnChangingMoveObjectEvent e);
 	public class _DVIZCore3DMEvents_OnChangingMoveObjectEvent { }
 	public delegate void _DVIZCore3DMEvents_OnChangingRotateObjectEventHandler(object sender, _DVIZCore3DMEvents_OnChangingRotateObjectEvent e);
 	public class _DVIZCore3DMEvents_OnChangingRotateObjectEvent { }
 	public delegate void _DVIZCore3DMEvents_OnSeletedReviewEventHandler(object sender, _DVIZCore3DMEvents_OnSeletedReviewEvent e);
-	public class _DVIZCore3DMEvents_OnSeletedReviewEvent { public uint idx; public _DVIZCore3DMEvents_OnSeletedReviewEvent(uint idx) { this.idx = idx; } }
+	public class _DVIZCore3DMEvents_OnSeletedReviewEvent { public uint idx; }
 	public delegate void _DVIZCore3DMEvents_OnAddSeletedReviewEventHandler(object sender, _DVIZCore3DMEvents_OnAddSeletedReviewEvent e);
-	public class _DVIZCore3DMEvents_OnAddSeletedReviewEvent { public uint idx; public _DVIZCore3DMEvents_OnAddSeletedReviewEvent(uint idx) { this.idx = idx; } }
+	public class _DVIZCore3DMEvents_OnAddSeletedReviewEvent { public uint idx; }
 	public delegate void _DVIZCore3DMEvents_OnHidedReviewEventHandler(object sender, _DVIZCore3DMEvents_OnHidedReviewEvent e);
-	public class _DVIZCore3DMEvents_OnHidedReviewEvent { public int nReviewType; public int nReviewID; public _DVIZCore3DMEvents_OnHidedReviewEvent(int nReviewType, int nReviewID) { this.nReviewType = nReviewType; this.nReviewID = nReviewID; } }
+	public class _DVIZCore3DMEvents_OnHidedReviewEvent { public int nReviewType; public int nReviewID; }
 	public delegate void _DVIZCore3DMEvents_OnEditingReviewEventHandler(object sender, _DVIZCore3DMEvents_OnEditingReviewEvent e);
-	public class _DVIZCore3DMEvents_OnEditingReviewEvent { public int nReviewType; public int nReviewID; public _DVIZCore3DMEvents_OnEditingReviewEvent(int nReviewType, int nReviewID) { this.nReviewType = nReviewType; this.nReviewID = nReviewID; } }
+	public class _DVIZCore3DMEvents_OnEditingReviewEvent { public int nReviewType; public int nReviewID; }
 	public delegate void _DVIZCore3DMEvents_OnRemovedReviewEventHandler(object sender, _DVIZCore3DMEvents_OnRemovedReviewEvent e);
-	public class _DVIZCore3DMEvents_OnRemovedReviewEvent { public int nReviewType; public int nReviewID; public _DVIZCore3DMEvents_OnRemovedReviewEvent(int nReviewType, int nReviewID) { this.nReviewType = nReviewType; this.nReviewID = nReviewID; } }
+	public class _DVIZCore3DMEvents_OnRemovedReviewEvent { public int nReviewType; public int nReviewID; }
 	public delegate void _DVIZCore3DMEvents_OnFinishedClashTestTaskEventHandler(object sender, _DVIZCore3DMEvents_OnFinishedClashTestTaskEvent e);
 	public class _DVIZCore3DMEvents_OnFinishedClashTestTaskEvent { public ushort nTaskId; public _DVIZCore3DMEvents_OnFinishedClashTestTaskEvent(ushort nTaskId) { this.nTaskId = nTaskId; } }
 	public delegate void _DVIZCore3DMEvents_OnChangedNodeIndexEventHandler(object sender, _DVIZCore3DMEvents_OnChangedNodeIndexEvent e);
 	public class _DVIZCore3DMEvents_OnChangedNodeIndexEvent { public int nAddedFiles; public string strCopyNodes; public string strRemoveNodes; public string strLoadNodes; public string strUnloadNodes; public _DVIZCore3DMEvents_OnChangedNodeIndexEvent(int nAddedFiles, string strCopyNodes, string strRemoveNodes, string strLoadNodes, string strUnloadNodes) { this.nAddedFiles = nAddedFiles; this.strCopyNodes = strCopyNodes; this.strRemoveNodes = strRemoveNodes; this.strLoadNodes = strLoadNodes; this.strUnloadNodes = strUnloadNodes; } }
 	public delegate void _DVIZCore3DMEvents_OnProcessMessageEventHandler(object sender, _DVIZCore3DMEvents_OnProcessMessageEvent e);
-	public class _DVIZCore3DMEvents_OnProcessMessageEvent { public string strTitle; public string strDescription; public _DVIZCore3DMEvents_OnProcessMessageEvent(string strTitle, string strDescription) { this.strTitle = strTitle; this.strDescription = strDescription; } }
+	public class _DVIZCore3DMEvents_OnProcessMessageEvent { public string strTitle; public string strDescription; }
 	public delegate void _DVIZCore3DMEvents_OnShowValueChangedEventHandler(object sender, _DVIZCore3DMEvents_OnShowValueChangedEvent e);
 	public class _DVIZCore3DMEvents_OnShowValueChangedEvent { public string objectsStr; public int nType; public _DVIZCore3DMEvents_OnShowValueChangedEvent(string objectsStr, int nType) { this.objectsStr = objectsStr; this.nType = nType; } }
 	public delegate void _DVIZCore3DMEvents_OnRemovedNodeEventHandler(object sender, _DVIZCore3DMEvents_OnRemovedNodeEvent e);
@@ -42,11 +42,11 @@ namespace AxVIZCore3DMLib
 	public delegate void _DVIZCore3DMEvents_OnChangingRenameNodeEventHandler(object sender, _DVIZCore3DMEvents_OnChangingRenameNodeEvent e);
 	public class _DVIZCore3DMEvents_OnChangingRenameNodeEvent { public uint nNodeIndex; public _DVIZCore3DMEvents_OnChangingRenameNodeEvent(uint nNodeIndex) { this.nNodeIndex = nNodeIndex; } }
 	public delegate void _DVIZCore3DMEvents_OnAddGeoPickSurfacePosVertexPosEdgeLengthCircleRadiusEventHandler(object sender, _DVIZCore3DMEvents_OnAddGeoPickSurfacePosVertexPosEdgeLengthCircleRadiusEvent e);
-	public class _DVIZCore3DMEvents_OnAddGeoPickSurfacePosVertexPosEdgeLengthCircleRadiusEvent { public string strResult; public _DVIZCore3DMEvents_OnAddGeoPickSurfacePosVertexPosEdgeLengthCircleRadiusEvent(string strResult) { this.strResult = strResult; } }
+	public class _DVIZCore3DMEvents_OnAddGeoPickSurfacePosVertexPosEdgeLengthCircleRadiusEvent { public string strResult; }
 	public delegate void _DVIZCore3DMEvents_OnChangedAnimationPosEventHandler(object sender, _DVIZCore3DMEvents_OnChangedAnimationPosEvent e);
 	public class _DVIZCore3DMEvents_OnChangedAnimationPosEvent { public float fTime; public _DVIZCore3DMEvents_OnChangedAnimationPosEvent(float fTime) { this.fTime = fTime; } }
 	public delegate void _DVIZCore3DMEvents_OnChangedReviewArrowPositionEventHandler(object sender, _DVIZCore3DMEvents_OnChangedReviewArrowPositionEvent e);
-	public class _DVIZCore3DMEvents_OnChangedReviewArrowPositionEvent { public uint nReviewID; public _DVIZCore3DMEvents_OnChangedReviewArrowPositionEvent(uint nReviewID) { this.nReviewID = nReviewID; } }
+	public class _DVIZCore3DMEvents_OnChangedReviewArrowPositionEvent { public uint nReviewID; }
 	public delegate void _DVIZCore3DMEvents_OnChangedSectionParamEventHandler(object sender, _DVIZCore3DMEvents_OnChangedSectionParamEvent e);
 	public class _DVIZCore3DMEvents_OnChangedSectionParamEvent { }
 	public delegate void _DVIZCore3DMEvents_OnChangedUndoRedoStateEventHandler(object sender, _DVIZCore3DMEvents_OnChangedUndoRedoStateEvent e);
@@ -56,13 +56,13 @@ namespace AxVIZCore3DMLib
 	public delegate void _DVIZCore3DMEvents_OnMISCreateEventHandler(object sender, _DVIZCore3DMEvents_OnMISCreateEvent e);
 	public class _DVIZCore3DMEvents_OnMISCreateEvent { }
 	public delegate void _DVIZCore3DMEvents_OnMouseSelectSectionEventHandler(object sender, _DVIZCore3DMEvents_OnMouseSelectSectionEvent e);
-	public class _DVIZCore3DMEvents_OnMouseSelectSectionEvent { public int nSectionId; public _DVIZCore3DMEvents_OnMouseSelectSectionEvent(int nSectionId) { this.nSectionId = nSectionId; } }
+	public class _DVIZCore3DMEvents_OnMouseSelectSectionEvent { public int nSectionId; }
 	public delegate void _DVIZCore3DMEvents_OnOptionReviewEventHandler(object sender, _DVIZCore3DMEvents_OnOptionReviewEvent e);
-	public class _DVIZCore3DMEvents_OnOptionReviewEvent { public int nReviewType; public int nReviewID; public _DVIZCore3DMEvents_OnOptionReviewEvent(int nReviewType, int nReviewID) { this.nReviewType = nReviewType; this.nReviewID = nReviewID; } }
+	public class _DVIZCore3DMEvents_OnOptionReviewEvent { public int nReviewType; public int nReviewID; }
 	public delegate void _DVIZCore3DMEvents_OnPickColorEventHandler(object sender, _DVIZCore3DMEvents_OnPickColorEvent e);
-	public class _DVIZCore3DMEvents_OnPickColorEvent { public uint color; public _DVIZCore3DMEvents_OnPickColorEvent(uint color) { this.color = color; } }
+	public class _DVIZCore3DMEvents_OnPickColorEvent { public uint color; }
 	public delegate void _DVIZCore3DMEvents_OnTrackingEventHandler(object sender, _DVIZCore3DMEvents_OnTrackingEvent e);
-	public class _DVIZCore3DMEvents_OnTrackingEvent { public string strPostion; public _DVIZCore3DMEvents_OnTrackingEvent(string strPostion) { this.strPostion = strPostion; } }
+	public class _DVIZCore3DMEvents_OnTrackingEvent { public string strPostion; }
 	public delegate void _DVIZCore3DMEvents_OnUndercutBuildProgressEventHandler(object sender, _DVIZCore3DMEvents_OnUndercutBuildProgressEvent e);
 	public class _DVIZCore3DMEvents_OnUndercutBuildProgressEvent { public int nProgress; public _DVIZCore3DMEvents_OnUndercutBuildProgressEvent(int nProgress) { this.nProgress = nProgress; } }
 	public delegate void _DVIZCore3DMEvents_OnChangedLockedHiddenEventHandler(object sender, _DVIZCore3DMEvents_OnChangedLockedHiddenEvent e);
@@ -100,47 +100,17 @@ namespace AxVIZCore3DMLib
 		internal void RaiseOnOnSelectedObject(object sender, _DVIZCore3DMEvents_OnSelectedObjectEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnSelectedObject?.Invoke(sender, e);
 		internal void RaiseOnOnKeyDown(object sender, _DVIZCore3DMEvents_OnKeyDownEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnKeyDown?.Invoke(sender, e);
 		internal void RaiseOnOnRateOfProgress(object sender, _DVIZCore3DMEvents_OnRateOfProgressEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnRateOfProgress?.Invoke(sender, e);
-		internal void RaiseOnOnChangingObjectColor(object sender, _DVIZCore3DMEvents_OnChangingObjectColorEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangingObjectColor?.Invoke(sender, e);
-		internal void RaiseOnOnChangingObjectAlpha(object sender, _DVIZCore3DMEvents_OnChangingObjectAlphaEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangingObjectAlpha?.Invoke(sender, e);
-		internal void RaiseOnOnChangingMoveObject(object sender, _DVIZCore3DMEvents_OnChangingMoveObjectEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangingMoveObject?.Invoke(sender, e);
-		internal void RaiseOnOnChangingRotateObject(object sender, _DVIZCore3DMEvents_OnChangingRotateObjectEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangingRotateObject?.Invoke(sender, e);
 		internal void RaiseOnOnSelectedObjects(object sender, EventArgs e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnSelectedObjects?.Invoke(sender, e);
 		internal void RaiseOnOnChangedReviews(object sender, EventArgs e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangedReviews?.Invoke(sender, e);
-		internal void RaiseOnOnUnseletedAllReview(object sender, EventArgs e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnUnseletedAllReview?.Invoke(sender, e);
-		internal void RaiseOnOnSeletedReview(object sender, _DVIZCore3DMEvents_OnSeletedReviewEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnSeletedReview?.Invoke(sender, e);
-		internal void RaiseOnOnAddSeletedReview(object sender, _DVIZCore3DMEvents_OnAddSeletedReviewEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnAddSeletedReview?.Invoke(sender, e);
-		internal void RaiseOnOnCancelReview(object sender, EventArgs e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnCancelReview?.Invoke(sender, e);
-		internal void RaiseOnOnHidedReview(object sender, _DVIZCore3DMEvents_OnHidedReviewEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnHidedReview?.Invoke(sender, e);
-		internal void RaiseOnOnEditingReview(object sender, _DVIZCore3DMEvents_OnEditingReviewEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnEditingReview?.Invoke(sender, e);
-		internal void RaiseOnOnRemovedReview(object sender, _DVIZCore3DMEvents_OnRemovedReviewEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnRemovedReview?.Invoke(sender, e);
 		internal void RaiseOnOnFinishedClashTestTask(object sender, _DVIZCore3DMEvents_OnFinishedClashTestTaskEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnFinishedClashTestTask?.Invoke(sender, e);
 		internal void RaiseOnOnChangedNodeIndex(object sender, _DVIZCore3DMEvents_OnChangedNodeIndexEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangedNodeIndex?.Invoke(sender, e);
-		internal void RaiseOnOnProcessMessage(object sender, _DVIZCore3DMEvents_OnProcessMessageEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnProcessMessage?.Invoke(sender, e);
 		internal void RaiseOnOnShowValueChanged(object sender, _DVIZCore3DMEvents_OnShowValueChangedEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnShowValueChanged?.Invoke(sender, e);
 		internal void RaiseOnOnRemovedNode(object sender, _DVIZCore3DMEvents_OnRemovedNodeEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnRemovedNode?.Invoke(sender, e);
-		internal void RaiseOnOnChangingRenameNode(object sender, _DVIZCore3DMEvents_OnChangingRenameNodeEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangingRenameNode?.Invoke(sender, e);
-		internal void RaiseOnOnAddGeoPickSurfacePosVertexPosEdgeLengthCircleRadius(object sender, _DVIZCore3DMEvents_OnAddGeoPickSurfacePosVertexPosEdgeLengthCircleRadiusEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnAddGeoPickSurfacePosVertexPosEdgeLengthCircleRadius?.Invoke(sender, e);
 		internal void RaiseOnOnChangedAnimationPos(object sender, _DVIZCore3DMEvents_OnChangedAnimationPosEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangedAnimationPos?.Invoke(sender, e);
-		internal void RaiseOnOnChangedReviewArrowPosition(object sender, _DVIZCore3DMEvents_OnChangedReviewArrowPositionEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangedReviewArrowPosition?.Invoke(sender, e);
-		internal void RaiseOnOnChangedSectionParam(object sender, _DVIZCore3DMEvents_OnChangedSectionParamEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangedSectionParam?.Invoke(sender, e);
 		internal void RaiseOnOnChangedUndoRedoState(object sender, _DVIZCore3DMEvents_OnChangedUndoRedoStateEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangedUndoRedoState?.Invoke(sender, e);
-		internal void RaiseOnOnExpanedNode(object sender, _DVIZCore3DMEvents_OnExpanedNodeEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnExpanedNode?.Invoke(sender, e);
-		internal void RaiseOnOnMISCreate(object sender, _DVIZCore3DMEvents_OnMISCreateEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnMISCreate?.Invoke(sender, e);
-		internal void RaiseOnOnMouseSelectSection(object sender, _DVIZCore3DMEvents_OnMouseSelectSectionEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnMouseSelectSection?.Invoke(sender, e);
-		internal void RaiseOnOnOptionReview(object sender, _DVIZCore3DMEvents_OnOptionReviewEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnOptionReview?.Invoke(sender, e);
-		internal void RaiseOnOnPickColor(object sender, _DVIZCore3DMEvents_OnPickColorEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnPickColor?.Invoke(sender, e);
-		internal void RaiseOnOnTracking(object sender, _DVIZCore3DMEvents_OnTrackingEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnTracking?.Invoke(sender, e);
 		internal void RaiseOnOnUndercutBuildProgress(object sender, _DVIZCore3DMEvents_OnUndercutBuildProgressEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnUndercutBuildProgress?.Invoke(sender, e);
 		internal void RaiseOnOnActiveXFocused(object sender, EventArgs e) => OnActiveXFocused?.Invoke(sender, e);
-		internal void RaiseOnOnBoxSelectionWithImageCapture(object sender, EventArgs e) => OnBoxSelectionWithImageCapture?.Invoke(sender, e);
-		internal void RaiseOnOnChangedSectionPosition(object sender, EventArgs e) => OnChangedSectionPosition?.Invoke(sender, e);
-		internal void RaiseOnOnEnableHandle(object sender, EventArgs e) => OnEnableHandle?.Invoke(sender, e);
-		internal void RaiseOnOnMISCUpdateSelection(object sender, EventArgs e) => OnMISCUpdateSelection?.Invoke(sender, e);
-		internal void RaiseOnOnMoveHandleDragEnd(object sender, EventArgs e) => OnMoveHandleDragEnd?.Invoke(sender, e);
-		internal void RaiseOnOnRequetCreateGroup(object sender, EventArgs e) => OnRequetCreateGroup?.Invoke(sender, e);
-		internal void RaiseOnOnRequsetExtOffset(object sender, EventArgs e) => OnRequsetExtOffset?.Invoke(sender, e);
 		internal void RaiseOnOnResetTransform(object sender, EventArgs e) => OnResetTransform?.Invoke(sender, e);
-		internal void RaiseOnOnUserViewText(object sender, EventArgs e) => OnUserViewText?.Invoke(sender, e);
 		protected override void CreateSink() { try { eventMulticaster = new AxVIZCore3DMEventMulticaster(this); cookie = new ConnectionPointCookie(ocx, eventMulticaster, typeof(VIZCore3DMLib._DVIZCore3DMEvents)); } catch (Exception) { } }
 		protected override void DetachSink() { try { cookie.Disconnect(); } catch (Exception) { } }
 		protected override void AttachInterfaces() { try { ocx = (VIZCore3DMLib._DVIZCore3DM)GetOcx(); } catch (Exception) { } }
@@ -152,46 +122,16 @@ namespace AxVIZCore3DMLib
 		public virtual void OnSelectedObject(int nIndex) => parent.RaiseOnOnSelectedObject(parent, new _DVIZCore3DMEvents_OnSelectedObjectEvent(nIndex));
 		public virtual void OnKeyDown(int nChar, short bPressCtrl, short bPressAlt, short bPressShift) => parent.RaiseOnOnKeyDown(parent, new _DVIZCore3DMEvents_OnKeyDownEvent(nChar, bPressCtrl, bPressAlt, bPressShift));
 		public virtual void OnRateOfProgress(int nRate, int nType) => parent.RaiseOnOnRateOfProgress(parent, new _DVIZCore3DMEvents_OnRateOfProgressEvent(nRate, nType));
-		public virtual void OnChangingObjectColor(uint currentColor) => parent.RaiseOnOnChangingObjectColor(parent, new _DVIZCore3DMEvents_OnChangingObjectColorEvent(currentColor));
-		public virtual void OnChangingObjectAlpha(int alpha) => parent.RaiseOnOnChangingObjectAlpha(parent, new _DVIZCore3DMEvents_OnChangingObjectAlphaEvent(alpha));
-		public virtual void OnChangingMoveObject() => parent.RaiseOnOnChangingMoveObject(parent, new _DVIZCore3DMEvents_OnChangingMoveObjectEvent());
-		public virtual void OnChangingRotateObject() => parent.RaiseOnOnChangingRotateObject(parent, new _DVIZCore3DMEvents_OnChangingRotateObjectEvent());
 		public virtual void OnSelectedObjects() => parent.RaiseOnOnSelectedObjects(parent, EventArgs.Empty);
 		public virtual void OnChangedReviews() => parent.RaiseOnOnChangedReviews(parent, EventArgs.Empty);
-		public virtual void OnUnseletedAllReview() => parent.RaiseOnOnUnseletedAllReview(parent, EventArgs.Empty);
-		public virtual void OnSeletedReview(uint idx) => parent.RaiseOnOnSeletedReview(parent, new _DVIZCore3DMEvents_OnSeletedReviewEvent(idx));
-		public virtual void OnAddSeletedReview(uint idx) => parent.RaiseOnOnAddSeletedReview(parent, new _DVIZCore3DMEvents_OnAddSeletedReviewEvent(idx));
-		public virtual void OnCancelReview() => parent.RaiseOnOnCancelReview(parent, EventArgs.Empty);
-		public virtual void OnHidedReview(int nReviewType, int nReviewID) => parent.RaiseOnOnHidedReview(parent, new _DVIZCore3DMEvents_OnHidedReviewEvent(nReviewType, nReviewID));
-		public virtual void OnEditingReview(int nReviewType, int nReviewID) => parent.RaiseOnOnEditingReview(parent, new _DVIZCore3DMEvents_OnEditingReviewEvent(nReviewType, nReviewID));
-		public virtual void OnRemovedReview(int nReviewType, int nReviewID) => parent.RaiseOnOnRemovedReview(parent, new _DVIZCore3DMEvents_OnRemovedReviewEvent(nReviewType, nReviewID));
 		public virtual void OnFinishedClashTestTask(ushort nTaskId) => parent.RaiseOnOnFinishedClashTestTask(parent, new _DVIZCore3DMEvents_OnFinishedClashTestTaskEvent(nTaskId));
 		public virtual void OnChangedNodeIndex(int nAddedFiles, string strCopyNodes, string strRemoveNodes, string strLoadNodes, string strUnloadNodes) => parent.RaiseOnOnChangedNodeIndex(parent, new _DVIZCore3DMEvents_OnChangedNodeIndexEvent(nAddedFiles, strCopyNodes, strRemoveNodes, strLoadNodes, strUnloadNodes));
-		public virtual void OnProcessMessage(string strTitle, string strDescription) => parent.RaiseOnOnProcessMessage(parent, new _DVIZCore3DMEvents_OnProcessMessageEvent(strTitle, strDescription));
 		public virtual void OnShowValueChanged(string objectsStr, int nType) => parent.RaiseOnOnShowValueChanged(parent, new _DVIZCore3DMEvents_OnShowValueChangedEvent(objectsStr, nType));
 		public virtual void OnRemovedNode(int nIndex, string file) => parent.RaiseOnOnRemovedNode(parent, new _DVIZCore3DMEvents_OnRemovedNodeEvent(nIndex, file));
-		public virtual void OnChangingRenameNode(uint nNodeIndex) => parent.RaiseOnOnChangingRenameNode(parent, new _DVIZCore3DMEvents_OnChangingRenameNodeEvent(nNodeIndex));
-		public virtual void OnAddGeoPickSurfacePosVertexPosEdgeLengthCircleRadius(string strResult) => parent.RaiseOnOnAddGeoPickSurfacePosVertexPosEdgeLengthCircleRadius(parent, new _DVIZCore3DMEvents_OnAddGeoPickSurfacePosVertexPosEdgeLengthCircleRadiusEvent(strResult));
 		public virtual void OnChangedAnimationPos(float fTime) => parent.RaiseOnOnChangedAnimationPos(parent, new _DVIZCore3DMEvents_OnChangedAnimationPosEvent(fTime));
-		public virtual void OnChangedReviewArrowPosition(uint nReviewID) => parent.RaiseOnOnChangedReviewArrowPosition(parent, new _DVIZCore3DMEvents_OnChangedReviewArrowPositionEvent(nReviewID));
-		public virtual void OnChangedSectionParam() => parent.RaiseOnOnChangedSectionParam(parent, new _DVIZCore3DMEvents_OnChangedSectionParamEvent());
 		public virtual void OnChangedUndoRedoState() => parent.RaiseOnOnChangedUndoRedoState(parent, new _DVIZCore3DMEvents_OnChangedUndoRedoStateEvent());
-		public virtual void OnExpanedNode() => parent.RaiseOnOnExpanedNode(parent, new _DVIZCore3DMEvents_OnExpanedNodeEvent());
-		public virtual void OnMISCreate() => parent.RaiseOnOnMISCreate(parent, new _DVIZCore3DMEvents_OnMISCreateEvent());
-		public virtual void OnMouseSelectSection(int nSectionId) => parent.RaiseOnOnMouseSelectSection(parent, new _DVIZCore3DMEvents_OnMouseSelectSectionEvent(nSectionId));
-		public virtual void OnOptionReview(int nReviewType, int nReviewID) => parent.RaiseOnOnOptionReview(parent, new _DVIZCore3DMEvents_OnOptionReviewEvent(nReviewType, nReviewID));
-		public virtual void OnPickColor(uint color) => parent.RaiseOnOnPickColor(parent, new _DVIZCore3DMEvents_OnPickColorEvent(color));
-		public virtual void OnTracking(string strPostion) => parent.RaiseOnOnTracking(parent, new _DVIZCore3DMEvents_OnTrackingEvent(strPostion));
 		public virtual void OnUndercutBuildProgress(int nProgress) => parent.RaiseOnOnUndercutBuildProgress(parent, new _DVIZCore3DMEvents_OnUndercutBuildProgressEvent(nProgress));
 		public virtual void OnActiveXFocused() => parent.RaiseOnOnActiveXFocused(parent, EventArgs.Empty);
-		public virtual void OnBoxSelectionWithImageCapture() => parent.RaiseOnOnBoxSelectionWithImageCapture(parent, EventArgs.Empty);
-		public virtual void OnChangedSectionPosition() => parent.RaiseOnOnChangedSectionPosition(parent, EventArgs.Empty);
-		public virtual void OnEnableHandle() => parent.RaiseOnOnEnableHandle(parent, EventArgs.Empty);
-		public virtual void OnMISCUpdateSelection() => parent.RaiseOnOnMISCUpdateSelection(parent, EventArgs.Empty);
-		public virtual void OnMoveHandleDragEnd() => parent.RaiseOnOnMoveHandleDragEnd(parent, EventArgs.Empty);
-		public virtual void OnRequetCreateGroup() => parent.RaiseOnOnRequetCreateGroup(parent, EventArgs.Empty);
-		public virtual void OnRequsetExtOffset() => parent.RaiseOnOnRequsetExtOffset(parent, EventArgs.Empty);
 		public virtual void OnResetTransform() => parent.RaiseOnOnResetTransform(parent, EventArgs.Empty);
-		public virtual void OnUserViewText() => parent.RaiseOnOnUserViewText(parent, EventArgs.Empty);
 	}
 }

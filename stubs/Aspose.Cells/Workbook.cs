@@ -52,17 +52,8 @@ namespace Aspose.Cells
     public class WorksheetCollection
     {
         private readonly Workbook book;
-        private readonly Dictionary<int, Worksheet> sheets = new Dictionary<int, Worksheet>();
         internal WorksheetCollection(Workbook book) { this.book = book; }
-        public Worksheet this[int index]
-        {
-            get
-            {
-                if (!sheets.TryGetValue(index, out Worksheet sheet))
-                    sheets[index] = sheet = new Worksheet(book, book.Book.GetSheetAt(index));
-                return sheet;
-            }
-        }
+        public Worksheet this[int index] => new Worksheet(book, book.Book.GetSheetAt(index));
     }
 
     public class Worksheet
@@ -88,11 +79,7 @@ namespace Aspose.Cells
         private readonly ISheet sheet;
         internal PageSetup(ISheet sheet) { this.sheet = sheet; }
         // An A1-style row range such as "$1:$1".
-        public string PrintTitleRows
-        {
-            get => sheet.RepeatingRows?.FormatAsString().Replace("$", "");
-            set => sheet.RepeatingRows = string.IsNullOrEmpty(value) ? null : CellRangeAddress.ValueOf(value.Replace("$", ""));
-        }
+        public string PrintTitleRows { set => sheet.RepeatingRows = CellRangeAddress.ValueOf(value.Replace("$", "")); }
     }
 
     public class Cells
@@ -121,36 +108,24 @@ namespace Aspose.Cells
                 return r.GetCell(column) ?? r.CreateCell(column);
             }
         }
-        // null for an empty cell, double (or DateTime) for numbers, string for text, bool for booleans.
+        // null for an empty cell, double for numbers, string for text, bool for booleans; the program writes text and numbers.
         public object Value
         {
             get
             {
                 ICell c = Existing;
-                if (c == null)
-                    return null;
-                CellType type = c.CellType == CellType.Formula ? c.CachedFormulaResultType : c.CellType;
-                switch (type)
+                switch (c == null ? CellType.Blank : c.CellType == CellType.Formula ? c.CachedFormulaResultType : c.CellType)
                 {
-                    case CellType.Numeric: return DateUtil.IsCellDateFormatted(c) ? (object)c.DateCellValue : c.NumericCellValue;
+                    case CellType.Numeric: return c.NumericCellValue;
                     case CellType.String: return c.StringCellValue;
                     case CellType.Boolean: return c.BooleanCellValue;
-                    case CellType.Error: return FormulaError.ForInt(c.ErrorCellValue).String;
                     default: return null;
                 }
             }
             set
             {
-                ICell c = Created;
-                switch (value)
-                {
-                    case null: c.SetCellType(CellType.Blank); break;
-                    case string s: c.SetCellValue(s); break;
-                    case bool b: c.SetCellValue(b); break;
-                    case DateTime d: c.SetCellValue(d); break;
-                    case IConvertible n when !(n is char): c.SetCellValue(Convert.ToDouble(n)); break;
-                    default: c.SetCellValue(value.ToString()); break;
-                }
+                if (value is string s) Created.SetCellValue(s);
+                else Created.SetCellValue(Convert.ToDouble(value));
             }
         }
         public void SetStyle(Style style)
@@ -171,33 +146,33 @@ namespace Aspose.Cells
         public BackgroundType Pattern { get; set; }
         public void SetBorder(BorderType borderType, CellBorderType lineStyle, Color color) => borders[borderType] = new KeyValuePair<CellBorderType, Color>(lineStyle, color);
 
+        // Styles are made for the .xlsx workbooks the program writes.
         internal ICellStyle Create(IWorkbook book)
         {
-            ICellStyle s = book.CreateCellStyle();
+            var s = (XSSFCellStyle)book.CreateCellStyle();
             if (HorizontalAlignment == TextAlignmentType.Center)
                 s.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
             if (VerticalAlignment == TextAlignmentType.Center)
                 s.VerticalAlignment = NPOI.SS.UserModel.VerticalAlignment.Center;
-            var x = s as XSSFCellStyle;
             foreach (var b in borders)
             {
                 BorderStyle line = b.Value.Key == CellBorderType.Thin ? BorderStyle.Thin : BorderStyle.None;
-                XSSFColor color = b.Value.Value.IsEmpty ? null : Rgb(b.Value.Value);
+                XSSFColor color = Rgb(b.Value.Value);
                 switch (b.Key)
                 {
-                    case BorderType.LeftBorder: s.BorderLeft = line; if (color != null) x?.SetLeftBorderColor(color); break;
-                    case BorderType.RightBorder: s.BorderRight = line; if (color != null) x?.SetRightBorderColor(color); break;
-                    case BorderType.TopBorder: s.BorderTop = line; if (color != null) x?.SetTopBorderColor(color); break;
-                    case BorderType.BottomBorder: s.BorderBottom = line; if (color != null) x?.SetBottomBorderColor(color); break;
+                    case BorderType.LeftBorder: s.BorderLeft = line; s.SetLeftBorderColor(color); break;
+                    case BorderType.RightBorder: s.BorderRight = line; s.SetRightBorderColor(color); break;
+                    case BorderType.TopBorder: s.BorderTop = line; s.SetTopBorderColor(color); break;
+                    case BorderType.BottomBorder: s.BorderBottom = line; s.SetBottomBorderColor(color); break;
                 }
             }
             // A solid pattern is filled with the foreground colour; without a colour there is no fill.
             if (Pattern == BackgroundType.Solid && !ForegroundColor.IsEmpty)
             {
                 s.FillPattern = FillPattern.SolidForeground;
-                x?.SetFillForegroundColor(Rgb(ForegroundColor));
+                s.SetFillForegroundColor(Rgb(ForegroundColor));
                 if (!BackgroundColor.IsEmpty)
-                    x?.SetFillBackgroundColor(Rgb(BackgroundColor));
+                    s.SetFillBackgroundColor(Rgb(BackgroundColor));
             }
             return s;
         }

@@ -8,13 +8,12 @@ namespace DevExpress.XtraEditors.Controls
 {
 	public enum ButtonPredefines { Glyph, Ellipsis, Combo, Down }
 	public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
-	public enum BorderStyles { Default, NoBorder, Simple }
-	public enum EditValueChangedFiringMode { Default, Buffered }
+	public enum BorderStyles { Default, NoBorder }
+	public enum EditValueChangedFiringMode { Default }
 
 	public class ChangingEventArgs : CancelEventArgs
 	{
-		public ChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
-		public object OldValue { get; }
+		public ChangingEventArgs(object newValue) { NewValue = newValue; }
 		public object NewValue { get; set; }
 	}
 	public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);

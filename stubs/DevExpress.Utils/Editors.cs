@@ -48,7 +48,6 @@ namespace DevExpress.XtraEditors
 			RefreshDisplay();
 			return false;
 		}
-		protected bool IsRefreshingDisplay => refreshing;
 		// Maps a value to the type the editor keeps (e.g. a number); called before the comparison.
 		protected virtual object ConvertEditValue(object value) => value;
 		// EditValue has a new value: show it.
@@ -69,7 +68,7 @@ namespace DevExpress.XtraEditors
 			if (Equals(editValue, value)) return true;
 			if (raise)
 			{
-				var e = new ChangingEventArgs(editValue, value);
+				var e = new ChangingEventArgs(value);
 				OnEditValueChanging(e);
 				if (e.Cancel) return false;
 				value = e.NewValue;

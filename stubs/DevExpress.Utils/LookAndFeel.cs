@@ -24,7 +24,7 @@ namespace DevExpress.UserSkins
 
 namespace DevExpress.Data
 {
-	public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
+	public enum SummaryItemType { Count }
 }
 
 namespace DevExpress.Data.Linq

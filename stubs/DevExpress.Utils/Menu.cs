@@ -1,6 +1,6 @@
 // Stand-in for DevExpress.Utils.Menu (part A): the menu manager contract and plain popup-menu items.
 using System;
-using System.Collections.ObjectModel;
+using System.Collections.Generic;
 
 namespace DevExpress.Utils.Menu
 {
@@ -9,19 +9,15 @@ namespace DevExpress.Utils.Menu
 
 	public class DXMenuItem
 	{
-		public DXMenuItem() : this("") { }
-		public DXMenuItem(string caption) { Caption = caption; }
-		public DXMenuItem(string caption, EventHandler click) : this(caption) { if (click != null) Click += click; }
+		readonly EventHandler click;
+		public DXMenuItem(string caption, EventHandler click) { Caption = caption; this.click = click; }
 		public string Caption { get; set; }
 		public bool Visible { get; set; } = true;
-		public event EventHandler Click;
-		public void PerformClick() => Click?.Invoke(this, EventArgs.Empty);
+		public void PerformClick() => click?.Invoke(this, EventArgs.Empty);
 	}
 
-	public class DXMenuItemCollection : Collection<DXMenuItem> { }
-
-	public class DXPopupMenu : DXMenuItem
+	public class DXPopupMenu
 	{
-		public DXMenuItemCollection Items { get; } = new DXMenuItemCollection();
+		public List<DXMenuItem> Items { get; } = new List<DXMenuItem>();
 	}
 }

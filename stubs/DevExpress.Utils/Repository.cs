@@ -20,8 +20,8 @@ namespace DevExpress.XtraEditors.Repository
 		public bool IsLoading => initCount > 0;
 		// Derived items call this from their setters; it is held back until EndInit.
 		protected void OnPropertiesChanged() { if (initCount == 0) PropertiesChanged?.Invoke(this, EventArgs.Empty); }
-		public virtual void BeginInit() => initCount++;
-		public virtual void EndInit() { if (initCount > 0 && --initCount == 0) OnPropertiesChanged(); }
+		public void BeginInit() => initCount++;
+		public void EndInit() { if (initCount > 0 && --initCount == 0) OnPropertiesChanged(); }
 
 		// A new editor control that uses this very item as its Properties (for bars, trees and grids).
 		public BaseEdit CreateEditor() { var editor = CreateEditorInstance(); editor.AttachProperties(this); return editor; }

@@ -17,17 +17,14 @@ namespace DevExpress.Utils
 
 	public class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs
 	{
-		public ToolTipControllerGetActiveObjectInfoEventArgs(Control control, Point controlMousePosition) { SelectedControl = control; ControlMousePosition = controlMousePosition; }
+		public ToolTipControllerGetActiveObjectInfoEventArgs(Control control) { SelectedControl = control; }
 		public Control SelectedControl { get; }
-		public Point ControlMousePosition { get; }
 		public ToolTipControlInfo Info { get; set; }
 	}
 
 	public class ToolTipControllerShowEventArgs : EventArgs
 	{
-		public ToolTipControllerShowEventArgs(Control control, object selectedObject, string toolTip, Image image) { SelectedControl = control; SelectedObject = selectedObject; ToolTip = toolTip; ToolTipImage = image; }
-		public Control SelectedControl { get; }
-		public object SelectedObject { get; }
+		public ToolTipControllerShowEventArgs(string toolTip, Image image) { ToolTip = toolTip; ToolTipImage = image; }
 		public string ToolTip { get; set; }
 		public Image ToolTipImage { get; set; }
 		public bool Show { get; set; } = true;
@@ -41,7 +38,6 @@ namespace DevExpress.Utils
 		readonly ToolTip tip = new ToolTip { OwnerDraw = true };
 		readonly Timer timer = new Timer();
 		Control control; ToolTipControlInfo pending; ToolTipControllerShowEventArgs shown;
-		public ToolTipController() : this(null) { }
 		public ToolTipController(IContainer container)
 		{
 			container?.Add(this);
@@ -60,7 +56,7 @@ namespace DevExpress.Utils
 		void OnMouseMove(object sender, MouseEventArgs e)
 		{
 			var c = (Control)sender;
-			var a = new ToolTipControllerGetActiveObjectInfoEventArgs(c, e.Location);
+			var a = new ToolTipControllerGetActiveObjectInfoEventArgs(c);
 			GetActiveObjectInfo?.Invoke(this, a);
 			if (a.Info == null) { HideHint(); return; }
 			if (c == control && pending != null && Equals(pending.Object, a.Info.Object)) return;
@@ -74,14 +70,14 @@ namespace DevExpress.Utils
 		{
 			timer.Stop();
 			if (control == null || pending == null || control.IsDisposed) return;
-			var a = new ToolTipControllerShowEventArgs(control, pending.Object, pending.Text, pending.ToolTipImage);
+			var a = new ToolTipControllerShowEventArgs(pending.Text, pending.ToolTipImage);
 			BeforeShow?.Invoke(this, a);
 			if (!a.Show || (string.IsNullOrEmpty(a.ToolTip) && a.ToolTipImage == null)) return;
 			shown = a;
 			var p = control.PointToClient(Control.MousePosition);
 			tip.Show(string.IsNullOrEmpty(a.ToolTip) ? " " : a.ToolTip, control, p.X + 12, p.Y + 20);
 		}
-		public void HideHint()
+		void HideHint()
 		{
 			timer.Stop();
 			if (control != null && !control.IsDisposed) tip.Hide(control);

@@ -6,18 +6,18 @@ namespace DevExpress.Utils
 {
 	public enum DefaultBoolean { True, False, Default }
 	public enum HorzAlignment { Default, Near, Center, Far }
-	public enum FormatType { None, Numeric, DateTime, Custom }
-	public enum GroupElementLocation { Default, BeforeText, AfterText }
-	public enum Locations { Default, Top, Bottom, Left, Right }
+	public enum FormatType { None, Numeric, DateTime }
+	public enum GroupElementLocation { Default, AfterText }
+	public enum Locations { Left }
 
 	public class AppearanceOptions
 	{
-		bool useFont, useBackColor, useTextOptions, useImageAlign;
+		bool useFont, useBackColor, useTextOptions;
 		internal event EventHandler Changed;
 		public bool UseFont { get => useFont; set { useFont = value; Changed?.Invoke(this, EventArgs.Empty); } }
 		public bool UseBackColor { get => useBackColor; set { useBackColor = value; Changed?.Invoke(this, EventArgs.Empty); } }
 		public bool UseTextOptions { get => useTextOptions; set { useTextOptions = value; Changed?.Invoke(this, EventArgs.Empty); } }
-		public bool UseImageAlign { get => useImageAlign; set { useImageAlign = value; Changed?.Invoke(this, EventArgs.Empty); } }
+		public bool UseImageAlign { get; set; }
 	}
 
 	public class TextOptions
@@ -25,30 +25,23 @@ namespace DevExpress.Utils
 		HorzAlignment hAlignment;
 		internal event EventHandler Changed;
 		public HorzAlignment HAlignment { get => hAlignment; set { hAlignment = value; Changed?.Invoke(this, EventArgs.Empty); } }
-		public StringFormat GetStringFormat()
-		{
-			var f = new StringFormat { LineAlignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter };
-			f.Alignment = hAlignment == HorzAlignment.Center ? StringAlignment.Center : hAlignment == HorzAlignment.Far ? StringAlignment.Far : StringAlignment.Near;
-			return f;
-		}
 	}
 
-	// Setting Font/BackColor/ImageAlign also sets the matching Options.UseX, as the suite does.
+	// Setting Font/BackColor also sets the matching Options.UseX, as the suite does.
 	public class AppearanceObject
 	{
-		Font font; Color backColor; ContentAlignment imageAlign;
+		Font font; Color backColor;
 		public AppearanceObject()
 		{
-			Options.Changed += (s, e) => OnChanged();
-			TextOptions.Changed += (s, e) => OnChanged();
+			Options.Changed += (s, e) => Changed?.Invoke(this, e);
+			TextOptions.Changed += (s, e) => Changed?.Invoke(this, e);
 		}
 		public event EventHandler Changed;
 		public AppearanceOptions Options { get; } = new AppearanceOptions();
 		public TextOptions TextOptions { get; } = new TextOptions();
 		public Font Font { get => font; set { font = value; Options.UseFont = value != null; } }
 		public Color BackColor { get => backColor; set { backColor = value; Options.UseBackColor = !value.IsEmpty; } }
-		public ContentAlignment ImageAlign { get => imageAlign; set { imageAlign = value; Options.UseImageAlign = true; } }
-		protected virtual void OnChanged() => Changed?.Invoke(this, EventArgs.Empty);
+		public ContentAlignment ImageAlign { get; set; }
 	}
 
 	public class FormatInfo
@@ -74,7 +67,7 @@ namespace DevExpress.Utils
 
 namespace DevExpress.Utils.Drawing
 {
-	[Flags] public enum ObjectState { Normal = 0, Hot = 1, Pressed = 2, Disabled = 4, Selected = 8 }
+	[Flags] public enum ObjectState { Disabled = 4, Selected = 8 }
 	public enum ImageLayoutMode { Default, Stretch }
 }
 

@@ -10,24 +10,18 @@ using DevExpress.XtraBars.Internal;
 
 namespace DevExpress.XtraBars.Ribbon
 {
-	public class BackstageViewItemEventArgs : EventArgs
-	{
-		public BackstageViewItemEventArgs(BackstageViewItemBase item) { Item = item; }
-		public BackstageViewItemBase Item { get; }
-	}
+	public class BackstageViewItemEventArgs : EventArgs { }
 	public delegate void BackstageViewItemEventHandler(object sender, BackstageViewItemEventArgs e);
 
 	public class BackstageViewItemBase : Component
 	{
-		string caption = ""; bool visible = true, enabled = true;
+		string caption = ""; bool visible = true;
 		internal BackstageViewControl Owner;
-		public string Name { get; set; } = "";
-		public object Tag { get; set; }
+		public string Name { get; set; }
 		public string Caption { get => caption; set { caption = value ?? ""; Owner?.BuildPane(); } }
 		public bool Visible { get => visible; set { visible = value; Owner?.BuildPane(); } }
-		public bool Enabled { get => enabled; set { enabled = value; Owner?.BuildPane(); } }
 		public event BackstageViewItemEventHandler ItemClick;
-		internal void RaiseItemClick() => ItemClick?.Invoke(this, new BackstageViewItemEventArgs(this));
+		internal void RaiseItemClick() => ItemClick?.Invoke(this, new BackstageViewItemEventArgs());
 	}
 
 	public class BackstageViewButtonItem : BackstageViewItemBase { }
@@ -49,7 +43,7 @@ namespace DevExpress.XtraBars.Ribbon
 
 	public class BackstageViewOffice2013StyleOptions
 	{
-		public bool AllowShowHideAnimation { get; set; } = true;
+		public bool AllowShowHideAnimation { get; set; }
 	}
 
 	public class BackstageViewControl : Control, ISupportInitialize
@@ -109,7 +103,6 @@ namespace DevExpress.XtraBars.Ribbon
 			{
 				if (!item.Visible) continue;
 				var b = NewButton(item.Caption, ref y);
-				b.Enabled = item.Enabled;
 				if (item == selected) { b.BackColor = Color.FromArgb(25, 60, 120); b.Font = new Font(b.Font, FontStyle.Bold); }
 				b.Click += (s, e) =>
 				{

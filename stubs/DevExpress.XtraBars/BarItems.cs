@@ -14,7 +14,7 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraBars
 {
-	public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
+	public enum BarItemVisibility { Always, Never, OnlyInCustomizing }
 	public enum BarButtonStyle { Default, Check, DropDown, CheckDropDown }
 
 	public class ItemClickEventArgs : EventArgs
@@ -49,10 +49,8 @@ namespace DevExpress.XtraBars
 
 	public class BarItemImageOptions : ImageOptions
 	{
-		Image largeImage; int imageIndex = -1, largeImageIndex = -1;
+		Image largeImage;
 		public Image LargeImage { get => largeImage; set { largeImage = value; OnChanged(); } }
-		public int ImageIndex { get => imageIndex; set { imageIndex = value; OnChanged(); } }
-		public int LargeImageIndex { get => largeImageIndex; set { largeImageIndex = value; OnChanged(); } }
 	}
 
 	public class BarItem : System.ComponentModel.Component
@@ -81,7 +79,7 @@ namespace DevExpress.XtraBars
 		internal virtual void OnClick(BarItemLink link) => ItemClick?.Invoke(this, new ItemClickEventArgs(this, link));
 		public event ItemClickEventHandler ItemDoubleClick;
 		internal void OnDoubleClick(BarItemLink link) => ItemDoubleClick?.Invoke(this, new ItemClickEventArgs(this, link));
-		internal bool IsShown => visibility == BarItemVisibility.Always || visibility == BarItemVisibility.OnlyInRuntime;
+		internal bool IsShown => visibility == BarItemVisibility.Always;
 		// Raised on every visible change; true when the item needs a new place (size, visibility), false for a new state.
 		internal event Action<bool> Changed;
 		internal void OnChanged(bool layout) => Changed?.Invoke(layout);
@@ -93,9 +91,8 @@ namespace DevExpress.XtraBars
 	{
 		bool down;
 		public BarButtonStyle ButtonStyle { get; set; }
-		// A PopupMenu shown by the button's arrow (by the whole button when ActAsDropDown).
+		// A PopupMenu shown by the button's arrow.
 		public PopupControl DropDownControl { get; set; }
-		public bool ActAsDropDown { get; set; }
 		public bool Down { get => down; set { if (down != value) { down = value; OnChanged(false); } } }
 		internal bool IsCheckStyle => ButtonStyle == BarButtonStyle.Check || ButtonStyle == BarButtonStyle.CheckDropDown;
 		internal override void OnClick(BarItemLink link)
@@ -126,7 +123,6 @@ namespace DevExpress.XtraBars
 	{
 		public BarSubItem() { ItemLinks.Notify = () => OnChanged(false); }
 		public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
-		public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
 		public void AddItems(BarItem[] items) => ItemLinks.AddRange(items);
 	}
 
@@ -170,7 +166,6 @@ namespace DevExpress.XtraBars
 		public int ItemId => Item.Id;
 		// The collection (ribbon group, quick access toolbar, menu) this link is placed in.
 		public BarItemLinkCollection Links { get; }
-		public string Caption => Item.Caption;
 		public bool Visible { get => visible; set { if (visible != value) { visible = value; Links.Notify?.Invoke(); } } }
 		public bool BeginGroup { get => beginGroup; set { if (beginGroup != value) { beginGroup = value; Links.Notify?.Invoke(); } } }
 		internal bool IsShown => visible && Item.IsShown;
@@ -182,13 +177,12 @@ namespace DevExpress.XtraBars
 		internal Action Notify;
 		public int Count => List.Count;
 		public BarItemLink this[int index] => List[index];
-		public BarItemLink Add(BarItem item) => Insert(List.Count, item);
 		public BarItemLink Add(BarItem item, bool beginGroup) { var l = Add(item); l.BeginGroup = beginGroup; return l; }
 		public void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
-		public BarItemLink Insert(int index, BarItem item)
+		public BarItemLink Add(BarItem item)
 		{
 			var link = new BarItemLink(item, this);
-			List.Insert(Math.Max(0, Math.Min(index, List.Count)), link);
+			List.Add(link);
 			item.Links.List.Add(link);
 			Notify?.Invoke();
 			return link;
@@ -208,7 +202,6 @@ namespace DevExpress.XtraBars
 			List.Clear();
 			Notify?.Invoke();
 		}
-		public int IndexOf(BarItemLink link) => List.IndexOf(link);
 		public IEnumerator<BarItemLink> GetEnumerator() => List.GetEnumerator();
 		IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
 	}

@@ -1,9 +1,7 @@
 // Stand-in for DevExpress.XtraBars.Docking (part C): DockManager places its root panels at the sides of
 // its form (around the MDI area), a DockPanel shows a caption bar (close button, right-click menu) over
-// its ControlContainer, floats as a small tool window, and a tabbed container panel shows one child at a
-// time. SaveLayoutToXml / RestoreLayoutFromXml keep each panel's visibility, dock, size and float bounds.
+// its ControlContainer and floats as a small tool window. SaveLayoutToXml / RestoreLayoutFromXml keep each panel's visibility, dock, size and float bounds.
 using System;
-using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Drawing;
@@ -15,21 +13,13 @@ using DevExpress.XtraBars.Internal;
 
 namespace DevExpress.XtraBars.Docking
 {
-	public enum DockingStyle { Float, Top, Bottom, Left, Right, Fill }
+	public enum DockingStyle { Float, Bottom, Left, Right }
 	public enum DockVisibility { Visible, Hidden, AutoHide }
 
-	public class DockPanelEventArgs : EventArgs
-	{
-		public DockPanelEventArgs(DockPanel panel) { Panel = panel; }
-		public DockPanel Panel { get; }
-	}
+	public class DockPanelEventArgs : EventArgs { }
 	public delegate void DockPanelEventHandler(object sender, DockPanelEventArgs e);
 
-	public class DockPanelCancelEventArgs : CancelEventArgs
-	{
-		public DockPanelCancelEventArgs(DockPanel panel) { Panel = panel; }
-		public DockPanel Panel { get; }
-	}
+	public class DockPanelCancelEventArgs : CancelEventArgs { }
 	public delegate void DockPanelCancelEventHandler(object sender, DockPanelCancelEventArgs e);
 
 	public class PopupMenuShowingEventArgs : CancelEventArgs
@@ -42,42 +32,31 @@ namespace DevExpress.XtraBars.Docking
 
 	public class ControlContainer : Panel { }
 
-	public class DockPanelOptions
-	{
-		public bool ShowCloseButton { get; set; } = true;
-	}
-
 	public class DockPanelCollection : OwnedCollection<DockPanel> { }
 
 	public class DockPanel : Control
 	{
-		const int BarHeight = 20, TabHeight = 22;
+		const int BarHeight = 20;
 		readonly Panel bar = new Panel { BackColor = Color.FromArgb(214, 219, 233) };
 		readonly Label caption = new Label { AutoSize = false, TextAlign = ContentAlignment.MiddleLeft };
 		readonly Label close = new Label { Text = "×", TextAlign = ContentAlignment.MiddleCenter, Font = new Font(FontFamily.GenericSansSerif, 10f), Cursor = Cursors.Hand };
-		readonly Panel tabs = new Panel { BackColor = Color.FromArgb(214, 219, 233), Visible = false };
 		DockingStyle dock = DockingStyle.Left, savedDock = DockingStyle.Left;
 		DockVisibility visibility = DockVisibility.Visible;
-		Size floatSize = new Size(250, 300); Point? floatLocation; Form floatForm; DockPanel activeChild;
+		Size floatSize = new Size(250, 300); Point? floatLocation; Form floatForm;
 		public DockPanel()
 		{
-			close.Click += (s, e) => { if (Tabbed && ActiveChild != null) ActiveChild.Close(); else Close(); };
+			close.Click += (s, e) => Close();
 			bar.Controls.Add(caption);
 			bar.Controls.Add(close);
 			bar.MouseUp += OnBarMouseUp;
 			caption.MouseUp += OnBarMouseUp;
 			Controls.Add(bar);
-			Controls.Add(tabs);
 		}
 		public DockManager DockManager { get; internal set; }
 		public Guid ID { get; set; }
 		public Size OriginalSize { get; set; }
-		public DockPanelOptions Options { get; } = new DockPanelOptions();
-		// A container panel whose child panels show as tabs; IsTab tells a child of one.
-		public bool Tabbed { get; set; }
-		public bool IsTab => Parent is DockPanel p && p.Tabbed;
-		public DockPanel ActiveChild { get => activeChild ?? ChildPanels.FirstOrDefault(p => p.visibility != DockVisibility.Hidden); set { activeChild = value; PerformLayout(); } }
-		internal IEnumerable<DockPanel> ChildPanels => Controls.OfType<DockPanel>();
+		// A panel inside another one is one of its tabs.
+		public bool IsTab => Parent is DockPanel;
 		public ControlContainer ControlContainer
 		{
 			get
@@ -110,11 +89,11 @@ namespace DevExpress.XtraBars.Docking
 		public new void Show() => Visibility = DockVisibility.Visible;
 		public void Close()
 		{
-			var e = new DockPanelCancelEventArgs(this);
+			var e = new DockPanelCancelEventArgs();
 			ClosingPanel?.Invoke(this, e);
 			if (e.Cancel) return;
 			Visibility = DockVisibility.Hidden;
-			ClosedPanel?.Invoke(this, new DockPanelEventArgs(this));
+			ClosedPanel?.Invoke(this, new DockPanelEventArgs());
 		}
 
 		public void DockTo(DockingStyle style)
@@ -137,14 +116,14 @@ namespace DevExpress.XtraBars.Docking
 			{
 				floatForm?.Hide();
 				var host = DockManager?.Form;
-				if (host != null && !(Parent is DockPanel)) Parent = host;
-				base.Dock = Parent is DockPanel ? DockStyle.None : style == DockingStyle.Top ? DockStyle.Top : style == DockingStyle.Bottom ? DockStyle.Bottom : style == DockingStyle.Right ? DockStyle.Right : style == DockingStyle.Fill ? DockStyle.Fill : DockStyle.Left;
+				if (host != null) Parent = host;
+				base.Dock = style == DockingStyle.Bottom ? DockStyle.Bottom : style == DockingStyle.Right ? DockStyle.Right : DockStyle.Left;
 				DockManager?.Arrange();
 			}
 			Apply();
 		}
 
-		// Shows or hides the panel where it is (docked, floating or in a container).
+		// Shows or hides the panel where it is (docked or floating).
 		internal void Apply()
 		{
 			bool show = visibility != DockVisibility.Hidden;
@@ -156,11 +135,6 @@ namespace DevExpress.XtraBars.Docking
 				else if (!show) floatForm.Hide();
 			}
 			else base.Visible = show;
-			if (Parent is DockPanel container)
-			{
-				container.base_Visible = container.visibility != DockVisibility.Hidden && container.ChildPanels.Any(c => c.visibility != DockVisibility.Hidden);
-				container.PerformLayout();
-			}
 			PerformLayout();
 		}
 
@@ -176,68 +150,23 @@ namespace DevExpress.XtraBars.Docking
 			menu.Show(MousePosition);
 		}
 
-		protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); caption.Text = Text; if (floatForm != null) floatForm.Text = Text; (Parent as DockPanel)?.PerformLayout(); }
-		protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); if (e.Control is DockPanel p) p.DockManager = DockManager; PerformLayout(); }
+		protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); caption.Text = Text; if (floatForm != null) floatForm.Text = Text; }
 
 		protected override void OnLayout(LayoutEventArgs e)
 		{
 			base.OnLayout(e);
 			var r = new Rectangle(0, 0, Width, Height);
-			bool showBar = dock != DockingStyle.Float && !IsTab;
+			bool showBar = dock != DockingStyle.Float;
 			bar.Visible = showBar;
 			if (showBar)
 			{
 				bar.Bounds = new Rectangle(0, 0, r.Width, BarHeight);
-				close.Visible = Options.ShowCloseButton;
 				close.Bounds = new Rectangle(r.Width - BarHeight, 0, BarHeight, BarHeight);
 				caption.Bounds = new Rectangle(4, 0, Math.Max(0, r.Width - BarHeight - 4), BarHeight);
 				r = new Rectangle(0, BarHeight, r.Width, Math.Max(0, r.Height - BarHeight));
 			}
-			var children = ChildPanels.Where(p => p.visibility != DockVisibility.Hidden).ToList();
-			tabs.Visible = Tabbed && children.Count > 0;
-			var own = Controls.OfType<ControlContainer>().FirstOrDefault();
-			if (children.Count == 0) { own = ControlContainer; own.Bounds = r; own.Visible = true; return; }
-			if (own != null) own.Visible = false;
-			if (Tabbed)
-			{
-				var active = ActiveChild;
-				if (!children.Contains(active)) active = children[0];
-				if (showBar) caption.Text = active.Text;
-				tabs.Bounds = new Rectangle(0, r.Bottom - TabHeight, r.Width, TabHeight);
-				BuildTabs(children, active);
-				foreach (var c in children) { c.base_Visible = c == active; c.Bounds = new Rectangle(r.X, r.Y, r.Width, r.Height - TabHeight); }
-				return;
-			}
-			bool across = dock == DockingStyle.Top || dock == DockingStyle.Bottom;
-			for (int i = 0; i < children.Count; i++)
-			{
-				children[i].base_Visible = true;
-				children[i].Bounds = across
-					? new Rectangle(r.X + r.Width * i / children.Count, r.Y, r.Width / children.Count, r.Height)
-					: new Rectangle(r.X, r.Y + r.Height * i / children.Count, r.Width, r.Height / children.Count);
-			}
+			ControlContainer.Bounds = r;
 		}
-
-		bool base_Visible { set { if (base.Visible != value) base.Visible = value; } }
-
-		void BuildTabs(List<DockPanel> children, DockPanel active)
-		{
-			var old = tabs.Controls.Cast<Control>().ToList();
-			tabs.Controls.Clear();
-			foreach (var c in old) c.Dispose();
-			int x = 0;
-			foreach (var child in children)
-			{
-				var b = new Button { Text = child.Text, FlatStyle = FlatStyle.Flat, BackColor = child == active ? Color.White : tabs.BackColor };
-				b.FlatAppearance.BorderSize = 0;
-				b.Bounds = new Rectangle(x, 0, TextRenderer.MeasureText(child.Text, b.Font).Width + 14, TabHeight);
-				b.Click += (s, e) => ActiveChild = child;
-				tabs.Controls.Add(b);
-				x = b.Right + 1;
-			}
-		}
-
-		internal IEnumerable<DockPanel> Descendants() => new[] { this }.Concat(ChildPanels.SelectMany(p => p.Descendants()));
 	}
 
 	public class DockManager : Component, ISupportInitialize
@@ -262,20 +191,19 @@ namespace DevExpress.XtraBars.Docking
 				foreach (var p in RootPanels) Attach(p);
 			}
 		}
-		void OnFormVisibleChanged(object sender, EventArgs e) { foreach (var p in AllPanels()) p.Apply(); }
+		void OnFormVisibleChanged(object sender, EventArgs e) { foreach (var p in RootPanels) p.Apply(); }
 		void Attach(DockPanel panel)
 		{
-			foreach (var p in panel.Descendants()) p.DockManager = this;
+			panel.DockManager = this;
 			if (form != null) panel.DockTo(panel.Dock);
 		}
-		internal IEnumerable<DockPanel> AllPanels() => RootPanels.SelectMany(p => p.Descendants());
 		internal void RaisePopupMenuShowing(PopupMenuShowingEventArgs e) => PopupMenuShowing?.Invoke(this, e);
 
 		// Docked panels inside the controls docked before them (the ribbon), and the MDI area / fill control last.
 		internal void Arrange()
 		{
 			if (form == null) return;
-			foreach (var p in RootPanels) if (p.Parent == form && p.Dock != DockingStyle.Float && p.Dock != DockingStyle.Fill) p.BringToFront();
+			foreach (var p in RootPanels) if (p.Parent == form && p.Dock != DockingStyle.Float) p.BringToFront();
 			foreach (Control c in form.Controls.Cast<Control>().ToList())
 				if (c is Docking2010.Views.Tabbed.DocumentTabStrip) c.BringToFront();
 			foreach (Control c in form.Controls.Cast<Control>().ToList())
@@ -292,7 +220,7 @@ namespace DevExpress.XtraBars.Docking
 		{
 			var doc = new XmlDocument();
 			var root = doc.AppendChild(doc.CreateElement("DockLayout"));
-			foreach (var p in AllPanels())
+			foreach (var p in RootPanels)
 			{
 				var e = (XmlElement)root.AppendChild(doc.CreateElement("Panel"));
 				e.SetAttribute("Name", p.Name);
@@ -313,7 +241,7 @@ namespace DevExpress.XtraBars.Docking
 			var doc = new XmlDocument { XmlResolver = null };
 			doc.Load(path);
 			if (doc.DocumentElement?.Name != "DockLayout") throw new XmlException("Not a dock layout: " + path);
-			var panels = AllPanels().Where(p => !string.IsNullOrEmpty(p.Name)).GroupBy(p => p.Name).ToDictionary(g => g.Key, g => g.First());
+			var panels = RootPanels.Where(p => !string.IsNullOrEmpty(p.Name)).GroupBy(p => p.Name).ToDictionary(g => g.Key, g => g.First());
 			BeginUpdate();
 			try
 			{
@@ -325,7 +253,7 @@ namespace DevExpress.XtraBars.Docking
 					var visibility = (DockVisibility)Enum.Parse(typeof(DockVisibility), e.GetAttribute("Visibility"));
 					p.FloatSize = new Size(I("FloatWidth"), I("FloatHeight"));
 					p.FloatLocation = new Point(I("FloatX"), I("FloatY"));
-					if (!(p.Parent is DockPanel)) { p.Size = new Size(I("Width"), I("Height")); p.DockTo(dock); }
+					p.Size = new Size(I("Width"), I("Height")); p.DockTo(dock);
 					p.SavedDock = dock;
 					p.Visibility = visibility;
 					p.SavedDock = (DockingStyle)Enum.Parse(typeof(DockingStyle), e.GetAttribute("SavedDock"));

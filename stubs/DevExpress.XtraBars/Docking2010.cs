@@ -15,16 +15,15 @@ using DevExpress.XtraBars.Internal;
 
 namespace DevExpress.XtraBars.Docking2010
 {
-	public enum ButtonStyle { PushButton, CheckButton }
+	public enum ButtonStyle { CheckButton }
 
 	public class DocumentManager : Component, ISupportInitialize
 	{
 		Form mdiParent; BaseView view;
-		public DocumentManager() { }
 		public DocumentManager(IContainer container) { container?.Add(this); }
 		public OwnedCollection<BaseView> ViewCollection { get; } = new OwnedCollection<BaseView>();
 		public Form MdiParent { get => mdiParent; set { view?.Detach(); mdiParent = value; Attach(); } }
-		public BaseView View { get => view; set { view?.Detach(); view = value; if (value != null) value.Manager = this; Attach(); } }
+		public BaseView View { get => view; set { view?.Detach(); view = value; Attach(); } }
 		void Attach() { if (mdiParent != null && view != null) view.Attach(mdiParent); }
 		public void BeginInit() { }
 		public void EndInit() { }
@@ -37,15 +36,10 @@ namespace DevExpress.XtraBars.Docking2010.Views
 	{
 		internal BaseDocument(Form form) { Form = form; }
 		public Form Form { get; }
-		public Control Control => Form;
 		public string Caption => Form.Text;
 	}
 
-	public class DocumentEventArgs : EventArgs
-	{
-		public DocumentEventArgs(BaseDocument document) { Document = document; }
-		public BaseDocument Document { get; }
-	}
+	public class DocumentEventArgs : EventArgs { }
 	public delegate void DocumentEventHandler(object sender, DocumentEventArgs e);
 
 	public class DocumentCancelEventArgs : CancelEventArgs
@@ -57,24 +51,21 @@ namespace DevExpress.XtraBars.Docking2010.Views
 
 	public class PopupMenuShowingEventArgs : CancelEventArgs
 	{
-		public PopupMenuShowingEventArgs(DXPopupMenu menu, BaseDocument document) { Menu = menu; Document = document; }
+		public PopupMenuShowingEventArgs(DXPopupMenu menu) { Menu = menu; }
 		public DXPopupMenu Menu { get; }
-		public BaseDocument Document { get; }
 	}
 	public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
 
 	public abstract class BaseView : Component, ISupportInitialize
 	{
 		internal readonly List<BaseDocument> Docs = new List<BaseDocument>();
-		public DocumentManager Manager { get; internal set; }
-		public BaseDocument[] Documents => Docs.ToArray();
 		public event DocumentCancelEventHandler BeginDocking;
 		public event DocumentCancelEventHandler BeginFloating;
 		public event DocumentEventHandler EndFloating;
 		public event PopupMenuShowingEventHandler PopupMenuShowing;
 		internal bool RaiseBeginDocking(BaseDocument d) { var e = new DocumentCancelEventArgs(d); BeginDocking?.Invoke(this, e); return !e.Cancel; }
 		internal bool RaiseBeginFloating(BaseDocument d) { var e = new DocumentCancelEventArgs(d); BeginFloating?.Invoke(this, e); return !e.Cancel; }
-		internal void RaiseEndFloating(BaseDocument d) => EndFloating?.Invoke(this, new DocumentEventArgs(d));
+		internal void RaiseEndFloating() => EndFloating?.Invoke(this, new DocumentEventArgs());
 		internal bool RaisePopupMenuShowing(PopupMenuShowingEventArgs e) { PopupMenuShowing?.Invoke(this, e); return !e.Cancel; }
 		internal abstract void Attach(Form mdiParent);
 		internal abstract void Detach();
@@ -88,7 +79,6 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
 	public class TabbedView : BaseView
 	{
 		Form parent; MdiClient client; DocumentTabStrip strip;
-		public TabbedView() { }
 		public TabbedView(IContainer container) { container?.Add(this); }
 
 		internal override void Attach(Form mdiParent)
@@ -150,7 +140,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
 			form.Bounds = new Rectangle(20, 20, Math.Max(300, size.Width / 2), Math.Max(200, size.Height / 2));
 			form.BringToFront();
 			strip.Invalidate();
-			RaiseEndFloating(doc);
+			RaiseEndFloating();
 		}
 
 		internal void ShowMenu(BaseDocument doc, Point screen)
@@ -159,7 +149,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
 			menu.Items.Add(new DXMenuItem("Close", (s, e) => doc.Form.Close()));
 			menu.Items.Add(new DXMenuItem("Close All But This", (s, e) => { foreach (var d in Docs.Where(d => d != doc).ToList()) d.Form.Close(); }));
 			menu.Items.Add(new DXMenuItem("Float", (s, e) => Float(doc)));
-			if (!RaisePopupMenuShowing(new PopupMenuShowingEventArgs(menu, doc))) return;
+			if (!RaisePopupMenuShowing(new PopupMenuShowingEventArgs(menu))) return;
 			var cms = new ContextMenuStrip();
 			foreach (var item in menu.Items.Where(i => i.Visible)) cms.Items.Add(item.Caption, null, (s, e) => item.PerformClick());
 			cms.Show(screen);

@@ -23,8 +23,8 @@ namespace DevExpress.Utils.Drawing
 
 namespace DevExpress.XtraBars.Ribbon.Gallery
 {
-	public enum CheckDrawMode { Default, OnlyImage, ImageAndText }
-	public enum ItemCheckMode { None, SingleCheck, SingleRadio, Multiple }
+	public enum CheckDrawMode { OnlyImage }
+	public enum ItemCheckMode { None, Multiple }
 
 	public class BaseGallery : Component
 	{
@@ -42,8 +42,7 @@ namespace DevExpress.XtraBars.Ribbon.Gallery
 		public event GalleryItemCustomDrawEventHandler CustomDrawItemImage;
 		public List<GalleryItem> GetCheckedItems() => Groups.SelectMany(g => g.Items).Where(i => i.Checked).ToList();
 		public virtual void Invalidate() { }
-		public virtual void ScrollTo(GalleryItem item, bool animated) { }
-		internal void RaiseItemClick(GalleryItem item) => ItemClick?.Invoke(this, new GalleryItemClickEventArgs(this, item));
+		internal void RaiseItemClick(GalleryItem item) => ItemClick?.Invoke(this, new GalleryItemClickEventArgs(item));
 		internal void RaiseCustomDrawItemImage(GalleryItemCustomDrawEventArgs e) => CustomDrawItemImage?.Invoke(this, e);
 	}
 
@@ -58,10 +57,8 @@ namespace DevExpress.XtraBars.Ribbon
 	public class GalleryItem : Component
 	{
 		string caption = ""; Image image; bool isChecked;
-		public GalleryItem() { }
 		public string Caption { get => caption; set { caption = value ?? ""; Changed(); } }
 		public Image Image { get => image; set { image = value; Changed(); } }
-		public string Hint { get; set; } = "";
 		public object Tag { get; set; }
 		public bool Checked { get => isChecked; set { isChecked = value; Changed(); } }
 		public GalleryItemGroup GalleryGroup { get; internal set; }
@@ -85,19 +82,15 @@ namespace DevExpress.XtraBars.Ribbon
 
 	public class GalleryItemClickEventArgs : EventArgs
 	{
-		public GalleryItemClickEventArgs(BaseGallery gallery, GalleryItem item) { Gallery = gallery; Item = item; }
-		public BaseGallery Gallery { get; }
+		public GalleryItemClickEventArgs(GalleryItem item) { Item = item; }
 		public GalleryItem Item { get; }
 	}
 	public delegate void GalleryItemClickEventHandler(object sender, GalleryItemClickEventArgs e);
 
 	public class GalleryItemCustomDrawEventArgs : EventArgs
 	{
-		public GalleryItemCustomDrawEventArgs(GraphicsCache cache, GalleryItem item, Rectangle bounds) { Cache = cache; Item = item; Bounds = bounds; }
+		public GalleryItemCustomDrawEventArgs(GraphicsCache cache) { Cache = cache; }
 		public GraphicsCache Cache { get; }
-		public GalleryItem Item { get; }
-		public Rectangle Bounds { get; }
-		public bool Handled { get; set; }
 	}
 	public delegate void GalleryItemCustomDrawEventHandler(object sender, GalleryItemCustomDrawEventArgs e);
 
@@ -105,7 +98,7 @@ namespace DevExpress.XtraBars.Ribbon
 	{
 		internal GalleryControl Owner;
 		public override void Invalidate() => Owner?.Relayout();
-		public override void ScrollTo(GalleryItem item, bool animated) => Owner?.ScrollTo(item);
+		public void ScrollTo(GalleryItem item, bool animated) => Owner?.ScrollTo(item);
 	}
 
 	// The designer's client control; the GalleryControl draws and takes the mouse itself, so it stays hidden.
@@ -116,10 +109,8 @@ namespace DevExpress.XtraBars.Ribbon
 
 	public class GalleryDropDown : PopupMenu
 	{
-		public GalleryDropDown() { }
 		public GalleryDropDown(IContainer container) : base(container) { }
 		public string Name { get; set; }
-		public GalleryControlGallery Gallery { get; } = new GalleryControlGallery();
 	}
 
 	public class GalleryControl : Control, ISupportInitialize
@@ -190,15 +181,10 @@ namespace DevExpress.XtraBars.Ribbon
 			var item = CalcHitInfo(e.Location).GalleryItem;
 			if (item == null || item != pressed) return;
 			pressed = null;
-			var all = Gallery.Groups.SelectMany(g => g.Items).ToList();
-			switch (Gallery.ItemCheckMode)
+			if (Gallery.ItemCheckMode == ItemCheckMode.Multiple)
 			{
-				case ItemCheckMode.Multiple when (ModifierKeys & Keys.Control) != 0: item.Checked = !item.Checked; break;
-				case ItemCheckMode.Multiple: case ItemCheckMode.SingleRadio:
-					foreach (var i in all) i.Checked = i == item; break;
-				case ItemCheckMode.SingleCheck:
-					foreach (var i in all) if (i != item) i.Checked = false;
-					item.Checked = !item.Checked; break;
+				if ((ModifierKeys & Keys.Control) != 0) item.Checked = !item.Checked;
+				else foreach (var i in Gallery.Groups.SelectMany(g => g.Items)) i.Checked = i == item;
 			}
 			Gallery.RaiseItemClick(item);
 		}
@@ -223,9 +209,8 @@ namespace DevExpress.XtraBars.Ribbon
 				if (r.Bottom < 0 || r.Top > Height) continue;
 				if (item.Checked) { using (var b = new SolidBrush(Color.FromArgb(255, 232, 166))) g.FillRectangle(b, r); g.DrawRectangle(Pens.Orange, r.X, r.Y, r.Width - 1, r.Height - 1); }
 				var imageBounds = new Rectangle(r.X + 4, r.Y + 4, Gallery.ImageSize.Width, Gallery.ImageSize.Height);
-				var args = new GalleryItemCustomDrawEventArgs(cache, item, imageBounds);
-				Gallery.RaiseCustomDrawItemImage(args);
-				if (!args.Handled && item.Image != null)
+				Gallery.RaiseCustomDrawItemImage(new GalleryItemCustomDrawEventArgs(cache));
+				if (item.Image != null)
 				{
 					if (Gallery.ItemImageLayout == ImageLayoutMode.Stretch) g.DrawImage(item.Image, imageBounds);
 					else g.DrawImage(item.Image, imageBounds.X + (imageBounds.Width - item.Image.Width) / 2, imageBounds.Y + (imageBounds.Height - item.Image.Height) / 2, item.Image.Width, item.Image.Height);

@@ -14,8 +14,8 @@ using DevExpress.XtraEditors;
 
 namespace DevExpress.XtraBars.Ribbon
 {
-	[Flags] public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
-	public enum RibbonQuickAccessToolbarLocation { Default, Above, Below, Hidden }
+	[Flags] public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4 }
+	public enum RibbonQuickAccessToolbarLocation { Default, Above, Below }
 
 	public class RibbonPage : Component
 	{
@@ -40,7 +40,7 @@ namespace DevExpress.XtraBars.Ribbon
 		public RibbonPageGroupItemLinkCollection ItemLinks { get; }
 		public string Name { get; set; } = "";
 		public object Tag { get; set; }
-		public bool ShowCaptionButton { get; set; } = true;
+		public bool ShowCaptionButton { get; set; }
 		public string Text { get => text; set { text = value ?? ""; Changed(); } }
 		public bool Visible { get => visible; set { if (visible != value) { visible = value; Changed(); } } }
 		public bool Enabled { get => enabled; set { if (enabled != value) { enabled = value; Changed(); } } }
@@ -59,8 +59,7 @@ namespace DevExpress.XtraBars.Ribbon
 
 	public class RibbonQuickToolbarItemLinkCollection : BarItemLinkCollection
 	{
-		internal RibbonQuickToolbarItemLinkCollection(RibbonControl ribbon) { Ribbon = ribbon; Notify = ribbon.LayoutChanged; }
-		public RibbonControl Ribbon { get; }
+		internal RibbonQuickToolbarItemLinkCollection(RibbonControl ribbon) { Notify = ribbon.LayoutChanged; }
 	}
 
 	// The ribbon's items; an item added without an Id gets the next one, as the designer numbers them.
@@ -72,8 +71,7 @@ namespace DevExpress.XtraBars.Ribbon
 
 	public class RibbonBarManager : BarManager
 	{
-		internal RibbonBarManager(RibbonControl ribbon) { Ribbon = ribbon; }
-		public RibbonControl Ribbon { get; }
+		internal RibbonBarManager() { }
 	}
 
 	public partial class RibbonControl : Control, IDXMenuManager, ISupportInitialize
@@ -84,7 +82,7 @@ namespace DevExpress.XtraBars.Ribbon
 		{
 			Dock = DockStyle.Top;
 			Height = 116;
-			Manager = new RibbonBarManager(this);
+			Manager = new RibbonBarManager();
 			Pages = new RibbonPageCollection { Attached = p => p.Ribbon = this, Detached = p => { if (p.Ribbon == this) p.Ribbon = null; }, Changed = LayoutChanged };
 			Items = new RibbonBarItems { Attached = OnItemAdded, Detached = item => { foreach (var l in item.Links.ToArray()) l.Links.Remove(l); } };
 			QuickToolbarItemLinks = new RibbonQuickToolbarItemLinkCollection(this);
@@ -98,7 +96,7 @@ namespace DevExpress.XtraBars.Ribbon
 		public RibbonStatusBar StatusBar { get; set; }
 		public object Images { get; set; }
 		public object LargeImages { get; set; }
-		public string ApplicationCaption { get; set; } = "";
+		public string ApplicationCaption { get; set; }
 		public string ApplicationButtonText { get; set; } = "File";
 		// A BackstageViewControl or a PopupMenu (ApplicationMenu), shown by the application button.
 		public object ApplicationButtonDropDownControl { get; set; }
@@ -145,7 +143,6 @@ namespace DevExpress.XtraBars.Ribbon
 
 	public class ApplicationMenu : PopupMenu
 	{
-		public ApplicationMenu() { }
 		public ApplicationMenu(IContainer container) : base(container) { }
 	}
 
@@ -155,7 +152,6 @@ namespace DevExpress.XtraBars.Ribbon
 		public PopupMenu CustomizationMenu { get; }
 		public BarItemLink Link { get; }
 		public RibbonHitInfo HitInfo { get; }
-		public bool ShowCustomizationMenu { get; set; } = true;
 	}
 	public delegate void RibbonCustomizationMenuEventHandler(object sender, RibbonCustomizationMenuEventArgs e);
 }

@@ -19,7 +19,6 @@ namespace DevExpress.XtraBars
 	internal class ItemHost
 	{
 		public Action Relayout; public Action<BarItemLink> RightClick; public Func<BarManager> Manager;
-		public Func<object> Images = () => null, LargeImages = () => null;
 		public Color Back = Color.WhiteSmoke;
 		public readonly ToolTip Tips = new ToolTip();
 		readonly Dictionary<BarItemLink, BaseEdit> editors = new Dictionary<BarItemLink, BaseEdit>();
@@ -42,8 +41,7 @@ namespace DevExpress.XtraBars
 		}
 		public Image Glyph(BarItem item, bool large)
 		{
-			var img = large ? item.LargeGlyph ?? ImageCollection.GetImageListImage(LargeImages(), item.ImageOptions.LargeImageIndex) : null;
-			return img ?? item.Glyph ?? ImageCollection.GetImageListImage(Images(), item.ImageOptions.ImageIndex);
+			return (large ? item.LargeGlyph : null) ?? item.Glyph;
 		}
 
 		// Makes the control for one link; the control follows the item's state until it is disposed.
@@ -88,7 +86,7 @@ namespace DevExpress.XtraBars
 					button.BackColor = on ? Color.FromArgb(255, 214, 130) : Back;
 					button.FlatAppearance.BorderSize = on ? 1 : 0;
 				};
-				if (item is BarButtonItem b && b.DropDownControl != null && !b.ActAsDropDown && b.ButtonStyle != BarButtonStyle.Default)
+				if (item is BarButtonItem b && b.DropDownControl != null && b.ButtonStyle != BarButtonStyle.Default)
 				{
 					var arrow = new Label { Text = "▾", TextAlign = ContentAlignment.MiddleCenter, BackColor = Back, Cursor = Cursors.Hand, Bounds = new Rectangle(button.Width, 0, 14, button.Height) };
 					arrow.Click += (s, e) => b.DropDownControl.ShowPopup(arrow.PointToScreen(new Point(0, arrow.Height)));
@@ -115,7 +113,7 @@ namespace DevExpress.XtraBars
 			var item = link.Item;
 			bool large = look == ItemLook.Large;
 			var image = Glyph(item, large);
-			bool menu = item is BarSubItem || item is BarButtonItem db && db.ActAsDropDown && db.DropDownControl != null;
+			bool menu = item is BarSubItem;
 			string text = look == ItemLook.IconOnly && image != null ? "" : item.Caption + (menu ? " ▾" : "");
 			var button = new Button { Text = text, Image = image, FlatStyle = FlatStyle.Flat, BackColor = Back, TextImageRelation = large ? TextImageRelation.ImageAboveText : TextImageRelation.ImageBeforeText };
 			button.FlatAppearance.BorderSize = 0;
@@ -132,7 +130,6 @@ namespace DevExpress.XtraBars
 				lastClick = twice ? 0 : now;
 				if (twice) item.OnDoubleClick(link);
 				if (item is BarSubItem sub) BarMenus.Build(sub.ItemLinks).Show(button, new Point(0, button.Height));
-				else if (menu) ((BarButtonItem)item).DropDownControl.ShowPopup(button.PointToScreen(new Point(0, button.Height)));
 				else item.OnClick(link);
 			};
 			return button;
@@ -155,7 +152,7 @@ namespace DevExpress.XtraBars.Ribbon
 		void InitView()
 		{
 			BackColor = BodyColor;
-			host = new ItemHost { Relayout = LayoutChanged, RightClick = link => OnRightClick(link, false), Manager = () => Manager, Images = () => Images, LargeImages = () => LargeImages, Back = BodyColor };
+			host = new ItemHost { Relayout = LayoutChanged, RightClick = link => OnRightClick(link, false), Manager = () => Manager, Back = BodyColor };
 		}
 
 		// Shows the model again (once per message loop turn however many changes come).
@@ -306,9 +303,8 @@ namespace DevExpress.XtraBars.Ribbon
 			qatToggleItem.Enabled = link != null;
 			qatPlaceItem.Caption = toolbarLocation == RibbonQuickAccessToolbarLocation.Below ? "Show Quick Access Toolbar Above the Ribbon" : "Show Quick Access Toolbar Below the Ribbon";
 			var hit = new RibbonHitInfo { HitPoint = PointToClient(MousePosition), InItem = link != null, InToolbar = inToolbar, InPageGroup = inGroup || link?.Links is RibbonPageGroupItemLinkCollection };
-			var e = new RibbonCustomizationMenuEventArgs(customizationMenu, link, hit);
-			RaiseShowCustomizationMenu(e);
-			if (e.ShowCustomizationMenu) customizationMenu.ShowPopup(MousePosition);
+			RaiseShowCustomizationMenu(new RibbonCustomizationMenuEventArgs(customizationMenu, link, hit));
+			customizationMenu.ShowPopup(MousePosition);
 		}
 
 		// Item shortcuts work on the whole form, as the suite's bar manager makes them.
@@ -354,7 +350,7 @@ namespace DevExpress.XtraBars.Ribbon
 			Dock = DockStyle.Bottom;
 			Height = 24;
 			BackColor = Color.FromArgb(230, 232, 236);
-			host = new ItemHost { Relayout = Changed, Manager = () => Ribbon?.Manager, Images = () => Ribbon?.Images, Back = BackColor };
+			host = new ItemHost { Relayout = Changed, Manager = () => Ribbon?.Manager, Back = BackColor };
 			ItemLinks.Notify = Changed;
 		}
 		public RibbonControl Ribbon { get; set; }

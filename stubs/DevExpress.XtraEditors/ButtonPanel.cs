@@ -34,11 +34,7 @@ namespace DevExpress.XtraEditors.ButtonPanel
 namespace DevExpress.XtraBars.Docking2010
 {
 	// The suite keeps the header-button event data in this namespace (its ButtonStyle lives here too, part C).
-	public class BaseButtonEventArgs : EventArgs
-	{
-		public BaseButtonEventArgs(DevExpress.XtraEditors.ButtonPanel.IBaseButton button) { Button = button; }
-		public DevExpress.XtraEditors.ButtonPanel.IBaseButton Button { get; }
-	}
+	public class BaseButtonEventArgs : EventArgs { }
 }
 
 namespace DevExpress.XtraEditors.ButtonsPanelControl
@@ -50,7 +46,6 @@ namespace DevExpress.XtraEditors.ButtonsPanelControl
 	public class GroupBoxButton : IBaseButton
 	{
 		readonly bool checkStyle; bool isChecked;
-		internal Action Changed { set => Properties.Changed = value; }
 		// style is the suite's DevExpress.XtraBars.Docking2010.ButtonStyle (PushButton or CheckButton).
 		public GroupBoxButton(string caption, bool useCaption, ButtonImageOptions imageOptions, Enum style, string toolTip, int visibleIndex,
 			bool enabled, object superTip, bool useImage, bool isChecked, bool visible, object tag, int groupIndex)

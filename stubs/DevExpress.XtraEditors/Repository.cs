@@ -15,8 +15,8 @@ namespace DevExpress.XtraEditors.Repository
 		public string Name { get; set; }
 		public MaskProperties Mask { get; } = new MaskProperties();
 		public int MaxLength { get => maxLength; set { maxLength = value; OnPropertiesChanged(); } }
-		public DefaultBoolean AllowNullInput { get; set; } = DefaultBoolean.Default;
-		public bool AutoHeight { get; set; } = true;
+		public DefaultBoolean AllowNullInput { get; set; }
+		public bool AutoHeight { get; set; }
 		protected override BaseEdit CreateEditorInstance() => new TextEdit();
 	}
 
@@ -121,7 +121,7 @@ namespace DevExpress.XtraEditors.Repository
 		public string Name { get; set; }
 		public string Caption { get => caption; set { caption = value ?? ""; OnPropertiesChanged(); } }
 		public CheckStyles CheckStyle { get => checkStyle; set { checkStyle = value; OnPropertiesChanged(); } }
-		public bool AutoHeight { get; set; } = true;
+		public bool AutoHeight { get; set; }
 		protected override BaseEdit CreateEditorInstance() => new CheckEdit();
 	}
 	public class RepositoryItemToggleSwitch : RepositoryItemCheckEdit { }
@@ -133,8 +133,8 @@ namespace DevExpress.XtraEditors.Repository
 		public PictureSizeMode SizeMode { get => sizeMode; set { sizeMode = value; OnPropertiesChanged(); } }
 		public BorderStyles BorderStyle { get => borderStyle; set { borderStyle = value; OnPropertiesChanged(); } }
 		public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
-		public bool ShowMenu { get; set; } = true;
-		public bool AllowFocused { get; set; } = true;
+		public bool ShowMenu { get; set; }
+		public bool AllowFocused { get; set; }
 		protected override BaseEdit CreateEditorInstance() => new PictureEdit();
 	}
 

@@ -74,8 +74,7 @@ namespace DevExpress.XtraEditors
 		protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMemoEdit();
 	}
 
-	// A text box with the item's buttons at its right: pressing one raises ButtonPressed, clicking it
-	// ButtonClick and the button's own Click.
+	// A text box with the item's buttons at its right: clicking one raises ButtonClick and the button's own Click.
 	public class ButtonEdit : TextEdit
 	{
 		readonly Panel strip = new Panel { Dock = DockStyle.Right, Width = 0 };
@@ -99,7 +98,6 @@ namespace DevExpress.XtraEditors
 			foreach (var eb in shown)
 			{
 				var b = new GlyphButton(eb);
-				b.MouseDown += (s, e) => { if (e.Button == MouseButtons.Left) Properties.RaiseButtonPressed(this, new ButtonPressedEventArgs(eb)); };
 				b.Click += (s, e) => ClickButton(eb);
 				strip.Controls.Add(b);
 			}
@@ -201,8 +199,7 @@ namespace DevExpress.XtraEditors
 			}
 		}
 		internal override bool HasPopup => true;
-		internal override void OnDropDown() => ShowPopup();
-		public void ShowPopup()
+		internal override void OnDropDown()
 		{
 			var items = ItemList;
 			var list = new ListBox { BorderStyle = BorderStyle.FixedSingle, IntegralHeight = false, Font = Font };
@@ -279,7 +276,6 @@ namespace DevExpress.XtraEditors
 	// A text editor whose drop-down button opens a larger memo.
 	public class MemoExEdit : ButtonEdit
 	{
-		public new RepositoryItemMemoExEdit Properties => (RepositoryItemMemoExEdit)base.Properties;
 		protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMemoExEdit();
 		internal override bool TextEditable => false;
 		internal override bool HasPopup => true;

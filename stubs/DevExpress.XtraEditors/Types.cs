@@ -8,10 +8,10 @@ using System.ComponentModel;
 namespace DevExpress.XtraEditors
 {
 	public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
-	public enum LabelLineOrientation { Default, Horizontal, Vertical }
-	public enum ImageLocation { Default, MiddleCenter, MiddleLeft, MiddleRight, TopCenter, BottomCenter }
+	public enum LabelLineOrientation { Default, Vertical }
+	public enum ImageLocation { Default, MiddleCenter }
 	public enum SplitFixedPanel { None, Panel1, Panel2 }
-	public enum SplitPanelVisibility { Both, Panel1, Panel2 }
+	public enum SplitPanelVisibility { Both, Panel1 }
 }
 
 namespace DevExpress.XtraEditors.Mask
@@ -27,14 +27,10 @@ namespace DevExpress.XtraEditors.Mask
 namespace DevExpress.XtraEditors.Controls
 {
 	public enum CheckStyles { Standard, Radio, Light, UserDefined }
-	public enum PictureSizeMode { Clip, Stretch, Zoom, Squeeze }
-	public enum CameraMenuItemVisibility { Auto, Always, Never }
+	public enum PictureSizeMode { Clip, Zoom, Squeeze }
+	public enum CameraMenuItemVisibility { Auto }
 
-	public class SpinEventArgs : HandledEventArgs
-	{
-		public SpinEventArgs(bool isSpinUp) { IsSpinUp = isSpinUp; }
-		public bool IsSpinUp { get; }
-	}
+	public class SpinEventArgs : HandledEventArgs { }
 	public delegate void SpinEventHandler(object sender, SpinEventArgs e);
 
 	// The collections below tell their repository item of every change, so the editors showing them follow.

@@ -8,7 +8,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace DevExpress.XtraGrid.Columns
 {
-	public enum AutoFilterCondition { Default, Contains }
+	public enum AutoFilterCondition { Contains }
 
 	public class GridColumn : Component
 	{
@@ -51,15 +51,15 @@ namespace DevExpress.XtraGrid.Columns
 		public bool ReadOnly { get; set; }
 		public DefaultBoolean AllowGroup { get; set; }
 		public DefaultBoolean AllowSort { get; set; }
-		public bool AllowShowHide { get; set; } = true;
+		public bool AllowShowHide { get; set; }
 		public bool FixedWidth { get; set; }
 		public bool ShowCaption { get; set; } = true;
 	}
 
 	public class OptionsColumnFilter
 	{
-		public bool AllowAutoFilter { get; set; } = true;
-		public bool AllowFilter { get; set; } = true;
+		public bool AllowAutoFilter { get; set; }
+		public bool AllowFilter { get; set; }
 		public AutoFilterCondition AutoFilterCondition { get; set; }
 	}
 

@@ -21,7 +21,7 @@ using DevExpress.XtraPrinting;
 
 namespace DevExpress.XtraGrid
 {
-	public enum ColumnFilterMode { Value, DisplayText }
+	public enum ColumnFilterMode { DisplayText }
 
 	public class GridControl : Control, ISupportInitialize
 	{
@@ -98,9 +98,10 @@ namespace DevExpress.XtraGrid
 
 		internal void ShowFilterPanel(bool show, string text) { filterText.Text = text; filterPanel.Visible = show; }
 
-		public void ExportToCsv(string filePath) => ExportToCsv(filePath, new CsvExportOptions());
-		public void ExportToCsv(string filePath, CsvExportOptions options) => WriteText(filePath, ",", options.TextExportMode == TextExportMode.Text);
-		public void ExportToText(string filePath) => WriteText(filePath, "\t", true);
+		// Csv and text exports write the display text (the program asks for TextExportMode.Text only).
+		public void ExportToCsv(string filePath) => WriteText(filePath, ",");
+		public void ExportToCsv(string filePath, CsvExportOptions options) => WriteText(filePath, ",");
+		public void ExportToText(string filePath) => WriteText(filePath, "\t");
 		public void ExportToXls(string filePath)
 		{
 			using (var w = XmlWriter.Create(filePath, new XmlWriterSettings { Indent = true }))
@@ -110,7 +111,7 @@ namespace DevExpress.XtraGrid
 				w.WriteStartElement("", "Workbook", ss); w.WriteAttributeString("xmlns", "ss", null, ss);
 				w.WriteStartElement("", "Worksheet", ss); w.WriteAttributeString("ss", "Name", ss, "Sheet1");
 				w.WriteStartElement("", "Table", ss);
-				foreach (var row in Table(0))
+				foreach (var row in Table(true))
 				{
 					w.WriteStartElement("", "Row", ss);
 					foreach (var v in row)
@@ -140,7 +141,7 @@ namespace DevExpress.XtraGrid
 				{
 					w.WriteStartElement("worksheet", main); w.WriteStartElement("sheetData", main);
 					int r = 0;
-					foreach (var row in Table(0))
+					foreach (var row in Table(true))
 					{
 						r++; w.WriteStartElement("row", main); w.WriteAttributeString("r", r.ToString());
 						int c = 0;
@@ -158,15 +159,15 @@ namespace DevExpress.XtraGrid
 				}
 			}
 		}
-		void WriteText(string filePath, string separator, bool displayText)
+		void WriteText(string filePath, string separator)
 		{
 			using (var w = new StreamWriter(filePath, false, new UTF8Encoding(true)))
-				foreach (var row in Table(displayText ? 2 : 1)) w.WriteLine(string.Join(separator, row.Select(v => Quote((string)v, separator))));
+				foreach (var row in Table(false)) w.WriteLine(string.Join(separator, row.Select(v => Quote((string)v, separator))));
 		}
 		static string Quote(string s, string sep) => s.Contains(sep) || s.Contains("\"") || s.Contains("\n") ? "\"" + s.Replace("\"", "\"\"") + "\"" : s;
-		// The header (unless OptionsPrint.PrintHeader is off) and the shown rows; mode 0: numbers as double
-		// (spreadsheets), 1: raw values as invariant text, 2: display text.
-		IEnumerable<object[]> Table(int mode)
+		// The header (unless OptionsPrint.PrintHeader is off) and the shown rows: numbers as double for
+		// spreadsheets, else display text.
+		IEnumerable<object[]> Table(bool numbers)
 		{
 			var view = View; if (view == null) yield break;
 			var cols = view.ExportColumns();
@@ -175,8 +176,7 @@ namespace DevExpress.XtraGrid
 				yield return cols.Select(c =>
 				{
 					var v = Member.Get(o, c.FieldName);
-					return mode == 0 && Member.IsNumber(v) ? System.Convert.ToDouble(v, CultureInfo.InvariantCulture)
-						: mode == 1 ? System.Convert.ToString(v, CultureInfo.InvariantCulture) ?? "" : (object)GridView.DisplayText(c, v);
+					return numbers && Member.IsNumber(v) ? System.Convert.ToDouble(v, CultureInfo.InvariantCulture) : (object)GridView.DisplayText(c, v);
 				}).ToArray();
 		}
 	}
@@ -186,14 +186,11 @@ namespace DevExpress.XtraGrid
 		public void AddRange(BaseView[] views) { foreach (var v in views) if (!Contains(v)) Add(v); }
 	}
 
-	public class GridSummaryItem
-	{
-		internal SummaryItemType SummaryType; internal string FieldName, DisplayFormat;
-	}
+	// The grid does not group rows, so a group summary keeps nothing.
+	public class GridSummaryItem { }
 	public class GridGroupSummaryItem : GridSummaryItem
 	{
-		public GridGroupSummaryItem(SummaryItemType summaryType, string fieldName, GridColumn showInGroupColumnFooter, string displayFormat)
-		{ SummaryType = summaryType; FieldName = fieldName; DisplayFormat = displayFormat; }
+		public GridGroupSummaryItem(SummaryItemType summaryType, string fieldName, GridColumn showInGroupColumnFooter, string displayFormat) { }
 	}
 	public class GridGroupSummaryItemCollection : Collection<GridSummaryItem>
 	{
@@ -233,8 +230,6 @@ namespace DevExpress.XtraGrid
 		}
 		public static bool IsNumber(object v) => v is sbyte || v is byte || v is short || v is ushort || v is int || v is uint || v is long || v is ulong || v is float || v is double || v is decimal;
 	}
-
-	internal static class NamespaceAnchor { }
 }
 
 namespace DevExpress.XtraGrid.Menu { internal static class NamespaceAnchor { } }
@@ -242,9 +237,9 @@ namespace DevExpress.XtraGrid.Registrator { internal static class NamespaceAncho
 
 namespace DevExpress.XtraPrinting
 {
-	public enum TextExportMode { Value, Text }
+	public enum TextExportMode { Text }
 	public class CsvExportOptions
 	{
-		public TextExportMode TextExportMode { get; set; } = TextExportMode.Text;
+		public TextExportMode TextExportMode { get; set; }
 	}
 }

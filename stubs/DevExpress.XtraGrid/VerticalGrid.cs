@@ -16,7 +16,7 @@ using DevExpress.XtraVerticalGrid.Rows;
 namespace DevExpress.XtraVerticalGrid
 {
 	public enum PropertySort { NoSort }
-	public enum TreeButtonStyle { Default, TreeView }
+	public enum TreeButtonStyle { TreeView }
 	public class PGridOptionsBehavior { public PropertySort PropertySort { get; set; } }
 	public class PGridOptionsView { public int FixedLineWidth { get; set; } }
 

@@ -9,7 +9,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
-using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
@@ -59,8 +58,6 @@ namespace DevExpress.XtraGrid.Views.Base
 		public bool ShowFilterEditor { get; set; } = true;
 	}
 	public delegate void FilterControlEventHandler(object sender, FilterControlEventArgs e);
-
-	internal static class NamespaceAnchor { }
 }
 
 namespace DevExpress.XtraGrid.Views.Base.ViewInfo { internal static class NamespaceAnchor { } }
@@ -106,22 +103,18 @@ namespace DevExpress.XtraGrid.Views.Grid
 	}
 	public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
 
-	public class RowStyleEventArgs : EventArgs
-	{
-		public RowStyleEventArgs(int rowHandle) { RowHandle = rowHandle; }
-		public int RowHandle { get; }
-	}
+	public class RowStyleEventArgs : EventArgs { }
 	public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
 
 	public class GridOptionsView
 	{
 		readonly GridView view; ShowFilterPanelMode filterPanel;
 		internal GridOptionsView(GridView view) { this.view = view; }
-		public bool ShowGroupPanel { get; set; } = true;
+		public bool ShowGroupPanel { get; set; }
 		public bool ColumnAutoWidth { get; set; } = true;
 		public bool ShowAutoFilterRow { get; set; }
 		public bool ShowChildrenInGroupPanel { get; set; }
-		public bool ShowDetailButtons { get; set; } = true;
+		public bool ShowDetailButtons { get; set; }
 		public bool ShowIndicator { get; set; } = true;
 		public ShowFilterPanelMode ShowFilterPanelMode { get => filterPanel; set { filterPanel = value; view.UpdateFilterPanel(); } }
 	}
@@ -133,18 +126,18 @@ namespace DevExpress.XtraGrid.Views.Grid
 	}
 	public class GridOptionsDetail
 	{
-		public bool EnableMasterViewMode { get; set; } = true;
-		public bool ShowDetailTabs { get; set; } = true;
+		public bool EnableMasterViewMode { get; set; }
+		public bool ShowDetailTabs { get; set; }
 	}
 	public class GridOptionsFilter { public DefaultBoolean AllowAutoFilterConditionChange { get; set; } }
 	public class GridOptionsPrint
 	{
-		public bool AutoWidth { get; set; } = true;
+		public bool AutoWidth { get; set; }
 		public bool PrintHeader { get; set; } = true;
 	}
 	public class GridOptionsSelection
 	{
-		public bool EnableAppearanceFocusedCell { get; set; } = true;
+		public bool EnableAppearanceFocusedCell { get; set; }
 		public bool MultiSelect { get; set; }
 	}
 
@@ -335,7 +328,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 				g.Rows.AddRange(rows.ToArray());
 				if (g.SortedColumn != null) g.Sort(g.SortedColumn, g.SortOrder == SortOrder.Descending ? ListSortDirection.Descending : ListSortDirection.Ascending);
 				Reindex();
-				foreach (DataGridViewRow r in g.Rows) RowStyle?.Invoke(this, new RowStyleEventArgs((int)r.Tag));
+				foreach (DataGridViewRow r in g.Rows) RowStyle?.Invoke(this, new RowStyleEventArgs());
 				if (newSource || RowOf(want) == null) want = g.Rows.Count > 0 ? (int)g.Rows[0].Tag : GridControl.InvalidRowHandle;
 				var fr = RowOf(want);
 				g.CurrentCell = fr == null ? null : FirstCell(fr);

@@ -18,22 +18,22 @@ namespace DevExpress.XtraLayout.Utils
 	public struct Padding
 	{
 		public Padding(int left, int right, int top, int bottom) { Left = left; Right = right; Top = top; Bottom = bottom; }
-		public int Left { get; set; }
-		public int Right { get; set; }
-		public int Top { get; set; }
-		public int Bottom { get; set; }
+		public int Left { get; }
+		public int Right { get; }
+		public int Top { get; }
+		public int Bottom { get; }
 		internal Rectangle Deflate(Rectangle r) => new Rectangle(r.X + Left, r.Y + Top, Math.Max(0, r.Width - Left - Right), Math.Max(0, r.Height - Top - Bottom));
 	}
 }
 
 namespace DevExpress.XtraLayout
 {
-	public enum SizeConstraintsType { Default, SupportHorzAlignment, Custom }
-	public enum TextAlignModeItem { UseParentOptions, AutoSize }
+	public enum SizeConstraintsType { SupportHorzAlignment, Custom }
+	public enum TextAlignModeItem { AutoSize }
 
 	public class PopupMenuShowingEventArgs : EventArgs
 	{
-		public bool Allow { get; set; } = true;
+		public bool Allow { get; set; }
 	}
 	public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
 
@@ -78,8 +78,7 @@ namespace DevExpress.XtraLayout
 
 	public class LayoutItemImageOptions : ImageOptions
 	{
-		ContentAlignment alignment = ContentAlignment.MiddleLeft;
-		public ContentAlignment Alignment { get => alignment; set { alignment = value; OnChanged(); } }
+		public ContentAlignment Alignment { get; set; }
 	}
 
 	public class LayoutControlItem : BaseLayoutItem
@@ -90,7 +89,7 @@ namespace DevExpress.XtraLayout
 		public Control Control { get => control; set { control = value; AppliedVisible = null; Changed(); } }
 		public int TextToControlDistance { get => textToControlDistance; set { textToControlDistance = value; Changed(); } }
 		public ContentAlignment ControlAlignment { get; set; }
-		public bool FillControlToClientArea { get; set; } = true;
+		public bool FillControlToClientArea { get; set; }
 		public TextAlignModeItem TextAlignMode { get; set; }
 		public Locations TextLocation { get; set; }
 		public LayoutItemImageOptions ImageOptions { get; } = new LayoutItemImageOptions();
@@ -111,7 +110,7 @@ namespace DevExpress.XtraLayout
 		public bool GroupBordersVisible { get => groupBordersVisible; set { groupBordersVisible = value; Changed(); } }
 		public bool ExpandButtonVisible { get; set; }
 		public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
-		public bool ShowInCustomizationForm { get; set; } = true;
+		public bool ShowInCustomizationForm { get; set; }
 		internal bool IsTabPage => Parent is TabbedControlGroup;
 		internal bool HasFrame => GroupBordersVisible && !IsTabPage;
 		internal const int CaptionHeight = 24, Border = 3;

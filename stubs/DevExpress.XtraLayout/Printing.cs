@@ -9,7 +9,6 @@ namespace DevExpress.XtraPrinting.Preview
 	public class SystemPrintDialogRunner : PrintDialogRunner { }
 }
 
-namespace DevExpress.XtraPrinting { internal static class NamespaceAnchor { } }
 namespace DevExpress.XtraPrinting.Control { internal static class NamespaceAnchor { } }
 namespace DevExpress.XtraPrinting.HtmlExport.Native { internal static class NamespaceAnchor { } }
 namespace DevExpress.XtraPrintingLinks { internal static class NamespaceAnchor { } }

@@ -40,7 +40,7 @@ namespace DevExpress.XtraTreeList.Nodes
 		internal object[] Values;
 		internal bool expanded;
 		bool visible = true;
-		int imageIndex = -1, selectImageIndex = -1, stateImageIndex = -1;
+		int imageIndex = -1, selectImageIndex = -1;
 		CheckState checkState;
 		internal TreeListNode(TreeList tree, int id, object[] values) { TreeList = tree; Id = id; Values = values; Nodes = new TreeListNodes(tree, this); }
 		internal TreeListNodes Owner { get; set; }
@@ -60,7 +60,7 @@ namespace DevExpress.XtraTreeList.Nodes
 		// ImageIndex is drawn from SelectImageList while the node is not focused, SelectImageIndex while it is.
 		public int ImageIndex { get => imageIndex; set { imageIndex = value; TreeList.Invalidate(); } }
 		public int SelectImageIndex { get => selectImageIndex; set { selectImageIndex = value; TreeList.Invalidate(); } }
-		public int StateImageIndex { get => stateImageIndex; set { stateImageIndex = value; TreeList.Invalidate(); } }
+		public int StateImageIndex { get; } = -1;
 		public CheckState CheckState { get => checkState; set { checkState = value; TreeList.Invalidate(); } }
 		public bool Checked { get => checkState == CheckState.Checked; set => CheckState = value ? CheckState.Checked : CheckState.Unchecked; }
 		public bool Selected

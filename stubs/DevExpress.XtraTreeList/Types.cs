@@ -12,20 +12,19 @@ using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
-using DevExpress.XtraTreeList.ViewInfo;
 
 namespace DevExpress.XtraTreeList
 {
-	public enum DragNodesMode { None, Single, Multiple }
-	public enum DropNodesMode { Default, Standard, Advanced }
-	public enum TreeListEditorShowMode { Default, MouseDown, MouseUp, Click }
+	public enum DragNodesMode { None, Multiple }
+	public enum DropNodesMode { Default, Advanced }
+	public enum TreeListEditorShowMode { MouseUp }
 	public enum DefaultNodeCheckBoxStyle { Default, Check }
 
 	public class TreeListOptionsBehavior
 	{
 		public bool Editable { get; set; } = true;
 		public TreeListEditorShowMode EditorShowMode { get; set; }
-		public bool ImmediateEditor { get; set; } = true;
+		public bool ImmediateEditor { get; set; }
 		public bool ShowEditorOnMouseUp { get; set; }
 	}
 	public class TreeListOptionsClipboard
@@ -39,13 +38,13 @@ namespace DevExpress.XtraTreeList
 		public DragNodesMode DragNodesMode { get; set; }
 		public DropNodesMode DropNodesMode { get; set; }
 	}
-	public class TreeListOptionsLayout { public bool AddNewColumns { get; set; } = true; }
-	public class TreeListOptionsMenu { public bool ShowExpandCollapseItems { get; set; } = true; }
-	public class TreeListOptionsNavigation { public bool MoveOnEdit { get; set; } = true; }
-	public class TreeListOptionsPrint { public bool PrintPageHeader { get; set; } = true; }
+	public class TreeListOptionsLayout { public bool AddNewColumns { get; set; } }
+	public class TreeListOptionsMenu { public bool ShowExpandCollapseItems { get; set; } }
+	public class TreeListOptionsNavigation { public bool MoveOnEdit { get; set; } }
+	public class TreeListOptionsPrint { public bool PrintPageHeader { get; set; } }
 	public class TreeListOptionsSelection
 	{
-		public bool EnableAppearanceFocusedCell { get; set; } = true;
+		public bool EnableAppearanceFocusedCell { get; set; }
 		public bool MultiSelect { get; set; }
 	}
 	public class TreeListOptionsView
@@ -54,7 +53,7 @@ namespace DevExpress.XtraTreeList
 		public bool ShowCheckBoxes { get; set; }
 		public bool ShowColumns { get; set; } = true;
 		public bool ShowHorzLines { get; set; } = true;
-		public bool ShowIndicator { get; set; } = true;
+		public bool ShowIndicator { get; set; }
 		public bool ShowVertLines { get; set; } = true;
 	}
 	public class TreeListAppearanceCollection
@@ -117,35 +116,27 @@ namespace DevExpress.XtraTreeList
 	public delegate void CheckNodeEventHandler(object sender, CheckNodeEventArgs e);
 	public class FocusedNodeChangedEventArgs : NodeEventArgs
 	{
-		public FocusedNodeChangedEventArgs(TreeListNode oldNode, TreeListNode node) : base(node) { OldNode = oldNode; }
-		public TreeListNode OldNode { get; }
+		public FocusedNodeChangedEventArgs(TreeListNode node) : base(node) { }
 	}
 	public delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
 	public class CellValueChangedEventArgs : NodeEventArgs
 	{
-		public CellValueChangedEventArgs(TreeListNode node, TreeListColumn column, object value) : base(node) { Column = column; Value = value; }
-		public TreeListColumn Column { get; }
+		public CellValueChangedEventArgs(TreeListNode node, object value) : base(node) { Value = value; }
 		public object Value { get; }
 	}
 	public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
-	public class BeforeDragNodeEventArgs : NodeEventArgs
-	{
-		public BeforeDragNodeEventArgs(TreeListNode node) : base(node) { }
-		public bool CanDrag { get; set; } = true;
-	}
+	public class BeforeDragNodeEventArgs : NodeEventArgs { public BeforeDragNodeEventArgs(TreeListNode node) : base(node) { } }
 	public delegate void BeforeDragNodeEventHandler(object sender, BeforeDragNodeEventArgs e);
 	public class AfterDragNodeEventArgs : NodeEventArgs { public AfterDragNodeEventArgs(TreeListNode node) : base(node) { } }
 	public delegate void AfterDragNodeEventHandler(object sender, AfterDragNodeEventArgs e);
-	public class TreeNodeAttachEventArgs : NodeEventArgs { public TreeNodeAttachEventArgs(TreeListNode node) : base(node) { } }
+	// Named only by a using alias of the program.
+	public class TreeNodeAttachEventArgs : EventArgs { }
 
 	public class CustomDrawNodeCheckBoxEventArgs : EventArgs
 	{
-		public CustomDrawNodeCheckBoxEventArgs(TreeListNode node, Graphics graphics, Rectangle bounds) { Node = node; Graphics = graphics; Bounds = bounds; }
+		public CustomDrawNodeCheckBoxEventArgs(TreeListNode node) { Node = node; }
 		public TreeListNode Node { get; }
-		public Graphics Graphics { get; }
-		public Rectangle Bounds { get; }
 		public CheckObjectArgs ObjectArgs { get; } = new CheckObjectArgs();
-		public bool Handled { get; set; }
 		public class CheckObjectArgs { public ObjectState State { get; set; } }
 	}
 	public delegate void CustomDrawNodeCheckBoxEventHandler(object sender, CustomDrawNodeCheckBoxEventArgs e);
@@ -158,17 +149,7 @@ namespace DevExpress.XtraTreeList
 		public bool Handled { get; set; }
 	}
 	public delegate void CustomDrawNodeImagesEventHandler(object sender, CustomDrawNodeImagesEventArgs e);
-	public class CustomDrawNodeCellEventArgs : EventArgs
-	{
-		public CustomDrawNodeCellEventArgs(TreeListNode node, TreeListColumn column, Graphics graphics, Rectangle bounds, string cellText)
-		{ Node = node; Column = column; Graphics = graphics; Bounds = bounds; CellText = cellText; }
-		public TreeListNode Node { get; }
-		public TreeListColumn Column { get; }
-		public Graphics Graphics { get; }
-		public Rectangle Bounds { get; }
-		public string CellText { get; set; }
-		public bool Handled { get; set; }
-	}
+	public class CustomDrawNodeCellEventArgs : EventArgs { }
 	public delegate void CustomDrawNodeCellEventHandler(object sender, CustomDrawNodeCellEventArgs e);
 }
 
@@ -178,7 +159,7 @@ namespace DevExpress.XtraTreeList.Columns
 	{
 		string caption = ""; int visibleIndex = -1;
 		internal TreeList TreeList;
-		public string Name { get; set; } = "";
+		public string Name { get; set; }
 		public string FieldName { get; set; } = "";
 		public string Caption { get => caption; set { caption = value; TreeList?.Invalidate(); } }
 		public int VisibleIndex { get => visibleIndex; set { visibleIndex = value; TreeList?.LayoutChanged(); } }
@@ -227,12 +208,10 @@ namespace DevExpress.XtraTreeList.ViewInfo
 		public class ResourceCache
 		{
 			public Size SelectImageSize { get; internal set; }
-			public Size StateImageSize { get; internal set; }
 		}
 		internal RowInfo CalcRowInfo(TreeListNode node, Rectangle bounds)
 		{
 			RC.SelectImageSize = ImageSize(TreeList.SelectImageList);
-			RC.StateImageSize = ImageSize(TreeList.StateImageList);
 			var ri = new RowInfo(node, bounds, node == TreeList.FocusedNode ? node.SelectImageIndex : node.ImageIndex, node.StateImageIndex);
 			int x = bounds.X + node.Level * Indent;
 			ri.ButtonBounds = new Rectangle(x, bounds.Y, Indent, bounds.Height);
@@ -246,7 +225,8 @@ namespace DevExpress.XtraTreeList.ViewInfo
 			return ri;
 		}
 		protected virtual void CalcSelectImageBounds(RowInfo rInfo, Rectangle indentBounds) => rInfo.SelectImageBounds = Place(RC.SelectImageSize, indentBounds);
-		protected virtual void CalcStateImageBounds(RowInfo rInfo, Rectangle indentBounds) => rInfo.StateImageBounds = Place(RC.StateImageSize, indentBounds);
+		// The tree has no state image list, so a row has no state image.
+		protected virtual void CalcStateImageBounds(RowInfo rInfo, Rectangle indentBounds) { }
 		static Rectangle Place(Size s, Rectangle r) => s.IsEmpty ? Rectangle.Empty : new Rectangle(r.X, r.Y + (r.Height - s.Height) / 2, s.Width, s.Height);
 		internal static Size ImageSize(object images) => images is ImageCollection c ? c.ImageSize : images is ImageList l ? l.ImageSize : Size.Empty;
 	}

@@ -39,8 +39,7 @@ namespace Jalrirel.License.Core
             }
             catch (Exception) { }
         }
-        public static string GetRegistryValue(string path, string name) => GetRegistryValue(path, name, false);
-        public static string GetRegistryValue(string path, string name, bool machineWide)
+        public static string GetRegistryValue(string path, string name, bool machineWide = false)
         {
             try
             {
@@ -51,8 +50,7 @@ namespace Jalrirel.License.Core
             }
             catch (Exception) { return ""; }
         }
-        public static void SetRegistryValue(string root, string path, string name, string value) => SetRegistryValue(root, path, name, value, false);
-        public static void SetRegistryValue(string root, string path, string name, string value, bool machineWide)
+        public static void SetRegistryValue(string root, string path, string name, string value, bool machineWide = false)
         {
             try
             {

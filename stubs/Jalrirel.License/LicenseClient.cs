@@ -58,8 +58,7 @@ namespace Jalrirel.License.Core
     public class LicenseClient
     {
         private string sessionId = "";
-        public LicenseClient() { }
-        public LicenseClient(LicenseClientModes mode) { }
+        public LicenseClient(LicenseClientModes mode = LicenseClientModes.USING_LICENSE_SERVER) { }
         public string ServerIp { get; set; }
         public int ServerPort { get; set; }
         public event Action<bool> OnKillProcess;

@@ -17,11 +17,10 @@ namespace AxVIZCore2DMLib
 		[AttributeUsage(AttributeTargets.Class, Inherited = false)]
 		public sealed class ClsidAttribute : Attribute
 		{
-			public ClsidAttribute(string clsid) { Value = clsid; }
-			public string Value { get; }
+			public ClsidAttribute(string clsid) { }
 		}
 		public delegate void AboutBoxDelegate();
-		public enum ActiveXInvokeKind { MethodInvoke, PropertyGet, PropertySet }
+		public enum ActiveXInvokeKind { MethodInvoke }
 		public class InvalidActiveXStateException : Exception
 		{
 			public InvalidActiveXStateException(string name, ActiveXInvokeKind kind) : base($"{kind} {name}: the ActiveX control is not created yet.") { }
@@ -40,19 +39,17 @@ namespace AxVIZCore2DMLib
 
 		private readonly Guid clsid;
 		private object instance;
-		private AboutBoxDelegate aboutBox;
 
 		protected AxHost(string clsid)
 		{
 			this.clsid = new Guid(clsid);
 			SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.ResizeRedraw | ControlStyles.Selectable, true);
 		}
-		protected void SetAboutBoxDelegate(AboutBoxDelegate d) => aboutBox = d;
-		public object GetOcx() => instance;
+		protected void SetAboutBoxDelegate(AboutBoxDelegate d) { }
+		protected object GetOcx() => instance;
 		protected virtual void AttachInterfaces() { }
 		protected virtual void CreateSink() { }
 		protected virtual void DetachSink() { }
-		public void ShowAboutBox() => aboutBox?.Invoke();
 		public void BeginInit() { }
 		public void EndInit() => CreateOcx();
 		private void CreateOcx()

@@ -33,7 +33,7 @@ namespace VIZCore2DMLib
 		readonly Control host;
 		readonly List<_DVIZCore2DMEvents> sinks = new List<_DVIZCore2DMEvents>();
 		Drawing drawing;
-		string file, reviewFile, language, languagePath, runtimeKey, compareFilter = "", compareFile;
+		string file, reviewFile, compareFilter = "";
 		readonly List<Review> reviews = new List<Review>();
 		int nextIdx, mode;
 		bool changed, repeat, text2Vector, mono, mini, wheelForwardIn = true, zoomAtMouse = true, printArea;
@@ -52,9 +52,9 @@ namespace VIZCore2DMLib
 		void Fire(Action<_DVIZCore2DMEvents> raise) { foreach (var s in sinks.ToArray()) raise(s); }
 
 		public void AboutBox() => MessageBox.Show(host, "VIZCore2DM (stand-in 2D engine)");
-		public bool RegisterRuntimeKey(string strKey, string strCode) { runtimeKey = strKey; return true; }
+		public bool RegisterRuntimeKey(string strKey, string strCode) => true;
 		public int SetLicenseFile(string strFile) => 0;
-		public void SetLanguage(string strLanguageType, string strFilePath) { language = strLanguageType; languagePath = strFilePath; }
+		public void SetLanguage(string strLanguageType, string strFilePath) { }
 
 		#region File
 		public void Open(string strFile)
@@ -299,7 +299,7 @@ namespace VIZCore2DMLib
 				}
 				var mine = new HashSet<string>(drawing.Entities.Select(e => e.Key));
 				compareNew = other.Entities.Where(e => !mine.Contains(e.Key)).ToList();
-				compareResult = result; compareFile = strFile;
+				compareResult = result;
 				Fire(s => s.OnProgressState(2, 100));
 			}
 			finally { Fire(s => s.OnProgressHide()); }

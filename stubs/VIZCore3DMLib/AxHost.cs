@@ -16,11 +16,10 @@ namespace AxVIZCore3DMLib
 		[AttributeUsage(AttributeTargets.Class, Inherited = false)]
 		public sealed class ClsidAttribute : Attribute
 		{
-			public ClsidAttribute(string clsid) { Value = clsid; }
-			public string Value { get; }
+			public ClsidAttribute(string clsid) { }
 		}
 		public delegate void AboutBoxDelegate();
-		public enum ActiveXInvokeKind { MethodInvoke, PropertyGet, PropertySet }
+		public enum ActiveXInvokeKind { MethodInvoke }
 		public class InvalidActiveXStateException : Exception
 		{
 			public InvalidActiveXStateException(string name, ActiveXInvokeKind kind) : base($"{kind} {name}: the ActiveX control is not created yet.") { }
@@ -38,15 +37,13 @@ namespace AxVIZCore3DMLib
 
 		private readonly Guid clsid;
 		private object instance;
-		private AboutBoxDelegate aboutBox;
 
 		protected AxHost(string clsid) { this.clsid = new Guid(clsid); SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.Selectable, true); }
-		protected void SetAboutBoxDelegate(AboutBoxDelegate d) => aboutBox = d;
+		protected void SetAboutBoxDelegate(AboutBoxDelegate d) { }
 		protected object GetOcx() => instance;
 		protected virtual void AttachInterfaces() { }
 		protected virtual void CreateSink() { }
 		protected virtual void DetachSink() { }
-		public void ShowAboutBox() => aboutBox?.Invoke();
 		public void BeginInit() { }
 		public void EndInit() => CreateOcx();
 		private void CreateOcx()
@@ -69,7 +66,6 @@ namespace AxVIZCore3DMLib
 			base.Dispose(disposing);
 		}
 		protected static Color GetColorFromOleColor(uint color) => ColorTranslator.FromOle((int)color);
-		protected static uint GetOleColorFromColor(Color color) => (uint)ColorTranslator.ToOle(color);
 		protected static Image GetPictureFromIPicture(object picture) => picture as Image;
 	}
 }

@@ -66,7 +66,7 @@ namespace VIZCore3DMLib
 			}
 			return path;
 		}
-		public void SetBackgroundColor(uint top, uint bottom) { background = top; Put("BackgroundColor", top, bottom); Redraw(); }
+		public void SetBackgroundColor(uint top, uint bottom) { background = top; Redraw(); }
 		public string GetCurrentScreenToFile(ushort w, ushort h, ushort quality, ushort fitInBound, ushort fitForced, uint back, ushort viewSized) => viewSized == 1 ? Picture(0, 0, back) : Picture(w, h, back);
 		public string GetCurrentScreenToFileByMemBuffer() => Picture(0, 0, background);
 		// A 2D drawing of the model (or of a section of it) is the drawing of the visible parts, written to the output file.

@@ -242,7 +242,7 @@ namespace VIZCore3DMLib
 		public int GetTriangleCount() => Parts.Where(n => !n.Unloaded).Sum(n => n.Triangles);
 		public int HasAuthority(string file) => 0;
 		public ushort GetAuthorityFileCount() => 0;
-		public int RegisterRuntimeKey(string module, string key) { Put("RuntimeKey", module, key); return string.IsNullOrEmpty(key) ? 0 : 1; }
+		public int RegisterRuntimeKey(string module, string key) => string.IsNullOrEmpty(key) ? 0 : 1;
 		public int SetLicenseFile(string file) => 0;
 		public int SetLicenseString(string licence) => 0;
 
@@ -275,7 +275,7 @@ namespace VIZCore3DMLib
 			foreach (var n in list.SelectMany(Subtree)) { n.Unloaded = false; if (show == 1) n.Visible = true; }
 			Raise(s => s.OnChangedNodeIndex(0, "", "", string.Join(Col.ToString(), list.Select(n => n.Index)), "")); Redraw();
 		}
-		public void SetUncheckToUnload(ushort unload) => Put("UncheckToUnload", unload);
+		public void SetUncheckToUnload(ushort unload) { }
 		public void RemoveSelectedNodes()
 		{
 			var gone = selection.Select(i => At(i)).Where(n => n != null && n.Index != 0).SelectMany(Subtree).Distinct().ToList();

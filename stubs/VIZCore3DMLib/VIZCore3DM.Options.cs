@@ -29,7 +29,6 @@ namespace VIZCore3DMLib
 		public float GetUndercurSideTolAngle() => Bag<float>("UndercutSideTolAngle");
 		public void MISLFillISPlane(bool fill, bool all) => Put("FillISPlane", fill);
 		public bool MISLIsFillISPlane() => Bag<bool>("FillISPlane");
-		public bool IsInMarkupState() => false;
 		// Undo history: the nodes' edit state (visibility, colour, transparency, move, turn) before each change that
 		// Redraw sees; opening, importing or removing nodes starts the history over.
 		private readonly Stack<Dictionary<int, string>> undo = new Stack<Dictionary<int, string>>(), redo = new Stack<Dictionary<int, string>>();

@@ -1,7 +1,7 @@
 // Stand-in engine, continued: reviews (folders, notes, markups, measures, user views, reference axes), their
 // comments and styles, review groups of nodes, snapshots, and the review file (.vzr) in the stand-in's own tab-separated
-// form. Notes and the point and distance measures wait for a click in the view, as the real engine's do; the clicked
-// part stands for the picked point (its box centre). Measures computed from node boxes (bound box, part distance) are
+// form. Notes and the point and distance measures wait for a click in the view (or a typed point), as the real engine's
+// do; the clicked part stands for the picked point (its box centre). Measures computed from node boxes (bound box, part distance) are
 // made without picking; the measures that pick edges, surfaces or circles take no pick here.
 using System;
 using System.Collections.Generic;
@@ -21,7 +21,7 @@ namespace VIZCore3DMLib
 	public partial class VIZCore3DM
 	{
 		// Review_Kind values (VIZMConnector)
-		private const int Rk2DNote = 2, Rk3DNote = 3, RkDistance = 20, RkPos = 36, RkXAxis = 44, RkDraw = 6, RkFolder = 7, RkBoundBox = 12, RkGroup = 23, RkPartMin = 32, RkSurfaceNote = 47, RkRoughness = 48, RkTolerancing = 49, RkRefAxis = 50, RkUserView = 51;
+		private const int Rk2DNote = 2, Rk3DNote = 3, RkDistance = 20, RkPos = 36, RkXAxis = 44, RkFolder = 7, RkBoundBox = 12, RkGroup = 23, RkPartMin = 32, RkSurfaceNote = 47, RkRoughness = 48, RkTolerancing = 49, RkRefAxis = 50, RkUserView = 51;
 		private const int FolderUserView = 3;
 		private const string ReviewHeader = "VIZCore3DM stand-in reviews 1";
 		private readonly List<Review> reviews = new List<Review>();
@@ -50,16 +50,27 @@ namespace VIZCore3DMLib
 		// A user view keeps the current camera (the program passes no camera of its own) and restores it when selected.
 		public int AddUserView(string title, string camera) { int id = AddReview(RkUserView, title, camera, null, -1, FolderUserView); Rev(id).Camera = CameraRow(); return id; }
 		public int AddUserViewWithDraw(string title, string description) { int id = AddReview(RkUserView, title, description, null, -1, FolderUserView); Rev(id).Camera = CameraRow(); return id; }
-		// The command waiting for a click in the view (null: none); it gets the clicked part, or null for the background.
-		private Action<Node> pickCommand;
-		private bool Picked(Node n) { if (pickCommand == null) return false; pickCommand(n); return true; }
+		// The command waiting for a click in the view (null: none); it gets the clicked part (null for the background)
+		// and the picked point (the part's box centre), or no part and a point typed by the user.
+		private Action<Node, float[]> pickCommand;
+		// The last point a command took: typed points may be given relative to it.
+		private float[] refPoint;
+		private bool Picked(Node n) { if (pickCommand == null) return false; pickCommand(n, n == null ? null : refPoint = Centre3(n)); return true; }
 		public void CommandOut() => pickCommand = null;
+		public bool IsInMarkupState() => pickCommand != null;
+		public void AddGeoMeasureUserRefPositionPoint(float x, float y, float z, bool relative)
+		{
+			if (pickCommand == null || relative && refPoint == null) return;
+			var r = relative ? refPoint : new float[3];
+			pickCommand(null, refPoint = new[] { r[0] + x, r[1] + y, r[2] + z });
+		}
+		public string UserGeoMeasureRefPosition() => refPoint == null ? "" : Join(refPoint[0], refPoint[1], refPoint[2]);
 		// A note is placed by one click (a surface note only on a part); the command then ends.
-		private void PickNote(int kind, Func<Node, string> title, string text, string style = "") => pickCommand = n =>
+		private void PickNote(int kind, Func<Node, string> title, string text, string style = "") => pickCommand = (n, at) =>
 		{
 			if (n == null && kind == RkSurfaceNote) return;
 			pickCommand = null;
-			AddReview(kind, title(n), text, n == null ? null : Centre3(n), -1, 0, style);
+			AddReview(kind, title(n), text, at, -1, 0, style);
 		};
 		public void Add2DNote(string title, string text) => PickNote(Rk2DNote, n => title, text);
 		public void Add3DNote(string title, string text) => PickNote(Rk3DNote, n => title, text);
@@ -67,10 +78,10 @@ namespace VIZCore3DMLib
 		private void PickMeasure(int kind, int count, Func<float[][], string> value)
 		{
 			var picks = new List<float[]>();
-			pickCommand = n =>
+			pickCommand = (n, at) =>
 			{
-				if (n == null) return;
-				picks.Add(Centre3(n));
+				if (at == null) return;
+				picks.Add(at);
 				if (picks.Count < count) return;
 				var p = picks.ToArray(); picks.Clear();
 				if (Bag<int>("MeasureRepeatMode") == 0) pickCommand = null;

@@ -1,6 +1,7 @@
-// Stand-in engine, continued: the engine's settings as a property bag (every Set/Use/Enable/Show stores its
-// arguments and the matching Get/Is returns them), and the interactive commands (picking, measuring and
-// drawing in the view with the mouse) that a plain stand-in of a renderer has no view for, answered as done.
+// Stand-in engine, continued: the engine's settings as a property bag (a Set/Use/Enable/Show whose value is read
+// back stores its arguments and the matching Get/Is returns them; a Get with no setter gives the default), and the
+// interactive commands (picking, measuring and drawing in the view with the mouse) that a plain stand-in of a
+// renderer has no view for, answered as done.
 namespace VIZCore3DMLib
 {
 	public partial class VIZCore3DM
@@ -46,7 +47,6 @@ namespace VIZCore3DMLib
 		public void AddGeoLinkedDistanceMeasure() { }
 		public void AddGeoMaterialPropertyMeasure() { }
 		public void AddGeoMaxDistanceMeasure() { }
-		public void AddGeoMeasureUserRefPositionPoint(float p0, float p1, float p2, bool p3) { }
 		public void AddGeoMergeBody() { }
 		public void AddGeoMinDistanceMeasure() { }
 		public void AddGeoMirriorPartMoveByPosPick(int value) { }
@@ -99,7 +99,7 @@ namespace VIZCore3DMLib
 		public void EnableRestoreAllNodesTransform(ushort value) { }
 		public void EnableShapeCache(ushort value) { }
 		public void ExitUserViewDrawItemMode() { }
-		public int GetAddMeasurement() => Bag<int>("AddMeasurement");
+		public int GetAddMeasurement() => 0;
 		public int GetAniKeyAnimationRepeatMode() => Bag<int>("AniKeyAnimationRepeatMode");
 		public int GetAniKeyAnimationShowEffect() => Bag<int>("UseAniKeyAnimationShowEffect");
 		public int GetAniKeyAnimationShowEffectMoveAxis() => Bag<int>("AniKeyAnimationShowEffectMoveAxis");
@@ -107,7 +107,7 @@ namespace VIZCore3DMLib
 		public float GetAniKeyAnimationShowEffectTimeLength() => Bag<float>("AniKeyAnimationShowEffectTimeLength");
 		public int GetAniKeyAnimationUseCameraKeyMode() => Bag<int>("AniKeyAnimationUseCameraKeyMode");
 		public int GetAniKeyAnimationUseModelKeyMode() => Bag<int>("AniKeyAnimationUseModelKeyMode");
-		public int GetCadSubType() => Bag<int>("CadSubType");
+		public int GetCadSubType() => 0;
 		public void GetClashTestNodeMatrix(ushort p0, short p1) { }
 		public bool GetClashTestResultViewMode() => Bag<bool>("ClashTestResultViewMode");
 		public int GetDraftAnalysisAxisDirection() => Bag<int>("DraftAnalysisAxisDirection");
@@ -160,7 +160,7 @@ namespace VIZCore3DMLib
 		public uint GetMarkupBackColor() => Bag<uint>("MarkupBackColor");
 		public uint GetMarkupFontColor() => Bag<uint>("MarkupFontColor");
 		public int GetMarkupFontSize() => Bag<int>("MarkupFontSize");
-		public string GetMatrixTransUserAxis() => Bag<string>("MatrixTransUserAxis");
+		public string GetMatrixTransUserAxis() => "";
 		public int GetMeasureDisplayUnit() => Bag<int>("MeasureDisplayUnit");
 		public int GetMeasureMassDisplayUnit() => Bag<int>("MeasureMassDisplayUnit");
 		public int GetMeasureSrcUnit() => Bag<int>("MeasureSrcUnit");
@@ -203,22 +203,22 @@ namespace VIZCore3DMLib
 		public uint GetReviewNoteItemLineColor() => Bag<uint>("ReviewNoteItemLineColor");
 		public float GetReviewNoteItemLineWidth() => Bag<float>("ReviewNoteItemLineWidth");
 		public int GetReviewNoteItemTextBackTransparent() => Bag<int>("ReviewNoteItemTextBackTransparent");
-		public int GetSectionLineModeParam() => Bag<int>("SectionLineModeParam");
+		public int GetSectionLineModeParam() => 0;
 		public bool GetSelectNodeHandleDisassembleByAxis() => Bag<bool>("SelectNodeHandleDisassembleByAxis");
 		public bool GetSelectNodeHandleDisassembleBySphere() => Bag<bool>("SelectNodeHandleDisassembleBySphere");
-		public uint GetSelectedMISCColor() => Bag<uint>("SelectedMISCColor");
-		public string GetSelectedRefAxisAxisDir() => Bag<string>("SelectedRefAxisAxisDir");
-		public int GetSelectedRefAxisID() => Bag<int>("SelectedRefAxisID");
+		public uint GetSelectedMISCColor() => 0;
+		public string GetSelectedRefAxisAxisDir() => "";
+		public int GetSelectedRefAxisID() => 0;
 		public string GetSelectionColor() => Bag<string>("SelectionColor");
 		public int GetShowHandle() => Bag<int>("ShowHandle");
 		public int GetShowLinkedDistanceAccValue() => Bag<int>("ShowLinkedDistanceAccValue");
 		public uint GetSurfaceSelectionColor() => Bag<uint>("SurfaceSelectionColor");
 		public int GetUndercutAxisDirection() => Bag<int>("UndercutAxisDirection");
 		public int GetUseMeasureTextDXDYDZ() => Bag<int>("UseMeasureTextDXDYDZ");
-		public int GetViewPosByRefAxisID() => Bag<int>("ViewPosByRefAxisID");
-		public string GetVisibleBodySurfaceColor(string p0, bool p1) => Bag<string>("VisibleBodySurfaceColor");
-		public string GetVisibleBodySurfaceID(string value) => Bag<string>("VisibleBodySurfaceID");
-		public int GetVisibleBodySurfaceNum(string p0, bool p1) => Bag<int>("VisibleBodySurfaceNum");
+		public int GetViewPosByRefAxisID() => 0;
+		public string GetVisibleBodySurfaceColor(string p0, bool p1) => "";
+		public string GetVisibleBodySurfaceID(string value) => "";
+		public int GetVisibleBodySurfaceNum(string p0, bool p1) => 0;
 		public int GetWalkThroughUpAxis() => Bag<int>("WalkThroughUpAxis");
 		public float GetWalkthroughNavigationAngularSpeed() => Bag<float>("WalkthroughNavigationAngularSpeed");
 		public float GetWalkthroughNavigationSpeed() => Bag<float>("WalkthroughNavigationSpeed");
@@ -294,7 +294,7 @@ namespace VIZCore3DMLib
 		public void SetAniKeyAnimationUseModelKeyMode(ushort value) { Put("AniKeyAnimationUseModelKeyMode", value); }
 		public void SetBackgroundMode(ushort value) { }
 		public void SetBoxSelectionAsPrint() { }
-		public void SetBoxSelectionWithImageCapture(bool value) { Put("BoxSelectionWithImageCapture", value); }
+		public void SetBoxSelectionWithImageCapture(bool value) { }
 		public void SetCameraRotateWithUpVector(ushort value) { }
 		public void SetClashTestCamera(ushort p0, short p1, uint p2) { }
 		public void SetClashTestCurrentCameraInfo() { }
@@ -492,7 +492,6 @@ namespace VIZCore3DMLib
 		public void UseResultViewClipPlane(ushort value) { Put("UseResultViewClipPlane", value); }
 		public void UseVideoRamWithMeshBuffer(bool value) { }
 		public void UseWireBoxRenderUnderControl(ushort value) { Put("UseWireBoxRenderUnderControl", value); }
-		public string UserGeoMeasureRefPosition() => "";
 		public void ViewNearPlan(bool value) { }
 		public void WaitGarbageCollector() { }
 	}

@@ -4,7 +4,6 @@
 // nodes' boxes. This file: the event connection point and the settings bag.
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Globalization;
 using System.Linq;
 

@@ -34,7 +34,7 @@ namespace JalrirelVIZDesign.Tests
         static List<string> Names(IEnumerable<TreeListNode> nodes) => nodes.Select(n => n.GetDisplayText(0)).ToList();
         static string Temp(string name) => Path.Combine(Path.GetTempPath(), "viz2d-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "-" + name);
 
-        static VIZDesign2DViewForm Open2D(string file = "two_layers.dxf")
+        internal static VIZDesign2DViewForm Open2D(string file = "two_layers.dxf")
         {
             Assert.True(Main.OpenFile(AppFixture.DataFile(file)));
             var view = Assert.IsType<VIZDesign2DViewForm>(App.Current);

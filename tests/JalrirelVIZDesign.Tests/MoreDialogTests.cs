@@ -1,0 +1,219 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid.Views.Grid;
+using Jalrirel.VIZDesign;
+using Jalrirel.VIZDesign.Dialogs;
+using Jalrirel.VIZDesign.Interface;
+using Jalrirel.VIZDesign.Util;
+using VIZMConnector;
+using Xunit;
+using static JalrirelVIZDesign.Tests.StartUi;
+
+namespace JalrirelVIZDesign.Tests
+{
+    // The rest of the dialogs with logic of their own, opened from their callers, and the measure tools' double-click.
+    public class MoreDialogTests
+    {
+        static VIZDesignViewForm Open(string file = "two_solids.stl") => Ui3D.Open(file);
+
+        [Fact]
+        public void SetTimeSpreadsModelAndCameraKeysOverTheNewLength()
+        {
+            var view = Open();
+            Press("barAddAnimation");
+            var timeline = view.animationTimeLineCtrl;
+            void Tool(string name, int times = 1) { for (int i = 0; i < times; i++) Field<ToolStripItem>(timeline, name).PerformClick(); }
+            Tool("tsKeyItem"); Tool("tsAfterFrame", 3); Tool("tsKeyItem"); Tool("tsAfterFrame", 6); Tool("tsKeyItem");
+            Tool("tsBeforeFrame", 4); Tool("tsCamera");
+            string current = null;
+            Answer<frmSetTime>(f => { current = Field<Control>(f, "lblCurrentValue").Text; Field<SpinEdit>(f, "seTimeLength").Value = 1.0m; Click(f, "btnOK"); });
+            Press("btnAnimationSetTime");
+            Assert.Equal(0.5.ToString("0.00") + " s", current);
+            // The keys as the timeline reads them back from the engine (frame = 0.05 s).
+            var render = timeline.render;
+            render.LoadModelData(); render.LoadCameraData();
+            Assert.Equal(new[] { 0, 6, 19 }, render.dicKeyItem.Keys.OrderBy(k => k));
+            Assert.Equal(new[] { 11 }, render.dicCameraItem.Keys);
+            Assert.Equal(1.0f, IVIZZARD.GetAniKeyAnimationTimeLength(view.vizzard), 3);
+        }
+
+        [Fact]
+        public void RenderOptionAppliesTheLightLiveAndOnlyOkKeepsIt()
+        {
+            var view = Open();
+            float applied = 0, shown = 0;
+            Answer<RenderOptionForm>(f => { Field<SpinEdit>(f, "seShininess").Value = 50; Click(f, "btnApply"); applied = IVIZZARD.GetShaderLight(view.vizzard).m_fShininess; Click(f, "btnCancel"); });
+            Press("btnRenderOption");
+            Assert.Equal(50f, applied);
+            Assert.Equal(RenderOptionForm.DefaultLight().m_fShininess, IVIZZARD.GetShaderLight(view.vizzard).m_fShininess);
+            Answer<RenderOptionForm>(f => { Field<SpinEdit>(f, "seShininess").Value = 40; Click(f, "btnOK"); });
+            Press("btnRenderOption");
+            Answer<RenderOptionForm>(f => { shown = f.Light.m_fShininess; Click(f, "btnCancel"); });
+            Press("btnRenderOption");
+            Assert.Equal(40f, shown);
+            Assert.Equal(40f, IVIZZARD.GetShaderLight(view.vizzard).m_fShininess);
+        }
+
+        [Fact]
+        public void TypedPointsAbsoluteOrFromTheLastPickFinishTheWaitingMeasure()
+        {
+            var view = Open("plate_pin.stl");
+            Press("btnCoordMesasure");
+            Answer<AbsolutePointForm>(f => { f.X = 10; f.Y = 20; f.Z = 2; Click(f, "btnOK"); }, f => f.GetType() == typeof(AbsolutePointForm));
+            Press("btnSnapAbsolutePoint");
+            Assert.Equal(new[] { "X 10.00 mm, Y 20.00 mm, Z 2.00 mm" }, ReviewUi.Rows(view.ReviewCtrl.MeasurementCtrl));
+            Press("btnGeoDistanceMeasure");
+            ReviewUi.Click(view, 0);   // the pin's centre 50, 50, 7
+            string reference = null;
+            Answer<ReferencePointForm>(f => { reference = Ui3D.Field<Control>(f, "lblReference").Text; f.Z = -6; Click(f, "btnOK"); });
+            Press("btnSnapRefPoint");
+            Assert.EndsWith("X 50, Y 50, Z 7", reference);
+            Assert.Equal("6.00 mm", ReviewUi.Rows(view.ReviewCtrl.MeasurementCtrl).Last());
+        }
+
+        [Fact]
+        public void AutoPlayIntervalIsKeptInTheSettings()
+        {
+            var view = Open();
+            float old = Configuration.UserViewAutoPlayInterval, shown = 0;
+            WithSettings(() =>
+            {
+                try
+                {
+                    Answer<FrmUserViewAutoPlay>(f => { shown = f.Interval; f.Interval = 2.5f; Click(f, "btnOK"); });
+                    Call(view.viewSettingCtrl, "tmAutoPlayInterval_Click", null, EventArgs.Empty);
+                    Assert.Equal(old, shown);
+                    Assert.Equal(2.5f, Configuration.UserViewAutoPlayInterval);
+                    RereadSettings();
+                    Assert.Equal(2.5f.ToString(), UserConf.Get(USERCONFIGURATION_KEYS.USERVIEW_AUTOPLAYINTERVAL.ToString()));
+                }
+                finally { Configuration.UserViewAutoPlayInterval = old; }
+            });
+        }
+
+        [Fact]
+        public void MaterialEditorFromThePropertyComboAddsOnlyAValidMaterial()
+        {
+            Open();
+            var items = MaterialConfig.RepCombo.Items;
+            int before = items.Count, refusals = 0;
+            Answer<MaterialEditorForm>(f =>
+            {
+                Field<Control>(f, "txtName").Text = "steel;x";
+                Field<SpinEdit>(f, "seGravity").Value = 8.5m;
+                var shown = new List<string>();
+                AnswerMessage(shown);
+                Click(f, "btnAdd");
+                refusals = shown.Count;
+                Field<Control>(f, "txtName").Text = "Brass";
+                Click(f, "btnAdd");
+                Click(f, "btnClose");
+            });
+            // The combo's extra button, as an editor of the property grid shows it.
+            var edit = MaterialConfig.RepCombo.CreateEditor();
+            IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+            All(edit).OfType<Button>().Single(b => Ui3D.Field<EditorButton>(b, "button").Kind == ButtonPredefines.Ellipsis).PerformClick();
+            try
+            {
+                Assert.Equal(1, refusals);
+                Assert.Equal(before + 1, items.Count);
+                var added = Assert.IsType<Material>(items[before]);
+                Assert.Equal(("Brass", 8.5f), (added.Name, added.SpecificGravity));
+            }
+            finally { while (items.Count > before) items.RemoveAt(before); }
+        }
+
+        [Fact]
+        public void VolumeMeasureStartsOnlyWhenItsOffsetIsConfirmed()
+        {
+            Open();
+            var status = Field<BarItem>(AppFixture.Main, "siStatus");
+            status.Caption = "";
+            float offered = 0; string label = null;
+            Answer<OffsetForm>(f => { offered = f.Offset; label = f.Label; Click(f, "btnCancel"); });
+            Press("btnCurvedSurfaceVolumeMeasure");
+            Assert.Equal(1f, offered);
+            Assert.Equal(ResourceManager.GetResource("VIZD_OFFSET_VOLUME"), label);
+            Assert.Equal("", status.Caption);
+            Answer<OffsetForm>(f => { f.Offset = 2.5f; Click(f, "btnOK"); });
+            Press("btnCurvedSurfaceVolumeMeasure");
+            Assert.NotEqual("", status.Caption);
+        }
+
+        [Fact]
+        public void Option2DReversesTheWheelZoom()
+        {
+            var view = Drawing2DTests.Open2D();
+            Answer<Option2DForm>(f => { Field<CheckEdit>(f, "ckWheelForwardZoomIn").Checked = false; Click(f, "btnOK"); });
+            Assert.Equal(DialogResult.OK, view.Option2D.ShowDialog(AppFixture.Main));
+            float before = ISH_VIZ2D.GetZoomRatio(view.VIZCore2DM);
+            Call(view.VIZCore2DM, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 10, 10, 120));
+            Assert.True(ISH_VIZ2D.GetZoomRatio(view.VIZCore2DM) < before);
+        }
+
+        [Fact]
+        public void ExportImageQuestionChoosesNewImagesMissingImagesOrNone()
+        {
+            var view = Open("clash_overlap.stl");
+            ModalAnswers.Run(() => Press("btnClashStart"), f => f.DialogResult = DialogResult.OK);
+            var grid = Field<GridView>(view.ClashResult, "gvClashTestResult");
+            var old = Configuration.ClashTestResultExportImage1;
+            Configuration.ClashTestResultExportImage1 = CLASHRESULT_EXPORTTYPE.ISO;
+            // Exports the report with the row's first image missing and a second one of the user's; gives both paths.
+            string[] Export(string answer)
+            {
+                var row = (ClashResultVO)grid.GetRow(0);
+                row.SnapshotPath1 = ""; row.SnapshotPath2 = "mine";
+                string file = Ui3D.Temp("clash_images.htm");
+                ModalAnswers.Run(() => Press("btnClashExporHTML"), f => { if (f is FrmExportImage) ModalAnswers.Click(f, answer); else ModalAnswers.FileName(f, file); });
+                row = (ClashResultVO)grid.GetRow(0);
+                return new[] { row.SnapshotPath1, row.SnapshotPath2 };
+            }
+            try
+            {
+                Assert.Equal(new[] { "", "mine" }, Export("btnNoImage"));
+                var made = Export("btnMake");
+                Assert.True(File.Exists(made[0]));
+                Assert.Equal("mine", made[1]);
+                var fresh = Export("btnNew");
+                Assert.True(File.Exists(fresh[0]));
+                Assert.Equal("", fresh[1]);
+            }
+            finally { Configuration.ClashTestResultExportImage1 = old; }
+        }
+
+        [Fact]
+        public void DoubleClickOnAMeasureItemTurnsRepeatModeOn()
+        {
+            var view = Open("plate_pin.stl");
+            var repeat = Field<BarCheckItem>(AppFixture.Main, "btnRepeatMeasure");
+            var item = Field<BarButtonItem>(AppFixture.Main, "btnGeoDistanceMeasure");
+            Assert.False(repeat.Checked);
+            try
+            {
+                // The first click starts the tool; the second, within the double-click time, is the item's double-click
+                // (raised as the ribbon's button raises it: the item is hidden, so it has no button on screen).
+                item.PerformClick();
+                typeof(BarItem).GetMethod("OnDoubleClick", Any).Invoke(item, new object[] { null });
+                Assert.True(repeat.Checked);
+                Assert.True(item.Down);
+                for (int i = 0; i < 2; i++) { ReviewUi.Click(view, 0); ReviewUi.Click(view, -0.5f); }
+                Assert.Equal(new[] { "6.00 mm", "6.00 mm" }, ReviewUi.Rows(view.ReviewCtrl.MeasurementCtrl));
+            }
+            finally
+            {
+                repeat.PerformClick();
+                Thread.Sleep(SystemInformation.DoubleClickTime + 50);
+                if (item.Down) item.PerformClick();
+            }
+        }
+    }
+}
