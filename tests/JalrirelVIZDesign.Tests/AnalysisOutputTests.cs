@@ -10,71 +10,18 @@ using Jalrirel.VIZDesign;
 using Jalrirel.VIZDesign.Interface;
 using Jalrirel.VIZDesign.Util;
 using Xunit;
+using static JalrirelVIZDesign.Tests.Ui;
 
 namespace JalrirelVIZDesign.Tests
 {
-    // Answers the modal dialogs a job opens: while the action runs, a timer hands each new modal form to answer,
-    // which fills it in and presses its buttons as the user would; a form it leaves open is cancelled.
-    internal static class ModalAnswers
-    {
-        public static List<Form> Run(Action action, Action<Form> answer)
-        {
-            var seen = new List<Form>();
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !seen.Contains(f)).ToList())
-                {
-                    seen.Add(f);
-                    // Answered from the dialog's own message loop, so that a dialog the answer opens is answered too.
-                    f.BeginInvoke((Action)(() =>
-                    {
-                        try { answer(f); } catch (Exception x) { Console.WriteLine("answer failed: " + x); }
-                        if (f.Visible && f.DialogResult == DialogResult.None) f.DialogResult = DialogResult.Cancel;
-                    }));
-                }
-            };
-            timer.Start();
-            try { action(); Application.DoEvents(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            return seen;
-        }
-        public static T Field<T>(object o, string name)
-        {
-            for (var t = o.GetType(); t != null; t = t.BaseType)
-            {
-                var f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (f != null) return (T)f.GetValue(o);
-            }
-            throw new MissingFieldException(o.GetType().Name, name);
-        }
-        public static void Click(Form f, string button) => Field<IButtonControl>(f, button).PerformClick();
-        // A file dialog's form: types the name and presses Save/Open.
-        public static bool FileName(Form f, string path)
-        {
-            if (f.GetType().FullName != "System.Windows.Forms.CommonDialog+DialogForm") return false;
-            var dlg = Field<CommonDialog>(f, "owner");
-            Field<ComboBox>(dlg, "fileNameComboBox").Text = path;
-            Field<Button>(dlg, "openSaveButton").PerformClick();
-            return true;
-        }
-    }
-
     /// <summary>3D analysis (clash test and its exports), animation, and output/settings/help jobs.</summary>
-    public class AnalysisOutputTests : IDisposable
+    public class AnalysisOutputTests
     {
-        readonly List<string> temp = new List<string>();
-        public void Dispose() { foreach (var f in temp) if (File.Exists(f)) File.Delete(f); }
-        static T Field<T>(object o, string name) => ModalAnswers.Field<T>(o, name);
-        static void Press(string item) => Field<DevExpress.XtraBars.BarItem>(AppFixture.Main, item).PerformClick();
-        string TempFile(string ext) { var f = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ext); temp.Add(f); return f; }
-
         static VIZDesignViewForm Open(string name)
         {
             // The running program's main window has its handle (engine events are marshalled through it).
             Assert.NotEqual(IntPtr.Zero, AppFixture.Main.Handle);
-            Assert.True(AppFixture.Main.OpenFile(AppFixture.DataFile(name)));
-            return App.GetCurrent3DVIZDesignView();
+            return Ui.Open(name);
         }
 
         // The rows as the grid shows them: visible column FieldName -> shown value.
@@ -89,7 +36,7 @@ namespace JalrirelVIZDesign.Tests
         static VIZDesignViewForm Clash()
         {
             var view = Open("clash_overlap.stl");
-            var dialogs = ModalAnswers.Run(() => Press("btnClashStart"), f => f.DialogResult = DialogResult.OK);
+            var dialogs = Answer(() => Press("btnClashStart"), Result(DialogResult.OK));
             Assert.Single(dialogs);   // the "search finished" message
             return view;
         }
@@ -100,7 +47,7 @@ namespace JalrirelVIZDesign.Tests
             var g = gc.Controls.OfType<DataGridView>().Single();
             var r = g.GetCellDisplayRectangle(0, row, false);
             Cursor.Position = gc.PointToScreen(new System.Drawing.Point(g.Left + r.X + r.Width / 2, g.Top + r.Y + r.Height / 2));
-            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(g, new object[] { EventArgs.Empty });
+            Raise(g, "OnDoubleClick", EventArgs.Empty);
         }
 
         [Fact]
@@ -123,8 +70,8 @@ namespace JalrirelVIZDesign.Tests
         public void HtmlExportWritesTheShownResultsToTheChosenFile()
         {
             Clash();
-            string file = TempFile(".htm");
-            var dialogs = ModalAnswers.Run(() => Press("btnClashExporHTML"), f => ModalAnswers.FileName(f, file));
+            string file = Temp("clash.htm");
+            var dialogs = Answer(() => Press("btnClashExporHTML"), FileAnswer(file), Result(DialogResult.Cancel));
             Assert.Equal(2, dialogs.Count);   // the file dialog, then "open the report?" (cancelled)
             string html = File.ReadAllText(file);
             Assert.Contains("clash_overlap.stl", html);
@@ -139,7 +86,7 @@ namespace JalrirelVIZDesign.Tests
             RangeCheck(25m);
             Assert.Equal("25", UserConf.Get(USERCONFIGURATION_KEYS.CLASH_SET_CLASHTOLERANCERANGE.ToString()));
             Assert.Contains(">25<", File.ReadAllText(Configuration.ConfigurationXMLPath));
-            ModalAnswers.Run(() => Press("btnClashStart"), f => f.DialogResult = DialogResult.OK);
+            Answer(() => Press("btnClashStart"), Result(DialogResult.OK));
             Press("btnClashResult");
             DoubleClickRow(Field<GridControl>(view.ClashResult, "gcClashTestResult"), 0);
             var parts = Shown(Field<GridControl>(view.clashResultPartCtrl, "gcClashTestResult"));
@@ -153,7 +100,7 @@ namespace JalrirelVIZDesign.Tests
             var view = Clash();
             Press("btnClashExporUserView");
             // The user view panel: a folder holding one view per result, numbered.
-            var nodes = Field<DevExpress.XtraTreeList.TreeList>(view.viewSettingCtrl, "treeListView").GetNodeList();
+            var nodes = Tree(view.viewSettingCtrl).GetNodeList();
             Assert.Equal(new[] { 0, 1 }, nodes.Select(n => n.Level));
             Assert.Contains(Environment.NewLine + "001" + Environment.NewLine, nodes[1].GetDisplayText(0));
         }
@@ -166,7 +113,7 @@ namespace JalrirelVIZDesign.Tests
             var ctrl = view.draftAnalysisCtrl;
             Assert.Same(view.panel, ctrl.Parent);
             Field<Control>(ctrl, "txtLayer2Angle").Text = "45";
-            Field<IButtonControl>(ctrl, "btnDraftAnalysis").PerformClick();
+            Click(ctrl, "btnDraftAnalysis");
             Assert.Equal(45f, IVIZZARD.GetDraftAnalysisSideTolAngle(view.vizzard, 1));
             Field<Control>(ctrl, "txtLayer2Angle").Text = "50";
             Press("btnDraftAnalysis");
@@ -181,7 +128,7 @@ namespace JalrirelVIZDesign.Tests
             var ctrl = view.undercutCtrl;
             Assert.Same(view.panel, ctrl.Parent);
             Field<Control>(ctrl, "txtUndercurSideTolAngle").Text = "30";
-            Field<IButtonControl>(ctrl, "btnUndercut").PerformClick();
+            Click(ctrl, "btnUndercut");
             Assert.Equal(30f, IVIZZARD.GetUndercurSideTolAngle(view.vizzard));
             Assert.False(DevExpress.XtraSplashScreen.SplashScreenManager.Default.IsSplashFormVisible);
         }
@@ -194,9 +141,9 @@ namespace JalrirelVIZDesign.Tests
             var ctrl = view.compareCtrl;
             Assert.Same(view.panel, ctrl.Parent);
             string other = AppFixture.DataFile("clash_overlap.stl");
-            ModalAnswers.Run(() => Field<IButtonControl>(ctrl, "btnCompareSearchFile").PerformClick(), f => ModalAnswers.FileName(f, other));
+            Answer(() => Click(ctrl, "btnCompareSearchFile"), FileAnswer(other));
             Assert.Equal(other, Field<Control>(ctrl, "txtCompareLoadFile").Text);
-            var dialogs = ModalAnswers.Run(() => Field<IButtonControl>(ctrl, "btnCompare").PerformClick(), f => { });
+            var dialogs = Answer(() => Click(ctrl, "btnCompare"));
             Assert.Empty(dialogs);
             Assert.Equal(((System.Drawing.Color)Field<DevExpress.XtraEditors.BaseEdit>(ctrl, "btnColor2").EditValue).ToArgb(), IVIZZARD.GetFileCompareDisplayColor(view.vizzard, 1).ToArgb());
         }
@@ -205,23 +152,19 @@ namespace JalrirelVIZDesign.Tests
         public void ProjectionDialogWritesTheDrawingToTheChosenFile()
         {
             Open("two_solids.stl");
-            string file = TempFile(".png");
-            var dialogs = ModalAnswers.Run(() => Press("btn2DProjection"), f =>
+            string file = Temp("projection.png");
+            var dialogs = Answer(() => Press("btn2DProjection"), On<Jalrirel.VIZDesign.Dialogs.Frm2DProjection>(f =>
             {
-                if (f is Jalrirel.VIZDesign.Dialogs.Frm2DProjection)
-                {
-                    Field<DevExpress.XtraEditors.CheckEdit>(f, "ckSaveFile").Checked = true;
-                    Field<Control>(f, "txtSaveFilePath").Text = file;
-                    ModalAnswers.Click(f, "btnOK");
-                }
-                else f.DialogResult = DialogResult.No;   // "open the saved file?"
-            });
+                Field<DevExpress.XtraEditors.CheckEdit>(f, "ckSaveFile").Checked = true;
+                Field<Control>(f, "txtSaveFilePath").Text = file;
+                Click(f, "btnOK");
+            }), Result(DialogResult.No));   // "open the saved file?"
             Assert.Equal(2, dialogs.Count);
             using (var image = System.Drawing.Image.FromFile(file)) Assert.True(image.Width > 0);
         }
 
         static string[] AnimationList(VIZDesignViewForm view) =>
-            Field<DevExpress.XtraTreeList.TreeList>(view.animationListCtrl, "tlAnimation").GetNodeList().Select(n => n.GetDisplayText(0)).ToArray();
+            Names(Field<DevExpress.XtraTreeList.TreeList>(view.animationListCtrl, "tlAnimation").GetNodeList());
 
         [Fact]
         public void AnimationsAddedAndSavedOpenAgainInTheAnimationList()
@@ -230,12 +173,12 @@ namespace JalrirelVIZDesign.Tests
             Press("barAddAnimation");
             Press("barAddAnimation");
             Assert.Equal(new[] { "Animation01", "Animation02" }, AnimationList(view));
-            string file = TempFile(".ani");
-            var dialogs = ModalAnswers.Run(() => Press("barSaveAnimation"), f => { if (!ModalAnswers.FileName(f, file)) f.DialogResult = DialogResult.OK; });
+            string file = Temp("saved.ani");
+            var dialogs = Answer(() => Press("barSaveAnimation"), FileAnswer(file), Result(DialogResult.OK));
             Assert.Equal(2, dialogs.Count);   // the file dialog, then "Saved."
             var other = Open("clash_overlap.stl");
             Assert.Empty(AnimationList(other));
-            ModalAnswers.Run(() => Press("barOpenAnimation"), f => ModalAnswers.FileName(f, file));
+            Answer(() => Press("barOpenAnimation"), FileAnswer(file));
             Assert.Equal(new[] { "Animation01", "Animation02" }, AnimationList(other));
         }
 
@@ -262,8 +205,8 @@ namespace JalrirelVIZDesign.Tests
         public void SaveImageWritesTheViewAsABitmap()
         {
             var view = Open("two_solids.stl");
-            string file = TempFile(".bmp");
-            var dialogs = ModalAnswers.Run(() => Press("btnSaveImage"), f => { if (!ModalAnswers.FileName(f, file)) f.DialogResult = DialogResult.OK; });
+            string file = Temp("view.bmp");
+            var dialogs = Answer(() => Press("btnSaveImage"), FileAnswer(file), Result(DialogResult.OK));
             Assert.Equal(2, dialogs.Count);   // the file dialog, then "saved"
             using (var image = System.Drawing.Image.FromFile(file)) Assert.Equal(System.Drawing.Imaging.ImageFormat.Bmp, image.RawFormat);
         }
@@ -290,18 +233,13 @@ namespace JalrirelVIZDesign.Tests
         public void RibbonCustomisationAddsAPageAndSavesTheLayout()
         {
             Open("two_solids.stl");
-            string file = TempFile(".xml");
-            var dialogs = ModalAnswers.Run(() => Press("btnUserCustom"), f =>
+            string file = Temp("ribbon.xml");
+            var dialogs = Answer(() => Press("btnUserCustom"), FileAnswer(file), On<SHRiibonNameForm>(f => { f.Caption = "My_Tab"; Click(f, "simpleButton1"); }), On<CustomRibbonForm>(f =>
             {
-                if (ModalAnswers.FileName(f, file)) return;
-                if (f is SHRiibonNameForm name) { name.Caption = "My_Tab"; ModalAnswers.Click(f, "simpleButton1"); }
-                else if (f is CustomRibbonForm)
-                {
-                    Field<ToolStripItem>(f, "ToolStripCreatePage").PerformClick();
-                    ModalAnswers.Click(f, "btnSave");
-                    f.DialogResult = DialogResult.OK;
-                }
-            });
+                Field<ToolStripItem>(f, "ToolStripCreatePage").PerformClick();
+                Click(f, "btnSave");
+                f.DialogResult = DialogResult.OK;
+            }));
             Assert.Equal(3, dialogs.Count);
             var ribbon = Field<DevExpress.XtraBars.Ribbon.RibbonControl>(AppFixture.Main, "ribbonControl");
             Assert.Contains(ribbon.Pages.Cast<DevExpress.XtraBars.Ribbon.RibbonPage>(), p => p.Text == "My_Tab");
@@ -315,17 +253,16 @@ namespace JalrirelVIZDesign.Tests
             System.Drawing.Image shown = null;
             string saved = null;
             bool landscapeFirst = false;
-            var dialogs = ModalAnswers.Run(() => Press("btnPrint"), f =>
+            var dialogs = Answer(() => Press("btnPrint"), On<Jalrirel.VIZDesign.Dialogs.PrintPreview>(f =>
             {
-                var preview = (Jalrirel.VIZDesign.Dialogs.PrintPreview)f;
-                shown = preview.ViewImage;
+                shown = f.ViewImage;
                 var landscape = Field<DevExpress.XtraEditors.CheckEdit>(f, "ckLandscape");
                 landscapeFirst = landscape.Checked;
                 landscape.Checked = !landscape.Checked;
                 saved = UserConf.Get(USERCONFIGURATION_KEYS.PRINT_LANDSCAPE.ToString());
                 landscape.Checked = !landscape.Checked;
                 f.DialogResult = DialogResult.OK;
-            });
+            }));
             Assert.Single(dialogs);
             Assert.NotNull(shown);
             Assert.Equal(landscapeFirst ? "0" : "1", saved);
@@ -333,32 +270,32 @@ namespace JalrirelVIZDesign.Tests
         }
 
         // The clash setup dialog: range check on with the given tolerance.
-        static void RangeCheck(decimal tolerance) => ModalAnswers.Run(() => Press("btnClashOption"), f =>
+        static void RangeCheck(decimal tolerance) => Answer(() => Press("btnClashOption"), On<Form>(f =>
         {
             Field<DevExpress.XtraEditors.CheckEdit>(f, "ckClashToleranceRange").Checked = true;
             Field<DevExpress.XtraEditors.SpinEdit>(f, "btnClashToleranceRange").EditValue = tolerance;
-            ModalAnswers.Click(f, "btnClose");
-        });
+            Click(f, "btnClose");
+        }));
 
         [Fact]
         public void DeletingAPartResultRenumbersTheRestSoTheCommentReachesTheRightResult()
         {
-            var assembly = Field<DevExpress.XtraBars.BarCheckItem>(AppFixture.Main, "ckAssembly");
+            var assembly = Item<DevExpress.XtraBars.BarCheckItem>("ckAssembly");
             var view = Open("clash_overlap.stl");
             try
             {
                 assembly.Checked = true;
                 assembly.Checked = false;   // "Group Assembly" off: one row per part pair
                 RangeCheck(25m);
-                ModalAnswers.Run(() => Press("btnClashStart"), f => f.DialogResult = DialogResult.OK);
+                Answer(() => Press("btnClashStart"), Result(DialogResult.OK));
                 var grid = Field<GridControl>(view.ClashResult, "gcClashTestResult");
                 Assert.Equal(new[] { "Beam", "Pipe" }, Shown(grid).Select(r => (string)r["NodeName"]));
                 Field<ToolStripItem>(view.ClashResult, "tmDelete").PerformClick();   // the focused first row
-                var dialogs = ModalAnswers.Run(() => Field<ToolStripItem>(view.ClashResult, "cmEditComment").PerformClick(), f =>
+                var dialogs = Answer(() => Field<ToolStripItem>(view.ClashResult, "cmEditComment").PerformClick(), On<Form>(f =>
                 {
                     Field<Control>(f, "txtComment").Text = "move the pipe";
-                    ModalAnswers.Click(f, "btnOK");
-                });
+                    Click(f, "btnOK");
+                }));
                 Assert.Single(dialogs);
                 var row = Assert.Single(Shown(grid));
                 Assert.Equal(new object[] { "Pipe", "Plate", "move the pipe" }, new[] { row["NodeName"], row["AssembNodeName"], row["Comment"] });
@@ -372,15 +309,15 @@ namespace JalrirelVIZDesign.Tests
         public void RunningTheClashTestAgainAsksFirstAndKeepsTheResultsOnNo()
         {
             var view = Clash();
-            var start = Field<DevExpress.XtraBars.BarItem>(AppFixture.Main, "btnClashStart");
-            var asked = ModalAnswers.Run(() => Press("btnClashStart"), f => f.DialogResult = DialogResult.No);
+            var start = Item<DevExpress.XtraBars.BarItem>("btnClashStart");
+            var asked = Answer(() => Press("btnClashStart"), Result(DialogResult.No));
             Assert.Single(asked);
             Assert.True(start.Enabled);
             Assert.Equal(1, IVIZZARD.GetClashTestResultItemCount(view.vizzard, view.ClashVO.Index));
             IVIZZARD.SetClashTestResultComment(view.vizzard, view.ClashVO.Index, -1, 0, 1, "kept");
             // Yes drops the earlier results and runs the test again: the question, then "finished".
             var answers = new Queue<DialogResult>(new[] { DialogResult.Yes, DialogResult.OK });
-            Assert.Equal(2, ModalAnswers.Run(() => Press("btnClashStart"), f => f.DialogResult = answers.Dequeue()).Count);
+            Assert.Equal(2, Answer(() => Press("btnClashStart"), On<Form>(f => f.DialogResult = answers.Dequeue())).Count);
             Assert.Equal(1, view.ClashVO.ResultList.Count);
             Assert.DoesNotContain("kept", IVIZZARD.GetClashTestResultItem(view.vizzard, view.ClashVO.Index, 0));
         }
@@ -388,13 +325,13 @@ namespace JalrirelVIZDesign.Tests
         [Fact]
         public void SelfGroupTestWithNothingSelectedStopsWithACautionAndRunsNothing()
         {
-            var self = Field<DevExpress.XtraBars.BarCheckItem>(AppFixture.Main, "ckSelfGroup");
+            var self = Item<DevExpress.XtraBars.BarCheckItem>("ckSelfGroup");
             var view = Open("clash_overlap.stl");
             try
             {
                 self.Checked = true;
-                Assert.Single(ModalAnswers.Run(() => Press("btnClashStart"), f => f.DialogResult = DialogResult.OK));   // "Be required GroupA"
-                Assert.True(Field<DevExpress.XtraBars.BarItem>(AppFixture.Main, "btnClashStart").Enabled);
+                Assert.Single(Answer(() => Press("btnClashStart"), Result(DialogResult.OK)));   // "Be required GroupA"
+                Assert.True(Item<DevExpress.XtraBars.BarItem>("btnClashStart").Enabled);
                 Assert.Empty(view.ClashVO.ResultList);
                 Assert.Equal(0, IVIZZARD.GetClashTestResultItemCount(view.vizzard, view.ClashVO.Index));
             }

@@ -16,26 +16,19 @@ using Jalrirel.VIZDesign.Interface;
 using Jalrirel.VIZDesign.Util;
 using VIZMConnector;
 using Xunit;
-using static JalrirelVIZDesign.Tests.StartUi;
+using static JalrirelVIZDesign.Tests.Ui;
 
 namespace JalrirelVIZDesign.Tests
 {
     // The dialogs with logic of their own, opened from their callers where the program opens them.
     public class DialogTests
     {
-        static VIZDesignViewForm Open(string file = "two_solids.stl")
-        {
-            Assert.True(AppFixture.Main.OpenFile(AppFixture.DataFile(file)));
-            return App.GetCurrent3DVIZDesignView();
-        }
-        static TreeListNode Node(VIZDesignViewForm view, string name) => view.ctrlModel.TreeCtrl.GetNodeList().Single(n => n.GetDisplayText(0) == name);
         static int Index(TreeListNode node) => ((NodeVO)node.Tag).Index;
         // Presses OK of a dialog whose refusal shows a message box; gives the message count.
         static int OkRefused(Form f, string ok = "btnOK")
         {
             var shown = new List<string>();
-            AnswerMessage(shown);
-            Click(f, ok);
+            Answer(() => Click(f, ok), Messages(shown.Add));
             Assert.Equal(DialogResult.None, f.DialogResult);
             return shown.Count;
         }
@@ -44,34 +37,31 @@ namespace JalrirelVIZDesign.Tests
         public void RenameAskedByTheEngineRefusesRowSeparatorsAndRenamesTreeAndModel()
         {
             var view = Open();
-            int nut = Index(Node(view, "Nut"));
+            int nut = Index(TreeNode(view, "Nut"));
             int refusals = 0;
-            Answer<FrmRenameNode>(f =>
+            Answer(() => Call(view, "vizzard_OnChangingRenameNode", view.vizzard, new _DVIZCore3DMEvents_OnChangingRenameNodeEvent((uint)nut)), On<FrmRenameNode>(f =>
             {
                 Assert.Equal("Nut", f.NodeName);
                 f.NodeName = "a" + IVIZZARD.DataSplitter + "b";
                 refusals = OkRefused(f);
                 f.NodeName = "  Washer ";
                 Click(f, "btnOK");
-            });
-            Call(view, "vizzard_OnChangingRenameNode", view.vizzard, new _DVIZCore3DMEvents_OnChangingRenameNodeEvent((uint)nut));
+            }));
             Assert.Equal(1, refusals);
             Assert.Equal("Washer", IVIZZARD.GetNode(view.vizzard, nut).NodeName);
-            Assert.Equal(nut, Index(Node(view, "Washer")));
+            Assert.Equal(nut, Index(TreeNode(view, "Washer")));
         }
 
         [Fact]
         public void TransparencyFromTheTreeMenuIsLiveAndOnlyOkKeepsIt()
         {
             var view = Open();
-            IVIZZARD.SetSelected(view.vizzard, Index(Node(view, "Bolt")), true, true);
+            IVIZZARD.SetSelected(view.vizzard, Index(TreeNode(view, "Bolt")), true, true);
             int before = IVIZZARD.GetSelectedObjectAlpha(view.vizzard), live = -1;
-            Answer<FrmAlpha>(f => { f.Alpha = 60; live = IVIZZARD.GetSelectedObjectAlpha(view.vizzard); Click(f, "btnCancel"); });
-            Call(view.ctrlModel, "tmAlpha_Click", null, EventArgs.Empty);
+            Answer(() => Call(view.ctrlModel, "tmAlpha_Click", null, EventArgs.Empty), On<FrmAlpha>(f => { f.Alpha = 60; live = IVIZZARD.GetSelectedObjectAlpha(view.vizzard); Click(f, "btnCancel"); }));
             Assert.Equal(60, live);
             Assert.Equal(before, IVIZZARD.GetSelectedObjectAlpha(view.vizzard));
-            Answer<FrmAlpha>(f => { f.Alpha = 40; Click(f, "btnOK"); });
-            Call(view.ctrlModel, "tmAlpha_Click", null, EventArgs.Empty);
+            Answer(() => Call(view.ctrlModel, "tmAlpha_Click", null, EventArgs.Empty), On<FrmAlpha>(f => { f.Alpha = 40; Click(f, "btnOK"); }));
             Assert.Equal(40, IVIZZARD.GetSelectedObjectAlpha(view.vizzard));
         }
 
@@ -83,9 +73,8 @@ namespace JalrirelVIZDesign.Tests
             foreach (var part in new[] { "Bolt", "Nut" })
             {
                 view.ctrlModel.TreeCtrl.Selection.Clear();
-                view.ctrlModel.TreeCtrl.Selection.Add(Node(view, part));
-                Answer<LayerForm>(f => { offered.Add(f.GetLayerNum()); Field<SpinEdit>(f, "seLayer").Value = 4 + offered.Count; Click(f, "btnOK"); });
-                Click(view.Layer3DCtrl, "btnAdd");
+                view.ctrlModel.TreeCtrl.Selection.Add(TreeNode(view, part));
+                Answer(() => Click(view.Layer3DCtrl, "btnAdd"), On<LayerForm>(f => { offered.Add(f.GetLayerNum()); Field<SpinEdit>(f, "seLayer").Value = 4 + offered.Count; Click(f, "btnOK"); }));
             }
             Assert.Equal(new[] { 1, 6 }, offered);
             Assert.Equal(new[] { 5, 6 }, view.LayerMng.Layers.Select(l => l.LayerNumber).OrderBy(n => n));
@@ -97,23 +86,21 @@ namespace JalrirelVIZDesign.Tests
             // Opened as NoteControl.UpdateReview opens it for a roughness note (that branch is never reached from the
             // note panel, which lists only IsNoteReview kinds).
             var view = Open("plate_pin.stl");
-            Answer<FrmRoughness>(f => { f.Description = "face"; Field<Control>(f, "txtValue1").Text = "3.2"; Field<Control>(f, "txtValue2").Text = "1.6"; Click(f, "btnOK"); });
-            Press("btnRoughness");
+            Answer(() => Press("btnRoughness"), On<FrmRoughness>(f => { f.Description = "face"; Field<Control>(f, "txtValue1").Text = "3.2"; Field<Control>(f, "txtValue2").Text = "1.6"; Click(f, "btnOK"); }));
             var id = IVIZZARD.GetMarkups(view.vizzard).Single(r => r.Review_Kind == Review_Kind.RK_SURFACE_ROUGHNESS).ID;
             int refusals = 0;
-            Answer<FrmRoughness>(f =>
-            {
-                Assert.Equal("1.6", f.Style.value2);
-                Field<Control>(f, "txtValue1").Text = "";
-                refusals = OkRefused(f);
-                f.Description = "face 2";
-                Field<Control>(f, "txtValue1").Text = "6.3";
-                Click(f, "btnOK");
-            });
             using (var frm = new FrmRoughness())
             {
                 frm.SetFrmRoughnessModify(id, "face", IVIZZARD.GetReviewItemRoughness(view.vizzard, id));
-                Assert.Equal(DialogResult.OK, frm.ShowDialog());
+                Answer(() => Assert.Equal(DialogResult.OK, frm.ShowDialog()), On<FrmRoughness>(f =>
+                {
+                    Assert.Equal("1.6", f.Style.value2);
+                    Field<Control>(f, "txtValue1").Text = "";
+                    refusals = OkRefused(f);
+                    f.Description = "face 2";
+                    Field<Control>(f, "txtValue1").Text = "6.3";
+                    Click(f, "btnOK");
+                }));
             }
             Assert.Equal(1, refusals);
             var style = IVIZZARD.GetReviewItemRoughness(view.vizzard, id);
@@ -126,15 +113,14 @@ namespace JalrirelVIZDesign.Tests
         {
             Open();
             int refusals = 0; bool numberEnabled = true;
-            Answer<InputDivisionEdgeForm>(f =>
+            Answer(() => Press("CreateVertexByEdgeDivision"), On<InputDivisionEdgeForm>(f =>
             {
                 f.Mode = 1; f.Length = 0;
                 numberEnabled = Field<Control>(f, "seNumber").Enabled;
                 refusals = OkRefused(f);
                 f.Length = 2.5f;
                 Click(f, "btnOK");
-            });
-            Press("CreateVertexByEdgeDivision");
+            }));
             Assert.Equal(1, refusals);
             Assert.False(numberEnabled);
             Assert.True(App.GetCurrent3DVIZDesignView().SelectEdge);
@@ -167,7 +153,7 @@ namespace JalrirelVIZDesign.Tests
             var view = Open("plate_pin.stl");
             Press("btnCoordMesasure");
             Control c = view.vizzard;
-            Call(c, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, c.Width / 2, c.Height / 2, 0));
+            Raise(c, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, c.Width / 2, c.Height / 2, 0));
             var lines = ExportCoordForm.BuildLines(view.ReviewCtrl.MeasurementCtrl.GetAllCoordMeasure(), 3);
             Assert.Equal("No,Kind,Title,X,Y,Z,Diameter,B,C", lines[0]);
             Assert.Equal(2, lines.Count);
@@ -230,15 +216,14 @@ namespace JalrirelVIZDesign.Tests
             Press("btnViewCreate");
             var userView = IVIZZARD.GetUserViews(view.vizzard).Single();
             var panel = view.viewSettingCtrl;
-            panel.GetType().GetField("seletedNode", Any).SetValue(panel, Field<TreeList>(panel, "treeListView").GetNodeList().Single());
-            Answer<FrmCommnent>(f =>
+            panel.GetType().GetField("seletedNode", Any).SetValue(panel, Tree(panel).GetNodeList().Single());
+            Answer(() => Call(panel, "tmAddComment_Click", null, EventArgs.Empty), On<FrmCommnent>(f =>
             {
                 Click(f, "btnOK");
                 Assert.Equal(DialogResult.None, f.DialogResult);
                 f.Description = "check the gap";
                 Click(f, "btnOK");
-            });
-            Call(panel, "tmAddComment_Click", null, EventArgs.Empty);
+            }));
             Assert.Equal(new[] { "check the gap" }, IVIZZARD.GetMarkupComments(view.vizzard, userView.ID).Select(c => c.Description));
         }
 
@@ -294,8 +279,7 @@ namespace JalrirelVIZDesign.Tests
             WithSettings(() =>
             {
                 Size page = Size.Empty;
-                Answer<PrintPreview>(f => { Field<CheckEdit>(f, "ckLandscape").Checked = false; page = f.PageSize; f.Close(); });
-                Press("btnPrint");
+                Answer(() => Press("btnPrint"), On<PrintPreview>(f => { Field<CheckEdit>(f, "ckLandscape").Checked = false; page = f.PageSize; f.Close(); }));
                 Assert.True(page.Height > page.Width);
                 Assert.Equal("0", UserConf.Get(USERCONFIGURATION_KEYS.PRINT_LANDSCAPE.ToString()));
             });

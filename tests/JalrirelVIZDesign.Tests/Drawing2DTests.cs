@@ -15,6 +15,7 @@ using Jalrirel.VIZDesign.Dialogs;
 using Jalrirel.VIZDesign.Interface;
 using VIZMConnector;
 using Xunit;
+using static JalrirelVIZDesign.Tests.Ui;
 
 namespace JalrirelVIZDesign.Tests
 {
@@ -22,37 +23,17 @@ namespace JalrirelVIZDesign.Tests
     // passed to the drawing's render control, modal dialogs answered as they open, results read where the program shows them.
     public class Drawing2DTests
     {
-        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
         static MainForm Main => AppFixture.Main;
-        static object Get(object o, string name)
-        {
-            for (var t = o.GetType(); t != null; t = t.BaseType) if (t.GetField(name, Any) is FieldInfo f) return f.GetValue(o);
-            throw new MissingFieldException(o.GetType().Name, name);
-        }
-        static void Press(string item) => ((BarItem)Get(Main, item)).PerformClick();
         static T Find<T>(Control c) where T : Control => c is T t ? t : c.Controls.Cast<Control>().Select(Find<T>).FirstOrDefault(x => x != null);
-        static List<string> Names(IEnumerable<TreeListNode> nodes) => nodes.Select(n => n.GetDisplayText(0)).ToList();
-        static string Temp(string name) => Path.Combine(Path.GetTempPath(), "viz2d-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "-" + name);
-
-        internal static VIZDesign2DViewForm Open2D(string file = "two_layers.dxf")
-        {
-            Assert.True(Main.OpenFile(AppFixture.DataFile(file)));
-            var view = Assert.IsType<VIZDesign2DViewForm>(App.Current);
-            // OpenFile fits the sheet a moment after showing the view; let that happen before the user acts.
-            for (var until = DateTime.Now.AddSeconds(10); view.AxTVManager2D == null && DateTime.Now < until; System.Threading.Thread.Sleep(10)) Application.DoEvents();
-            Assert.Same(view.VIZCore2DM, view.AxTVManager2D);
-            return view;
-        }
 
         // The mouse on the drawing's render control, as the user drags with the left button.
         static void Drag(VIZDesign2DViewForm v, Point a, Point b)
         {
-            void M(string name, Point p) => typeof(Control).GetMethod(name, Any).Invoke(v.VIZCore2DM, new object[] { new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0) });
+            void M(string name, Point p) => Raise(v.VIZCore2DM, name, new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
             M("OnMouseDown", a); M("OnMouseMove", b); M("OnMouseUp", b);
         }
         static Point Mid(VIZDesign2DViewForm v, int dx = 0, int dy = 0) => new Point(v.VIZCore2DM.ClientSize.Width / 2 + dx, v.VIZCore2DM.ClientSize.Height / 2 + dy);
         static void DragWhole(VIZDesign2DViewForm v) => Drag(v, new Point(1, 1), new Point(v.VIZCore2DM.ClientSize.Width - 2, v.VIZCore2DM.ClientSize.Height - 2));
-        static void Key(VIZDesign2DViewForm v, Keys k) => typeof(Control).GetMethod("OnKeyDown", Any).Invoke(v.VIZCore2DM, new object[] { new KeyEventArgs(k) });
 
         // What the render control shows, and whether some pixel has the given hue.
         static Bitmap Shot(VIZDesign2DViewForm v)
@@ -71,67 +52,6 @@ namespace JalrirelVIZDesign.Tests
         static bool Magenta(Color c) => c.R - c.G > 60 && c.B - c.G > 60;
         static bool Blue(Color c) => c.B - Math.Max(c.R, c.G) > 60;
 
-        // Runs act while a timer answers each modal form that opens with the first answer that takes it;
-        // a form no answer takes (an error report, a message box) is closed and fails the test.
-        static void Answering(Action act, params Func<Form, bool>[] answers)
-        {
-            var unexpected = new List<string>();
-            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            using (var t = new Timer { Interval = 50 })
-            {
-                t.Tick += (s, e) =>
-                {
-                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !seen.Contains(f)).ToList())
-                    {
-                        seen.Add(f);
-                        try { if (answers.Any(a => a(f))) continue; }
-                        catch (Exception ex) { unexpected.Add(ex.ToString()); }
-                        unexpected.Add(f.GetType().Name + ": " + string.Join(" | ", Texts(f)));
-                        f.DialogResult = DialogResult.Cancel;
-                    }
-                };
-                t.Start();
-                act();
-                t.Stop();
-            }
-            Assert.Empty(unexpected);
-        }
-        static IEnumerable<string> Texts(Control c) => new[] { c.Text }.Concat(c.Controls.Cast<Control>().SelectMany(Texts)).Where(s => !string.IsNullOrEmpty(s));
-        static Func<Form, bool> On<T>(Action<T> answer) where T : Form => f => { if (!(f is T t)) return false; answer(t); return true; };
-        static void Click(Form f, string button) => ((IButtonControl)Get(f, button)).PerformClick();
-        static void Ok(Form f) => Click(f, "btnOK");
-        // A file dialog (Mono's form behind Open/SaveFileDialog) answered with a path typed in and its Open/Save button pressed.
-        static Func<Form, bool> FileAnswer(string path) => f =>
-        {
-            if (!(f.GetType().GetField("owner", Any)?.GetValue(f) is FileDialog d)) return false;
-            ((ComboBox)Get(d, "fileNameComboBox")).Text = path;
-            ((Button)Get(d, "openSaveButton")).PerformClick();
-            return true;
-        };
-
-        static Func<Form, bool> MessageAnswer(List<string> shown) => f =>
-        {
-            if (f.GetType().Name != "MessageBoxForm") return false;
-            shown.Add(string.Join(" | ", Texts(f)));
-            f.DialogResult = DialogResult.OK;
-            return true;
-        };
-
-        static TreeList Tree(Control c) => (TreeList)Get(c, "treeListView");
-        // A click on the node's check box, found through the tree's own hit test.
-        static void ClickCheck(TreeList tree, TreeListNode node)
-        {
-            for (int y = 0; y < tree.ClientSize.Height; y++)
-                for (int x = 0; x < tree.ClientSize.Width; x++)
-                {
-                    var hit = tree.CalcHitInfo(new Point(x, y));
-                    if (hit.Node != node || Get(hit, "Kind").ToString() != "Check") continue;
-                    foreach (var m in new[] { "OnMouseDown", "OnMouseUp" })
-                        typeof(Control).GetMethod(m, Any).Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
-                    return;
-                }
-            Assert.Fail("no check box shown for " + node.GetDisplayText(0));
-        }
         static List<Review2DVO> Reviews(VIZDesign2DViewForm v) => ISH_VIZ2D.GetReviews(v.VIZCore2DM);
 
         [Fact]
@@ -205,7 +125,7 @@ namespace JalrirelVIZDesign.Tests
         public void MeasureOptionDialogSetsTheMeasureLineWidth()
         {
             var view = Open2D();
-            Answering(() => Press("btn2DMeasureOption"), On<Mesasure2DOptionForm>(f => { ((SpinEdit)Get(f, "seMeasureLineWidth")).EditValue = 4m; Ok(f); }));
+            Answer(() => Press("btn2DMeasureOption"), On<Mesasure2DOptionForm>(f => { Field<SpinEdit>(f, "seMeasureLineWidth").EditValue = 4m; Click(f, "btnOK"); }));
             Assert.Equal(4, ISH_VIZ2D.GetMeasureLineWidth2(view.VIZCore2DM));
             Assert.Equal(4, ISH_VIZ2D.GetMeasureLineWidth2(Open2D().VIZCore2DM)); // kept for the next drawing
         }
@@ -220,7 +140,7 @@ namespace JalrirelVIZDesign.Tests
             double before = Value();
             var panel = view.Review2DCtrl;
             panel.GetType().GetField("selectedNode", Any).SetValue(panel, Tree(panel).Nodes[1]);
-            Answering(() => ((ToolStripMenuItem)Get(panel, "tmScale")).PerformClick(), On<DrawScaleForm>(f => { f.DrawScale = 2; Ok(f); }));
+            Answer(() => Field<ToolStripMenuItem>(panel, "tmScale").PerformClick(), On<DrawScaleForm>(f => { f.DrawScale = 2; Click(f, "btnOK"); }));
             Assert.Equal(before * 2, Value(), 1);
             Assert.Equal(Reviews(view).Single().Title, Assert.Single(Names(Tree(panel).Nodes[1].Nodes)));
         }
@@ -233,7 +153,7 @@ namespace JalrirelVIZDesign.Tests
             Drag(view, Mid(view), Mid(view));
             var panel = view.Review2DCtrl;
             panel.GetType().GetField("selectedNode", Any).SetValue(panel, Tree(panel).Nodes[1].Nodes[0]);
-            ((ToolStripMenuItem)Get(panel, "tmDelete")).PerformClick();
+            Field<ToolStripMenuItem>(panel, "tmDelete").PerformClick();
             Assert.Empty(Tree(panel).Nodes[1].Nodes);
             Assert.Empty(Reviews(view));
         }
@@ -242,7 +162,7 @@ namespace JalrirelVIZDesign.Tests
         public void VisualNoteFromTheRibbonIsListedUnderNotes()
         {
             var view = Open2D();
-            Answering(() => Press("btn2DVisualNote"), On<Note2DForm>(f => { f.Title = "Door"; f.Description = "check width"; Ok(f); }));
+            Answer(() => Press("btn2DVisualNote"), On<Note2DForm>(f => { f.Title = "Door"; f.Description = "check width"; Click(f, "btnOK"); }));
             Assert.Equal(new[] { "Door" }, Names(Tree(view.Review2DCtrl).Nodes[0].Nodes));
             Assert.Equal("check width", Reviews(view).Single().Description);
         }
@@ -263,9 +183,9 @@ namespace JalrirelVIZDesign.Tests
             var view = Open2D();
             Press("btn2DZoomin");
             float zoom = ISH_VIZ2D.GetZoomRatio(view.VIZCore2DM);
-            Answering(() => Press("btn2DSnapshot"), On<Note2DForm>(f => { f.Title = "Detail"; Ok(f); }));
+            Answer(() => Press("btn2DSnapshot"), On<Note2DForm>(f => { f.Title = "Detail"; Click(f, "btnOK"); }));
             Press("btn2DFitAll");
-            Answering(() => Press("btn2DSnapshot"), On<Note2DForm>(f => { f.Title = "Whole"; Ok(f); }));
+            Answer(() => Press("btn2DSnapshot"), On<Note2DForm>(f => { f.Title = "Whole"; Click(f, "btnOK"); }));
             var tree = Tree(view.UserView2DCtrl);
             Assert.Equal(new[] { "Detail", "Whole" }, Names(tree.Nodes[0].Nodes));
             tree.FocusedNode = tree.Nodes[0].Nodes[1];
@@ -279,11 +199,11 @@ namespace JalrirelVIZDesign.Tests
         {
             var view = Open2D();
             Assert.True(Has(Shot(view), Magenta));
-            Answering(() => Press("btn2DCompare"), FileAnswer(AppFixture.DataFile("two_layers_no_circle.dxf")));
+            Answer(() => Press("btn2DCompare"), FileAnswer(AppFixture.DataFile("two_layers_no_circle.dxf")));
             var shot = Shot(view);
             Assert.True(Has(shot, Red));      // the circle, missing from the other drawing
             Assert.False(Has(shot, Magenta)); // the walls, unchanged
-            Key(view, Keys.Escape);
+            Key(view.VIZCore2DM, Keys.Escape);
             Assert.True(Has(Shot(view), Magenta));
             Assert.Equal("1", Jalrirel.VIZDesign.Util.UserConf.Get(USERCONFIGURATION_KEYS.COMPARE2D_SET_DELETEDCOLORINDEX.ToString()));
         }
@@ -295,7 +215,7 @@ namespace JalrirelVIZDesign.Tests
             Clipboard.SetText("before");
             var shown = new List<string>();
             foreach (var item in new[] { "btn2DPartLIst", "btnDragText2Clipboard", "btnDragArea2Clipboard" })
-                Answering(() => Press(item), MessageAnswer(shown));
+                Answer(() => Press(item), Messages(shown.Add));
             Assert.Equal(3, shown.Count);
             Assert.Equal("before", Clipboard.GetText());
         }
@@ -304,8 +224,8 @@ namespace JalrirelVIZDesign.Tests
         public void CancellingTheNoteOrSnapshotDialogAddsNothing()
         {
             var view = Open2D();
-            Answering(() => Press("btn2DVisualNote"), On<Note2DForm>(f => { f.Title = "x"; Click(f, "btnCancel"); }));
-            Answering(() => Press("btn2DSnapshot"), On<Note2DForm>(f => { f.Title = "x"; Click(f, "btnCancel"); }));
+            Answer(() => Press("btn2DVisualNote"), On<Note2DForm>(f => { f.Title = "x"; Click(f, "btnCancel"); }));
+            Answer(() => Press("btn2DSnapshot"), On<Note2DForm>(f => { f.Title = "x"; Click(f, "btnCancel"); }));
             Assert.Empty(Reviews(view));
         }
 
@@ -313,9 +233,9 @@ namespace JalrirelVIZDesign.Tests
         public void OpeningAFileThatIsNoReviewKeepsTheNotes()
         {
             var view = Open2D();
-            Answering(() => Press("btn2DVisualNote"), On<Note2DForm>(f => { f.Title = "Kept"; Ok(f); }));
+            Answer(() => Press("btn2DVisualNote"), On<Note2DForm>(f => { f.Title = "Kept"; Click(f, "btnOK"); }));
             // The error report (FrmException) cannot be built under the test runner: App.ApplicationAllVersion parses the runner's version.
-            Answering(() => Press("btnReviewOpenFile"), FileAnswer(AppFixture.DataFile("two_layers.dxf")), On<FrmException>(f => f.DialogResult = DialogResult.Cancel));
+            Answer(() => Press("btnReviewOpenFile"), FileAnswer(AppFixture.DataFile("two_layers.dxf")), On<FrmException>(f => f.DialogResult = DialogResult.Cancel));
             Assert.Equal(new[] { "Kept" }, Names(Tree(view.Review2DCtrl).Nodes[0].Nodes));
         }
 
@@ -324,7 +244,7 @@ namespace JalrirelVIZDesign.Tests
         {
             Open2D();
             string file = Temp("saved.dxf");
-            Answering(() => Press("btnSaveAs"), FileAnswer(file));
+            Answer(() => Press("btnSaveAs"), FileAnswer(file));
             var lines = File.ReadAllLines(file).Select(l => l.Trim()).ToList();
             Assert.Contains("Walls", lines);
             Assert.Contains("ROOM B", lines);
@@ -337,7 +257,7 @@ namespace JalrirelVIZDesign.Tests
             var view = Open2D();
             DragWhole(view);
             string file = Temp("parts.csv");
-            Answering(() => Press("btn2DPartLIst"), FileAnswer(file));
+            Answer(() => Press("btn2DPartLIst"), FileAnswer(file));
             Assert.Equal("\"ROOM A\",\"ROOM B\"", File.ReadAllText(file).Trim());
             File.Delete(file);
         }
@@ -358,9 +278,9 @@ namespace JalrirelVIZDesign.Tests
         {
             var view = Open2D();
             Press("btn2DZoomin");
-            var rep = (RepositoryItemButtonEdit)Get(Main, "rep2DTextSearch");
+            var rep = Field<RepositoryItemButtonEdit>(Main, "rep2DTextSearch");
             var box = rep.CreateEditor();
-            var manager = ((DevExpress.XtraBars.Ribbon.RibbonControl)Get(Main, "ribbonControl")).Manager;
+            var manager = Field<DevExpress.XtraBars.Ribbon.RibbonControl>(Main, "ribbonControl").Manager;
             manager.GetType().GetProperty("ActiveEditor").SetValue(manager, box);
             box.EditValue = "room b";
             rep.RaiseKeyDown(box, new KeyEventArgs(Keys.Return));
@@ -374,13 +294,13 @@ namespace JalrirelVIZDesign.Tests
         public void ReviewSaveAsAndOpenRoundTripTheNotes()
         {
             var view = Open2D();
-            Answering(() => Press("btn2DVisualNote"), On<Note2DForm>(f => { f.Title = "Kept"; Ok(f); }));
+            Answer(() => Press("btn2DVisualNote"), On<Note2DForm>(f => { f.Title = "Kept"; Click(f, "btnOK"); }));
             string file = Temp("notes.vzr");
-            Answering(() => Press("btnReviewSaveAs"), FileAnswer(file));
+            Answer(() => Press("btnReviewSaveAs"), FileAnswer(file));
             ISH_VIZ2D.DeleteAllReview(view.VIZCore2DM);
             view.RefreshReview();
             Assert.Empty(Tree(view.Review2DCtrl).Nodes[0].Nodes);
-            Answering(() => Press("btnReviewOpenFile"), FileAnswer(file));
+            Answer(() => Press("btnReviewOpenFile"), FileAnswer(file));
             Assert.Equal(new[] { "Kept" }, Names(Tree(view.Review2DCtrl).Nodes[0].Nodes));
             File.Delete(file);
         }

@@ -10,6 +10,7 @@ using Jalrirel.VIZDesign.Dialogs;
 using Jalrirel.VIZDesign.Interface;
 using VIZMConnector;
 using Xunit;
+using static JalrirelVIZDesign.Tests.Ui;
 
 namespace JalrirelVIZDesign.Tests
 {
@@ -18,57 +19,52 @@ namespace JalrirelVIZDesign.Tests
         [Fact]
         public void NewDocumentImportsTheChosenFile()
         {
-            using (Ui3D.AnswerFile(AppFixture.DataFile("two_solids.stl")))
-                Ui3D.Press("btnNew");
+            Answer(() => Press("btnNew"), FileAnswer(AppFixture.DataFile("two_solids.stl")));
             var view = App.GetCurrent3DVIZDesignView();
             Assert.Contains("two_solids.stl", view.OpenedFiles.Keys.Select(Path.GetFileName));
-            Assert.Contains("Nut", Ui3D.TreeNames(view));
+            Assert.Contains("Nut", TreeNames(view));
         }
 
         [Fact]
         public void SaveAsVizWritesAModelThatOpensWithTheSameParts()
         {
-            Ui3D.Open();
-            var file = Ui3D.Temp("saved.viz");
-            using (Ui3D.AnswerFile(file))
-                Ui3D.Press("btnSaveAs");
+            Open();
+            var file = Temp("saved.viz");
+            Answer(() => Press("btnSaveAs"), FileAnswer(file));
             Assert.True(File.Exists(file));
-            var view = Ui3D.Open(file);
-            Assert.Contains("Bolt", Ui3D.TreeNames(view));
-            Assert.Contains("Nut", Ui3D.TreeNames(view));
+            var view = Open(file);
+            Assert.Contains("Bolt", TreeNames(view));
+            Assert.Contains("Nut", TreeNames(view));
         }
 
         [Fact]
         public void ReviewSavedAsVzrOpensOnAFreshModel()
         {
-            var view = Ui3D.Open();
-            Ui3D.Press("btnViewCreate");
+            var view = Open();
+            Press("btnViewCreate");
             var title = IVIZZARD.GetUserViews(view.vizzard).Single().Title;
-            var file = Ui3D.Temp("review.vzr");
-            using (Ui3D.AnswerFile(file))
-                Ui3D.Press("btnReviewSaveAs");
+            var file = Temp("review.vzr");
+            Answer(() => Press("btnReviewSaveAs"), FileAnswer(file));
             Assert.True(File.Exists(file));
-            view = Ui3D.Open();
+            view = Open();
             Assert.Empty(IVIZZARD.GetUserViews(view.vizzard));
-            using (Ui3D.AnswerFile(file))
-                Ui3D.Press("btnReviewOpenFile");
-            Assert.Equal(new[] { title }, Ui3D.Field<DevExpress.XtraTreeList.TreeList>(view.viewSettingCtrl, "treeListView").GetNodeList().Select(n => n.GetDisplayText(0)));
+            Answer(() => Press("btnReviewOpenFile"), FileAnswer(file));
+            Assert.Equal(new[] { title }, Rows(view.viewSettingCtrl));
         }
 
         [Fact]
         public void PrintPreviewTakesTheViewImage()
         {
-            Ui3D.Open();
+            Open();
             Image image = null;
-            using (Ui3D.Answer<PrintPreview>(f => { image = f.ViewImage; f.Close(); }))
-                Ui3D.Press("btnPrint");
+            Answer(() => Press("btnPrint"), On<PrintPreview>(f => { image = f.ViewImage; f.Close(); }));
             Assert.NotNull(image);
         }
 
         [Fact]
         public void ClosingTheDocumentClosesTheModel()
         {
-            var view = Ui3D.Open();
+            var view = Open();
             var engine = (VIZCore3DMLib._DVIZCore3DM)typeof(AxVIZCore3DMLib.AxHost).GetMethod("GetOcx", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(view.vizzard, null);
             // The fixture's main window is never shown, so the document gets its window (which Close closes) here.
             Assert.NotEqual(IntPtr.Zero, view.Handle);
@@ -81,15 +77,15 @@ namespace JalrirelVIZDesign.Tests
         [Fact]
         public void UndoAndRedoTakeBackAndRepeatHidingTheSelection()
         {
-            var view = Ui3D.Open();
-            var nut = Ui3D.TreeNode(view, "Nut");
+            var view = Open();
+            var nut = TreeNode(view, "Nut");
             IVIZZARD.SetSelected(view.vizzard, ((NodeVO)nut.Tag).Index, true, true);
-            Ui3D.Press("btnObjectHideSelection");
+            Press("btnObjectHideSelection");
             Assert.False(nut.Checked);
-            Ui3D.Press("btnUndo");
+            Press("btnUndo");
             Assert.True(nut.Checked);
-            Assert.True(Ui3D.Field<BarItem>(AppFixture.Main, "btnRedo").Enabled);
-            Ui3D.Press("btnRedo");
+            Assert.True(Item<BarItem>("btnRedo").Enabled);
+            Press("btnRedo");
             Assert.False(nut.Checked);
             Assert.False(IVIZZARD.IsPartVisible(view.vizzard, ((NodeVO)nut.Tag).Index));
         }
@@ -97,45 +93,40 @@ namespace JalrirelVIZDesign.Tests
         [Fact]
         public void SaveOfAVizModelAsksAndYesWritesItInPlace()
         {
-            Ui3D.Open();
-            var file = Ui3D.Temp("inplace.viz");
-            using (Ui3D.AnswerFile(file))
-                Ui3D.Press("btnSaveAs");
-            var view = Ui3D.Open(file);
-            Ui3D.ClickCheck(view.ctrlModel.TreeCtrl, Ui3D.TreeNode(view, "Bolt"));
-            using (Ui3D.AnswerMessages(DialogResult.Yes))
-                Ui3D.Press("btnSave");
-            view = Ui3D.Open(file);
-            Assert.False(Ui3D.TreeNode(view, "Bolt").Checked);
-            Assert.True(Ui3D.TreeNode(view, "Nut").Checked);
+            Open();
+            var file = Temp("inplace.viz");
+            Answer(() => Press("btnSaveAs"), FileAnswer(file));
+            var view = Open(file);
+            ClickCheck(view.ctrlModel.TreeCtrl, TreeNode(view, "Bolt"));
+            Answer(() => Press("btnSave"), Messages(null, DialogResult.Yes));
+            view = Open(file);
+            Assert.False(TreeNode(view, "Bolt").Checked);
+            Assert.True(TreeNode(view, "Nut").Checked);
         }
 
         [Fact]
         public void SaveAsOverAnExistingFileAsksAndNoKeepsTheFile()
         {
-            Ui3D.Open();
-            var file = Ui3D.Temp("kept.viz");
+            Open();
+            var file = Temp("kept.viz");
             File.WriteAllText(file, "old");
-            using (Ui3D.AnswerFile(file))
-            using (Ui3D.AnswerMessages(DialogResult.OK, DialogResult.No))
-                Ui3D.Press("btnSaveAs");
+            Answer(() => Press("btnSaveAs"), FileAnswer(file), Messages(null, DialogResult.OK, DialogResult.No));
             Assert.Equal("old", File.ReadAllText(file));
         }
 
         [Fact]
         public void ImportOfAFileAlreadyOpenWarnsAndAddsNothing()
         {
-            var view = Ui3D.Open();
-            using (Ui3D.AnswerMessages(DialogResult.OK))
-                AppFixture.Main.ImpportFiles(new[] { AppFixture.DataFile("two_solids.stl") });
-            Assert.Single(Ui3D.TreeNames(view), "Nut");
+            var view = Open();
+            Answer(() => AppFixture.Main.ImpportFiles(new[] { AppFixture.DataFile("two_solids.stl") }), Messages(null, DialogResult.OK));
+            Assert.Single(TreeNames(view), "Nut");
         }
 
         [Fact]
         public void OpeningAMissingFileOpensNoDocument()
         {
             int before = AppFixture.Main.MdiChildren.Length;
-            Assert.False(AppFixture.Main.OpenFile(Ui3D.Temp("missing.stl")));
+            Assert.False(AppFixture.Main.OpenFile(Temp("missing.stl")));
             Assert.Equal(before, AppFixture.Main.MdiChildren.Length);
         }
     }

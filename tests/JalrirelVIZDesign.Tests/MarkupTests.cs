@@ -7,7 +7,7 @@ using Jalrirel.VIZDesign.Dialogs;
 using Jalrirel.VIZDesign.Interface;
 using VIZMConnector;
 using Xunit;
-using static JalrirelVIZDesign.Tests.ReviewUi;
+using static JalrirelVIZDesign.Tests.Ui;
 
 namespace JalrirelVIZDesign.Tests
 {
@@ -19,8 +19,7 @@ namespace JalrirelVIZDesign.Tests
         public void A3DNoteTypedInTheDialogIsPlacedByAClickAndListedInTheNotePanel()
         {
             var view = Open("plate_pin.stl");
-            Answer<FrmAttributeMulti>(f => { f.Description = "check pin"; PressButton(f, "btnOK"); });
-            Press("btnControl3DNote");
+            Answer(() => Press("btnControl3DNote"), On<FrmAttributeMulti>(f => { f.Description = "check pin"; Click(f, "btnOK"); }));
             Assert.Empty(Rows(view.ReviewCtrl.NoteCtrl));
             Click(view, 0);
             Assert.Equal(new[] { "check pin" }, Rows(view.ReviewCtrl.NoteCtrl));
@@ -30,16 +29,14 @@ namespace JalrirelVIZDesign.Tests
         public void ASurfaceNoteKeepsItsSymbolAndTheNextNoteIsOfferedTheNextSymbol()
         {
             var view = Open("plate_pin.stl");
-            Answer<FrmAttributeMulti>(f => { f.Description = "weld"; f.NoteSymbol = true; f.NoteSymboText = "A"; f.SymballlAutoIncrease = true; PressButton(f, "btnOK"); });
-            Press("btnControlMarkupSurface");
+            Answer(() => Press("btnControlMarkupSurface"), On<FrmAttributeMulti>(f => { f.Description = "weld"; f.NoteSymbol = true; f.NoteSymboText = "A"; f.SymballlAutoIncrease = true; Click(f, "btnOK"); }));
             Click(view, 0);
             var note = IVIZZARD.GetMarkups(view.vizzard).Single();
             Assert.Equal(Review_Kind.RK_SURFACE_NOTE, note.Review_Kind);
             Assert.Equal("A", IVIZZARD.GetReviewItemExtStyle(view.vizzard, note.ID).RoundText);
             Assert.Equal(new[] { "weld" }, Rows(view.ReviewCtrl.NoteCtrl));
             string offered = null;
-            Answer<FrmAttributeMulti>(f => { offered = f.NoteSymboText; PressButton(f, "btnCancel"); });
-            Press("btnControlMarkupSurface");
+            Answer(() => Press("btnControlMarkupSurface"), On<FrmAttributeMulti>(f => { offered = f.NoteSymboText; Click(f, "btnCancel"); }));
             Assert.Equal("B", offered);
         }
 
@@ -52,8 +49,7 @@ namespace JalrirelVIZDesign.Tests
             try
             {
                 int asked = 0;
-                Answer<FrmAttributeMulti>(f => { asked++; PressButton(f, "btnSelectModel"); });
-                Press("btnControlMarkupSurface");
+                Answer(() => Press("btnControlMarkupSurface"), On<FrmAttributeMulti>(f => { asked++; Click(f, "btnSelectModel"); }));
                 Click(view, 0);
                 Click(view, -0.5f);
                 Assert.Equal(1, asked);
@@ -67,10 +63,9 @@ namespace JalrirelVIZDesign.Tests
         {
             var view = Open("plate_pin.stl");
             Field<ToolStripMenuItem>(view.ReviewCtrl.NoteCtrl, "tmAddFolder").PerformClick();
-            var tree = Field<DevExpress.XtraTreeList.TreeList>(view.ReviewCtrl.NoteCtrl, "treeListView");
+            var tree = Tree(view.ReviewCtrl.NoteCtrl);
             Assert.Single(tree.Nodes);
-            Answer<FrmAttributeMulti>(f => { f.Description = "inside"; PressButton(f, "btnOK"); });
-            Press("btnControl3DNote");
+            Answer(() => Press("btnControl3DNote"), On<FrmAttributeMulti>(f => { f.Description = "inside"; Click(f, "btnOK"); }));
             Click(view, 0);
             var folder = Assert.Single(tree.Nodes);
             Assert.Equal("inside", Assert.Single(folder.Nodes).GetDisplayText(0));
@@ -84,13 +79,12 @@ namespace JalrirelVIZDesign.Tests
             var view = Open("plate_pin.stl");
             foreach (var text in new[] { "one", "two" })
             {
-                Answer<FrmAttributeMulti>(f => { f.Description = text; PressButton(f, "btnOK"); });
-                Press("btnControl2DNote");
+                Answer(() => Press("btnControl2DNote"), On<FrmAttributeMulti>(f => { f.Description = text; Click(f, "btnOK"); }));
                 Click(view, 0);
             }
             Press("btnNoteAllHide");
             Assert.All(IVIZZARD.GetMarkups(view.vizzard), r => Assert.False(r.Show));
-            Assert.All(Field<DevExpress.XtraTreeList.TreeList>(view.ReviewCtrl.NoteCtrl, "treeListView").GetNodeList(), n => Assert.False(n.Checked));
+            Assert.All(Tree(view.ReviewCtrl.NoteCtrl).GetNodeList(), n => Assert.False(n.Checked));
             Press("btnNoteAllShow");
             Assert.All(IVIZZARD.GetMarkups(view.vizzard), r => Assert.True(r.Show));
             Press("btnControlMarkupDeleteAllMarkup");
@@ -101,10 +95,8 @@ namespace JalrirelVIZDesign.Tests
         public void GdtAndRoughnessSymbolsAreAddedWithTheirValues()
         {
             var view = Open("plate_pin.stl");
-            Answer<FrmTolerancing>(f => { Field<BaseEdit>(f, "txtTitle").EditValue = "flatness"; Field<BaseEdit>(f, "txtTolerancingTol").EditValue = "0.05"; PressButton(f, "btnOK"); });
-            Press("btnGDTNote");
-            Answer<FrmRoughness>(f => { f.Description = "face"; Field<Control>(f, "txtValue1").Text = "3.2"; PressButton(f, "btnOK"); });
-            Press("btnRoughness");
+            Answer(() => Press("btnGDTNote"), On<FrmTolerancing>(f => { Field<BaseEdit>(f, "txtTitle").EditValue = "flatness"; Field<BaseEdit>(f, "txtTolerancingTol").EditValue = "0.05"; Click(f, "btnOK"); }));
+            Answer(() => Press("btnRoughness"), On<FrmRoughness>(f => { f.Description = "face"; Field<Control>(f, "txtValue1").Text = "3.2"; Click(f, "btnOK"); }));
             var reviews = IVIZZARD.GetMarkups(view.vizzard);
             var gdt = reviews.Single(r => r.Review_Kind == Review_Kind.RK_SURFACE_TOLERANCING);
             Assert.Equal("flatness", gdt.Title);
@@ -118,12 +110,10 @@ namespace JalrirelVIZDesign.Tests
         public void NoteOptionsAcceptedInTheDialogReachTheEngineAndOutliveTheDialog()
         {
             var view = Open("plate_pin.stl");
-            Answer<NoteOptionForm>(f => { Field<BaseEdit>(f, "btnControlMarkupFontSize").EditValue = "36"; PressButton(f, "btnOK"); });
-            Press("btnNoteOption");
+            Answer(() => Press("btnNoteOption"), On<NoteOptionForm>(f => { Field<BaseEdit>(f, "btnControlMarkupFontSize").EditValue = "36"; Click(f, "btnOK"); }));
             Assert.Equal(36, IVIZZARD.GetMarkupFontSize(view.vizzard));
             object shown = null;
-            Answer<NoteOptionForm>(f => { shown = Field<BaseEdit>(f, "btnControlMarkupFontSize").EditValue; PressButton(f, "btnCancel"); });
-            Press("btnNoteOption");
+            Answer(() => Press("btnNoteOption"), On<NoteOptionForm>(f => { shown = Field<BaseEdit>(f, "btnControlMarkupFontSize").EditValue; Click(f, "btnCancel"); }));
             Assert.Equal("36", shown?.ToString());
         }
     }

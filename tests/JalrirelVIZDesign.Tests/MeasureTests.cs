@@ -9,7 +9,7 @@ using Jalrirel.VIZDesign.Dialogs;
 using Jalrirel.VIZDesign.Interface;
 using VIZMConnector;
 using Xunit;
-using static JalrirelVIZDesign.Tests.ReviewUi;
+using static JalrirelVIZDesign.Tests.Ui;
 
 namespace JalrirelVIZDesign.Tests
 {
@@ -99,13 +99,11 @@ namespace JalrirelVIZDesign.Tests
         {
             var view = Open("plate_pin.stl");
             string message = null;
-            AnswerMessage(c => message = "hole");
-            Press("btnHoleCoord");
+            Answer(() => Press("btnHoleCoord"), Messages(c => message = "hole"));
             Assert.Equal("hole", message);
             Assert.False(Button("btnHoleCoord").Down);
             message = null;
-            AnswerMessage(c => message = "box");
-            Press("btnBoundBoxMeasure");
+            Answer(() => Press("btnBoundBoxMeasure"), Messages(c => message = "box"));
             Assert.Equal("box", message);
             Assert.Empty(Rows(view.ReviewCtrl.MeasurementCtrl));
         }
@@ -126,15 +124,14 @@ namespace JalrirelVIZDesign.Tests
         public void MeasuresCanBeHiddenAndDeletedOneOrAllAndOptionsChangeTheDigits()
         {
             var view = Open("plate_pin.stl");
-            Answer<MesasureOptionForm>(f => { f.MeasureFloat = 3; PressButton(f, "btnOK"); });
-            Press("btnMeasureOption");
+            Answer(() => Press("btnMeasureOption"), On<MesasureOptionForm>(f => { f.MeasureFloat = 3; Click(f, "btnOK"); }));
             try
             {
             for (int i = 0; i < 3; i++) { Press("btnCoordMesasure"); Click(view, 0); }
             Assert.Equal("X 50.000 mm, Y 50.000 mm, Z 7.000 mm", Rows(view.ReviewCtrl.MeasurementCtrl)[0]);
             Press("btnMeasureAllHide");
             Assert.All(IVIZZARD.GetMarkups(view.vizzard), r => Assert.False(r.Show));
-            var tree = Field<TreeList>(view.ReviewCtrl.MeasurementCtrl, "treeListView");
+            var tree = Tree(view.ReviewCtrl.MeasurementCtrl);
             tree.Nodes[0].Selected = true; tree.Nodes[1].Selected = true;
             Press("btnMeasureSeletedRemove");
             Assert.Single(IVIZZARD.GetMarkups(view.vizzard));
@@ -145,8 +142,7 @@ namespace JalrirelVIZDesign.Tests
             }
             finally
             {
-                Answer<MesasureOptionForm>(f => { f.MeasureFloat = 2; PressButton(f, "btnOK"); });
-                Press("btnMeasureOption");
+                Answer(() => Press("btnMeasureOption"), On<MesasureOptionForm>(f => { f.MeasureFloat = 2; Click(f, "btnOK"); }));
             }
         }
 
@@ -157,8 +153,7 @@ namespace JalrirelVIZDesign.Tests
             Press("btnCoordMesasure"); Click(view, 0);
             Press("btnGeoDistanceMeasure"); Click(view, 0); Click(view, -0.5f);
             string[] listed = null;
-            Answer<ExportCoordForm>(f => { listed = Field<ListBox>(f, "lstMeasure").Items.Cast<string>().ToArray(); f.Close(); });
-            Press("btnSaveCoord");
+            Answer(() => Press("btnSaveCoord"), On<ExportCoordForm>(f => { listed = Field<ListBox>(f, "lstMeasure").Items.Cast<string>().ToArray(); f.Close(); }));
             Assert.Equal(new[] { "X 50.00 mm, Y 50.00 mm, Z 7.00 mm" }, listed);
         }
     }

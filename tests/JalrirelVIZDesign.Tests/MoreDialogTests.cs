@@ -15,15 +15,13 @@ using Jalrirel.VIZDesign.Interface;
 using Jalrirel.VIZDesign.Util;
 using VIZMConnector;
 using Xunit;
-using static JalrirelVIZDesign.Tests.StartUi;
+using static JalrirelVIZDesign.Tests.Ui;
 
 namespace JalrirelVIZDesign.Tests
 {
     // The rest of the dialogs with logic of their own, opened from their callers, and the measure tools' double-click.
     public class MoreDialogTests
     {
-        static VIZDesignViewForm Open(string file = "two_solids.stl") => Ui3D.Open(file);
-
         [Fact]
         public void SetTimeSpreadsModelAndCameraKeysOverTheNewLength()
         {
@@ -34,8 +32,7 @@ namespace JalrirelVIZDesign.Tests
             Tool("tsKeyItem"); Tool("tsAfterFrame", 3); Tool("tsKeyItem"); Tool("tsAfterFrame", 6); Tool("tsKeyItem");
             Tool("tsBeforeFrame", 4); Tool("tsCamera");
             string current = null;
-            Answer<frmSetTime>(f => { current = Field<Control>(f, "lblCurrentValue").Text; Field<SpinEdit>(f, "seTimeLength").Value = 1.0m; Click(f, "btnOK"); });
-            Press("btnAnimationSetTime");
+            Answer(() => Press("btnAnimationSetTime"), On<frmSetTime>(f => { current = Field<Control>(f, "lblCurrentValue").Text; Field<SpinEdit>(f, "seTimeLength").Value = 1.0m; Click(f, "btnOK"); }));
             Assert.Equal(0.5.ToString("0.00") + " s", current);
             // The keys as the timeline reads them back from the engine (frame = 0.05 s).
             var render = timeline.render;
@@ -50,14 +47,11 @@ namespace JalrirelVIZDesign.Tests
         {
             var view = Open();
             float applied = 0, shown = 0;
-            Answer<RenderOptionForm>(f => { Field<SpinEdit>(f, "seShininess").Value = 50; Click(f, "btnApply"); applied = IVIZZARD.GetShaderLight(view.vizzard).m_fShininess; Click(f, "btnCancel"); });
-            Press("btnRenderOption");
+            Answer(() => Press("btnRenderOption"), On<RenderOptionForm>(f => { Field<SpinEdit>(f, "seShininess").Value = 50; Click(f, "btnApply"); applied = IVIZZARD.GetShaderLight(view.vizzard).m_fShininess; Click(f, "btnCancel"); }));
             Assert.Equal(50f, applied);
             Assert.Equal(RenderOptionForm.DefaultLight().m_fShininess, IVIZZARD.GetShaderLight(view.vizzard).m_fShininess);
-            Answer<RenderOptionForm>(f => { Field<SpinEdit>(f, "seShininess").Value = 40; Click(f, "btnOK"); });
-            Press("btnRenderOption");
-            Answer<RenderOptionForm>(f => { shown = f.Light.m_fShininess; Click(f, "btnCancel"); });
-            Press("btnRenderOption");
+            Answer(() => Press("btnRenderOption"), On<RenderOptionForm>(f => { Field<SpinEdit>(f, "seShininess").Value = 40; Click(f, "btnOK"); }));
+            Answer(() => Press("btnRenderOption"), On<RenderOptionForm>(f => { shown = f.Light.m_fShininess; Click(f, "btnCancel"); }));
             Assert.Equal(40f, shown);
             Assert.Equal(40f, IVIZZARD.GetShaderLight(view.vizzard).m_fShininess);
         }
@@ -67,16 +61,14 @@ namespace JalrirelVIZDesign.Tests
         {
             var view = Open("plate_pin.stl");
             Press("btnCoordMesasure");
-            Answer<AbsolutePointForm>(f => { f.X = 10; f.Y = 20; f.Z = 2; Click(f, "btnOK"); }, f => f.GetType() == typeof(AbsolutePointForm));
-            Press("btnSnapAbsolutePoint");
-            Assert.Equal(new[] { "X 10.00 mm, Y 20.00 mm, Z 2.00 mm" }, ReviewUi.Rows(view.ReviewCtrl.MeasurementCtrl));
+            Answer(() => Press("btnSnapAbsolutePoint"), On<AbsolutePointForm>(f => { f.X = 10; f.Y = 20; f.Z = 2; Click(f, "btnOK"); }));
+            Assert.Equal(new[] { "X 10.00 mm, Y 20.00 mm, Z 2.00 mm" }, Rows(view.ReviewCtrl.MeasurementCtrl));
             Press("btnGeoDistanceMeasure");
-            ReviewUi.Click(view, 0);   // the pin's centre 50, 50, 7
+            Click(view, 0);   // the pin's centre 50, 50, 7
             string reference = null;
-            Answer<ReferencePointForm>(f => { reference = Ui3D.Field<Control>(f, "lblReference").Text; f.Z = -6; Click(f, "btnOK"); });
-            Press("btnSnapRefPoint");
+            Answer(() => Press("btnSnapRefPoint"), On<ReferencePointForm>(f => { reference = Field<Control>(f, "lblReference").Text; f.Z = -6; Click(f, "btnOK"); }));
             Assert.EndsWith("X 50, Y 50, Z 7", reference);
-            Assert.Equal("6.00 mm", ReviewUi.Rows(view.ReviewCtrl.MeasurementCtrl).Last());
+            Assert.Equal("6.00 mm", Rows(view.ReviewCtrl.MeasurementCtrl).Last());
         }
 
         [Fact]
@@ -88,8 +80,7 @@ namespace JalrirelVIZDesign.Tests
             {
                 try
                 {
-                    Answer<FrmUserViewAutoPlay>(f => { shown = f.Interval; f.Interval = 2.5f; Click(f, "btnOK"); });
-                    Call(view.viewSettingCtrl, "tmAutoPlayInterval_Click", null, EventArgs.Empty);
+                    Answer(() => Call(view.viewSettingCtrl, "tmAutoPlayInterval_Click", null, EventArgs.Empty), On<FrmUserViewAutoPlay>(f => { shown = f.Interval; f.Interval = 2.5f; Click(f, "btnOK"); }));
                     Assert.Equal(old, shown);
                     Assert.Equal(2.5f, Configuration.UserViewAutoPlayInterval);
                     RereadSettings();
@@ -105,22 +96,20 @@ namespace JalrirelVIZDesign.Tests
             Open();
             var items = MaterialConfig.RepCombo.Items;
             int before = items.Count, refusals = 0;
-            Answer<MaterialEditorForm>(f =>
+            // The combo's extra button, as an editor of the property grid shows it.
+            var edit = MaterialConfig.RepCombo.CreateEditor();
+            IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+            Answer(() => All(edit).OfType<Button>().Single(b => Field<EditorButton>(b, "button").Kind == ButtonPredefines.Ellipsis).PerformClick(), On<MaterialEditorForm>(f =>
             {
                 Field<Control>(f, "txtName").Text = "steel;x";
                 Field<SpinEdit>(f, "seGravity").Value = 8.5m;
                 var shown = new List<string>();
-                AnswerMessage(shown);
-                Click(f, "btnAdd");
+                Answer(() => Click(f, "btnAdd"), Messages(shown.Add));
                 refusals = shown.Count;
                 Field<Control>(f, "txtName").Text = "Brass";
                 Click(f, "btnAdd");
                 Click(f, "btnClose");
-            });
-            // The combo's extra button, as an editor of the property grid shows it.
-            var edit = MaterialConfig.RepCombo.CreateEditor();
-            IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
-            All(edit).OfType<Button>().Single(b => Ui3D.Field<EditorButton>(b, "button").Kind == ButtonPredefines.Ellipsis).PerformClick();
+            }));
             try
             {
                 Assert.Equal(1, refusals);
@@ -135,25 +124,22 @@ namespace JalrirelVIZDesign.Tests
         public void VolumeMeasureStartsOnlyWhenItsOffsetIsConfirmed()
         {
             Open();
-            var status = Field<BarItem>(AppFixture.Main, "siStatus");
+            var status = Item<BarItem>("siStatus");
             status.Caption = "";
             float offered = 0; string label = null;
-            Answer<OffsetForm>(f => { offered = f.Offset; label = f.Label; Click(f, "btnCancel"); });
-            Press("btnCurvedSurfaceVolumeMeasure");
+            Answer(() => Press("btnCurvedSurfaceVolumeMeasure"), On<OffsetForm>(f => { offered = f.Offset; label = f.Label; Click(f, "btnCancel"); }));
             Assert.Equal(1f, offered);
             Assert.Equal(ResourceManager.GetResource("VIZD_OFFSET_VOLUME"), label);
             Assert.Equal("", status.Caption);
-            Answer<OffsetForm>(f => { f.Offset = 2.5f; Click(f, "btnOK"); });
-            Press("btnCurvedSurfaceVolumeMeasure");
+            Answer(() => Press("btnCurvedSurfaceVolumeMeasure"), On<OffsetForm>(f => { f.Offset = 2.5f; Click(f, "btnOK"); }));
             Assert.NotEqual("", status.Caption);
         }
 
         [Fact]
         public void Option2DReversesTheWheelZoom()
         {
-            var view = Drawing2DTests.Open2D();
-            Answer<Option2DForm>(f => { Field<CheckEdit>(f, "ckWheelForwardZoomIn").Checked = false; Click(f, "btnOK"); });
-            Assert.Equal(DialogResult.OK, view.Option2D.ShowDialog(AppFixture.Main));
+            var view = Open2D();
+            Answer(() => Assert.Equal(DialogResult.OK, view.Option2D.ShowDialog(AppFixture.Main)), On<Option2DForm>(f => { Field<CheckEdit>(f, "ckWheelForwardZoomIn").Checked = false; Click(f, "btnOK"); }));
             float before = ISH_VIZ2D.GetZoomRatio(view.VIZCore2DM);
             Call(view.VIZCore2DM, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 10, 10, 120));
             Assert.True(ISH_VIZ2D.GetZoomRatio(view.VIZCore2DM) < before);
@@ -163,7 +149,7 @@ namespace JalrirelVIZDesign.Tests
         public void ExportImageQuestionChoosesNewImagesMissingImagesOrNone()
         {
             var view = Open("clash_overlap.stl");
-            ModalAnswers.Run(() => Press("btnClashStart"), f => f.DialogResult = DialogResult.OK);
+            Answer(() => Press("btnClashStart"), Result(DialogResult.OK));
             var grid = Field<GridView>(view.ClashResult, "gvClashTestResult");
             var old = Configuration.ClashTestResultExportImage1;
             Configuration.ClashTestResultExportImage1 = CLASHRESULT_EXPORTTYPE.ISO;
@@ -172,8 +158,8 @@ namespace JalrirelVIZDesign.Tests
             {
                 var row = (ClashResultVO)grid.GetRow(0);
                 row.SnapshotPath1 = ""; row.SnapshotPath2 = "mine";
-                string file = Ui3D.Temp("clash_images.htm");
-                ModalAnswers.Run(() => Press("btnClashExporHTML"), f => { if (f is FrmExportImage) ModalAnswers.Click(f, answer); else ModalAnswers.FileName(f, file); });
+                string file = Temp("clash_images.htm");
+                Answer(() => Press("btnClashExporHTML"), On<FrmExportImage>(f => Click(f, answer)), FileAnswer(file), Result(DialogResult.Cancel));
                 row = (ClashResultVO)grid.GetRow(0);
                 return new[] { row.SnapshotPath1, row.SnapshotPath2 };
             }
@@ -194,8 +180,8 @@ namespace JalrirelVIZDesign.Tests
         public void DoubleClickOnAMeasureItemTurnsRepeatModeOn()
         {
             var view = Open("plate_pin.stl");
-            var repeat = Field<BarCheckItem>(AppFixture.Main, "btnRepeatMeasure");
-            var item = Field<BarButtonItem>(AppFixture.Main, "btnGeoDistanceMeasure");
+            var repeat = Item<BarCheckItem>("btnRepeatMeasure");
+            var item = Item<BarButtonItem>("btnGeoDistanceMeasure");
             Assert.False(repeat.Checked);
             try
             {
@@ -205,8 +191,8 @@ namespace JalrirelVIZDesign.Tests
                 typeof(BarItem).GetMethod("OnDoubleClick", Any).Invoke(item, new object[] { null });
                 Assert.True(repeat.Checked);
                 Assert.True(item.Down);
-                for (int i = 0; i < 2; i++) { ReviewUi.Click(view, 0); ReviewUi.Click(view, -0.5f); }
-                Assert.Equal(new[] { "6.00 mm", "6.00 mm" }, ReviewUi.Rows(view.ReviewCtrl.MeasurementCtrl));
+                for (int i = 0; i < 2; i++) { Click(view, 0); Click(view, -0.5f); }
+                Assert.Equal(new[] { "6.00 mm", "6.00 mm" }, Rows(view.ReviewCtrl.MeasurementCtrl));
             }
             finally
             {

@@ -12,7 +12,7 @@ using Jalrirel.VIZDesign.Interface;
 using Jalrirel.VIZDesign.Util;
 using VIZMConnector;
 using Xunit;
-using static JalrirelVIZDesign.Tests.ReviewUi;
+using static JalrirelVIZDesign.Tests.Ui;
 
 namespace JalrirelVIZDesign.Tests
 {
@@ -46,9 +46,9 @@ namespace JalrirelVIZDesign.Tests
         public void ShiftXYZInTheViewMakeSectionsOnTheirAxesAndShiftBABoxOnTheModelsFaces()
         {
             var view = Open("plate_pin.stl");
-            Key(view, Keys.Shift | Keys.X); Key(view, Keys.Shift | Keys.Y); Key(view, Keys.Shift | Keys.Z);
+            Key(view.vizzard, Keys.Shift | Keys.X); Key(view.vizzard, Keys.Shift | Keys.Y); Key(view.vizzard, Keys.Shift | Keys.Z);
             Assert.Equal(new[] { "Axis X 50.000", "Axis Y 50.000", "Axis Z 6.000" }, Rows(view.sectionCtrl).Select(r => r.Substring(r.IndexOf(' ') + 1)));
-            Key(view, Keys.Shift | Keys.B);
+            Key(view.vizzard, Keys.Shift | Keys.B);
             var box = Rows(view.sectionCtrl).Skip(3).ToArray();
             Assert.Equal("Box Part", box[0]);
             Assert.Equal(new[] { "0.000", "100.000", "0.000", "100.000", "0.000", "12.000" }, box.Skip(1).Select(r => r.Split(' ').Last()));
@@ -60,8 +60,7 @@ namespace JalrirelVIZDesign.Tests
             var view = Open("plate_pin.stl");
             WithStringTable(() =>
             {
-                Answer<FrmMultiSection>(f => { Field<SpinEdit>(f, "seSectionCount").Value = 3; Field<CheckEdit>(f, "ckSectionEnd").Checked = true; PressButton(f, "btnOK"); });
-                Press("btnRepeatSectionAdd");
+                Answer(() => Press("btnRepeatSectionAdd"), On<FrmMultiSection>(f => { Field<SpinEdit>(f, "seSectionCount").Value = 3; Field<CheckEdit>(f, "ckSectionEnd").Checked = true; Click(f, "btnOK"); }));
             });
             Assert.Equal(new[] { "Axis X 0.000", "Axis X 50.000", "Axis X 100.000" }, Rows(view.sectionCtrl).Select(r => r.Substring(r.IndexOf(' ') + 1)));
         }
@@ -71,10 +70,8 @@ namespace JalrirelVIZDesign.Tests
         {
             var view = Open("plate_pin.stl");
             int told = 0;
-            AnswerMessage(c => told++);
-            Press("btnPartSectionAddBase");
-            AnswerMessage(c => told++);
-            Press("btnPartSectionAddBox");
+            Answer(() => Press("btnPartSectionAddBase"), Messages(c => told++));
+            Answer(() => Press("btnPartSectionAddBox"), Messages(c => told++));
             Assert.Equal(2, told);
             Assert.Empty(Rows(view.sectionCtrl));
             Click(view, 0);
@@ -104,9 +101,9 @@ namespace JalrirelVIZDesign.Tests
             Press("btnSectionClipiingOneway");
             Assert.Equal(ClipingType.SingleCliping, Current(view).ClipingType);
             int side = IVIZZARD.GetMultiSectionListDirection(view.vizzard, Current(view).ID, Current(view).SubID);
-            Key(view, Keys.Space);
+            Key(view.vizzard, Keys.Space);
             Assert.Equal(side ^ 1, IVIZZARD.GetMultiSectionListDirection(view.vizzard, Current(view).ID, Current(view).SubID));
-            Key(view, Keys.Shift | Keys.C);
+            Key(view.vizzard, Keys.Shift | Keys.C);
             Assert.Equal(ClipingType.None, Current(view).ClipingType);
             Assert.False(Item<BarCheckItem>("btnSectionClipiingOneway").Checked);
         }
@@ -116,7 +113,7 @@ namespace JalrirelVIZDesign.Tests
         {
             var view = Open("plate_pin.stl");
             Press("btnSectionAddBase"); Press("btnSectionAddBox");
-            var tree = Field<TreeList>(view.sectionCtrl, "treeListView");
+            var tree = Tree(view.sectionCtrl);
             Press("btnSectionAllHide");
             Assert.All(tree.Nodes, n => Assert.False(n.Checked));
             Press("btnSectionAllShow");
@@ -137,8 +134,7 @@ namespace JalrirelVIZDesign.Tests
             Press("btnSectionAddBase");
             WithStringTable(() =>
             {
-                Answer<Frm2DProjectionSection>(f => PressButton(f, "btnOK"));
-                Press("btnSection2DProjection");
+                Answer(() => Press("btnSection2DProjection"), On<Frm2DProjectionSection>(f => Click(f, "btnOK")));
             });
             var opened = App.Current.OpenFileName;
             Assert.NotSame(view, App.Current);

@@ -5,12 +5,13 @@ using Jalrirel.VIZDesign;
 using Jalrirel.VIZDesign.Interface;
 using VIZMConnector;
 using Xunit;
+using static JalrirelVIZDesign.Tests.Ui;
 
 namespace JalrirelVIZDesign.Tests
 {
     public class Transform3DTests
     {
-        static int Index(VIZDesignViewForm view, string name) => ((NodeVO)Ui3D.TreeNode(view, name).Tag).Index;
+        static int Index(VIZDesignViewForm view, string name) => ((NodeVO)TreeNode(view, name).Tag).Index;
         static string Moved(VIZDesignViewForm view, string name)
         {
             IVIZZARD.SetSelected(view.vizzard, Index(view, name), true, true);
@@ -20,11 +21,11 @@ namespace JalrirelVIZDesign.Tests
         [Fact]
         public void MovePanelMovesTheSelectedPart()
         {
-            var view = Ui3D.Open();
+            var view = Open();
             IVIZZARD.SetSelected(view.vizzard, Index(view, "Nut"), true, true);
-            Ui3D.Press("btnControlMove");
-            Ui3D.Field<SpinEdit>(view.MoveCtrl, "txtAxisX").Text = "5";
-            Ui3D.Field<SimpleButton>(view.MoveCtrl, "btnOK").PerformClick();
+            Press("btnControlMove");
+            Field<SpinEdit>(view.MoveCtrl, "txtAxisX").Text = "5";
+            Field<SimpleButton>(view.MoveCtrl, "btnOK").PerformClick();
             Assert.Equal("5,0,0", Moved(view, "Nut"));
             Assert.Equal("0,0,0", Moved(view, "Bolt"));
         }
@@ -32,16 +33,16 @@ namespace JalrirelVIZDesign.Tests
         [Fact]
         public void AbsoluteReferenceAxisShowsInTheAxisPanel()
         {
-            var view = Ui3D.Open();
-            Ui3D.Press("btnAbsRefAxis");
-            Assert.Single(Ui3D.Field<TreeList>(view.ReviewCtrl.AxisCtrl, "treeListView").GetNodeList());
+            var view = Open();
+            Press("btnAbsRefAxis");
+            Assert.Single(Tree(view.ReviewCtrl.AxisCtrl).GetNodeList());
         }
 
         [Fact]
         public void ExplodedViewAlongXMovesTheFartherPartByTheDistance()
         {
-            var view = Ui3D.Open();
-            Ui3D.Press("btnDisassembly_X_Plus");
+            var view = Open();
+            Press("btnDisassembly_X_Plus");
             Assert.Equal("0,0,0", Moved(view, "Bolt"));
             Assert.Equal(AppFixture.Main.DisassemblyDistance + ",0,0", Moved(view, "Nut"));
         }
@@ -49,9 +50,9 @@ namespace JalrirelVIZDesign.Tests
         [Fact]
         public void ResetOfAllMovesTakesBackAnExplodedView()
         {
-            var view = Ui3D.Open();
-            Ui3D.Press("btnDisassembly_X_Plus");
-            Ui3D.Press("btnControlResetMoveRotate");
+            var view = Open();
+            Press("btnDisassembly_X_Plus");
+            Press("btnControlResetMoveRotate");
             Assert.Equal("0,0,0", Moved(view, "Nut"));
         }
     }
