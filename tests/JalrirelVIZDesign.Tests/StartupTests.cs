@@ -23,6 +23,27 @@ namespace JalrirelVIZDesign.Tests
     {
         static MainForm Main => AppFixture.Main;
 
+        // The ribbon schema of an edition, as SHProductManager.SetProductMenu hands it to the menu manager: its pages and
+        // their items are offered, and only the pro edition has the Pro page.
+        [Fact]
+        public void EditionSchemasOfferTheirPagesAndOnlyProHasTheProPage()
+        {
+            var menus = SHProductManager.RibbonMenuMng;
+            Assert.Same(Field<DevExpress.XtraBars.Ribbon.RibbonControl>(Main, "ribbonControl"), menus.ribbon);
+            bool Offered(string page) => ((SHRIbbonPageEntity)menus.dicAll[page]).CanUse;
+            try
+            {
+                menus.SetMenu(Jalrirel.VIZDesign.Properties.Resources.ResourceManager.GetString("Schema_Pro"));
+                Assert.True(Offered("rPagePro") && Offered("rPageMeasure") && Offered("rpHome"));
+                Assert.Equal(BarItemVisibility.Always, Item<BarItem>("btnSectionAddBase").Visibility);
+                menus.SetMenu(Jalrirel.VIZDesign.Properties.Resources.ResourceManager.GetString("Schema_std"));
+                Assert.False(Offered("rPagePro"));
+                Assert.True(Offered("rPageMeasure"));
+                Assert.False(Offered("rPageFree3D"));
+            }
+            finally { menus.InitMenu(false); }
+        }
+
         [Fact]
         public void PanelTogglesOfTheRibbonShowAndHideTheirDockPanels()
         {
