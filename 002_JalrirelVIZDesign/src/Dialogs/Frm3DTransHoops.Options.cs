@@ -1,25 +1,31 @@
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTreeList.Nodes;
+using DevExpress.XtraVerticalGrid;
 using Jalrirel.VIZDesign.Util;
 
 namespace Jalrirel.VIZDesign.Dialogs
 {
     public partial class Frm3DTransHoops
     {
-        // Shows the export options of the format node in the grid, its file versions in the version combo.
-        private void RefreshExportHoopsOption(TreeListNode node)
+        private void RefreshExportHoopsOption(TreeListNode node) => RefreshExportHoopsOption(propertyGridControl1, RepCombo, node);
+        private void SetExportOptionHoopsEnable(TreeListNode node) => SetExportOptionHoopsEnable(propertyGridControl1, node);
+
+        // Shows the export options of the format node in the grid, its file versions in the version combo
+        // (this dialog's and the multi-file one's).
+        internal static void RefreshExportHoopsOption(PropertyGridControl grid, RepositoryItemComboBox versions, TreeListNode node)
         {
-            propertyGridControl1.Rows.Clear();
-            RepCombo.Items.Clear();
-            propertyGridControl1.SelectedObject = null;
+            grid.Rows.Clear();
+            versions.Items.Clear();
+            grid.SelectedObject = null;
             if (!(node?.Tag is ExportOptionHoops option)) return;
-            propertyGridControl1.SelectedObject = option;
-            if (option.FileVersionList != null) RepCombo.Items.AddRange(option.FileVersionList);
-            SetExportOptionHoopsEnable(node);
+            grid.SelectedObject = option;
+            if (option.FileVersionList != null) versions.Items.AddRange(option.FileVersionList);
+            SetExportOptionHoopsEnable(grid, node);
         }
 
         // The chord rows count only for the custom tessellation level, the ratio or the height as the chord
         // limit says; the mesh quality value only when mesh quality is on.
-        private void SetExportOptionHoopsEnable(TreeListNode node)
+        internal static void SetExportOptionHoopsEnable(PropertyGridControl grid, TreeListNode node)
         {
             if (!(node?.Tag is ExportOptionHoops o)) return;
             bool custom = o.TessQuality == ExportOptionHoops.exportQuality_Hoops.Custom;
@@ -27,7 +33,7 @@ namespace Jalrirel.VIZDesign.Dialogs
             OptionRows.Enable(o, custom && o.ChordLimit == ExportOptionHoops.exportQualityCustomLimit_Hoops.Ratio, nameof(o.ChordHeightRatio));
             OptionRows.Enable(o, custom && o.ChordLimit == ExportOptionHoops.exportQualityCustomLimit_Hoops.Height, nameof(o.MaximumChordHeight));
             OptionRows.Enable(o, o.MeshQuality, nameof(o.MeshQualityValue));
-            propertyGridControl1.RetrieveFields();
+            grid.RetrieveFields();
         }
     }
 }
