@@ -91,7 +91,7 @@ namespace VIZCore3DMLib
 				case ActHideAll: Show(nodes.Values, false, VisHideAll); break;
 				case ActHideSel: Show(Selected, false, VisHideSel); break;
 				case ActHideUnsel: Show(Parts.Where(n => !Selected.SelectMany(Subtree).Contains(n)), false, VisHideNonSel); break;
-				case ActReverse: Select(Parts.Where(n => n.Visible && !n.Selected).Select(n => n.Index)); SelectionChanged(); break;
+				case ActReverse: Select(Parts.Where(n => n.Visible && !n.Selected).Select(n => n.Index).ToList()); SelectionChanged(); break;
 				case ActSelectAll: SelectAll(); break;
 				case ActShowAll: ShowAll(); break;
 			}
