@@ -100,7 +100,7 @@ namespace VIZCore3DMLib
 		public void SetLockedHidden(string indices, ushort locked) { foreach (var n in NodesOf(indices)) n.Locked = locked == 1; if (locked == 1) Show(NodesOf(indices), false, VisHideSel); }
 		public void AddLockedHiddenNodes(string indices) => SetLockedHidden(indices, 1);
 		public void ClearLockedHiddenNodes() { foreach (var n in nodes.Values) n.Locked = false; }
-		public void RemoveLockedHiddenNodes(string removed, string remain) { foreach (var n in NodesOf(removed)) n.Locked = false; }
+		public void RemoveLockedHiddenNodes(string removed, string remain) { foreach (var n in NodesOf(removed)) n.Locked = false; Show(NodesOf(removed), true, VisShowSel); }
 		public void ShowLockedHidden(string indices, ushort show) => Show(NodesOf(indices).Where(n => n.Locked), show == 1, show == 1 ? VisShowSel : VisHideSel);
 		public void ShowAllLockedHidden(string indices, ushort show) => Show((string.IsNullOrEmpty(indices) ? nodes.Values : NodesOf(indices)).Where(n => n.Locked), show == 1, show == 1 ? VisShowSel : VisHideSel);
 		public string GetLockedHiddenList() => string.Join(Col.ToString(), nodes.Values.Where(n => n.Locked).Select(n => n.Index));
