@@ -85,8 +85,8 @@ namespace VIZCore3DMLib
 		public void SetMultiSectionListAxisRatePosition(ushort id, short sub, ushort axis, float rate) { var p = PlaneOf(id, sub); var b = ModelBox(false); int a = p == null ? -1 : RateAxis(p, axis); if (a >= 0) p.Centre[a] = b[a] + rate * (b[a + 3] - b[a]); }
 		public int ShowMultiSectionList(short id, short sub, ushort show)
 		{
-			var s = Sec(id); if (s == null) return 0;
-			foreach (var p in sub < 0 ? s.Planes : new List<Plane> { PlaneOf(id, sub) }) p.Show = show == 1;
+			var s = Sec(id); if (s == null && id != -1) return 0;
+			foreach (var p in id == -1 ? sections.SelectMany(x => x.Planes) : sub < 0 ? s.Planes : new List<Plane> { PlaneOf(id, sub) }) p.Show = show == 1;
 			return 1;
 		}
 		public void SelectMultiSectionList(ushort id, short sub) { DeselectMultiSectionList(); var p = PlaneOf(id, sub); if (p != null) p.Select = true; }
