@@ -208,7 +208,7 @@ namespace VIZCore3DMLib
 		public bool GetSelectNodeHandleDisassembleBySphere() => Bag<bool>("SelectNodeHandleDisassembleBySphere");
 		public uint GetSelectedMISCColor() => 0;
 		public string GetSelectedRefAxisAxisDir() => "";
-		public int GetSelectedRefAxisID() => 0;
+		public int GetSelectedRefAxisID() => Bag("SelectedRefAxis", -1);
 		public string GetSelectionColor() => Bag<string>("SelectionColor");
 		public int GetShowHandle() => Bag<int>("ShowHandle");
 		public int GetShowLinkedDistanceAccValue() => Bag<int>("ShowLinkedDistanceAccValue");
@@ -283,7 +283,7 @@ namespace VIZCore3DMLib
 		public void SelectMovingGroupNodeIndexList() { }
 		public void SelectMovingGroupPathItem(short value) { }
 		public void SelectMovingGroupSceneSelection() { }
-		public void SelectRefAxis(short value) { }
+		public void SelectRefAxis(short value) { Put("SelectedRefAxis", value); }
 		public void SelectSurfaceByColor() { }
 		public void SetAllPMIVisible(bool value) { }
 		public void SetAniKeyAnimationRepeatMode(ushort value) { Put("AniKeyAnimationRepeatMode", value); }
