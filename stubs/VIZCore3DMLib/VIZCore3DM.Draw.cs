@@ -12,7 +12,7 @@ namespace VIZCore3DMLib
 {
 	public partial class VIZCore3DM
 	{
-		private Size viewSize = new Size(800, 600);
+		private Size viewSize = new Size(800, 600), memBuffer;
 		private uint background = 0xFFFFFF;
 		private int imageCount;
 
@@ -68,7 +68,7 @@ namespace VIZCore3DMLib
 		}
 		public void SetBackgroundColor(uint top, uint bottom) { background = top; Redraw(); }
 		public string GetCurrentScreenToFile(ushort w, ushort h, ushort quality, ushort fitInBound, ushort fitForced, uint back, ushort viewSized) => viewSized == 1 ? Picture(0, 0, back) : Picture(w, h, back);
-		public string GetCurrentScreenToFileByMemBuffer() => Picture(0, 0, background);
+		public string GetCurrentScreenToFileByMemBuffer() => Picture(memBuffer.Width, memBuffer.Height, background);
 		// A 2D drawing of the model (or of a section of it) is the drawing of the visible parts, written to the output file.
 		public void Export2DByProjection(short viewPos, string customViewPos, bool removeHidden, bool coord, string viewName, float scale, float rotate, bool createViewName, bool faceColor, bool carLine, short carLineCoord, short carLineShape, float carLineDistance, float carLineText, float carLineRound, bool zeroPoint, short zeroKind, float viewDistance, float textSize, string output, bool showHidden, bool sectionPlane, int planeId, bool allPlanes, bool sectionColor, uint color)
 		{

@@ -407,7 +407,7 @@ namespace VIZCore3DMLib
 		public void SetOnlyVisibleNodeUndercut(bool value) { Put("OnlyVisibleNodeUndercut", value); }
 		public void SetOpenFlagCAD2VIZ(bool value) { }
 		public void SetOpenFlagCADFile(string value) { }
-		public void SetOpenGLMemBufferMode(ushort p0, ushort p1, ushort p2) { }
+		public void SetOpenGLMemBufferMode(ushort p0, ushort p1, ushort p2) { memBuffer = new System.Drawing.Size(p0, p1); }
 		public void SetPMIView(string value) { }
 		public void SetPivotByMeasureItemPick() { }
 		public void SetProgressValue(ushort value) { }
