@@ -44,11 +44,11 @@ namespace VIZCore3DMLib
 			if (list.Count == 0) return;
 			var all = list.Select(Projected).Aggregate(RectangleF.Union);
 			if (asShown) all = Shown(all);
-			foreach (var n in list.OrderBy(n => n.Selected))
+			foreach (var n in list.Where(n => n.Alpha > 0).OrderBy(n => n.Selected))
 			{
 				var r = Screen(Projected(n), all, view);
 				var c = ColorTranslator.FromOle((int)n.Color);
-				using (var brush = new SolidBrush(Color.FromArgb((int)(255 * (1 - Math.Min(100, n.Alpha) / 100) * 0.6), c)))
+				using (var brush = new SolidBrush(Color.FromArgb((int)(255 * Math.Min(100, n.Alpha) / 100 * 0.6), c)))
 					g.FillRectangle(brush, r);
 				g.DrawRectangle(n.Selected ? Pens.Red : Pens.DimGray, r);
 			}

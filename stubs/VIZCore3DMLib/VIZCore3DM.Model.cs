@@ -17,7 +17,7 @@ namespace VIZCore3DMLib
 	{
 		public int Index, Parent = -1, Kind = VIZCore3DM.KindNode; public string Name = "", File = "";
 		public bool IsFile, Visible = true, Locked, Unloaded, Selected;
-		public uint Color = 0xC0C0C0, BaseColor = 0xC0C0C0; public float Alpha, BaseAlpha;
+		public uint Color = 0xC0C0C0, BaseColor = 0xC0C0C0; public float Alpha = 100, BaseAlpha = 100;
 		public float[] Box, Move = new float[3], Turn = new float[3];
 		public double Area, Volume; public float Gravity = 7.85f; public int Triangles, Layer = -1;
 		public List<string[]> Props = new List<string[]>();

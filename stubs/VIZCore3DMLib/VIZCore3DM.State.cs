@@ -107,7 +107,7 @@ namespace VIZCore3DMLib
 		public string GetLockedHiddenListExceptCursor() => GetLockedHiddenList();
 		public int GetEnableUnlockedHidden(uint index) => At(index)?.Locked == true ? 0 : 1;
 
-		// Colour is an OLE colour; alpha is the transparency 0..100 the program inverts for its opacity.
+		// Colour is an OLE colour; alpha is the opacity 0..100 (the program's transparency inverted); 0 hides a surface.
 		private void Paint(IEnumerable<Node> list, uint? color, float? alpha)
 		{
 			foreach (var n in list.SelectMany(Subtree).Distinct()) { if (color.HasValue) n.Color = color.Value; if (alpha.HasValue) n.Alpha = alpha.Value; }
