@@ -44,6 +44,16 @@ namespace JalrirelVIZDesign.Tests
             finally { menus.InitMenu(false); }
         }
 
+        // The Open dialog's file types: each a label and its pattern list, so that choosing a type lists its files.
+        [Fact]
+        public void OpenDialogOffersEachFileTypeAsALabelAndItsPatterns()
+        {
+            string[] filter = null;
+            Answer(() => Press("btnOpen"), f => f.GetType().GetField("owner", Any)?.GetValue(f) is FileDialog d && (filter = d.Filter.Split('|')) != null);
+            Assert.True(filter.Length > 4 && filter.Length % 2 == 0);
+            for (int i = 1; i < filter.Length; i += 2) Assert.StartsWith("*.", filter[i]);
+        }
+
         [Fact]
         public void PanelTogglesOfTheRibbonShowAndHideTheirDockPanels()
         {

@@ -181,10 +181,10 @@ namespace Jalrirel.VIZDesign.Util
         public static string GetFilterStr(string FilterName, string eXtensions)
         {
             StringBuilder str = new StringBuilder();
-            str.Append(FilterName + "|");
-            // Produces "Name|*.a;*.b;|*.a;*.b", a display label followed by the pattern list, as
+            str.Append(FilterName + "(");
+            // Produces "Name(*.a;*.b)|*.a;*.b", a display label followed by the pattern list, as
             // file-dialog filters expect.
-            str.Append(eXtensions + ";|");
+            str.Append(eXtensions + ")|");
             str.Append(eXtensions);
             return str.ToString();
         }
