@@ -471,7 +471,7 @@ namespace Jalrirel.VIZDesign
             Configuration.ClashTestResultExcelFileter = "Standard Excel Comparing file(*.xlsx)|*.xlsx";
             Configuration.ClashTestResultHTMLFileter = "Flash Implement HTML Comparing file(*.html)|*.html";
             Configuration.ReviewFileFilter = "Delivery file(*.vzr)|*.vzr";
-            Configuration.ImageFileFilter = "Image files(*.jpg)|*.jpg|Image files(*.bmp)|*.bmp|Image files(*.png)|*.png|Image files(*.tif)|*.tif|Image files(*.gif)|*.gif";
+            Configuration.ImageFileFilter = "Image files(*.bmp)|*.bmp|Image files(*.jpg)|*.jpg|Image files(*.png)|*.png|Image files(*.tif)|*.tif|Image files(*.gif)|*.gif";
             Configuration.HoleMeasureFileFilter = "Measure hole files(*.mh)|*.mh";
             Configuration.Save2DProjectionFilter = "DXF(*.dxf)|*.dxf|DWG(*.dwg)|*.dwg";
             Configuration.SaveXmlFileFilter = "XML file(*.xml)|*.xml";

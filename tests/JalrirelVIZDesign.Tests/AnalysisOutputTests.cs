@@ -201,14 +201,25 @@ namespace JalrirelVIZDesign.Tests
             Assert.Equal(21, timeline.render.timeScaler.CurrentIndex);
         }
 
-        [Fact]
-        public void SaveImageWritesTheViewAsABitmap()
+        // The save dialog's answer with the file type of the given pattern chosen from its type list.
+        static Func<Form, bool> SaveAs(string path, string pattern) => f =>
         {
-            var view = Open("two_solids.stl");
-            string file = Temp("view.bmp");
-            var dialogs = Answer(() => Press("btnSaveImage"), FileAnswer(file), Result(DialogResult.OK));
-            Assert.Equal(2, dialogs.Count);   // the file dialog, then "saved"
-            using (var image = System.Drawing.Image.FromFile(file)) Assert.Equal(System.Drawing.Imaging.ImageFormat.Bmp, image.RawFormat);
+            if (!(f.GetType().GetField("owner", Any)?.GetValue(f) is FileDialog d)) return false;
+            Field<ComboBox>(d, "fileTypeComboBox").SelectedIndex = Array.IndexOf(d.Filter.Split('|'), pattern) / 2;
+            return FileAnswer(path)(f);
+        };
+
+        [Fact]
+        public void SaveImageWritesTheViewInTheFormatOfTheChosenType()
+        {
+            Open("two_solids.stl");
+            foreach (var (pattern, magic) in new[] { ("*.bmp", new byte[] { 0x42, 0x4D }), ("*.jpg", new byte[] { 0xFF, 0xD8 }) })
+            {
+                string file = Temp("view" + pattern.Substring(1));
+                var dialogs = Answer(() => Press("btnSaveImage"), SaveAs(file, pattern), Result(DialogResult.OK));
+                Assert.Equal(2, dialogs.Count);   // the file dialog, then "saved"
+                Assert.Equal(magic, File.ReadAllBytes(file).Take(2));
+            }
         }
 
         [Fact]
