@@ -219,9 +219,9 @@ namespace Jalrirel.VIZDesign
 
         private void LoadPages(XmlDocument xd)
         {
-            // Each MenuGroup element is read as a page entry, and its child elements as group
-            // entries, with their own children as item entries.
-            XmlNodeList menuGroupList = xd.SelectNodes("//MenuGroup");
+            // Each Page element is read as a page entry, its MenuGroup children as group entries,
+            // and their MenuItem children as item entries, as SavePages writes them.
+            XmlNodeList menuGroupList = xd.SelectNodes("//Pages/Page");
             foreach (XmlNode groupNode in menuGroupList) {
                 string id = GetStringValue(groupNode, "Id");
                 bool UserVisible = GetboolValue(groupNode, "UserVisible");

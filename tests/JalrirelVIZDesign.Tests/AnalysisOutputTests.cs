@@ -249,11 +249,12 @@ namespace JalrirelVIZDesign.Tests
             {
                 Field<ToolStripItem>(f, "ToolStripCreatePage").PerformClick();
                 Click(f, "btnSave");
+                Click(f, "btnLoad");   // the saved layout read back
                 f.DialogResult = DialogResult.OK;
             }));
-            Assert.Equal(3, dialogs.Count);
+            Assert.Equal(4, dialogs.Count);
             var ribbon = Field<DevExpress.XtraBars.Ribbon.RibbonControl>(AppFixture.Main, "ribbonControl");
-            Assert.Contains(ribbon.Pages.Cast<DevExpress.XtraBars.Ribbon.RibbonPage>(), p => p.Text == "My_Tab");
+            Assert.Single(ribbon.Pages.Cast<DevExpress.XtraBars.Ribbon.RibbonPage>(), p => p.Text == "My_Tab");
             Assert.Contains("My_Tab", File.ReadAllText(file));
         }
 
