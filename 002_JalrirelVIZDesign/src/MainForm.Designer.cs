@@ -942,7 +942,7 @@ namespace Jalrirel.VIZDesign
 			this.btnScreenSize = new BarEditItem { Caption = "Size", Id = 103, Name = "btnScreenSize", Edit = this.repositoryItemComboBox13, EditWidth = 140 };
 			this.txtExportWidth = new BarEditItem { Caption = "Width", Id = 104, Name = "txtExportWidth", Edit = this.repositoryItemExportWidth, EditWidth = 80, EditValue = 1920, Enabled = false };
 			this.txtExportHeight = new BarEditItem { Caption = "Height", Id = 105, Name = "txtExportHeight", Edit = this.repositoryItemtxtExportHeight, EditWidth = 80, EditValue = 1080, Enabled = false };
-			this.ckAssembly = new BarCheckItem { Caption = "Group Assembly", Id = 106, Name = "ckAssembly" };
+			this.ckAssembly = new BarCheckItem { Caption = "Group Assembly", Id = 106, Name = "ckAssembly", Checked = true };
 			this.btnClashOnlyVisible = new BarCheckItem { Caption = "Only Visible", Id = 107, Name = "btnClashOnlyVisible" };
 			this.barShowModelPath = new BarButtonItem { Caption = "Show Model Path", Id = 108, Name = "barShowModelPath" };
 			this.barShowFilterEditor = new BarButtonItem { Caption = "Filter Editor", Id = 109, Name = "barShowFilterEditor" };

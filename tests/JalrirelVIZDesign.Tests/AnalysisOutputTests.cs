@@ -296,8 +296,7 @@ namespace JalrirelVIZDesign.Tests
             var view = Open("clash_overlap.stl");
             try
             {
-                assembly.Checked = true;
-                assembly.Checked = false;   // "Group Assembly" off: one row per part pair
+                Press("ckAssembly");   // "Group Assembly" starts on, as grouping does: the first press turns it off, one row per part pair
                 RangeCheck(25m);
                 Answer(() => Press("btnClashStart"), Result(DialogResult.OK));
                 var grid = Field<GridControl>(view.ClashResult, "gcClashTestResult");
