@@ -1,7 +1,7 @@
 // Recreated from its user MainForm (backstage "Recent" page, recentItemControl1): lists the recent files
 // and folders kept in MRUFileList / MRUFolderList, newest first. A check pins an entry (the list keeps it
-// when it is full). Opening a file, or a file picked in a recent folder, raises RecentOpenFile, which
-// MainForm wires to its RecentOpenFile(string).
+// when it is full). Opening a file, or a file picked in a recent folder, closes the backstage and raises
+// RecentOpenFile, which MainForm wires to its RecentOpenFile(string).
 using System;
 using System.IO;
 using System.Windows.Forms;
@@ -71,7 +71,10 @@ namespace Jalrirel.VIZDesign.Controls
         private void lvFiles_ItemActivate(object sender, EventArgs e)
         {
             if (lvFiles.SelectedItems.Count > 0)
+            {
+                App.frmMain.Ribbon.HideApplicationButtonContentControl();
                 RecentOpenFile?.Invoke((string)lvFiles.SelectedItems[0].Tag);
+            }
         }
 
         private void lvFolders_ItemActivate(object sender, EventArgs e)
@@ -83,7 +86,10 @@ namespace Jalrirel.VIZDesign.Controls
                 dlg.InitialDirectory = (string)lvFolders.SelectedItems[0].Tag;
                 dlg.Filter = Configuration.OpenFileFilter;
                 if (dlg.ShowDialog(this) == DialogResult.OK)
+                {
+                    App.frmMain.Ribbon.HideApplicationButtonContentControl();
                     RecentOpenFile?.Invoke(dlg.FileName);
+                }
             }
         }
     }
