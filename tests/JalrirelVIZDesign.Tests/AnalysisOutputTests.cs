@@ -201,14 +201,25 @@ namespace JalrirelVIZDesign.Tests
             Assert.Equal(21, timeline.render.timeScaler.CurrentIndex);
         }
 
-        [Fact]
-        public void SaveImageWritesTheViewAsABitmap()
+        // The save dialog's answer with the file type of the given pattern chosen from its type list.
+        static Func<Form, bool> SaveAs(string path, string pattern) => f =>
         {
-            var view = Open("two_solids.stl");
-            string file = Temp("view.bmp");
-            var dialogs = Answer(() => Press("btnSaveImage"), FileAnswer(file), Result(DialogResult.OK));
-            Assert.Equal(2, dialogs.Count);   // the file dialog, then "saved"
-            using (var image = System.Drawing.Image.FromFile(file)) Assert.Equal(System.Drawing.Imaging.ImageFormat.Bmp, image.RawFormat);
+            if (!(f.GetType().GetField("owner", Any)?.GetValue(f) is FileDialog d)) return false;
+            Field<ComboBox>(d, "fileTypeComboBox").SelectedIndex = Array.IndexOf(d.Filter.Split('|'), pattern) / 2;
+            return FileAnswer(path)(f);
+        };
+
+        [Fact]
+        public void SaveImageWritesTheViewInTheFormatOfTheChosenType()
+        {
+            Open("two_solids.stl");
+            foreach (var (pattern, magic) in new[] { ("*.bmp", new byte[] { 0x42, 0x4D }), ("*.jpg", new byte[] { 0xFF, 0xD8 }) })
+            {
+                string file = Temp("view" + pattern.Substring(1));
+                var dialogs = Answer(() => Press("btnSaveImage"), SaveAs(file, pattern), Result(DialogResult.OK));
+                Assert.Equal(2, dialogs.Count);   // the file dialog, then "saved"
+                Assert.Equal(magic, File.ReadAllBytes(file).Take(2));
+            }
         }
 
         [Fact]
@@ -238,11 +249,12 @@ namespace JalrirelVIZDesign.Tests
             {
                 Field<ToolStripItem>(f, "ToolStripCreatePage").PerformClick();
                 Click(f, "btnSave");
+                Click(f, "btnLoad");   // the saved layout read back
                 f.DialogResult = DialogResult.OK;
             }));
-            Assert.Equal(3, dialogs.Count);
+            Assert.Equal(4, dialogs.Count);
             var ribbon = Field<DevExpress.XtraBars.Ribbon.RibbonControl>(AppFixture.Main, "ribbonControl");
-            Assert.Contains(ribbon.Pages.Cast<DevExpress.XtraBars.Ribbon.RibbonPage>(), p => p.Text == "My_Tab");
+            Assert.Single(ribbon.Pages.Cast<DevExpress.XtraBars.Ribbon.RibbonPage>(), p => p.Text == "My_Tab");
             Assert.Contains("My_Tab", File.ReadAllText(file));
         }
 
@@ -284,8 +296,7 @@ namespace JalrirelVIZDesign.Tests
             var view = Open("clash_overlap.stl");
             try
             {
-                assembly.Checked = true;
-                assembly.Checked = false;   // "Group Assembly" off: one row per part pair
+                Press("ckAssembly");   // "Group Assembly" starts on, as grouping does: the first press turns it off, one row per part pair
                 RangeCheck(25m);
                 Answer(() => Press("btnClashStart"), Result(DialogResult.OK));
                 var grid = Field<GridControl>(view.ClashResult, "gcClashTestResult");
