@@ -106,6 +106,7 @@ namespace AxVIZCore3DMLib
 		internal void RaiseOnOnChangedNodeIndex(object sender, _DVIZCore3DMEvents_OnChangedNodeIndexEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangedNodeIndex?.Invoke(sender, e);
 		internal void RaiseOnOnShowValueChanged(object sender, _DVIZCore3DMEvents_OnShowValueChangedEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnShowValueChanged?.Invoke(sender, e);
 		internal void RaiseOnOnRemovedNode(object sender, _DVIZCore3DMEvents_OnRemovedNodeEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnRemovedNode?.Invoke(sender, e);
+		internal void RaiseOnOnChangingRenameNode(object sender, _DVIZCore3DMEvents_OnChangingRenameNodeEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangingRenameNode?.Invoke(sender, e);
 		internal void RaiseOnOnChangedAnimationPos(object sender, _DVIZCore3DMEvents_OnChangedAnimationPosEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangedAnimationPos?.Invoke(sender, e);
 		internal void RaiseOnOnChangedUndoRedoState(object sender, _DVIZCore3DMEvents_OnChangedUndoRedoStateEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangedUndoRedoState?.Invoke(sender, e);
 		internal void RaiseOnOnUndercutBuildProgress(object sender, _DVIZCore3DMEvents_OnUndercutBuildProgressEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnUndercutBuildProgress?.Invoke(sender, e);
@@ -128,6 +129,7 @@ namespace AxVIZCore3DMLib
 		public virtual void OnChangedNodeIndex(int nAddedFiles, string strCopyNodes, string strRemoveNodes, string strLoadNodes, string strUnloadNodes) => parent.RaiseOnOnChangedNodeIndex(parent, new _DVIZCore3DMEvents_OnChangedNodeIndexEvent(nAddedFiles, strCopyNodes, strRemoveNodes, strLoadNodes, strUnloadNodes));
 		public virtual void OnShowValueChanged(string objectsStr, int nType) => parent.RaiseOnOnShowValueChanged(parent, new _DVIZCore3DMEvents_OnShowValueChangedEvent(objectsStr, nType));
 		public virtual void OnRemovedNode(int nIndex, string file) => parent.RaiseOnOnRemovedNode(parent, new _DVIZCore3DMEvents_OnRemovedNodeEvent(nIndex, file));
+		public virtual void OnChangingRenameNode(uint nNodeIndex) => parent.RaiseOnOnChangingRenameNode(parent, new _DVIZCore3DMEvents_OnChangingRenameNodeEvent(nNodeIndex));
 		public virtual void OnChangedAnimationPos(float fTime) => parent.RaiseOnOnChangedAnimationPos(parent, new _DVIZCore3DMEvents_OnChangedAnimationPosEvent(fTime));
 		public virtual void OnChangedUndoRedoState() => parent.RaiseOnOnChangedUndoRedoState(parent, new _DVIZCore3DMEvents_OnChangedUndoRedoStateEvent());
 		public virtual void OnUndercutBuildProgress(int nProgress) => parent.RaiseOnOnUndercutBuildProgress(parent, new _DVIZCore3DMEvents_OnUndercutBuildProgressEvent(nProgress));

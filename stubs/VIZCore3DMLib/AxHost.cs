@@ -1,7 +1,8 @@
 // Stand-in for the ActiveX host (System.Windows.Forms.AxHost) under the 3D engine wrapper: Mono's AxHost cannot host
 // a control off Windows, so this plain Control creates the stand-in engine for its class id, hands it out through
-// GetOcx, calls AttachInterfaces and CreateSink as the real host does, and paints what the engine draws (a plain
-// background and the node boxes). Declared in the wrapper's namespace so that the wrapper's `AxHost` names it.
+// GetOcx, calls AttachInterfaces and CreateSink as the real host does, paints what the engine draws (a plain
+// background and the node boxes) and offers the engine's menu in the view (Rename). Declared in the wrapper's
+// namespace so that the wrapper's `AxHost` names it.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -38,7 +39,7 @@ namespace AxVIZCore3DMLib
 		private readonly Guid clsid;
 		private object instance;
 
-		protected AxHost(string clsid) { this.clsid = new Guid(clsid); SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.Selectable, true); }
+		protected AxHost(string clsid) { this.clsid = new Guid(clsid); SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.Selectable, true); ContextMenuStrip = new ContextMenuStrip(); ContextMenuStrip.Items.Add("Rename", null, (s, e) => (instance as VIZCore3DM)?.StartRename()); }
 		protected void SetAboutBoxDelegate(AboutBoxDelegate d) { }
 		protected object GetOcx() => instance;
 		protected virtual void AttachInterfaces() { }

@@ -268,6 +268,8 @@ namespace VIZCore3DMLib
 		public string GetNodePath(uint index) => At(index) == null ? "" : Path(At(index));
 		public int GetNodeIdByNodePath(string path) => nodes.Values.FirstOrDefault(n => Path(n) == path)?.Index ?? -1;
 		public void RenameNode(uint index, string name) { if (At(index) != null) { At(index).Name = name; modelChanged = true; } }
+		// The engine's own Rename (its menu in the view): it asks its host for the new name of the node picked last.
+		internal void StartRename() { if (Current != null) Raise(s => s.OnChangingRenameNode((uint)Current.Index)); }
 		public void LoadNode(uint index, ushort cache, ushort show) => LoadMultiNodes(index.ToString(), show, 0);
 		public void LoadMultiNodes(string indices, ushort show, ushort progress)
 		{

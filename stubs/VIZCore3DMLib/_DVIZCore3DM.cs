@@ -908,6 +908,7 @@ namespace VIZCore3DMLib
 		void OnChangedNodeIndex(int nAddedFiles, string strCopyNodes, string strRemoveNodes, string strLoadNodes, string strUnloadNodes);
 		void OnShowValueChanged(string objectsStr, int nType);
 		void OnRemovedNode(int nIndex, string file);
+		void OnChangingRenameNode(uint nNodeIndex);
 		void OnChangedAnimationPos(float fTime);
 		void OnChangedUndoRedoState();
 		void OnUndercutBuildProgress(int nProgress);

@@ -34,12 +34,13 @@ namespace JalrirelVIZDesign.Tests
         }
 
         [Fact]
-        public void RenameAskedByTheEngineRefusesRowSeparatorsAndRenamesTreeAndModel()
+        public void RenameFromTheViewsMenuRefusesRowSeparatorsAndRenamesTreeAndModel()
         {
             var view = Open();
             int nut = Index(TreeNode(view, "Nut"));
             int refusals = 0;
-            Answer(() => Call(view, "vizzard_OnChangingRenameNode", view.vizzard, new _DVIZCore3DMEvents_OnChangingRenameNodeEvent((uint)nut)), On<FrmRenameNode>(f =>
+            Click(view, 0.7f);
+            Answer(() => view.vizzard.ContextMenuStrip.Items[0].PerformClick(), On<FrmRenameNode>(f =>
             {
                 Assert.Equal("Nut", f.NodeName);
                 f.NodeName = "a" + IVIZZARD.DataSplitter + "b";
