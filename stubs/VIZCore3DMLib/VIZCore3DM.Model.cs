@@ -232,7 +232,7 @@ namespace VIZCore3DMLib
 		public string GetFilePath() => openedFile;
 		public string GetTemporaryPath()
 		{
-			if (tempPath == null) Directory.CreateDirectory(tempPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "VIZCore3DM"));
+			if (tempPath == null) Directory.CreateDirectory(tempPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "VIZ-DEV"));
 			return tempPath + System.IO.Path.DirectorySeparatorChar;
 		}
 		public void SetLogFilePath(string file) => logFile = file ?? "";

@@ -2358,8 +2358,8 @@ namespace Jalrirel.VIZDesign.Controls
                     return;
                 }
                 this.Cursor = Cursors.WaitCursor;
-                // The string starts with a header segment, which ModelTreeXMLCreate splits
-                // together with the level/name pairs that follow.
+                // The string starts with a header segment, which ModelTreeXMLCreate skips before
+                // the level/name pairs that follow.
                 string szExceldata = "§데이터출력형식:Level_Type_Name_AssemList_Value_AssemColor";
                 int selectCnt = tlModelTree.Selection.Count;
                 int[] nindexnarr = new int[selectCnt];
@@ -2424,7 +2424,7 @@ namespace Jalrirel.VIZDesign.Controls
             {
                 StringBuilder sb = new StringBuilder();
                 // Splitting on '§' yields an empty first entry because the string starts with that
-                // character. The loop starts at 1 and reads entries in pairs.
+                // character, then the header. The loop starts at 2 and reads entries in pairs.
                 string[] szarr = szExceldata.Split('§');
                 XmlDocument doc = new XmlDocument();
                 // 최상위 노드 추가
@@ -2434,7 +2434,7 @@ namespace Jalrirel.VIZDesign.Controls
                 // 자식 노드를 추가할 Element 생성
                 XmlElement childElement = doc.CreateElement("Items");
                 XmlNode cureentNode = node.InsertAfter(childElement, node.LastChild);
-                for (int i = 1; i < szarr.Length; i += 2)
+                for (int i = 2; i < szarr.Length; i += 2)
                 {
                     //// 현재 노드에 자식 노드 추가
                     XmlElement item = doc.CreateElement("DataItem");
