@@ -1,8 +1,8 @@
 // Stand-in engine, continued: the model tree. Opens ASCII and binary STL (each solid a part) and VRML (each Shape's
-// IndexedFaceSet a part), its own plain text form (what SaveFile/ExportFile write), and any other file as one file
-// node holding one part with a unit placeholder box, since it reads no geometry from other formats. Each part read
-// holds one solid body, a tree node only (the part keeps the geometry). A node's
-// number is both its id and its index (index 0 is the root), so both stay stable while nodes come and go.
+// IndexedFaceSet a part), its own plain text form (what SaveFile/ExportFile write), and any other kind it reads as one
+// file node holding one part with a unit placeholder box, since it reads no geometry from other formats; a file of an
+// unknown kind fails to open. Each part read holds one solid body, a tree node only (the part keeps the geometry).
+// A node's number is both its id and its index (index 0 is the root), so both stay stable while nodes come and go.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -28,6 +28,8 @@ namespace VIZCore3DMLib
 	{
 		internal const int KindNode = 1, KindPart = 2, KindBody = 3; // NodeType
 		private const string ModelHeader = "VIZCore3DM stand-in model 1";
+		// The kinds the engine reads: its own .viz and the 3D kinds of the program's open filters.
+		private static readonly string[] Kinds = ".viz .vz3d .vzc3d .vzm .vzmx .xsp .man .vrml .wrl .stl .3dxml .3dm .cgr .catpart .sat .pmi .prt .jt .jta .pcf .pst .ipt .em3d .sldprt .scg .surplus .pdm .muv .m3d".Split(' ');
 		private readonly SortedDictionary<int, Node> nodes = new SortedDictionary<int, Node>();
 		private readonly List<int> selection = new List<int>();
 		private string openedFile = "", logFile = "", tempPath;
@@ -69,11 +71,12 @@ namespace VIZCore3DMLib
 		private List<Node> Load(string file)
 		{
 			if (!System.IO.File.Exists(file)) { Log("File not found: " + file); return null; }
+			string ext = System.IO.Path.GetExtension(file).ToLowerInvariant();
+			var head = System.IO.File.ReadLines(file).FirstOrDefault() ?? "";
+			if (head != ModelHeader && !Kinds.Contains(ext)) { Log("Unknown file kind: " + file); return null; }
 			if (nodes.Count == 0) Add(new Node { Name = "Model" }, -1);
 			Progress(0);
 			var added = new List<Node>();
-			string ext = System.IO.Path.GetExtension(file).ToLowerInvariant();
-			var head = System.IO.File.ReadLines(file).FirstOrDefault() ?? "";
 			if (head == ModelHeader) added.AddRange(ReadModel(file));
 			else
 			{
