@@ -28,8 +28,9 @@ namespace VIZCore3DMLib
 	{
 		internal const int KindNode = 1, KindPart = 2, KindBody = 3; // NodeType
 		private const string ModelHeader = "VIZCore3DM stand-in model 1";
-		// The kinds the engine reads: its own .viz and the 3D kinds of the program's open filters.
-		private static readonly string[] Kinds = ".viz .vz3d .vzc3d .vzm .vzmx .xsp .man .vrml .wrl .stl .3dxml .3dm .cgr .catpart .sat .pmi .prt .jt .jta .pcf .pst .ipt .em3d .sldprt .scg .surplus .pdm .muv .m3d".Split(' ');
+		// The kinds the engine reads: its own .viz, the 3D kinds of the program's open filters and the images of its image
+		// filter (the program opens a section's exported drawing in a 3D view).
+		private static readonly string[] Kinds = ".viz .vz3d .vzc3d .vzm .vzmx .xsp .man .vrml .wrl .stl .3dxml .3dm .cgr .catpart .sat .pmi .prt .jt .jta .pcf .pst .ipt .em3d .sldprt .scg .surplus .pdm .muv .m3d .jpg .bmp .png .tif .gif".Split(' ');
 		private readonly SortedDictionary<int, Node> nodes = new SortedDictionary<int, Node>();
 		private readonly List<int> selection = new List<int>();
 		private string openedFile = "", logFile = "", tempPath;
