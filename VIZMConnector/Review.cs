@@ -213,6 +213,10 @@ namespace VIZMConnector
         public string TextX { get; set; }
         public string TextY { get; set; }
         public string TextZ { get; set; }
+        // The hole list editor's grid binds its X, Y and Z columns by these names.
+        public double gcX => X;
+        public double gcY => Y;
+        public double gcZ => Z;
     }
 
     public class AnimationVO

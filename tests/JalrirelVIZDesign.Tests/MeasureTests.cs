@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -155,6 +157,18 @@ namespace JalrirelVIZDesign.Tests
             string[] listed = null;
             Answer(() => Press("btnSaveCoord"), On<ExportCoordForm>(f => { listed = Field<ListBox>(f, "lstMeasure").Items.Cast<string>().ToArray(); f.Close(); }));
             Assert.Equal(new[] { "X 50.00 mm, Y 50.00 mm, Z 7.00 mm" }, listed);
+        }
+
+        [Fact]
+        public void TheHoleListEditorExportsTheHolesCoordinates()
+        {
+            string file = Temp("holes.csv");
+            using (var editor = new frmHoleMeasureEditor())
+            {
+                editor.SetList(new List<HoleMeasureVO> { new HoleMeasureVO { HoleNo = "H1", Diameter = 12.5, X = 10, Y = 20.25, Z = -5 } });
+                Answer(() => Click(Field<Jalrirel.VIZDesign.Controls.HoleMeasureEditControl>(editor, "holeMeasureEditControl1"), "btnExport"), FileAnswer(file));
+            }
+            Assert.Equal("H1,12.5,10,20.25,-5,", File.ReadAllLines(file)[1]);
         }
     }
 }
