@@ -2,7 +2,7 @@
 // MDI children of its MdiParent as tabs (each child fills the MDI area; a tab activates it). A child
 // joining the view raises BeginDocking (cancel leaves it a plain MDI window); a tab's right-click menu
 // is offered to PopupMenuShowing first, and its Float entry raises BeginFloating / EndFloating and
-// turns the document into a movable window over the MDI area.
+// turns the document into a movable window over the MDI area. Closing the last child raises MdiChildActivate.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -109,7 +109,13 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
 		}
 
 		void OnChildAdded(object sender, ControlEventArgs e) { if (e.Control is Form f) Add(f); }
-		void OnChildRemoved(object sender, ControlEventArgs e) { Docs.RemoveAll(d => d.Form == e.Control); strip.Invalidate(); }
+		void OnChildRemoved(object sender, ControlEventArgs e)
+		{
+			Docs.RemoveAll(d => d.Form == e.Control); strip.Invalidate();
+			// As on Windows, closing the last child raises the parent's MdiChildActivate with no active child (Mono raises none).
+			if (e.Control is Form && parent.MdiChildren.Length == 0)
+				typeof(Form).GetMethod("OnMdiChildActivate", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(parent, new object[] { EventArgs.Empty });
+		}
 		void OnActivate(object sender, EventArgs e) => strip.Invalidate();
 
 		void Add(Form form)

@@ -305,6 +305,14 @@ namespace JalrirelVIZDesign.Tests
             File.Delete(file);
         }
 
-
+        [Fact]
+        public void ClosingTheLastDocumentLeavesNoCurrentView()
+        {
+            // The main window is never shown here, so a drawing's Close can't reach its window (made off this thread by the
+            // open's delayed fit): the documents end as Close ends them, by Dispose; the earlier tests' ones first.
+            foreach (var f in Main.MdiChildren) f.Dispose();
+            Open2D().Dispose();
+            Assert.Null(App.Current);
+        }
     }
 }
