@@ -1,7 +1,8 @@
 // Stand-in for DevExpress.XtraLayout.LayoutControl (part F): places each item's Control at the item's
 // Location and Size (less its padding and label), hides controls of hidden items, collapsed groups and
 // unselected tab pages, and paints labels, group frames/captions and tab headers. A click on a group's
-// expand button toggles Expanded; a click on a tab header selects that page.
+// expand button toggles Expanded; a click on a tab header selects that page. Items outside the client
+// area are reached by scrolling.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -19,7 +20,7 @@ namespace DevExpress.XtraLayout
 	public class LayoutControl : Panel, IStyleController, ISupportInitialize
 	{
 		LayoutControlGroup root; int initCount; bool arranging;
-		public LayoutControl() { SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.ResizeRedraw, true); }
+		public LayoutControl() { SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.ResizeRedraw, true); AutoScroll = true; }
 		public LayoutControlGroup Root
 		{
 			get => root;
@@ -88,7 +89,7 @@ namespace DevExpress.XtraLayout
 			var c = li.Control;
 			if (c == null) return;
 			if (c.Parent != this) Controls.Add(c);
-			c.Bounds = r;
+			c.Bounds = new Rectangle(r.Location + (Size)AutoScrollPosition, r.Size);
 			if (li.AppliedVisible != li.Shown) { c.Visible = li.Shown; li.AppliedVisible = li.Shown; }
 		}
 
@@ -100,7 +101,7 @@ namespace DevExpress.XtraLayout
 		{
 			base.OnMouseDown(e);
 			if (e.Button == MouseButtons.Right) PopupMenuShowing?.Invoke(this, new PopupMenuShowingEventArgs());
-			else if (e.Button == MouseButtons.Left && root != null) Hit(root, e.Location);
+			else if (e.Button == MouseButtons.Left && root != null) Hit(root, e.Location - (Size)AutoScrollPosition);
 		}
 
 		bool Hit(BaseLayoutItem item, Point p)
@@ -123,6 +124,7 @@ namespace DevExpress.XtraLayout
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			base.OnPaint(e);
+			e.Graphics.TranslateTransform(AutoScrollPosition.X, AutoScrollPosition.Y);
 			if (root != null) Paint(e.Graphics, root);
 		}
 
