@@ -217,6 +217,10 @@ namespace VIZMConnector
         public double gcX => X;
         public double gcY => Y;
         public double gcZ => Z;
+        // Its text export binds them by these, to the "X=..." texts.
+        public string zzzX => TextX;
+        public string zzzY => TextY;
+        public string zzzZ => TextZ;
     }
 
     public class AnimationVO

@@ -162,13 +162,16 @@ namespace JalrirelVIZDesign.Tests
         [Fact]
         public void TheHoleListEditorExportsTheHolesCoordinates()
         {
-            string file = Temp("holes.csv");
+            string file = Temp("holes.csv"), text = Temp("holes.txt");
             using (var editor = new frmHoleMeasureEditor())
             {
-                editor.SetList(new List<HoleMeasureVO> { new HoleMeasureVO { HoleNo = "H1", Diameter = 12.5, X = 10, Y = 20.25, Z = -5 } });
-                Answer(() => Click(Field<Jalrirel.VIZDesign.Controls.HoleMeasureEditControl>(editor, "holeMeasureEditControl1"), "btnExport"), FileAnswer(file));
+                editor.SetList(new List<HoleMeasureVO> { new HoleMeasureVO { HoleNo = "H1", Diameter = 12.5, X = 10, Y = 20.25, Z = -5, TextX = "X=10", TextY = "Y=20.25", TextZ = "Z=-5" } });
+                var control = Field<Jalrirel.VIZDesign.Controls.HoleMeasureEditControl>(editor, "holeMeasureEditControl1");
+                Answer(() => Click(control, "btnExport"), FileAnswer(file));
+                Answer(() => Click(control, "btnExport"), FileAnswer(text));   // the text export writes the coordinates' texts
             }
             Assert.Equal("H1,12.5,10,20.25,-5,", File.ReadAllLines(file)[1]);
+            Assert.Equal("H1\t12.5\tX=10\tY=20.25\tZ=-5\t", File.ReadAllLines(text)[1]);
         }
     }
 }
