@@ -105,9 +105,9 @@ namespace Jalrirel.VIZDesign
 
         private void LoadMenu(XmlDocument xd)
         {
-            // The "//" path matches MenuItem elements at any depth, including those under Pages
-            // and QuickMenu, not only those under Menus.
-            XmlNodeList root = xd.SelectNodes("//MenuItem");
+            // Only the MenuItem elements under Menus are read, as SaveCustomMenus writes them. Those
+            // under Pages and QuickMenu are left to LoadPages and LoadQuickMenu.
+            XmlNodeList root = xd.SelectNodes("//Menus/MenuItem");
             foreach (XmlNode node in root) {
                 int id = GetintValue(node, "Id");
                 bool IsCustom = GetboolValue(node, "IsCustom");
@@ -140,6 +140,8 @@ namespace Jalrirel.VIZDesign
                     BarButtonItem bi = _RMM.AddCustomButton(caption, id);
                     SHRibbonMenuEntity me = bi.Tag as SHRibbonMenuEntity;
                     me.SetUse(true);
+                    // The button is new, so the branch above found no entry to give its stored keys to.
+                    _RMM.SetMenuShortcut(me, new BarShortcut((Keys)GetintValue(node, "Key"), (Keys)GetintValue(node, "SecondKey")));
                     if (!string.IsNullOrEmpty(command) && File.Exists(command)) {
                         me.Command = command;
                         me.Arguments = arg;

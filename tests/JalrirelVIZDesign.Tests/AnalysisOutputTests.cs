@@ -245,16 +245,36 @@ namespace JalrirelVIZDesign.Tests
         {
             Open("two_solids.stl");
             string file = Temp("ribbon.xml");
-            var dialogs = Answer(() => Press("btnUserCustom"), FileAnswer(file), On<SHRiibonNameForm>(f => { f.Caption = "My_Tab"; Click(f, "simpleButton1"); }), On<CustomRibbonForm>(f =>
+            var shortcut = new DevExpress.XtraBars.BarShortcut(Shortcut.CtrlShiftF12);
+            // A right click on a node of the custom tree (its parent expanded) and an item of the menu it opens.
+            void Menu(CustomRibbonForm f, string node, string item)
+            {
+                var tree = Field<DevExpress.XtraTreeList.TreeList>(f, "tlCustom");
+                var n = tree.GetNodeList().Last(x => x.GetDisplayText(0) == node);
+                if (n.ParentNode != null) n.ParentNode.Expanded = true;
+                tree.FocusedNode = n;
+                Cursor.Position = tree.PointToScreen(new System.Drawing.Point(40, Enumerable.Range(0, tree.Height).First(y => tree.CalcHitInfo(new System.Drawing.Point(40, y)).Node == n)));
+                Call(Field<ContextMenuStrip>(f, "contextMenuStrip1"), "OnOpening", new System.ComponentModel.CancelEventArgs());
+                Field<ToolStripItem>(f, item).PerformClick();
+            }
+            var dialogs = Answer(() => Press("btnUserCustom"), FileAnswer(file), On<SHRiibonNameForm>(f => { f.Caption = f.Caption.Replace("New", "My"); Click(f, "simpleButton1"); }),
+                On<CustomMenuForm>(f => { f.Caption = "My_Button"; f.Command = "/bin/echo"; Click(f, "btnOK"); }),
+                On<CustomShortcutForm>(f => { Field<DevExpress.XtraEditors.ComboBoxEdit>(f, "cbShortCut").SelectedItem = shortcut; Click(f, "simpleButton1"); }), On<CustomRibbonForm>(f =>
             {
                 Field<ToolStripItem>(f, "ToolStripCreatePage").PerformClick();
+                Menu(f, "*My_Tab", "ToolStripCreateGroup");
+                Menu(f, "*My_Group", "ToolStripCreateMenu");
+                Menu(f, "*My_Button", "toolStripMenuShrtcut");
                 Click(f, "btnSave");
                 Click(f, "btnLoad");   // the saved layout read back
                 f.DialogResult = DialogResult.OK;
             }));
-            Assert.Equal(4, dialogs.Count);
+            Assert.Equal(7, dialogs.Count);
             var ribbon = Field<DevExpress.XtraBars.Ribbon.RibbonControl>(AppFixture.Main, "ribbonControl");
-            Assert.Single(ribbon.Pages.Cast<DevExpress.XtraBars.Ribbon.RibbonPage>(), p => p.Text == "My_Tab");
+            var page = Assert.Single(ribbon.Pages.Cast<DevExpress.XtraBars.Ribbon.RibbonPage>(), p => p.Text == "My_Tab");
+            var button = Assert.Single(ribbon.Items.Cast<DevExpress.XtraBars.BarItem>(), i => i.Caption == "My_Button");
+            Assert.Same(button, Assert.Single(Assert.Single(page.Groups.Cast<DevExpress.XtraBars.Ribbon.RibbonPageGroup>(), g => g.Text == "My_Group").ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>()).Item);
+            Assert.Equal(shortcut, button.ItemShortcut);
             Assert.Contains("My_Tab", File.ReadAllText(file));
         }
 
