@@ -810,8 +810,7 @@ namespace Jalrirel.VIZDesign
                 bmp.Dispose();
                 bmp = null;
 
-                // FilterIndex starts at 1, so the first filter entry saves as BMP and the second
-                // as JPEG; any other index writes no file, yet the success message is still shown.
+                // FilterIndex starts at 1, in Configuration.ImageFileFilter's order: bmp, jpg, png, tif, gif.
                 if (sv.FilterIndex == 1)
                 {
                     bmp4image.Save(sv.FileName, ImageFormat.Bmp);
@@ -819,6 +818,18 @@ namespace Jalrirel.VIZDesign
                 else if (sv.FilterIndex == 2)
                 {
                     bmp4image.Save(sv.FileName, ImageFormat.Jpeg);
+                }
+                else if (sv.FilterIndex == 3)
+                {
+                    bmp4image.Save(sv.FileName, ImageFormat.Png);
+                }
+                else if (sv.FilterIndex == 4)
+                {
+                    bmp4image.Save(sv.FileName, ImageFormat.Tiff);
+                }
+                else if (sv.FilterIndex == 5)
+                {
+                    bmp4image.Save(sv.FileName, ImageFormat.Gif);
                 }
 
                 //이미지 삭제

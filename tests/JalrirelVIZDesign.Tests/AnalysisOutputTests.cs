@@ -213,10 +213,15 @@ namespace JalrirelVIZDesign.Tests
         public void SaveImageWritesTheViewInTheFormatOfTheChosenType()
         {
             Open("two_solids.stl");
-            foreach (var (pattern, magic) in new[] { ("*.bmp", new byte[] { 0x42, 0x4D }), ("*.jpg", new byte[] { 0xFF, 0xD8 }) })
+            var noBackground = Item<DevExpress.XtraBars.BarCheckItem>("btnExportNoBackgroundColor");
+            // The five types in the filter's order, then png with "no background" (the view taken through the engine's memory buffer).
+            foreach (var (pattern, magic, bare) in new[] { ("*.bmp", new byte[] { 0x42, 0x4D }, false), ("*.jpg", new byte[] { 0xFF, 0xD8 }, false),
+                ("*.png", new byte[] { 0x89, 0x50 }, false), ("*.tif", new byte[] { 0x49, 0x49 }, false), ("*.gif", new byte[] { 0x47, 0x49 }, false), ("*.png", new byte[] { 0x89, 0x50 }, true) })
             {
+                noBackground.Checked = bare;
                 string file = Temp("view" + pattern.Substring(1));
                 var dialogs = Answer(() => Press("btnSaveImage"), SaveAs(file, pattern), Result(DialogResult.OK));
+                noBackground.Checked = false;
                 Assert.Equal(2, dialogs.Count);   // the file dialog, then "saved"
                 Assert.Equal(magic, File.ReadAllBytes(file).Take(2));
             }
