@@ -115,7 +115,7 @@ namespace Jalrirel.VIZDesign
 			// throws here.
 			UserConf.Set(USERCONFIGURATION_KEYS.Export_Width.ToString(), this.txtExportWidth.EditValue.ToString());
 			UserConf.Set(USERCONFIGURATION_KEYS.Export_Height.ToString(), this.txtExportHeight.EditValue.ToString());
-			UserConf.Set(USERCONFIGURATION_KEYS.Export_NoBGCOLOR.ToString(), btnExportNoBackgroundColor.Checked.ToString());
+			UserConf.Set(USERCONFIGURATION_KEYS.Export_NoBGCOLOR.ToString(), Convert.ToInt32(btnExportNoBackgroundColor.Checked).ToString());
 			UserConf.Set(USERCONFIGURATION_KEYS.ANIMATION_EXPORT_SIZE.ToString(), this.btnAnimationSaveSize.EditValue.ToString());
 			UserConf.Set(USERCONFIGURATION_KEYS.ANIMATION_EXPORT_WIDTH.ToString(), this.txtAnimationtWidth.EditValue.ToString());
 			UserConf.Set(USERCONFIGURATION_KEYS.ANIMATION_EXPORT_HEIGHT.ToString(), this.txtAnimationHeight.EditValue.ToString());
