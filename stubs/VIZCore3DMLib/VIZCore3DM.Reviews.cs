@@ -43,7 +43,7 @@ namespace VIZCore3DMLib
 		}
 		private static bool IsMeasure(int kind) => kind == 5 || kind >= 8 && kind <= 46 && kind != RkGroup;
 		private string ReviewRows(IEnumerable<Review> list) => string.Join(Row.ToString(), list.Select(r => Join(r.Id, r.Parent, r.Kind, r.Folder, r.Title, r.Show, r.Selected)));
-		public string GetMarkups() => ReviewRows(reviews.Where(r => r.Kind != RkGroup));
+		public string GetMarkups() => ReviewRows(reviews);
 		public string GetUserViews() => ReviewRows(reviews.Where(r => r.Kind == RkUserView || r.Kind == RkFolder && r.Folder == FolderUserView));
 		public string ReviewGroupGet() => ReviewRows(reviews.Where(r => r.Kind == RkGroup));
 		public uint AddFolder(ushort folder, uint parent, string title) => (uint)AddReview(RkFolder, title, "", null, (int)parent, folder, "", false);

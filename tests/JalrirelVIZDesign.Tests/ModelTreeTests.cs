@@ -1,4 +1,6 @@
+using System.Drawing;
 using System.Linq;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
@@ -62,12 +64,29 @@ namespace JalrirelVIZDesign.Tests
         }
 
         [Fact]
-        public void GroupOfTheSelectionShowsInTheGroupPanel()
+        public void GroupsOfTheSelectionShowInTheGroupPanelAndStayThroughAnUpdateAndANote()
         {
             var view = Open();
+            var panel = view.ReviewCtrl.GroupCtrl;
             Select(view, "Nut");
             Answer(() => Press("btnAddGroup"), On<FrmAttributeMulti>(f => { f.Description = "nuts"; Click(f, "btnOK"); }));
-            Assert.Contains("nuts", Rows(view.ReviewCtrl.GroupCtrl));
+            Select(view, "Bolt");
+            Answer(() => Field<ToolStripMenuItem>(view.ctrlModel, "tmCreateGroup").PerformClick(), On<FrmAttributeMulti>(f => { f.Description = "bolts"; Click(f, "btnOK"); }));
+            // Update on the menu opened over "nuts" makes it the selected Bolt; a click on the row then selects the Bolt.
+            var tree = Tree(panel);
+            int y = Enumerable.Range(0, tree.Height).First(i => tree.CalcHitInfo(new Point(40, i)).Node?.GetDisplayText(0) == "nuts");
+            Cursor.Position = tree.PointToScreen(new Point(40, y));
+            Field<ContextMenuStrip>(panel, "contextMenuStrip1").Show(Cursor.Position);
+            Field<ToolStripMenuItem>(panel, "tmUpdate").PerformClick();
+            Assert.Equal(new[] { "nuts", "bolts" }, Rows(panel));
+            Select(view, "Nut");
+            Raise(tree, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 40, y, 0));
+            Raise(tree, "OnClick", System.EventArgs.Empty);
+            Assert.Equal(new[] { "Bolt" }, IVIZZARD.GetSelectedObjects(view.vizzard, false).Select(n => n.NodeName));
+            Answer(() => Press("btnControl3DNote"), On<FrmAttributeMulti>(f => { f.Description = "note"; Click(f, "btnOK"); }));
+            Click(view, 0);
+            Assert.Equal(new[] { "note" }, Rows(view.ReviewCtrl.NoteCtrl));
+            Assert.Equal(new[] { "nuts", "bolts" }, Rows(panel));
         }
 
         [Fact]
