@@ -202,12 +202,8 @@ namespace JalrirelVIZDesign.Tests
         }
 
         // The save dialog's answer with the file type of the given pattern chosen from its type list.
-        static Func<Form, bool> SaveAs(string path, string pattern) => f =>
-        {
-            if (!(f.GetType().GetField("owner", Any)?.GetValue(f) is FileDialog d)) return false;
-            Field<ComboBox>(d, "fileTypeComboBox").SelectedIndex = Array.IndexOf(d.Filter.Split('|'), pattern) / 2;
-            return FileAnswer(path)(f);
-        };
+        static Func<Form, bool> SaveAs(string path, string pattern) =>
+            FileAnswer(path, d => Field<ComboBox>(d, "fileTypeComboBox").SelectedIndex = Array.IndexOf(d.Filter.Split('|'), pattern) / 2);
 
         [Fact]
         public void SaveImageWritesTheViewInTheFormatOfTheChosenType()

@@ -49,7 +49,7 @@ namespace JalrirelVIZDesign.Tests
         public void OpenDialogOffersEachFileTypeAsALabelAndItsPatterns()
         {
             string[] filter = null;
-            Answer(() => Press("btnOpen"), f => f.GetType().GetField("owner", Any)?.GetValue(f) is FileDialog d && (filter = d.Filter.Split('|')) != null);
+            Answer(() => Press("btnOpen"), f => Shown(f) is FileDialog d && (filter = d.Filter.Split('|')) != null);
             Assert.True(filter.Length > 4 && filter.Length % 2 == 0);
             for (int i = 1; i < filter.Length; i += 2) Assert.StartsWith("*.", filter[i]);
         }

@@ -83,18 +83,28 @@ namespace JalrirelVIZDesign.Tests
         // Answers for Answer: a form of type T; any form, closed with the given result.
         public static Func<Form, bool> On<T>(Action<T> answer) where T : Form => f => { if (!(f is T t)) return false; answer(t); return true; };
         public static Func<Form, bool> Result(DialogResult r) => On<Form>(f => f.DialogResult = r);
-        // A file dialog (Mono's form behind Open/SaveFileDialog): the path typed in and its Open/Save button pressed, once the
-        // dialog shows a folder that exists (it may start in one this machine lacks, and then refuses) and has read it: its
-        // reader thread answers the dialog's window, which must still be open. That folder is an empty one of the tests, as
-        // the dialog deadlocks when it closes while still making thumbnails of a folder's images.
-        public static Func<Form, bool> FileAnswer(string path) => f =>
+        // A file dialog (Mono's form behind Open/SaveFileDialog), or null for another form, once it shows a folder that exists
+        // (it may start in one this machine lacks, and then refuses a file) and has read it: its reader thread answers the
+        // dialog's window, which must still be open. That folder is an empty one of the tests, as the dialog deadlocks when
+        // it closes while still making thumbnails of a folder's images. choose acts on it then (a type chosen reads it again).
+        public static FileDialog Shown(Form f, Action<FileDialog> choose = null)
         {
-            if (!(f.GetType().GetField("owner", Any)?.GetValue(f) is FileDialog d)) return false;
+            if (!(f.GetType().GetField("owner", Any)?.GetValue(f) is FileDialog d)) return null;
             var view = Field<Control>(d, "mwfFileView");
             var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "viz-tests-dialog")).FullName;
             view.GetType().GetMethod("ChangeDirectory", Any, null, new[] { typeof(object), typeof(string) }, null).Invoke(view, new object[] { null, folder });
-            Field<System.Threading.Thread>(Field<object>(view, "vfs"), "worker")?.Join(10000);
-            Application.DoEvents();
+            foreach (var act in new Action<FileDialog>[] { _ => { }, choose ?? (_ => { }) })
+            {
+                act(d);
+                Field<System.Threading.Thread>(Field<object>(view, "vfs"), "worker")?.Join(10000);
+                Application.DoEvents();
+            }
+            return d;
+        }
+        // A file dialog's answer: the path typed in and its Open/Save button pressed.
+        public static Func<Form, bool> FileAnswer(string path, Action<FileDialog> choose = null) => f =>
+        {
+            if (!(Shown(f, choose) is FileDialog d)) return false;
             Field<ComboBox>(d, "fileNameComboBox").Text = path;
             Field<Button>(d, "openSaveButton").PerformClick();
             return true;
