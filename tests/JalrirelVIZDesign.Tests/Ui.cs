@@ -93,12 +93,9 @@ namespace JalrirelVIZDesign.Tests
             var view = Field<Control>(d, "mwfFileView");
             var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "viz-tests-dialog")).FullName;
             view.GetType().GetMethod("ChangeDirectory", Any, null, new[] { typeof(object), typeof(string) }, null).Invoke(view, new object[] { null, folder });
-            foreach (var act in new Action<FileDialog>[] { _ => { }, choose ?? (_ => { }) })
-            {
-                act(d);
-                Field<System.Threading.Thread>(Field<object>(view, "vfs"), "worker")?.Join(10000);
-                Application.DoEvents();
-            }
+            void Read() { Field<System.Threading.Thread>(Field<object>(view, "vfs"), "worker")?.Join(10000); Application.DoEvents(); }
+            Read();
+            if (choose != null) { choose(d); Read(); }
             return d;
         }
         // A file dialog's answer: the path typed in and its Open/Save button pressed.
