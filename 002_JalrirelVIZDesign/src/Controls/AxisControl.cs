@@ -130,11 +130,11 @@ namespace Jalrirel.VIZDesign.Controls
                 TreeListNode selectNode = treeListView.Selection[0];
                 int findex = treeListView.Nodes.IndexOf(selectNode);
 
-                // The selected node is reused while it has a next sibling. Selecting the last node
+                // The next sibling of the selected node is chosen when there is one. Selecting the last node
                 // wraps to the first root node.
                 if (selectNode.NextNode != null)
                 {
-                    nd = selectNode;
+                    nd = selectNode.NextNode;
                 }
                 else
                 {
@@ -143,6 +143,7 @@ namespace Jalrirel.VIZDesign.Controls
             }
             if (nd != null)
             {
+                treeListView.Selection.Clear();
                 treeListView.Selection.Add(nd);
 
                 // Choosing the absolute node resets the view only when a reference axis is active.
