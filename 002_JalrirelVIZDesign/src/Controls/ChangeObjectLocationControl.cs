@@ -145,19 +145,19 @@ namespace Jalrirel.VIZDesign.Controls
                 //텍스트에 넣기
                 if (DialogMode == DialogAxisModes.Move)
                 {
-                    // The "0" format rounds to a whole number, so 12.6 is shown as "13". Whatever
+                    // The values are shown without rounding, so 12.6 stays "12.6". Whatever
                     // is in the text box is what OK later applies.
-                    txtAxisX.Text = OriginalX.ToString("0");
-                    txtAxisY.Text = OriginalY.ToString("0");
-                    txtAxisZ.Text = OriginalZ.ToString("0");
+                    txtAxisX.Text = OriginalX.ToString();
+                    txtAxisY.Text = OriginalY.ToString();
+                    txtAxisZ.Text = OriginalZ.ToString();
                     // The step size comes from the option that is stored for the current mode.
                     txtAxisDefault.Text = App.option.AxisMoveDefault.ToString();
                 }
                 else if (DialogMode == DialogAxisModes.Rotate)
                 {
-                    txtAxisX.Text = OriginalRotateX.ToString("0");
-                    txtAxisY.Text = OriginalRotateY.ToString("0");
-                    txtAxisZ.Text = OriginalRotateZ.ToString("0");
+                    txtAxisX.Text = OriginalRotateX.ToString();
+                    txtAxisY.Text = OriginalRotateY.ToString();
+                    txtAxisZ.Text = OriginalRotateZ.ToString();
                     txtAxisDefault.Text = App.option.AxisRotateDefault.ToString();
                 }
 
