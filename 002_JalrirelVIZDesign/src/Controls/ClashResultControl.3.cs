@@ -69,7 +69,7 @@ namespace Jalrirel.VIZDesign.Controls
 					progress.PerformStep();
 				}
 
-				ClashResultVO item = (ClashResultVO)gvClashTestResult.GetRow(i);
+				ClashResultVO item = (ClashResultVO)gvClashTestResult.GetRow(indexList[i]);
 				IVIZZARD.ShowClashTestResultItem(vizzard, item.TaskID, item.TranslationID, item.ResultID, MainForm.ClashViewType == 2 ? 1 : MainForm.ClashViewType, Configuration.ClashTestResultAssembly );
 
 				// The marker size is 5 for these review thumbnails, against 30 for the export
