@@ -252,6 +252,7 @@ namespace Jalrirel.VIZDesign.Controls
                 }
             }
 
+            nExcept = 0;
             for (int i = 0; i < clashTaskVO.ResultList.Count; i++)
             {
                 VIZMConnector.ClashResultVO rvo = clashTaskVO.ResultList[i];
