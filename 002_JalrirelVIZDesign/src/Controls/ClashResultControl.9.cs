@@ -381,9 +381,9 @@ namespace Jalrirel.VIZDesign.Controls
                                 </script>";
 
             // Fills {0} with the encoded task title, {1} with the check-type heading and {2} with
-            // the style block. The creation label and title info are appended to the template
-            // before formatting, so they are parsed as format text too.
-            strExportHtmlHead = string.Format(strExportHtmlHead + strCreateInfo + strExportTitleInfo, WebUtility.HtmlEncode(task.Title), strExportTitleHead, strExportHtmlStyle);
+            // the style block. The creation label and title info are appended to the result
+            // after formatting, so they are not parsed as format text.
+            strExportHtmlHead = string.Format(strExportHtmlHead, WebUtility.HtmlEncode(task.Title), strExportTitleHead, strExportHtmlStyle) + strCreateInfo + strExportTitleInfo;
 
             //Export 结果数量 + 更新信息 + 数据部分 + Tail部分
             string strExportHtml = @"<p align=""left""><span class=""STYLE13 STYLE10"">" + ResourceManager.GetResource("lm.chk.ctset_distance.title", ".") + @": {0}</span></p>
