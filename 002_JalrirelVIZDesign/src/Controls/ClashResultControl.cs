@@ -266,11 +266,13 @@ namespace Jalrirel.VIZDesign.Controls
             
             try
             {
-                // InitSnap and the rebinding share one delegate, so an exception in the snapshot
-                // setup (for example clashResultPartCtrl being null while bSetFilter is true) also
-                // skips the rebinding.
+                // InitSnap and the rebinding share one delegate. The snapshot setup has its own try
+                // block, so an exception there (for example clashResultPartCtrl being null while
+                // bSetFilter is true) does not skip the rebinding.
                 gcClashTestResult.Invoke(new EventHandler(delegate
                 {
+                    try
+                    {
                     if (bSetFilter)
                     {
                         if (null != clashTaskVO.vizzard)
@@ -298,6 +300,12 @@ namespace Jalrirel.VIZDesign.Controls
                     }
                     
 
+
+                    }
+                    catch (Exception)
+                    {
+
+                    }
 
                     // Clearing the source first turns the next assignment into a real change, so
                     // the grid rebuilds even when clashTaskVO.BindingList is the same instance
