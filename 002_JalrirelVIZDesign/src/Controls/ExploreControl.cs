@@ -208,9 +208,9 @@ namespace Jalrirel.VIZDesign.Controls
 
         /// <summary>
         /// Adds one level of visible child folders under the node. A child that itself has
-        /// subfolders gets a "*" placeholder, which is expanded lazily in BeforeExpand. Any I/O
-        /// failure, such as access being denied, stops the listing silently, so a partial child
-        /// list can remain.
+        /// subfolders gets a "*" placeholder, which is expanded lazily in BeforeExpand. A failure
+        /// to list the folder itself, such as access being denied, stops the listing silently, so
+        /// a partial child list can remain.
         /// </summary>
         private void MakeSubNode(TreeNode td, string strPath)
         {
@@ -231,11 +231,17 @@ namespace Jalrirel.VIZDesign.Controls
                     td.Nodes.Add(tn);
 
                     // This scans the whole child folder only to decide whether to show an expand
-                    // arrow. An unreadable child throws here and ends the loop for the remaining
-                    // siblings.
-                    if ((Directory.GetDirectories(childFile.FullName).Count()) > 0)
+                    // arrow. An unreadable child gets no arrow, and the remaining siblings are
+                    // still listed.
+                    try
                     {
-                        tn.Nodes.Add("*");
+                        if ((Directory.GetDirectories(childFile.FullName).Count()) > 0)
+                        {
+                            tn.Nodes.Add("*");
+                        }
+                    }
+                    catch (Exception)
+                    {
                     }
                 }
             }
@@ -348,10 +354,10 @@ namespace Jalrirel.VIZDesign.Controls
                     else if (strCateDepth1.Equals(ResourceManager.GetResource("ED.Network", "네트워크")))
                     {
                         // Network drive nodes are labelled "<name> (<provider>)", e.g. "Z:
-                        // (\\srv\share)". Substring(3, Length - 4) skips the 3-character prefix
-                        // "Z: (" minus its letter and colon, and drops the closing ")", leaving
+                        // (\\srv\share)". Substring(4, Length - 5) skips the 4-character prefix
+                        // "Z: (" and drops the closing ")", leaving
                         // the provider path the node was filled from.
-                        strFullPath = strCateDepth2.Substring(3, strCateDepth2.Length - 4) + @"\" + e.Node.FullPath.Substring((strCateDepth1 + @"\" + strCateDepth2).Length + 1);
+                        strFullPath = strCateDepth2.Substring(4, strCateDepth2.Length - 5) + @"\" + e.Node.FullPath.Substring((strCateDepth1 + @"\" + strCateDepth2).Length + 1);
                     }
                     else
                     {
@@ -444,13 +450,13 @@ namespace Jalrirel.VIZDesign.Controls
                             // At level 1 the node itself is the drive node, so the provider path
                             // is cut out of the full path "Network\Z: (\\srv\share)". The cut
                             // skips the root text, the separator and "Z: (" and drops the ")".
-                            strFullPath = e.Node.FullPath.Substring(strCateDepth1.Length + 4, e.Node.FullPath.Length - (strCateDepth1.Length + 5));
+                            strFullPath = e.Node.FullPath.Substring(strCateDepth1.Length + 5, e.Node.FullPath.Length - (strCateDepth1.Length + 6));
                         }
                         else
                         {
                             // Below a network drive, the path is the provider path plus the node's
                             // full path with the root and drive node texts removed.
-                            strFullPath = strCateDepth2.Substring(3, strCateDepth2.Length - 4) + @"\" + e.Node.FullPath.Substring((strCateDepth1 + @"\" + strCateDepth2).Length + 1);
+                            strFullPath = strCateDepth2.Substring(4, strCateDepth2.Length - 5) + @"\" + e.Node.FullPath.Substring((strCateDepth1 + @"\" + strCateDepth2).Length + 1);
                         }
                     }
                     else
