@@ -24,7 +24,10 @@ namespace Jalrirel.VIZDesign.Controls
             {
                 // Built on every read, so each access asks the shell again and returns a new
                 // bitmap. FullName must already be set.
-                return FileHelper.GetFileIcon(new FileInfo(FullName).FullName, IconSize.Small).ToBitmap();
+                using (var icon = FileHelper.GetFileIcon(new FileInfo(FullName).FullName, IconSize.Small))
+                {
+                    return icon.ToBitmap();
+                }
             }
         }
 
