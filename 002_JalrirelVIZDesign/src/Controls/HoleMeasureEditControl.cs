@@ -233,6 +233,7 @@ namespace Jalrirel.VIZDesign.Controls
             }
             catch (Exception ex)
             {
+                App.frmMain.ShowException(ex);
             }
         }
 
@@ -271,6 +272,7 @@ namespace Jalrirel.VIZDesign.Controls
             }
             catch (Exception ex)
             {
+                App.frmMain.ShowException(ex);
             }
         }
 
@@ -286,17 +288,18 @@ namespace Jalrirel.VIZDesign.Controls
                 {
                     if (i != 0)
                     {
-                        // Tabs are stripped before splitting on commas, so the text format is
-                        // expected to be comma separated with tab padding; tabs inside Etc are
-                        // lost as well.
-                        string[] split = lines[i].Replace("\t", "").Split(',');
+                        // Lines containing commas have their tabs stripped before splitting on
+                        // commas (comma separated with tab padding; tabs inside Etc are lost as
+                        // well); other lines are split on tabs.
+                        string[] split = lines[i].Contains(",") ? lines[i].Replace("\t", "").Split(',') : lines[i].Split('\t');
 
                         HoleMeasureVO vo = new HoleMeasureVO();
                         vo.HoleNo = Convert.ToString(split[0]);
                         vo.Diameter = Convert.ToDouble(split[1]);
-                        vo.X = Convert.ToDouble(split[2]);
-                        vo.Y = Convert.ToDouble(split[3]);
-                        vo.Z = Convert.ToDouble(split[4]);
+                        // The text export writes the coordinates as "X=..." texts.
+                        vo.X = Convert.ToDouble(split[2].Replace("X=", ""));
+                        vo.Y = Convert.ToDouble(split[3].Replace("Y=", ""));
+                        vo.Z = Convert.ToDouble(split[4].Replace("Z=", ""));
                         vo.Etc = Convert.ToString(split[5]);
 
                         newlist.Add(vo);
@@ -307,6 +310,7 @@ namespace Jalrirel.VIZDesign.Controls
             }
             catch (Exception ex)
             {
+                App.frmMain.ShowException(ex);
             }
         }
         #endregion
