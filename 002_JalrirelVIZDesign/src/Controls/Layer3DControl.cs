@@ -171,6 +171,7 @@ namespace Jalrirel.VIZDesign.Controls
 				if (nodeVO.IsLockedHidden)
 				{
 					list.Add(nodeVO.Index);
+					nodeVO.IsLockedHidden = false;
 				}
 			}
 			layer.NodeList.Clear();
@@ -317,6 +318,7 @@ namespace Jalrirel.VIZDesign.Controls
 						for (int j = 0; j < layer.NodeList.Count; j++)
 						{
 							NodeVO nodeVO = GetNodeVO(layer.NodeList[j]);
+							nodeVO.IsLockedHidden = false;
 							list.Add(nodeVO.Index);
 						}
 					}
@@ -348,6 +350,7 @@ namespace Jalrirel.VIZDesign.Controls
 						for (int j = 0; j < layer.NodeList.Count; j++)
 						{
 							NodeVO nodeVO = GetNodeVO(layer.NodeList[j]);
+							nodeVO.IsLockedHidden = false;
 							list.Add(nodeVO.Index);
 						}
 					}
@@ -379,6 +382,7 @@ namespace Jalrirel.VIZDesign.Controls
 						{
 							NodeVO nodeVO = GetNodeVO(layer.NodeList[j]);
 							nodeIDs.Add(nodeVO.Index);
+							nodeVO.IsLockedHidden = true;
 						}
 					}
 				}
@@ -411,6 +415,7 @@ namespace Jalrirel.VIZDesign.Controls
 					for (int j = 0; j < layer.NodeList.Count; j++)
 					{
 						NodeVO nodeVO = GetNodeVO(layer.NodeList[j]);
+						nodeVO.IsLockedHidden = !flag;
 						if (flag)
 						{
 							list.Add(nodeVO.Index);
@@ -626,6 +631,7 @@ namespace Jalrirel.VIZDesign.Controls
 						if (nodeVO.IsLockedHidden)
 						{
 							list3.Add(nodeVO.Index);
+							nodeVO.IsLockedHidden = false;
 						}
 					}
 					if (list3.Count > 0)
