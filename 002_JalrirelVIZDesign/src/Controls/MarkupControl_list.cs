@@ -506,11 +506,11 @@ namespace Jalrirel.VIZDesign.Controls
 
             for (int i = 0; i < list.Count; i++)
             {
-                string pattern = "^" + folderName + @"\d+$";
+                string pattern = "^" + folderName + @" ?\d+$";
 
                 if (System.Text.RegularExpressions.Regex.IsMatch(list[i].Title, pattern) == true)
                 {
-                    int nextNumber = Convert.ToInt32(list[i].Title.Replace(folderName, ""));
+                    int nextNumber = Convert.ToInt32(list[i].Title.Substring(folderName.Length));
                     if (number < nextNumber)
                     {
                         number = nextNumber;
@@ -518,8 +518,8 @@ namespace Jalrirel.VIZDesign.Controls
                 }
             }
 
-            // The returned name contains a space, so the pattern above, which allows only digits
-            // after the base name, will not count a name made here.
+            // The returned name contains a space, which the pattern above allows before the digits,
+            // so a name made here is counted.
             return folderName + " " + Convert.ToInt32(number + 1).ToString("00#");
         }
 
@@ -576,12 +576,12 @@ namespace Jalrirel.VIZDesign.Controls
         }
 
         /// <summary>
-        /// Runs forward through the selection while removing nodes. Whether removing a node also
-        /// changes Selection depends on the tree control.
+        /// Runs backward through the selection while removing nodes, so removing a node does not
+        /// shift the rows still to be visited.
         /// </summary>
         public void DeleteSelectedMeasure()
         {
-            for (var i = 0; i < treeListView.Selection.Count; i++)
+            for (var i = treeListView.Selection.Count - 1; i >= 0; i--)
             {
                 var vo = GetReviewVO(treeListView.Selection[i]);
                 var node = treeListView.Selection[i];
@@ -595,6 +595,11 @@ namespace Jalrirel.VIZDesign.Controls
                         treeListView.Nodes.Remove(node);
                     else
                         node.ParentNode.Nodes.Remove(node);
+
+                    if (list.Contains(vo))
+                    {
+                        list.Remove(vo);
+                    }
                 }
             }
             IVIZZARD.EnableRender(App.vizzard, true);
@@ -811,8 +816,8 @@ namespace Jalrirel.VIZDesign.Controls
         }
 
         /// <summary>
-        /// Only this node is filtered by kind. Its children go through UpdateShow, so every item
-        /// under a folder is changed, not just notes.
+        /// Each node is filtered by kind, and its children are visited the same way, so only notes
+        /// under a folder are changed.
         /// </summary>
         void NoteUpdateShow(TreeListNode parentNode, bool bShow)
         {
@@ -830,13 +835,13 @@ namespace Jalrirel.VIZDesign.Controls
 
             foreach (TreeListNode node in parentNode.Nodes)
             {
-                UpdateShow(node, bShow);
+                NoteUpdateShow(node, bShow);
             }
         }
 
         /// <summary>
-        /// As with notes, only this node is filtered by kind. Everything under a folder is changed
-        /// whatever its kind.
+        /// As with notes, each node is filtered by kind, so only measurements under a folder are
+        /// changed.
         /// </summary>
         void MeasureUpdateShow(TreeListNode parentNode, bool bShow)
         {
@@ -853,7 +858,7 @@ namespace Jalrirel.VIZDesign.Controls
 
             foreach (TreeListNode node in parentNode.Nodes)
             {
-                UpdateShow(node, bShow);
+                MeasureUpdateShow(node, bShow);
             }
         }
 
@@ -1027,12 +1032,10 @@ namespace Jalrirel.VIZDesign.Controls
                     return;
                 }
 
-                BeforeReviewSequence();
-
                 //다른 폴더로 이동하였다면
                 if (e.Node.ParentNode != DragParentNode)
                 {
-                    IVIZZARD.MoveReview(this.vizzard, vo.ID, parentVO.ID);
+                    IVIZZARD.MoveReview(this.vizzard, vo.ID, parentVO == null ? -1 : parentVO.ID);
                 }
 
                 // Insertion starts right after the dropped node. Every other selected row is
@@ -1059,10 +1062,7 @@ namespace Jalrirel.VIZDesign.Controls
                             treeListView.SetNodeIndex(selectedRow, (i));
                             i++;
 
-                            if (parentVO != null)
-                            {
-                                IVIZZARD.MoveReview(this.vizzard, selectedRowVO.ID, parentVO.ID);
-                            }
+                            IVIZZARD.MoveReview(this.vizzard, selectedRowVO.ID, parentVO == null ? -1 : parentVO.ID);
                         }
                     }               
                 }
@@ -1082,6 +1082,7 @@ namespace Jalrirel.VIZDesign.Controls
             try
             {
                 DragParentNode = e.Node.ParentNode;
+                BeforeReviewSequence();
             }
             catch (Exception err)
             {
