@@ -359,6 +359,9 @@ namespace Jalrirel.VIZDesign.Controls
             if (node != null)
                 node.Selected = true;
 
+            if (node == null)
+                return;
+
             ReviewVO vo = GetReviewVO(node);
 
             UpdateReview(vo.ID);
@@ -591,11 +594,11 @@ namespace Jalrirel.VIZDesign.Controls
             {
                 // The base text is put into the pattern without escaping, so regex characters in
                 // the localized text take effect.
-                string pattern = @"^" + subTitle + @"\s*(\r\n[0-9])*$";
+                string pattern = @"^" + subTitle + @"\s*[0-9]+$";
                 string TitleString = list[i].Title;
                 if (!string.IsNullOrEmpty(TitleString) && Regex.IsMatch(TitleString, pattern))
                 {
-                    int val = Convert.ToInt32(TitleString.Replace(subTitle, ""));
+                    int val = Convert.ToInt32(TitleString.Substring(subTitle.Length));
                     if (idx < val)
                         idx = val;
                 }
@@ -647,7 +650,7 @@ namespace Jalrirel.VIZDesign.Controls
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void DeleteSelectedMeasure()
         {
-            for (int i = 0; i < treeListView.Selection.Count; i++)
+            for (int i = treeListView.Selection.Count - 1; i >= 0; i--)
             {
                 ReviewVO vo = GetReviewVO(treeListView.Selection[i]);
                 DevExpress.XtraTreeList.Nodes.TreeListNode node = treeListView.Selection[i];
@@ -874,8 +877,7 @@ namespace Jalrirel.VIZDesign.Controls
             ReviewVO vo = GetReviewVO(parentNode);
             int ID = vo.ID;
 
-            // Only note items are changed at this level. Children are passed to UpdateShow, so any
-            // kind nested under a folder is changed too.
+            // Only note items are changed, at this level and in every nested level.
             if (vo.Review_Kind != Review_Kind.RK_FOLDER && enumUtil.IsNoteReview(vo.Review_Kind))
             {
                 IVIZZARD.ShowReview(vizzard, ID, bShow);
@@ -883,7 +885,7 @@ namespace Jalrirel.VIZDesign.Controls
             }
             foreach (TreeListNode node in parentNode.Nodes)
             {
-                UpdateShow(node, bShow);
+                NoteUpdateShow(node, bShow);
             }
         }
 
@@ -893,8 +895,7 @@ namespace Jalrirel.VIZDesign.Controls
             ReviewVO vo = GetReviewVO(parentNode);
             int ID = vo.ID;
 
-            // Only measurement items are changed at this level. As in NoteUpdateShow, children
-            // pass through UpdateShow and change whatever their kind.
+            // Only measurement items are changed, at this level and in every nested level.
             if (vo.Review_Kind != Review_Kind.RK_FOLDER && enumUtil.IsMeasurementReview(vo.Review_Kind))
             {
                 IVIZZARD.ShowReview(vizzard, ID, bShow);
@@ -902,7 +903,7 @@ namespace Jalrirel.VIZDesign.Controls
             }
             foreach (TreeListNode node in parentNode.Nodes)
             {
-                UpdateShow(node, bShow);
+                MeasureUpdateShow(node, bShow);
             }
         }
 
@@ -1064,11 +1065,10 @@ namespace Jalrirel.VIZDesign.Controls
                     }
                 }
 
-                BeforeReviewSequence();
                 // The move goes to the 3D view only when the parent changed. The parent before the
                 // drag was saved in BeforeDragNode.
-                if (ParentNode != null && e.Node.ParentNode != DragParentNode)
-                    IVIZZARD.MoveReview(vizzard, ChildNode.ID, ParentNode.ID);
+                if (e.Node.ParentNode != DragParentNode)
+                    IVIZZARD.MoveReview(vizzard, ChildNode.ID, ParentNode == null ? -1 : ParentNode.ID);
 
                 int idx = treeListView.GetNodeIndex(e.Node);
 
@@ -1093,10 +1093,7 @@ namespace Jalrirel.VIZDesign.Controls
                             idx += 1;
 
                             // 다른 노드 일경우에만 적용
-                            if (ParentNode != null)
-                            {
-                                IVIZZARD.MoveReview(vizzard, vo.ID, ParentNode.ID);
-                            }
+                            IVIZZARD.MoveReview(vizzard, vo.ID, ParentNode == null ? -1 : ParentNode.ID);
                         }
                     }
                 }
@@ -1116,6 +1113,7 @@ namespace Jalrirel.VIZDesign.Controls
             try
             {
                 DragParentNode = e.Node.ParentNode;
+                BeforeReviewSequence();
             }
             catch (System.Exception ex)
             {
