@@ -612,7 +612,7 @@ namespace Jalrirel.VIZDesign.Controls {
                 Util.UserConf.Set(USERCONFIGURATION_KEYS.IMPORT_STEP_SheetBody.ToString(), iop4.SheetBody.ToString());
                 Util.UserConf.Set(USERCONFIGURATION_KEYS.IMPORT_STEP_MassProrperty.ToString(), iop4.MassProperty.ToString());
                 Util.UserConf.Set(USERCONFIGURATION_KEYS.IMPORT_STEP_Healing.ToString(), iop4.Healing.ToString());
-                Util.UserConf.Set(USERCONFIGURATION_KEYS.IMPORT_Parasolid_FreeSurface.ToString(), iop4.FreeSurface.ToString());
+                Util.UserConf.Set(USERCONFIGURATION_KEYS.IMPORT_STEP_FreeSurface.ToString(), iop4.FreeSurface.ToString());
                 Util.UserConf.Set(USERCONFIGURATION_KEYS.IMPORT_STEP_FreeCurve.ToString(), iop4.FreeCurve.ToString());
                 Util.UserConf.Set(USERCONFIGURATION_KEYS.IMPORT_STEP_FreePoint.ToString(), iop4.FreePoint.ToString());
                 Util.UserConf.Set(USERCONFIGURATION_KEYS.IMPORT_STEP_PMI.ToString(), iop4.PMI.ToString());
