@@ -290,7 +290,8 @@ namespace Jalrirel.VIZDesign.Controls
                 if (Color.Empty == value)
                     return;
 
-                if ((Color)this.btnMouseOverColor.EditValue != value)
+                if (this.btnMouseOverColor.EditValue == null ||
+                    (Color)this.btnMouseOverColor.EditValue != value)
                 {
                     this.btnMouseOverColor.EditValueChanged -= new System.EventHandler(this.btnMouseOverColor_EditValueChanged);
                     this.btnMouseOverColor.EditValue = value;
