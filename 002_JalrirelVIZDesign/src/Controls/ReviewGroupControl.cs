@@ -257,7 +257,7 @@ namespace Jalrirel.VIZDesign.Controls
 
         public VIZMConnector.ReviewVO NewGroup()
         {
-            return NewGroup(null, "");
+            return NewGroup("");
         }
 
         public VIZMConnector.ReviewVO NewGroup(string GroupName)
@@ -469,6 +469,8 @@ namespace Jalrirel.VIZDesign.Controls
 
                                 if (ParentItem != null)
                                     IVIZZARD.MoveReview(vizzard, _item.ID, ParentItem.ID);
+                                else
+                                    IVIZZARD.MoveReview(vizzard, _item.ID, -1);
                             }   
                         }
                     }
