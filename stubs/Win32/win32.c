@@ -73,3 +73,13 @@ short GetKeyState(int nVirtKey)
     query(d, keys);
     return (keys[kc / 8] & (1 << (kc % 8))) ? (short)0x8000 : 0;
 }
+
+/* Mono's Bitmap.GetHicon gives a GDI+ image of libgdiplus; destroying the icon disposes of it. */
+int DestroyIcon(void *hIcon)
+{
+    static void *gdiplus;
+    int (*dispose)(void *);
+    if (!gdiplus) gdiplus = dlopen("libgdiplus.so.0", RTLD_LAZY);
+    dispose = gdiplus ? (int (*)(void *))dlsym(gdiplus, "GdipDisposeImage") : NULL;
+    return hIcon && dispose && dispose(hIcon) == 0;
+}

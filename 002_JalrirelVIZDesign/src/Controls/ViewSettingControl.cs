@@ -17,6 +17,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using VIZMConnector;
@@ -54,6 +55,8 @@ namespace Jalrirel.VIZDesign.Controls
     private bool m_bShowGalleryDragDrawItem;
     private GalleryControl DragSource;
     private RibbonHitInfo DragItemHitInfo;
+    private Cursor m_DragCursor;
+    private IntPtr m_DragCursorHandle;
     private IContainer components;
     private SplitContainerControl scControl;
     private TreeList treeListView;
@@ -676,9 +679,9 @@ namespace Jalrirel.VIZDesign.Controls
     {
       int num1 = 20;
       this.galleryControl1.Gallery.Groups.Clear();
-      this.galleryControl1.BeginInit();
       if (node == null)
         return;
+      this.galleryControl1.BeginInit();
       GalleryItemGroup galleryItemGroup1 = new GalleryItemGroup();
       this.galleryControl1.Gallery.Groups.Add(galleryItemGroup1);
       ReviewVO reviewVo = this.GetReviewVO(node);
@@ -844,13 +847,10 @@ namespace Jalrirel.VIZDesign.Controls
         }
         else
         {
-          // Takes the "before" order here. The tree already shows the dropped node, so this
-          // snapshot already includes that move.
-          this.BeforeReviewSequence();
           // The engine parent changes only when the parent differs from the one recorded in
           // BeforeDragNode.
           if (e.Node.ParentNode != this.DragParentNode)
-            IVIZZARD.MoveReview(this.vizzard, reviewVo.ID, reviewVO1.ID);
+            IVIZZARD.MoveReview(this.vizzard, reviewVo.ID, reviewVO1 != null ? reviewVO1.ID : -1);
           int nodeIndex = this.treeListView.GetNodeIndex(e.Node);
           // The other selected nodes follow the dropped one and are placed right after it in
           // selection order. The dropped node itself only moves the insert point, and the target
@@ -870,8 +870,7 @@ namespace Jalrirel.VIZDesign.Controls
                 this.treeListView.MoveNode(selection, e.Node.ParentNode);
                 this.treeListView.SetNodeIndex(selection, nodeIndex);
                 ++nodeIndex;
-                if (reviewVO1 != null)
-                  IVIZZARD.MoveReview(this.vizzard, reviewVo1.ID, reviewVO1.ID);
+                IVIZZARD.MoveReview(this.vizzard, reviewVo1.ID, reviewVO1 != null ? reviewVO1.ID : -1);
               }
             }
           }
@@ -889,6 +888,7 @@ namespace Jalrirel.VIZDesign.Controls
       try
       {
         this.DragParentNode = e.Node.ParentNode;
+        this.BeforeReviewSequence();
       }
       catch (Exception ex)
       {
@@ -1572,7 +1572,18 @@ namespace Jalrirel.VIZDesign.Controls
           }
           ++this.nAutoPlayIndex;
           if (reviewVo == null || reviewVo.Review_Kind == Review_Kind.RK_FOLDER)
+          {
+            if (this.nAutoPlayIndex > this.listTreeNode.Count - 1)
+            {
+              this.nAutoPlayIndex = 0;
+              if (this.OneCyclePlay)
+              {
+                this.timerAutoPlay.Enabled = false;
+                this.OneCyclePlay = false;
+              }
+            }
             return;
+          }
           bool withTestResultView = IVIZZARD.HasReviewItemCollisionResultView(this.vizzard, reviewVo.ID);
           bool testResultViewMode = IVIZZARD.GetClashTestResultViewMode(this.vizzard);
           if (withTestResultView)
@@ -1805,8 +1816,16 @@ namespace Jalrirel.VIZDesign.Controls
         {
           // Drag cursor is the dragged image at 50% opacity. Without a drag item this throws and
           // the handler returns without starting the preview.
-          Bitmap bitmap = new Bitmap((Image) FileHelper.ChangeOpacity(this.DragItemHitInfo.GalleryItem.Image, 0.5f));
-          Cursor.Current = new Cursor(bitmap.GetHicon());
+          using (Image faded = (Image) FileHelper.ChangeOpacity(this.DragItemHitInfo.GalleryItem.Image, 0.5f))
+          using (Bitmap bitmap = new Bitmap(faded))
+          {
+            IntPtr hicon = bitmap.GetHicon();
+            Cursor cursor = new Cursor(hicon);
+            Cursor.Current = cursor;
+            this.ReleaseDragCursor();
+            this.m_DragCursor = cursor;
+            this.m_DragCursorHandle = hicon;
+          }
         }
         catch (Exception ex)
         {
@@ -1819,6 +1838,19 @@ namespace Jalrirel.VIZDesign.Controls
       {
         App.frmMain.ShowException(ex);
       }
+    }
+
+    [DllImport("user32.dll")]
+    private static extern bool DestroyIcon(IntPtr hIcon);
+
+    private void ReleaseDragCursor()
+    {
+      if (this.m_DragCursor != null)
+        this.m_DragCursor.Dispose();
+      if (this.m_DragCursorHandle != IntPtr.Zero)
+        ViewSettingControl.DestroyIcon(this.m_DragCursorHandle);
+      this.m_DragCursor = (Cursor) null;
+      this.m_DragCursorHandle = IntPtr.Zero;
     }
 
     private void galleryControl1_DragLeave(object sender, EventArgs e)
@@ -2075,17 +2107,23 @@ namespace Jalrirel.VIZDesign.Controls
       {
         if (e.KeyCode != Keys.Delete)
           return;
-        // Rendering is paused during a bulk delete and turned back on afterwards. If a delete
-        // throws, rendering stays off.
+        // Rendering is paused during a bulk delete and turned back on afterwards, even if a
+        // delete throws.
         IVIZZARD.EnableRender(this.vizzard, false);
-        // Reverse order because each deletion removes a node from the selection.
-        for (int index = this.treeListView.Selection.Count - 1; index >= 0; --index)
+        try
         {
-          TreeListNode selection = this.treeListView.Selection[index];
-          if (selection != null)
-            this.DeleteReviewItem(selection);
+          // Reverse order because each deletion removes a node from the selection.
+          for (int index = this.treeListView.Selection.Count - 1; index >= 0; --index)
+          {
+            TreeListNode selection = this.treeListView.Selection[index];
+            if (selection != null)
+              this.DeleteReviewItem(selection);
+          }
         }
-        IVIZZARD.EnableRender(this.vizzard, true);
+        finally
+        {
+          IVIZZARD.EnableRender(this.vizzard, true);
+        }
       }
       catch (Exception ex)
       {
@@ -2095,6 +2133,8 @@ namespace Jalrirel.VIZDesign.Controls
 
     protected override void Dispose(bool disposing)
     {
+      if (disposing)
+        this.ReleaseDragCursor();
       if (disposing && this.components != null)
         this.components.Dispose();
       base.Dispose(disposing);
