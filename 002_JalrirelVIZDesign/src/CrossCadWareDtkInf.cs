@@ -118,13 +118,13 @@ namespace Jalrirel.VIZDesign
                     // .DAT files are skipped and are not renamed or returned.
                     if (!Path.GetExtension(file).ToUpper().Equals(@".DAT"))
                     {
-                        // Example: for input pump.prt and output file X_sheet.sol, sheetName is X
-                        // and the file becomes pump_converted_X.sol.
-                        string sheetName = Path.GetFileName(file).Replace(@".sol", "").Replace("_model", "").Replace("_sheet", "");
+                        // Example: for input pump.prt and output file X_sheet.dxf, sheetName is X
+                        // and the file becomes pump_converted_X.dxf.
+                        string sheetName = Path.GetFileName(file).Replace(@".dxf", "").Replace("_model", "").Replace("_sheet", "");
                         string srcFilename = Path.GetFileNameWithoutExtension(inFileIn) + "_converted_" + sheetName;
                         FileInfo a = new FileInfo(file);
                         // Rename Output File          
-                        a.MoveTo(Path.GetDirectoryName(file) + @"\" + srcFilename + @".sol");
+                        a.MoveTo(Path.GetDirectoryName(file) + @"\" + srcFilename + @".dxf");
                         // After MoveTo, FullName is the new path, so the renamed path is recorded.
                         resultInfo.Files.Add(new CrossCadWareResultFile(a.FullName, srcFilename));
                     }
