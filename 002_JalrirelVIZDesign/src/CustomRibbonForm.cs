@@ -719,6 +719,8 @@ namespace Jalrirel.VIZDesign
             if (String.IsNullOrEmpty(CMF.Caption))
                 return;
 
+            shMenu.item.Caption = CMF.Caption;
+            SelectNode.SetValue(0, CustomSelectNode.Text);
             shMenu.Command = CMF.Command;
             shMenu.Arguments = CMF.Arguments;
             shMenu.WorkingDirectory = CMF.WorkDirectory;
