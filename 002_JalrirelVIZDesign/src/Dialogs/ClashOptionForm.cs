@@ -551,9 +551,9 @@ namespace Jalrirel.VIZDesign.Dialogs
                     this.cbClashResultRangeType.EditValue = this.ClashResultRangeTypeList[value];
                     this.cbClashResultRangeType.EditValueChanged += this.cbClashResultRangeType_EditValueChanged;
                 }
-                // Only range type 1 enables the percent box. When the result grid is empty, -1 is
+                // Only range type 2 enables the percent box. When the result grid is empty, -1 is
                 // sent instead of a multiplier, the same sentinel the percent handler uses.
-                if (value == 0x01)
+                if (value == 0x02)
                 {
                     this.barClashResultRangePercent.Enabled = true;
                     if (this.ClashResult.GetGridCount() == 0)
