@@ -121,6 +121,7 @@ namespace DevExpress.XtraEditors.Repository
 		public string Name { get; set; }
 		public string Caption { get => caption; set { caption = value ?? ""; OnPropertiesChanged(); } }
 		public CheckStyles CheckStyle { get => checkStyle; set { checkStyle = value; OnPropertiesChanged(); } }
+		public int RadioGroupIndex { get; set; } = -1;
 		public bool AutoHeight { get; set; }
 		protected override BaseEdit CreateEditorInstance() => new CheckEdit();
 	}

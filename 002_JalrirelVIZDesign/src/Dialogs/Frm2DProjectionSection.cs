@@ -21,13 +21,10 @@ namespace Jalrirel.VIZDesign.Dialogs
 
         public void SetLanguage()
         {
-            // If resources are not loaded, this returns before the combo items and the default
-            // save path are filled. That leaves cbCarLineType empty, and the export cast in
-            // btnOK_Click then throws into the catch block.
-            if (!ResourceManager.IsLoaded)
+            // If resources are not loaded, the captions keep their designer text, but the combo
+            // items and the default save path are still filled so btnOK_Click has a value to cast.
+            if (ResourceManager.IsLoaded)
             {
-                return;
-            }
 
             this.Text = ResourceManager.GetResource("frm2DProjectionSection");
             this.groupControl1.Text = ResourceManager.GetResource("title");
@@ -57,6 +54,7 @@ namespace Jalrirel.VIZDesign.Dialogs
             this.btnSaveFileSearch.Text = ResourceManager.GetResource("btnSaveFileSearch");
             this.btnOK.Text = ResourceManager.GetResource("btnOK");
             this.btnCancel.Text = ResourceManager.GetResource("btnCancel");
+            }
 
             this.cbCarLineType.Properties.Items.Clear();
             // The item values 0, 1 and 2 are cast to OPENGL_EXPORT2D_CARLINE_COORD_TYPE at export
@@ -657,6 +655,7 @@ namespace Jalrirel.VIZDesign.Dialogs
             this.ckViewType2.Name = "ckViewType2";
             this.ckViewType2.Properties.Caption = "";
             this.ckViewType2.Properties.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.Radio;
+            this.ckViewType2.Properties.RadioGroupIndex = 1;
             this.ckViewType2.Size = new System.Drawing.Size(20, 20);
             this.ckViewType2.TabIndex = 14;
             // 
@@ -676,6 +675,7 @@ namespace Jalrirel.VIZDesign.Dialogs
             this.ckViewType.Name = "ckViewType";
             this.ckViewType.Properties.Caption = "";
             this.ckViewType.Properties.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.Radio;
+            this.ckViewType.Properties.RadioGroupIndex = 1;
             this.ckViewType.Size = new System.Drawing.Size(20, 20);
             this.ckViewType.TabIndex = 13;
             // 
