@@ -45,10 +45,10 @@ namespace Jalrirel.VIZDesign.Dialogs
         public Frm3DTrans()
         {
             InitializeComponent();
-            // The branches in btnTrans_Click are keyed by SelectedIndex (0 STEP, 1 IGES, 2 CATIA
-            // V5, 3 ACIS, 4 MOX, 5 HOOPS, 6 JT, 7 SolidWorks), so those indexes follow the order
-            // of the Add calls in this constructor. Inserting or reordering an item shifts every
-            // later branch.
+            // The branches in btnTrans_Click are keyed by the selected item text mapped to a fixed
+            // index (0 STEP, 1 IGES, 2 CATIA V5, 3 ACIS, 4 MOX, 5 HOOPS, 6 JT, 7 SolidWorks), so
+            // an item left out of the list does not shift the later branches. Item texts must
+            // match that mapping.
             cbOutputFormat.Properties.Items.Add("STEP");
             cbOutputFormat.Properties.Items.Add("IGES");
             cbOutputFormat.SelectedIndex = 0;
@@ -251,13 +251,17 @@ namespace Jalrirel.VIZDesign.Dialogs
                 // The current process id is sent quoted after -VIZ on every engine call.
                 string text3 = System.Diagnostics.Process.GetCurrentProcess().Id.ToString();
                 int num = 0;
-                if (cbOutputFormat.SelectedIndex == 0)
+                int format = new List<string> { "STEP", "IGES", "CATIA V5", "ACIS", "MOX", "HOOPS", "JT", "SolidWorks" }.IndexOf(cbOutputFormat.SelectedItem as string);
+                if (format == 0)
                 {
                     text += ".step";
-                    string text4 = $"-I{txtInputFile.Text} -O{text} -Type step -VIZ {text2}{text3}{text2}";
-                    // ExportOptionSTEP is dereferenced without the null check the constructor
-                    // applies before adding its node.
-                    text4 += $" -CF {Configuration.ExportOptionSTEP.CADVersion.Value}";
+                    string text4 = $"-I{text2}{txtInputFile.Text}{text2} -O{text2}{text}{text2} -Type step -VIZ {text2}{text3}{text2}";
+                    // The version is sent only when STEP options exist, matching the null check
+                    // the constructor applies before adding its node.
+                    if (Configuration.ExportOptionSTEP != null)
+                    {
+                        text4 += $" -CF {Configuration.ExportOptionSTEP.CADVersion.Value}";
+                    }
                     CoomonOption(ref text4);
 
                     // Success is judged only by whether the expected file exists after the engine
@@ -273,10 +277,10 @@ namespace Jalrirel.VIZDesign.Dialogs
                         num = 0;
                     }
                 }
-                else if (cbOutputFormat.SelectedIndex == 1)
+                else if (format == 1)
                 {
                     text += ".igs";
-                    string text5 = $"-I{txtInputFile.Text} -O{text} -Type iges -VIZ {text2}{text3}{text2}";
+                    string text5 = $"-I{text2}{txtInputFile.Text}{text2} -O{text2}{text}{text2} -Type iges -VIZ {text2}{text3}{text2}";
                     CoomonOption(ref text5);
 
                     Process(text5);
@@ -290,12 +294,12 @@ namespace Jalrirel.VIZDesign.Dialogs
                         num = 0;
                     }
                 }
-                else if (cbOutputFormat.SelectedIndex == 2)
+                else if (format == 2)
                 {
                     // For CATIA V5, ACIS and JT no extension is passed in -O, so the engine
                     // chooses it. Success is therefore probed under every extension it may write:
                     // .CATPart or .CATProduct, .sat or .sab, and .jt.
-                    string text6 = $"-I{txtInputFile.Text} -O{text} -Type catiav5 -VIZ {text2}{text3}{text2}";
+                    string text6 = $"-I{text2}{txtInputFile.Text}{text2} -O{text2}{text}{text2} -Type catiav5 -VIZ {text2}{text3}{text2}";
                     text6 += $" -CF {Configuration.ExportOptionCATIAV5.CADVersion.Value}";
                     CoomonOption(ref text6);
 
@@ -314,9 +318,9 @@ namespace Jalrirel.VIZDesign.Dialogs
                         num = 0;
                     }
                 }
-                else if (cbOutputFormat.SelectedIndex == 3)
+                else if (format == 3)
                 {
-                    string text7 = $"-I{txtInputFile.Text} -O{text} -Type acis -VIZ {text2}{text3}{text2}";
+                    string text7 = $"-I{text2}{txtInputFile.Text}{text2} -O{text2}{text}{text2} -Type acis -VIZ {text2}{text3}{text2}";
                     text7 += $" -CF {Configuration.ExportOptionACIS.CADVersion.Value}";
                     CoomonOption(ref text7);
 
@@ -335,10 +339,10 @@ namespace Jalrirel.VIZDesign.Dialogs
                         num = 0;
                     }
                 }
-                else if (cbOutputFormat.SelectedIndex == 4)
+                else if (format == 4)
                 {
                     text += ".mox";
-                    string text8 = $"-I{txtInputFile.Text} -O{text} -Type mox -VIZ {text2}{text3}{text2}";
+                    string text8 = $"-I{text2}{txtInputFile.Text}{text2} -O{text2}{text}{text2} -Type mox -VIZ {text2}{text3}{text2}";
                     CoomonOption(ref text8);
 
                     Process(text8);
@@ -352,10 +356,10 @@ namespace Jalrirel.VIZDesign.Dialogs
                         num = 0;
                     }
                 }
-                else if (cbOutputFormat.SelectedIndex == 5)
+                else if (format == 5)
                 {
                     text += ".hsf";
-                    string text9 = $"-I{txtInputFile.Text} -O{text} -Type hoops -VIZ {text2}{text3}{text2}";
+                    string text9 = $"-I{text2}{txtInputFile.Text}{text2} -O{text2}{text}{text2} -Type hoops -VIZ {text2}{text3}{text2}";
                     CoomonOption(ref text9);
 
                     Process(text9);
@@ -369,9 +373,9 @@ namespace Jalrirel.VIZDesign.Dialogs
                         num = 0;
                     }
                 }
-                else if (cbOutputFormat.SelectedIndex == 6)
+                else if (format == 6)
                 {
-                    string text10 = $"-I{txtInputFile.Text} -O{text} -Type jt -VIZ {text2}{text3}{text2}";
+                    string text10 = $"-I{text2}{txtInputFile.Text}{text2} -O{text2}{text}{text2} -Type jt -VIZ {text2}{text3}{text2}";
                     CoomonOption(ref text10);
 
                     Process(text10);
@@ -385,7 +389,7 @@ namespace Jalrirel.VIZDesign.Dialogs
                         num = 0;
                     }
                 }
-                else if (cbOutputFormat.SelectedIndex == 7)
+                else if (format == 7)
                 {
                     // IsBinary picks .SLDPRT, otherwise .prt. The same path is both passed to the
                     // engine and checked afterwards, so the two stay in step.
@@ -397,7 +401,7 @@ namespace Jalrirel.VIZDesign.Dialogs
                     {
                         text += ".prt";
                     }
-                    string text11 = $"-I{txtInputFile.Text} -O{text} -Type parasolid -VIZ {text2}{text3}{text2}";
+                    string text11 = $"-I{text2}{txtInputFile.Text}{text2} -O{text2}{text}{text2} -Type parasolid -VIZ {text2}{text3}{text2}";
                     text11 += $" -CF {Configuration.ExportOptionParasoiid.CADVersion.Value}";
                     CoomonOption(ref text11);
 
