@@ -114,8 +114,8 @@ namespace Jalrirel.VIZDesign.Dialogs
                 this.treeList1.FocusedNode = this.treeList1.Nodes[0];
 
             var savePath = UserConf.Get(USERCONFIGURATION_KEYS.EXPORT_SAVE_INPUTFOLDER.ToString());
-            // The box starts checked only when the stored text is exactly "1".
-            if (!string.IsNullOrEmpty(savePath) && savePath.Equals("1"))
+            // The setting is stored from bool.ToString(), which gives "True" or "False".
+            if (!string.IsNullOrEmpty(savePath) && savePath.Equals("true", StringComparison.OrdinalIgnoreCase))
             {
                 this.cbSavePath.Checked = true;
             }
