@@ -164,9 +164,13 @@ namespace Jalrirel.VIZDesign.Dialogs
 
             IVIZZARD.GetAllObjectsMultiTrans(App.vizzard);
 
-            // With no visible bodies, ods keeps whatever arrays it already had. These are null on
-            // the first use, and MultiTransPipeServer reads ods.index.Length.
-            if (vnode.Count == 0) return;
+            // With no visible bodies, ods is reset to empty arrays, so MultiTransPipeServer sends
+            // no bodies rather than data from an earlier export.
+            if (vnode.Count == 0)
+            {
+                ods = new OBJDATASTRUCT { index = new int[0], iSurfaceNum = new int[0], szTransform = new string[0], szColor = new string[0], szPartColor = new string[0], szAssemColor = new string[0] };
+                return;
+            }
             
             // All per-body arrays are sized to vnode.Count, and the pipe loops iterate iDataNum.
             // These two counts must stay equal.
@@ -274,9 +278,8 @@ namespace Jalrirel.VIZDesign.Dialogs
             treeList1.FocusedNode = comNode;
 
             string savePath = Jalrirel.VIZDesign.Util.UserConf.Get(USERCONFIGURATION_KEYS.EXPORT_SAVE_INPUTFOLDER.ToString());
-            // The saved setting is compared against "1". cbSavePath_CheckedChanged stores
-            // Checked.ToString(), which gives "True" or "False".
-            if (!string.IsNullOrEmpty(savePath) && savePath.Equals("1"))
+            // cbSavePath_CheckedChanged stores Checked.ToString(), which gives "True" or "False".
+            if (!string.IsNullOrEmpty(savePath) && savePath.Equals("true", StringComparison.OrdinalIgnoreCase))
             {
                 this.cbSavePath.Checked = true;
             }
@@ -422,6 +425,7 @@ namespace Jalrirel.VIZDesign.Dialogs
                 string argu1 = " ";
                 string procID = System.Diagnostics.Process.GetCurrentProcess().Id.ToString();
                 int successFlag = 0;
+                int failCount = 0;
 
                 //VIZ,VIZX Export
                 if (cbOutputVIZ.Enabled && cbOutputVIZ.Checked == true)
@@ -432,6 +436,7 @@ namespace Jalrirel.VIZDesign.Dialogs
                     // The VIZ export is done in-process through the viewer, not through the pipe
                     // converter.
                     successFlag = IVIZZARD.ExportFile(App.vizzard, output, null, ExportFileType.VIZ, ExportFileMode.VISIBLE_ONLY) == true ? 1 : 0;
+                    if (successFlag == 0) failCount++;
                 }
 
                 if (cbOutputStp.Enabled && cbOutputStp.Checked == true)
@@ -458,12 +463,12 @@ namespace Jalrirel.VIZDesign.Dialogs
                     CoomonOption(ref Argument);
 
                     Process(Argument);
-                    // successFlag is overwritten by each format in turn. The final message
-                    // reflects only the last format that was checked.
+                    // successFlag is overwritten by each format in turn, and failCount counts
+                    // every failed format. The final message reports success only if none failed.
                     if (File.Exists(output))
                         successFlag = 1;
                     else
-                        successFlag = 0;
+                        { successFlag = 0; failCount++; }
                 }
                 if (cbOutputIgs.Enabled && cbOutputIgs.Checked == true)
                 {
@@ -487,7 +492,7 @@ namespace Jalrirel.VIZDesign.Dialogs
                     if (File.Exists(output))
                         successFlag = 1;
                     else
-                        successFlag = 0;
+                        { successFlag = 0; failCount++; }
                 }
                 if (cbOutputCatiaV5.Enabled && cbOutputCatiaV5.Checked == true)
                 {
@@ -513,7 +518,7 @@ namespace Jalrirel.VIZDesign.Dialogs
                     else if (File.Exists(output + ".CATPRODUCT"))
                         successFlag = 1;
                     else
-                        successFlag = 0;
+                        { successFlag = 0; failCount++; }
                 }
                 if (cbOutputAcis.Enabled && cbOutputAcis.Checked == true)
                 {
@@ -538,7 +543,7 @@ namespace Jalrirel.VIZDesign.Dialogs
                     else if (File.Exists(output + ".SAT"))
                         successFlag = 1;
                     else
-                        successFlag = 0;
+                        { successFlag = 0; failCount++; }
                 }
 
                 if (cbOutputPdf.Enabled && cbOutputPdf.Checked == true)
@@ -563,7 +568,7 @@ namespace Jalrirel.VIZDesign.Dialogs
                     if (File.Exists(output))
                         successFlag = 1;
                     else
-                        successFlag = 0;
+                        { successFlag = 0; failCount++; }
                 }
 
                 if (cbOutput3DXml.Enabled && cbOutput3DXml.Checked == true)
@@ -587,7 +592,7 @@ namespace Jalrirel.VIZDesign.Dialogs
                     if (File.Exists(output))
                         successFlag = 1;
                     else
-                        successFlag = 0;
+                        { successFlag = 0; failCount++; }
                 }
 
                 if (cbOutputCgr.Enabled && cbOutputCgr.Checked == true)
@@ -610,7 +615,7 @@ namespace Jalrirel.VIZDesign.Dialogs
                     if (File.Exists(output + ".cgr"))
                         successFlag = 1;
                     else
-                        successFlag = 0;
+                        { successFlag = 0; failCount++; }
                 }
 
                 if (cbOutputParasolid.Enabled && cbOutputParasolid.Checked == true)
@@ -643,12 +648,12 @@ namespace Jalrirel.VIZDesign.Dialogs
                     if (File.Exists(output))
                         successFlag = 1;
                     else
-                        successFlag = 0;
+                        { successFlag = 0; failCount++; }
                 }
 
                 Cursor = Cursors.Default;
 
-                if (successFlag == 1)
+                if (successFlag == 1 && failCount == 0)
                 {
                     XtraMessageBox.Show(this, ResourceManager.GetResource("frmTrans3D.ok", "frmTrans3D.ok.title"));
                 }
@@ -790,7 +795,6 @@ namespace Jalrirel.VIZDesign.Dialogs
                         // acts only as a handshake before the sizes and data are written.
                         String receive = pipeClient.ReadString(1000);
                         passDataSize += 8;
-                        passDataSize += 4 * ods.index.Length; //int - 4byte
 
                         for (int i = 0; i < ods.iDataNum; i++)
                         {
