@@ -237,9 +237,8 @@ namespace Jalrirel.VIZDesign.Dialogs
             }
 
             string enable = UserConf.Get(USERCONFIGURATION_KEYS.EXPORT_SAVE_INPUTFOLDER.ToString());
-            // The setting is stored as bool.ToString(), which gives "True". The match is exact, so
-            // a stored "True" never checks the box.
-            if (string.IsNullOrEmpty(enable) == false && enable.Equals("true"))
+            // The setting is stored as bool.ToString(), which gives "True" or "False".
+            if (string.IsNullOrEmpty(enable) == false && enable.Equals("true", StringComparison.OrdinalIgnoreCase))
             {
                 // Setting Checked fires cbSavePath_CheckedChanged, which saves the value back to
                 // UserConf.
@@ -661,6 +660,10 @@ namespace Jalrirel.VIZDesign.Dialogs
                         }
                     }
                     IVIZZARD.ExportFile(App.vizzard, outPath, null, VIZMConnector.ExportFileType.VIZ, VIZMConnector.ExportFileMode.VISIBLE_ONLY);
+                    if (File.Exists(outPath))
+                    {
+                        OutputResult = 1;
+                    }
                 }
                 if (cbOutputVIZM.Enabled && cbOutputVIZM.Checked)
                 {
@@ -680,6 +683,10 @@ namespace Jalrirel.VIZDesign.Dialogs
                     }
 
                     IVIZZARD.ExportFile(App.vizzard, outPath, null, VIZMConnector.ExportFileType.VIZM, VIZMConnector.ExportFileMode.VISIBLE_ONLY);
+                    if (File.Exists(outPath))
+                    {
+                        OutputResult = 1;
+                    }
                 }
 
                 //CAD2CAD
@@ -963,10 +970,10 @@ namespace Jalrirel.VIZDesign.Dialogs
                 // A Progress line whose text is not a number throws here. It is caught in
                 // myProcess_OutputDataReceived, so that line is simply lost.
                 short progress = Convert.ToInt16(percent);
-                // Values over 100 are pinned to 99 to keep the wait form open. Rises of 3 points
+                // Values of 100 or more are pinned to 99 to keep the wait form open. Rises of 3 points
                 // or less are dropped to cut the number of label updates; for example, from 10 a
                 // reading of 13 is ignored and 14 is taken.
-                if (progress > 100)
+                if (progress >= 100)
                 {
                     WorkPercent = 99;
                 }
