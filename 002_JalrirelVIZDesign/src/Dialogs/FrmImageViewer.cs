@@ -67,7 +67,7 @@ namespace Jalrirel.VIZDesign.Dialogs
             {
                 // Close runs only after every DoubleClicked handler returns; if a handler throws,
                 // the error is reported and the dialog stays open.
-                this.DoubleClicked(selectobj);
+                this.DoubleClicked?.Invoke(selectobj);
                 this.Close();
             }
             catch (Exception ex)
