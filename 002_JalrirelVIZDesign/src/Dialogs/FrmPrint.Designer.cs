@@ -1004,7 +1004,7 @@ public partial class FrmPrint : System.Windows.Forms.Form
         this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
         this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
         this.Text = "인쇄";
-        this.WindowState = System.Windows.Forms.FormWindowState.Minimized;
+        this.WindowState = System.Windows.Forms.FormWindowState.Normal;
         this.gbPrint.ResumeLayout(false);
         this.gbPrint.PerformLayout();
         ((System.ComponentModel.ISupportInitialize)(this.cbFilePrint.Properties)).EndInit();
