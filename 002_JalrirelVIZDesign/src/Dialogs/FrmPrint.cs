@@ -180,6 +180,11 @@ public partial class FrmPrint : Form
 				m_szDefaultPrintName = cbPrintList.Text;
 			}
 		}
+		if(string.IsNullOrEmpty(cbPrintList.Text) && cbPrintList.Properties.Items.Count > 0)
+		{
+			m_szDefaultPrintName = cbPrintList.Properties.Items[0].ToString();
+			cbPrintList.SelectedIndex = 0;
+		}
 
 		cbQuality.Properties.Items.Clear();
 		cbQuality.Properties.Items.Add(300);
@@ -363,8 +368,10 @@ public partial class FrmPrint : Form
 			i++;
 		}
 		// Selects the document's default paper by name. If that name is not among this printer's
-		// sizes, the index is -1, and SetPaperSizeAndSubString will index the arrays with -1.
+		// sizes, the first size is selected instead.
 		int iIndexPaper = cbPaperSize.Properties.Items.IndexOf(printDoc.DefaultPageSettings.PaperSize.PaperName);
+		if(iIndexPaper < 0 && cbPaperSize.Properties.Items.Count > 0)
+			iIndexPaper = 0;
 
 		cbPaperSize.SelectedIndex = iIndexPaper;
 		m_iPaperSelectedIndex = iIndexPaper;
@@ -868,11 +875,10 @@ public partial class FrmPrint : Form
 	//Start to print.
 	private void Print() 
 	{
-		SetupPrintDataSetting();
-		// Replaces the document's page settings with pgSettings, which SetPageLocation filled with
-		// 5-unit margins. This discards the margins SetupPrintDataSetting just wrote to
-		// printDoc.DefaultPageSettings.
+		// Makes pgSettings the document's page settings first, so the margins, resolution and
+		// colour that SetupPrintDataSetting writes to printDoc.DefaultPageSettings apply to it.
 		printDoc.DefaultPageSettings = pgSettings;
+		SetupPrintDataSetting();
 		if(cbFilePrint.Checked == true)
 		{
 			string fileFullPath = string.Empty;
@@ -1223,7 +1229,7 @@ public partial class FrmPrint : Form
 			if(cbBannerDay.Checked)
 				szPrintInfo = string.Format("{0} 월 {1} 일 {2} 년 ", System.DateTime.Now.Month, System.DateTime.Now.Day, System.DateTime.Now.Year);
 			if(cbBannerTime.Checked)
-				szPrintInfo += string.Format("{0}시 {1}분 {2}초 ", System.DateTime.Now.Hour, System.DateTime.Now.Minute, System.DateTime.Now.Millisecond);
+				szPrintInfo += string.Format("{0}시 {1}분 {2}초 ", System.DateTime.Now.Hour, System.DateTime.Now.Minute, System.DateTime.Now.Second);
 			
 			if(cbBannerUser.Checked)
 			{
