@@ -328,7 +328,7 @@ namespace Jalrirel.VIZDesign.Dialogs
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoSize = true;
-            this.ClientSize = new System.Drawing.Size(527, 413);
+            this.ClientSize = new System.Drawing.Size(527, 468);
             this.Controls.Add(this.gcOption);
             this.Controls.Add(this.gcResult);
             this.Controls.Add(this.btnSearch);
@@ -340,9 +340,9 @@ namespace Jalrirel.VIZDesign.Dialogs
             this.Controls.Add(this.gridControl1);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
-            this.MaximumSize = new System.Drawing.Size(538, 446);
+            this.MaximumSize = new System.Drawing.Size(538, 501);
             this.MinimizeBox = false;
-            this.MinimumSize = new System.Drawing.Size(537, 445);
+            this.MinimumSize = new System.Drawing.Size(537, 500);
             this.Name = "FrmSearch";
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
             this.Text = "속성검색";
