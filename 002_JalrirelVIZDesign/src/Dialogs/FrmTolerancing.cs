@@ -757,7 +757,7 @@ namespace Jalrirel.VIZDesign.Dialogs
 				}
 			}
 			// Moving down past the last stored row saves the fields shown on screen and clears
-			// them for a new row. Inside the stored range it only shows the next row.
+			// them for a new row. Inside the stored range it saves them and shows the next row.
 			m_iRepIndex++;
 			// The index is already past the row count. The fields on screen are appended at
 			// position m_iRepNum, then cleared.
@@ -788,6 +788,7 @@ namespace Jalrirel.VIZDesign.Dialogs
 			}
 			else
 			{
+				AddGeomData(m_iRepIndex - 1);
 				((BaseEdit)cmTolerancingTolEdit).EditValue = m_szGeomSymbol[m_iRepIndex];
 				((BaseEdit)txtTolerancingTol).EditValue = m_szGeomDescription[m_iRepIndex];
 				((BaseEdit)txtTolerancingRep01).EditValue = m_szRepOne[m_iRepIndex];
