@@ -223,9 +223,9 @@ namespace Jalrirel.VIZDesign.Dialogs
 			text = UserConf.Get(USERCONFIGURATION_KEYS.MEASURE2D_SET_MEASURELINEWIDTH.ToString());
 			if (!string.IsNullOrEmpty(text))
 			{
-				// The stored width must be integer text. Convert.ToInt64 throws on anything else,
-				// and the exception ends the whole load at this key.
-				MeasureLineWidth = Convert.ToInt64(text);
+				// The stored width is read as a decimal and rounded to a whole number. Text that is
+				// not a number still throws, and the exception ends the whole load at this key.
+				MeasureLineWidth = Convert.ToInt64(Convert.ToDecimal(text));
 			}
 			else
 			{
@@ -272,7 +272,7 @@ namespace Jalrirel.VIZDesign.Dialogs
 			text = UserConf.Get(USERCONFIGURATION_KEYS.MARKUP2D_SET_MARKUPLINEWIDTH.ToString());
 			if (!string.IsNullOrEmpty(text))
 			{
-				MarkupLineWidth = Convert.ToInt64(text);
+				MarkupLineWidth = Convert.ToInt64(Convert.ToDecimal(text));
 			}
 			else
 			{
