@@ -317,9 +317,9 @@ namespace Jalrirel.VIZDesign.Dialogs
         /// </summary>
         public void DirectSave()
         {
-            // bool.ToString gives "True" or "False", while LoadOption treats only "1" as set. The
+            // Flags are saved as "1" or "0", since LoadOption treats only "1" as set. The
             // same applies to the connect-middle-line flag below.
-            UserConf.Save(USERCONFIGURATION_KEYS.MARKUP_SET_HIDENOTEBACKGROUND.ToString(), this.btnHideNoteBackground.Checked.ToString());
+            UserConf.Save(USERCONFIGURATION_KEYS.MARKUP_SET_HIDENOTEBACKGROUND.ToString(), this.btnHideNoteBackground.Checked ? "1" : "0");
             UserConf.Save(USERCONFIGURATION_KEYS.MARKUP_SET_MARKUPBACKGROUNDCOLOR.ToString(), IVIZZARD.GetOleColor((System.Drawing.Color)this.btnControlMarkupBackgroundColor.EditValue).ToString());
             UserConf.Save(USERCONFIGURATION_KEYS.MARKUP_SET_MARKUPBACKBOXSMOOTH.ToString(), this.seControlMarkupBackBoxSmooth.EditValue.ToString());
             UserConf.Save(USERCONFIGURATION_KEYS.MARKUP_SET_MARKUPFONTCOLOR.ToString(), IVIZZARD.GetOleColor((System.Drawing.Color)this.btnControlMarkupFontColor.EditValue).ToString());
@@ -338,7 +338,7 @@ namespace Jalrirel.VIZDesign.Dialogs
             UserConf.Save(USERCONFIGURATION_KEYS.MARKUP_SET_MARKUPNOTEARROWCOLOR.ToString(), IVIZZARD.GetOleColor((System.Drawing.Color)this.btnControlMarkupNoteArrowColor.EditValue).ToString());
             UserConf.Save(USERCONFIGURATION_KEYS.MARKUP_SET_MARKUPNOTELINEWIDTH.ToString(), this.btnControlMarkupNoteLineWidth.EditValue.ToString());
             UserConf.Save(USERCONFIGURATION_KEYS.MARKUP_SET_MARKUPNOTEARROWSIZE.ToString(), this.btnControlMarkupNoteArrowSize.EditValue.ToString());
-            UserConf.Save(USERCONFIGURATION_KEYS.MARKUP_SET_MARKUPCONNECT_MIDDLELINE.ToString(), this.ckControlMarkupConnectMiddleLine.Checked.ToString());
+            UserConf.Save(USERCONFIGURATION_KEYS.MARKUP_SET_MARKUPCONNECT_MIDDLELINE.ToString(), this.ckControlMarkupConnectMiddleLine.Checked ? "1" : "0");
             
             if (this.btnControlMarkupSymbalFontSize.EditValue == null)
             {
@@ -883,7 +883,7 @@ namespace Jalrirel.VIZDesign.Dialogs
 
         /// <summary>
         /// Rendering is switched off while settings are applied. If anything throws, the catch
-        /// shows the error and rendering is not switched back on here.
+        /// switches rendering back on and shows the error.
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
@@ -913,6 +913,7 @@ namespace Jalrirel.VIZDesign.Dialogs
             }
             catch (Exception ex)
             {
+                IVIZZARD.EnableRender(vizzard, true);
                 App.frmMain.ShowException(ex);
             }
         }
