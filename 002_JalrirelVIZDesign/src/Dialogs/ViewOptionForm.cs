@@ -218,9 +218,9 @@ namespace Jalrirel.VIZDesign.Dialogs
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void DirectSave()
 		{
-			UserConf.Save(USERCONFIGURATION_KEYS.VIEW_SET_ANIMATION.ToString(), btnViewAnimation.EditValue.ToString());
-			UserConf.Save(USERCONFIGURATION_KEYS.VIEW_SET_AUTOFIT.ToString(), btnShowAutoFit.EditValue.ToString());
-			UserConf.Save(USERCONFIGURATION_KEYS.VIEW_SET_INERTIAROTATEMODE.ToString(), btnInertiaRotate.EditValue.ToString());
+			UserConf.Save(USERCONFIGURATION_KEYS.VIEW_SET_ANIMATION.ToString(), ((bool)btnViewAnimation.EditValue) ? "1" : "0");
+			UserConf.Save(USERCONFIGURATION_KEYS.VIEW_SET_AUTOFIT.ToString(), ((bool)btnShowAutoFit.EditValue) ? "1" : "0");
+			UserConf.Save(USERCONFIGURATION_KEYS.VIEW_SET_INERTIAROTATEMODE.ToString(), ((bool)btnInertiaRotate.EditValue) ? "1" : "0");
 			UserConf.Save(USERCONFIGURATION_KEYS.View_Zoom_Rate.ToString(), ZoomRatio.ToString());
 			UserConf.Save(USERCONFIGURATION_KEYS.VIEW_SET_ROTATEDEGREE.ToString(), txtViewRotateDegree.EditValue.ToString());
 			UserConf.Save(USERCONFIGURATION_KEYS.VIEW_SET_REDNEREDGEWIDTH2.ToString(), GetRenderEdgeWidthRatio().ToString());
