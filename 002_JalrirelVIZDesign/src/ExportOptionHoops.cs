@@ -200,9 +200,9 @@ namespace Jalrirel.VIZDesign
         public ExportOptionSTEP()
         {
             VersionList = new List<CADVersion>();
-            VersionList.Add(new CADVersion(Resources.Export_step214, 203));
-            VersionList.Add(new CADVersion(Resources.Export_step242, 214));
-            VersionList.Add(new CADVersion(Resources.Export_step203, 242));
+            VersionList.Add(new CADVersion(Resources.Export_step214, 214));
+            VersionList.Add(new CADVersion(Resources.Export_step242, 242));
+            VersionList.Add(new CADVersion(Resources.Export_step203, 203));
          }
     }
 }
