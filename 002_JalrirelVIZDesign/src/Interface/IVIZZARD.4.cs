@@ -287,8 +287,8 @@ namespace Jalrirel.VIZDesign.Interface
         }
 
         /// <summary>
-        /// This returns result items, not a count. The outer loop runs to the result count of
-        /// task.TranslationID only, and that same bound is applied to every route index j. Each
+        /// This returns result items, not a count. The outer loop runs over every route index j,
+        /// and each route's own result count bounds the inner loop over results. Each
         /// (route j, result i) pair the control answers with a non-empty string becomes one item
         /// tagged with TranslationID = j.
         /// </summary>
@@ -297,11 +297,11 @@ namespace Jalrirel.VIZDesign.Interface
         {
             List<ClashResultVO> kRet = new List<ClashResultVO>();
 
-            int nCount = GetClashTestTranslationResultItemCount(ctrl, task.Index, task.TranslationID);
-
-            for (int i = 0; i < nCount; i++)
+            for (int j = 0; j < task.MovingRouteList.Count; j++)
             {
-                for (int j = 0; j < task.MovingRouteList.Count; j++)
+                int nCount = GetClashTestTranslationResultItemCount(ctrl, task.Index, j);
+
+                for (int i = 0; i < nCount; i++)
                 {
                     // The argument order is task, route, then result, so j picks the route and i
                     // picks the result within it.
