@@ -196,6 +196,7 @@ namespace Jalrirel.VIZDesign.Interface
             // file can be deleted before the copy is returned.
             System.Drawing.Bitmap miniMapBit = new System.Drawing.Bitmap(bitmap);
             bitmap.MakeTransparent();
+            bitmap.Dispose();
 
             // GetMiniMapImage로 생성된 파일 제거
             if (System.IO.File.Exists(m_miniMap))
