@@ -795,17 +795,17 @@ namespace Jalrirel.VIZDesign
                 this.Cursor = Cursors.Default;
                 //이미지 그리기
                 Bitmap bmp = null;
+                Bitmap bmp4image = null;
                 if (File.Exists(tempFile))
                 {
                     using (FileStream sr = new FileStream(tempFile, FileMode.Open, FileAccess.Read, FileShare.Read))
                     {
                         bmp = new Bitmap(sr);
+                        // A copy detached from the stream, because a Bitmap built from a stream needs that
+                        // stream open for its whole life and this one is closed next.
+                        bmp4image = new Bitmap(bmp);
                     }
                 }
-
-                // A copy detached from the stream, because a Bitmap built from a stream needs that
-                // stream open for its whole life and this one is already closed.
-                Bitmap bmp4image = new Bitmap(bmp);
 
                 bmp.Dispose();
                 bmp = null;
