@@ -171,10 +171,10 @@ namespace Jalrirel.VIZDesign
 				}
 			}
 
-			// The second sweep clears a subfolder under the temp path; unlike the first, it has no
-			// existence check, so a missing subfolder makes Directory.GetFiles throw.
+			// The second sweep clears a subfolder under the temp path; a missing subfolder is
+			// skipped.
 			dir = dir + StringTable.Get(55934);
-			foreach (var f in Directory.GetFiles(dir))
+			foreach (var f in Directory.Exists(dir) ? Directory.GetFiles(dir) : new string[0])
 			{
 				try
 				{
