@@ -180,13 +180,11 @@ namespace Jalrirel.VIZDesign
                     if (!App.GetCurrent3DVIZDesignView().OpenedFiles.ContainsKey(filePath))
                     {
                         // The path is recorded as opened before the import is attempted. If the
-                        // view's ImportFile later returns false, the entry stays in OpenedFiles
-                        // and in the recent lists.
+                        // view's ImportFile later returns false, the entry is removed from
+                        // OpenedFiles again. The recent lists are updated only after a successful
+                        // import.
                         App.GetCurrent3DVIZDesignView().OpenedFiles.Add(filePath, filePath);
                         firstSelectedFileName = filePath;
-
-                        AddToMostRecentFiles(filePath, this.recentItemControl1.MRUFileList);
-                        AddToMostRecentFolders(filePath, this.recentItemControl1.MRUFolderList);
 
                         importFiles.Add(filePath);
                     }
@@ -206,6 +204,7 @@ namespace Jalrirel.VIZDesign
 
                 if (importFiles.Count > 0)
                 {
+                    List<string> addedFiles = new List<string>(importFiles);
                     this.Cursor = Cursors.WaitCursor;
                     if (Configuration.IsOpenFileCAD2VIZ)
                     {
@@ -247,6 +246,7 @@ namespace Jalrirel.VIZDesign
                                 }
                             }
 
+                            RemoveOpenedFiles(addedFiles);
                             this.Cursor = Cursors.Default;
                             return;
                         }
@@ -292,9 +292,16 @@ namespace Jalrirel.VIZDesign
 
                         if (App.GetCurrent3DVIZDesignView().ImportFile(importFiles) == false)
                         {
+                            RemoveOpenedFiles(addedFiles);
                             this.Cursor = Cursors.Default;
                             return;
                         }
+                    }
+
+                    foreach (string added in addedFiles)
+                    {
+                        AddToMostRecentFiles(added, this.recentItemControl1.MRUFileList);
+                        AddToMostRecentFolders(added, this.recentItemControl1.MRUFolderList);
                     }
 
                     SetViewModeStatus();
@@ -317,6 +324,18 @@ namespace Jalrirel.VIZDesign
             catch (Exception ex)
             {
                 ShowException(ex);
+            }
+        }
+
+        /// <summary>
+        /// Removes the given paths from the opened files of the current 3D view.
+        /// </summary>
+        /// <param name="paths">Paths to remove.</param>
+        private void RemoveOpenedFiles(List<string> paths)
+        {
+            foreach (string path in paths)
+            {
+                App.GetCurrent3DVIZDesignView().OpenedFiles.Remove(path);
             }
         }
 
@@ -389,11 +408,17 @@ namespace Jalrirel.VIZDesign
                         {
                             this.Cursor = Cursors.WaitCursor;
 
-                            // Answering Yes for a .gdml file writes nothing. Only .viz names are
+                            // Answering Yes for a .gdml file opens Save As. Only .viz names are
                             // saved in place.
                             if (openfilename.ToLower().Contains(".viz"))
                             {
                                 IVIZZARD.SaveFile(App.vizzard, openfilename, SaveAsFileType.VIZ);
+                            }
+                            else
+                            {
+                                this.Cursor = Cursors.Default;
+                                this.SaveAs(Path.GetFileNameWithoutExtension(openfilename));
+                                return;
                             }
 
                             this.Cursor = Cursors.Default;
@@ -617,13 +642,13 @@ namespace Jalrirel.VIZDesign
                         saveAsFileType = SaveAsFileType.VIZ;
                         savewithtrans = true;
                     }
-                    else if (saveFileName.ToLower().Contains(".viz"))
-                    {
-                        saveAsFileType = SaveAsFileType.VIZ;
-                    }
                     else if (saveFileName.ToLower().Contains(".vizxml"))
                     {
                         saveAsFileType = SaveAsFileType.VizXml;
+                    }
+                    else if (saveFileName.ToLower().Contains(".viz"))
+                    {
+                        saveAsFileType = SaveAsFileType.VIZ;
                     }
                     else
                     {
