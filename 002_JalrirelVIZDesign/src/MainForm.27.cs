@@ -90,14 +90,15 @@ namespace Jalrirel.VIZDesign
                 {
                     if (isSettingModeChanged)
                     {
-                        // ShadowMapping and FXAA checkboxes are not re-enabled here, unlike in the
-                        // disabling branch below.
+                        // All checkboxes locked by the disabling branch below are re-enabled here.
                         this.ckRenderingShadow.Enabled = true;
                         this.ckRenderingPlaneReflection.Enabled = true;
                         this.ckRenderingLight.Enabled = true;
                         this.ckRenderingSSAO.Enabled = true;
                         this.ckRenderingPhongShading.Enabled = true;
                         this.ckRenderingSilhouetteEdge.Enabled = true;
+                        this.ckRenderingShadowMapping.Enabled = true;
+                        this.ckRenderingFXAA.Enabled = true;
 
                         // 이전에 셰이더 설정 옵션이 저장되어 있는 경우 (이전값으로 조정)
                         if (_RenderModeShaderOptionSave.bSave)
@@ -120,15 +121,18 @@ namespace Jalrirel.VIZDesign
                     else
                     {
                         // 현재 셰이더 옵션 값을 저장한다.
-                        _RenderModeShaderOptionSave.bSave = true;
-                        _RenderModeShaderOptionSave.bPhongEnable = RenderingPhongShading;
-                        _RenderModeShaderOptionSave.bShdowEnable = RenderingShadow;
-                        _RenderModeShaderOptionSave.bRefrectionEnable = RenderingPlaneReflection;
-                        _RenderModeShaderOptionSave.bSSAOEnable = RenderingSSAO;
-                        _RenderModeShaderOptionSave.bEnvironmentEnable = RenderingEnvironmentShading;
-                        _RenderModeShaderOptionSave.bEdgeEnable = RenderingSilhouetteEdgeShading;
-                        _RenderModeShaderOptionSave.bShadowMappingEnable = RenderingShadowMapping;
-                        _RenderModeShaderOptionSave.bFXAAEnable = RenderingFXAA;
+                        if (!_RenderModeShaderOptionSave.bSave)
+                        {
+                            _RenderModeShaderOptionSave.bSave = true;
+                            _RenderModeShaderOptionSave.bPhongEnable = RenderingPhongShading;
+                            _RenderModeShaderOptionSave.bShdowEnable = RenderingShadow;
+                            _RenderModeShaderOptionSave.bRefrectionEnable = RenderingPlaneReflection;
+                            _RenderModeShaderOptionSave.bSSAOEnable = RenderingSSAO;
+                            _RenderModeShaderOptionSave.bEnvironmentEnable = RenderingEnvironmentShading;
+                            _RenderModeShaderOptionSave.bEdgeEnable = RenderingSilhouetteEdgeShading;
+                            _RenderModeShaderOptionSave.bShadowMappingEnable = RenderingShadowMapping;
+                            _RenderModeShaderOptionSave.bFXAAEnable = RenderingFXAA;
+                        }
                         // 특정 RenderMode 에서는 셰이더 옵션 선택을 제한한다.
                         Jalrirel.VIZDesign.Interface.IVIZZARD.EnableRender(App.vizzard, false);
                         // Each option is switched off only when it is on, so setters with side
