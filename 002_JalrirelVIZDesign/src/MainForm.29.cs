@@ -455,8 +455,8 @@ namespace Jalrirel.VIZDesign
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                // Only a real change touches the button and the stored value; setting the same
-                // value is a no-op. The handler is detached while Checked is set so the
+                // Only a real change touches the button and the stored value; the view gets the
+                // value either way. The handler is detached while Checked is set so the
                 // programmatic change does not call this setter again.
                 if (btnControlProgressiveRendering.Checked != value)
                 {
@@ -464,10 +464,12 @@ namespace Jalrirel.VIZDesign
                     btnControlProgressiveRendering.Checked = value;
                     btnControlProgressiveRendering.CheckedChanged += btnControlProgressiveRendering_CheckedChanged;
 
-                    // The value is stored on the form, while the getter reads ProgressiveRender
-                    // from the current 3D view, so the two can differ after a set.
+                    // The value is also stored on the form; the getter reads ProgressiveRender
+                    // from the current 3D view.
                     _ProgressiveRender = value;
                 }
+
+                App.GetCurrent3DVIZDesignView().ProgressiveRender = value;
             }
         }
 
