@@ -250,30 +250,38 @@ namespace Jalrirel.VIZDesign
             try
             {
                 // BeginUpdate/EndUpdate and Lock/UnlockWindows bracket the visibility change so
-                // docking layout and window redraws happen once. An exception skips both unlock
-                // calls.
+                // docking layout and window redraws happen once. Both unlock calls run even when
+                // an exception is thrown.
                 dockManager.BeginUpdate();
-
-                App.LockWindows();
-
-                if (barAnimationList.Checked)
+                try
                 {
-                    VIZDesignViewForm form = App.GetCurrent3DVIZDesignView();
-                    // The list control may not have its engine reference yet when the panel is
-                    // first shown, so it is attached lazily here.
-                    if (form.animationListCtrl.vizcore == null)
-                        form.animationListCtrl.vizcore = App.vizzard;
+                    App.LockWindows();
+                    try
+                    {
+                        if (barAnimationList.Checked)
+                        {
+                            VIZDesignViewForm form = App.GetCurrent3DVIZDesignView();
+                            // The list control may not have its engine reference yet when the panel is
+                            // first shown, so it is attached lazily here.
+                            if (form.animationListCtrl.vizcore == null)
+                                form.animationListCtrl.vizcore = App.vizzard;
 
-                    dockPanelAnimationList.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Visible;
+                            dockPanelAnimationList.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Visible;
+                        }
+                        else
+                        {
+                            dockPanelAnimationList.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Hidden;
+                        }
+                    }
+                    finally
+                    {
+                        App.UnlockWindows();
+                    }
                 }
-                else
+                finally
                 {
-                    dockPanelAnimationList.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Hidden;
+                    dockManager.EndUpdate();
                 }
-
-                App.UnlockWindows();
-
-                dockManager.EndUpdate();
             }
             catch (Exception ex)
             {
