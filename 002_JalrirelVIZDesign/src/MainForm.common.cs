@@ -333,7 +333,7 @@ namespace Jalrirel.VIZDesign
                 {
                     group.Visible = false;
                 }
-                else if (shpage.UserVisible)
+                else if (shgroup.UserVisible)
                 {
                     group.Visible = true;
                     SetVisibleGroup(shgroup);
