@@ -22,7 +22,7 @@ namespace Jalrirel.VIZDesign.Property
         {
             get
             {
-                if (vPos == null)
+                if (vPos == null || vPos.Count < 3)
                 {
                     return 0;
                 }
