@@ -58,7 +58,7 @@ namespace Jalrirel.VIZDesign.Property
                 // -1 marker stays.
                 if (strParArr[i].Contains("D="))
                 {
-                    string strD = strArr[0].Replace("D=", "").Trim();
+                    string strD = strArr[strArr.Length - 1].Replace("D=", "").Trim();
                     try
                     {
                         Diameter = System.Convert.ToSingle(strD);
@@ -105,7 +105,7 @@ namespace Jalrirel.VIZDesign.Property
 
             // Without a parsed diameter, the measured points give one: twice the vPos[0] to
             // vPos[2] distance, so a radius of 5 gives 10.
-            if (Diameter == -1 && vPos != null)
+            if (Diameter == -1 && vPos != null && vPos.Count > 2)
             {
                 Diameter = (vPos[2] - vPos[0]).GetLength() * 2;
             }
