@@ -243,13 +243,13 @@ namespace Jalrirel.VIZDesign
         }
         private bool _isDebug;
         /// <summary>
-        /// Debug mode hides the item and clears CanUse and CanInVisible, yet sets item.Enabled to
-        /// the debug flag itself, so a debug item is enabled but never visible.
+        /// Debug mode hides the item and clears CanUse and CanInVisible, and sets item.Enabled to
+        /// the opposite of the debug flag, so a debug item is disabled and never visible.
         /// </summary>
         internal void SetDebug(bool value)
         {
             _isDebug = value;
-            item.Enabled = value;
+            item.Enabled = !value;
             _CanUse = !value;
             // Turning debug off sets CanInVisible back to true and shows the item even if
             // SetCanInVisible(false) or SetUse(false) had been applied before, so permissions must
