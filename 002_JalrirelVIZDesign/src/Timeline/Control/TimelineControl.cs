@@ -145,6 +145,18 @@ namespace Timeline.Control
       this.MouseMove -= new System.Windows.Forms.MouseEventHandler(this.TimelineControl_MouseMove);
       this.MouseDown -= new System.Windows.Forms.MouseEventHandler(this.TimelineControl_MouseDown);
       this.MouseUp -= new System.Windows.Forms.MouseEventHandler(this.TimelineControl_MouseUp);
+      this.VisibleChanged -= new System.EventHandler(this.TimelineControl_VisibleChanged);
+      this.DragDrop -= new System.Windows.Forms.DragEventHandler(this.TimelineControl_DragDrop);
+      this.DragEnter -= new System.Windows.Forms.DragEventHandler(this.TimelineControl_DragEnter);
+      this.DragOver -= new System.Windows.Forms.DragEventHandler(this.TimelineControl_DragOver);
+      this.DragLeave -= new System.EventHandler(this.TimelineControl_DragLeave);
+      this.GiveFeedback -= new System.Windows.Forms.GiveFeedbackEventHandler(this.TimelineControl_GiveFeedback);
+      this.MouseLeave -= new System.EventHandler(this.TimelineControl_MouseLeave);
+      this.Resize -= new System.EventHandler(this.TimelineControl_Resize);
+      this.Controls.Remove(this.tsMenu);
+      this.tsMenu.Dispose();
+      if (components != null)
+        components.Dispose();
       InitializeComponent();
       InitControl();
       InitEvent();
@@ -229,8 +241,8 @@ namespace Timeline.Control
       this.tsMouseSetting.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
       render = new TimelineRender();
       render.Init();
-      Graphics g = this.CreateGraphics();
-      render.Render(g, this.ClientSize.Width, this.ClientSize.Height, tsMenu.Height);
+      using (Graphics g = this.CreateGraphics())
+        render.Render(g, this.ClientSize.Width, this.ClientSize.Height, tsMenu.Height);
     }
 
     public void InitEvent()
@@ -329,8 +341,8 @@ namespace Timeline.Control
       {
         try
         {
-          Graphics g = this.CreateGraphics();
-          render.Render(g, this.ClientSize.Width, this.ClientSize.Height, tsMenu.Height);
+          using (Graphics g = this.CreateGraphics())
+            render.Render(g, this.ClientSize.Width, this.ClientSize.Height, tsMenu.Height);
         }
         catch (Exception ex)
         {
@@ -459,6 +471,9 @@ namespace Timeline.Control
             render.SetMarkerIndex(nID);
 
             Marker marker = render.dicMarker[nID];
+            this.Controls.Add(txtMarker);
+            txtMarker.VisibleChanged -= txtMarker_VisibleChanged;
+            txtMarker.VisibleChanged += new System.EventHandler(this.txtMarker_VisibleChanged);
             txtMarker.Text = marker.Title;
             // The textbox sits over the marker's title. The renderer's rectangle is in view
             // coordinates, so the toolbar height is added back.
@@ -768,8 +783,8 @@ namespace Timeline.Control
       {
         try
         {
-          Graphics g = this.CreateGraphics();
-          render.Render(g, this.ClientSize.Width, this.ClientSize.Height, tsMenu.Height);
+          using (Graphics g = this.CreateGraphics())
+            render.Render(g, this.ClientSize.Width, this.ClientSize.Height, tsMenu.Height);
         }
         catch (Exception ex)
         {
@@ -783,7 +798,7 @@ namespace Timeline.Control
     {
       // Each wheel notch is a delta of 120. Any positive step zooms in; zero or negative zooms
       // out.
-      if (e.Delta / 120 > 0)
+      if (e.Delta > 0)
       {
         render.timeScaler.ZoomIn();
       }
@@ -793,8 +808,8 @@ namespace Timeline.Control
       }
       try
       {
-        Graphics g = this.CreateGraphics();
-        render.Render(g, this.ClientSize.Width, this.ClientSize.Height, tsMenu.Height);
+        using (Graphics g = this.CreateGraphics())
+          render.Render(g, this.ClientSize.Width, this.ClientSize.Height, tsMenu.Height);
       }
       catch (Exception ex)
       {
@@ -808,9 +823,9 @@ namespace Timeline.Control
     {
       try
       {
-        Graphics g = this.CreateGraphics();
+        using (Graphics g = this.CreateGraphics())
 
-        render.Render(g, this.ClientSize.Width, this.ClientSize.Height, tsMenu.Height);
+          render.Render(g, this.ClientSize.Width, this.ClientSize.Height, tsMenu.Height);
       }
       catch (Exception ex)
       {
@@ -823,8 +838,8 @@ namespace Timeline.Control
     {
       try
       {
-        Graphics g = this.CreateGraphics();
-        render.Render(g, this.ClientSize.Width, this.ClientSize.Height, tsMenu.Height);
+        using (Graphics g = this.CreateGraphics())
+          render.Render(g, this.ClientSize.Width, this.ClientSize.Height, tsMenu.Height);
       }
       catch (Exception ex)
       {
@@ -1356,20 +1371,19 @@ namespace Timeline.Control
           {
             bool containsItem = false;
             Point clietPoint = this.PointToClient(MousePosition);
-            // Key hits use client coordinates here; the camera check uses the unshifted point as
-            // well.
+            clietPoint.Y = clietPoint.Y - tsMenu.Height;
+            // Key and camera hits use view coordinates, shifted by the toolbar height.
             if (render.ContainsKeyItem(clietPoint))
             {
               containsItem = true;
             }
-            if (render.ContainsCameraItem(point))
+            if (render.ContainsCameraItem(clietPoint))
             {
               containsItem = true;
             }
             if (containsItem)
             {
               IsSelectBox = true;
-              clietPoint.Y = clietPoint.Y - tsMenu.Height;
               render.SetSelectBox(clietPoint, clietPoint);
               this.tsDeleteKey.Enabled = true;
               this.tsReversalTime.Enabled = true;
@@ -1428,6 +1442,9 @@ namespace Timeline.Control
         render.mouseMode = TimelineRender.MouseMode.Marker;
 
         Marker marker = render.dicMarker[render.timeScaler.MarkerIndex];
+        this.Controls.Add(txtMarker);
+        txtMarker.VisibleChanged -= txtMarker_VisibleChanged;
+        txtMarker.VisibleChanged += new System.EventHandler(this.txtMarker_VisibleChanged);
         txtMarker.Text = marker.Title;
         txtMarker.Location = new Point(Convert.ToInt32(marker.rectString.Left), Convert.ToInt32(marker.rectString.Top + tsMenu.Height - 2));
         txtMarker.Size = new Size(100, 20);
@@ -1818,7 +1835,7 @@ namespace Timeline.Control
     {
       e.Effect = DragDropEffects.All;
       List<GalleryItem> list = (List<GalleryItem>)(e.Data.GetData(typeof(List<GalleryItem>)));
-      if (list.Count == 0)
+      if (list == null || list.Count == 0)
       {
         return;
       }
