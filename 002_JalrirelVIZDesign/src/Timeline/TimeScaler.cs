@@ -1024,10 +1024,10 @@ namespace Timeline
                 try
                 {
                     long tick = this.GetTickFormXPos(x);
-                    // The check adds tick but the move below subtracts it, so the check guards a
-                    // different result than the one applied. When the check triggers, only the
+                    // The check tests the same shifted start that the move below applies. When the
+                    // check triggers, only the
                     // start is reset to StartTime and ViewEndTime is left as it was.
-                    if (this.ViewStartTime.Ticks + tick < 0)
+                    if (this.ViewStartTime.Ticks - tick < 0)
                     {
                         this.ViewStartTime = this.StartTime;
                     }
