@@ -308,17 +308,20 @@ namespace Jalrirel.VIZDesign
                                             str3 = "Type";
                                             break;
                                     }
-                                    // num4 is still 0 here because the parse loop reset it and
-                                    // nothing in this loop advances it, so every lookup uses the
-                                    // first child's keys.
+                                    // Attributes come in groups of three per child, so k / 3 is
+                                    // the index of the child whose keys are looked up.
+                                    num4 = k / 3;
                                     string str4 = string.Format("{0}{1}", str3, num4);
                                     string str5 = dictionary4[str4];
-                                    if (((str5.CompareTo("NONE") != 0) && !str5.Equals("")) && (str5 != ""))
+                                    if (str3 == "Value")
                                     {
-                                        // Here the property name is the literal "Name", "Value" or
-                                        // "Type", not the attribute's Name value. This differs
-                                        // from SetUDAData.
-                                        IVIZZARD.UpdatePropertyValue(App.vizzard, list[i].Index, str3, str5, 0, 0);
+                                        string str6 = dictionary4[string.Format("{0}{1}", "Name", num4)];
+                                        if (((str6.CompareTo("NONE") != 0) && !str6.Equals("")) && (str6 != ""))
+                                        {
+                                            // The property name is the attribute's Name value, as
+                                            // in SetUDAData.
+                                            IVIZZARD.UpdatePropertyValue(App.vizzard, list[i].Index, str6, str5, 0, 0);
+                                        }
                                     }
                                 }
                             }
