@@ -61,7 +61,7 @@ namespace Jalrirel.VIZDesign.Util
 			SHFILEINFO2 shFile = new SHFILEINFO2();
 			// Only szTypeName is read from the result, and the return value of the call is not
 			// checked.
-			SHGetFileInfo(path, 0, ref shFile, (uint)Marshal.SizeOf(shFile), (uint)(SHGFI.SHGFI_TYPENAME | SHGFI.SHGFI_ICON | SHGFI.SHGFI_SMALLICON));
+			SHGetFileInfo(path, 0, ref shFile, (uint)Marshal.SizeOf(shFile), (uint)(SHGFI.SHGFI_TYPENAME));
 			return shFile.szTypeName;
 		}
 
@@ -142,6 +142,7 @@ namespace Jalrirel.VIZDesign.Util
 				// independent Icon. The handle that SHGFI_ICON placed in shFile.hIcon is released
 				// only on this path.
 				icon = Icon.FromHandle(hIcon).Clone() as Icon;
+				DestroyIcon(hIcon);
 				DestroyIcon(shFile.hIcon);
 			}
 
@@ -213,7 +214,7 @@ namespace Jalrirel.VIZDesign.Util
 						path = path.Replace(Path.GetExtension(path), "");
 					} catch
 					{
-						return path;
+						return Path.GetFileName(path);
 					}
 					
 				}
@@ -325,7 +326,7 @@ namespace Jalrirel.VIZDesign.Util
 				// Lock bitmap and return bitmap data
 				bitmapData = source.LockBits(rect, System.Drawing.Imaging.ImageLockMode.ReadWrite, source.PixelFormat);
 				int pixelPara = Depth / 8;
-				Pixels = new byte[nWidth*pixelPara];
+				Pixels = new byte[bitmapData.Stride * Height];
 				intPtr = bitmapData.Scan0;
 				// Copy data from pointer to array
 				// Marshal.Copy : 네이티브코드와 관리코드간에 메모리를 복사.
@@ -368,8 +369,8 @@ namespace Jalrirel.VIZDesign.Util
 			int cCount = Depth / 8;
 
 			// Get start index of the specified pixel
-			int i = ((y * Width) + x) * cCount;
-			// The index assumes each row is exactly Width*cCount bytes long. It rejects a pixel
+			int i = (y * bitmapData.Stride) + x * cCount;
+			// The index uses the locked row stride, which includes any row padding. It rejects a pixel
 			// whose bytes would run past the buffer.
 			if (i > Pixels.Length - cCount)
 			{
