@@ -45,7 +45,7 @@ namespace Jalrirel.VIZDesign.Util
 
 		public void Change()
 		{
-			OnChanged();
+			OnChanged?.Invoke();
 		}
 	}
 }
