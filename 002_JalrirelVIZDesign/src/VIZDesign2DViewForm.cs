@@ -3,6 +3,7 @@ using System.IO;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -154,36 +155,43 @@ namespace Jalrirel.VIZDesign
             // converted or not.
             App.Delay(10).ContinueWith(delegate (Task t)
             {
-                VIZMConnector.IVIZDesignViewType type = ExtensionHelper.GetViewType(e.szCompareFile);
-                if (App.UseCrossCadWare && type == VIZMConnector.IVIZDesignViewType._2DCrossCadWare)
+                try
                 {
-                    if (!App.SplashScreenManager.IsSplashFormVisible)
+                    VIZMConnector.IVIZDesignViewType type = ExtensionHelper.GetViewType(e.szCompareFile);
+                    if (App.UseCrossCadWare && type == VIZMConnector.IVIZDesignViewType._2DCrossCadWare)
                     {
-                        App.SplashScreenManager.ShowWaitForm();
-                    }
-                    App.SplashScreenManager.SetWaitFormCaption(AppConsts.SPLASH_TEXT_CROSSWARE_LOADING);
-                    CrossCadWareResult crossCadWareResult = App.frmMain.OpenCrossCadWare2D_Convert(e.szCompareFile);
-                    if (App.SplashScreenManager.IsSplashFormVisible)
-                    {
-                        App.SplashScreenManager.CloseWaitForm();
-                    }
-                    // The first test is implied by the second, so in effect only dtkNoError with
-                    // at least one output file counts as success.
-                    if (crossCadWareResult.Dtk_Error != Dtk_Error.dtkErrorTypeNotSupported && crossCadWareResult.Dtk_Error == Dtk_Error.dtkNoError && crossCadWareResult.Files.Count > 0)
-                    {
-                        string FilePath = crossCadWareResult.Files[0].FilePath;
-                        // Replaces the compare path with the first converted file; if conversion
-                        // fails or yields no files, the original path from the event is kept.
-                        szCompareFile = FilePath;
+                        if (!App.SplashScreenManager.IsSplashFormVisible)
+                        {
+                            App.SplashScreenManager.ShowWaitForm();
+                        }
+                        App.SplashScreenManager.SetWaitFormCaption(AppConsts.SPLASH_TEXT_CROSSWARE_LOADING);
+                        CrossCadWareResult crossCadWareResult = App.frmMain.OpenCrossCadWare2D_Convert(e.szCompareFile);
+                        if (App.SplashScreenManager.IsSplashFormVisible)
+                        {
+                            App.SplashScreenManager.CloseWaitForm();
+                        }
+                        // The first test is implied by the second, so in effect only dtkNoError with
+                        // at least one output file counts as success.
+                        if (crossCadWareResult.Dtk_Error != Dtk_Error.dtkErrorTypeNotSupported && crossCadWareResult.Dtk_Error == Dtk_Error.dtkNoError && crossCadWareResult.Files.Count > 0)
+                        {
+                            string FilePath = crossCadWareResult.Files[0].FilePath;
+                            // Replaces the compare path with the first converted file; if conversion
+                            // fails or yields no files, the original path from the event is kept.
+                            szCompareFile = FilePath;
+                        }
                     }
                 }
-                bConvertDelay = false;
-            });
-            // Busy-waits in 100 ms steps with blocking Wait calls; the flag is cleared only at the
-            // end of the continuation, so if the continuation throws before that line, this loop
-            // never exits.
+                finally
+                {
+                    bConvertDelay = false;
+                }
+            }, TaskScheduler.FromCurrentSynchronizationContext());
+            // Waits in 100 ms steps while pumping messages so the continuation can run on this
+            // thread; the flag is cleared in a finally block, so the loop exits even if the
+            // continuation throws.
             while (bConvertDelay)
             {
+                Application.DoEvents();
                 App.Delay(100).Wait();
             }
             ISH_VIZ2D.SetCompareFile(VIZCore2DM, szCompareFile);
@@ -215,9 +223,8 @@ namespace Jalrirel.VIZDesign
                     foreach (string s in penlist)
                     {
                         float d;
-                        // TryParse uses the current culture, and string.Join on save also formats
-                        // with it, so both sides must run under the same culture to round-trip.
-                        if (float.TryParse(s, out d))
+                        // TryParse uses the invariant culture, matching the format written on save.
+                        if (float.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                         {
                             penwidth.Add(d);
                         }
@@ -233,7 +240,7 @@ namespace Jalrirel.VIZDesign
                     foreach (string s in penlist)
                     {
                         float d;
-                        if (float.TryParse(s, out d))
+                        if (float.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                         {
                             penwidth.Add(d);
                         }
@@ -264,12 +271,12 @@ namespace Jalrirel.VIZDesign
             // Saves only for DWG and HPGL; a form left at TypeOf2D.NONE saves nothing.
             if (TypeOf2D == TypeOf2D.AUTODesk)
             {
-                string option = string.Join(",", penwidth_list);
+                string option = string.Join(",", penwidth_list.Select(w => w.ToString(CultureInfo.InvariantCulture)));
                 UserConf_2D.Save(USERCONFIGURATION_2D_KEYS.PRINT_PENWIDTH_DWG.ToString(), option);
             }
             else if (TypeOf2D == TypeOf2D.HPGL)
             {
-                string option = string.Join(",", penwidth_list);
+                string option = string.Join(",", penwidth_list.Select(w => w.ToString(CultureInfo.InvariantCulture)));
                 UserConf_2D.Save(USERCONFIGURATION_2D_KEYS.PRINT_PENWIDTH_HPGL.ToString(), option);
             }
         }
