@@ -22,7 +22,7 @@ namespace Jalrirel.VIZDesign
                 case Review_Kind.RK_NONE: return string.Empty;
                 case Review_Kind.RK_SURFACE_NOTE: return "Surface Note";
                 case Review_Kind.RK_2D_NOTE: return "2D Note";
-                case Review_Kind.RK_3D_NOTE: return "2D Note";
+                case Review_Kind.RK_3D_NOTE: return "3D Note";
                 case Review_Kind.RK_USER_VIEW: return "User View";
                 case Review_Kind.RK_DRAW: return string.Empty;
                 case Review_Kind.RK_MEASURE_POS: return "Position";
