@@ -54,6 +54,11 @@ namespace JalrirelVIZDesign.Tests
             var view = Open();
             Press("btnControlRenderingWire");
             Assert.Equal(RenderModes.WIRE, IVIZZARD.GetRenderMode(view.vizzard));
+            // Back on a shaded style after two unshaded ones, the shading options come back as they were and can be changed again.
+            Press("btnControlRenderingFlat");
+            Press("btnControlRenderingSmooth");
+            Assert.True(view.RenderingPhongShading);
+            Assert.True(Item<BarCheckItem>("ckRenderingShadowMapping").Enabled);
         }
 
         [Fact]
@@ -67,6 +72,14 @@ namespace JalrirelVIZDesign.Tests
             Assert.False(TreeNode(view, "Bolt").Checked);
             Press("btnObjectShowAll");
             Assert.True(IVIZZARD.IsPartVisible(view.vizzard, Index(view, "Bolt")));
+        }
+
+        [Fact]
+        public void ProgressiveRenderingToggleReachesTheEngine()
+        {
+            var view = Open();
+            Press("btnControlProgressiveRendering");
+            Assert.Equal(Item<BarCheckItem>("btnControlProgressiveRendering").Checked, IVIZZARD.GetRenderProgressive(view.vizzard));
         }
 
         [Fact]
