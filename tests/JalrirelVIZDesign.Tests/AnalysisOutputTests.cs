@@ -103,6 +103,21 @@ namespace JalrirelVIZDesign.Tests
             var nodes = Tree(view.viewSettingCtrl).GetNodeList();
             Assert.Equal(new[] { 0, 1 }, nodes.Select(n => n.Level));
             Assert.Contains(Environment.NewLine + "001" + Environment.NewLine, nodes[1].GetDisplayText(0));
+            // One row per part pair, sorted by distance from the largest: the first view is of the first row shown.
+            var assembly = Item<DevExpress.XtraBars.BarCheckItem>("ckAssembly");
+            view = Open("clash_overlap.stl");
+            try
+            {
+                Press("ckAssembly");
+                RangeCheck(25m);
+                Answer(() => Press("btnClashStart"), Result(DialogResult.OK));
+                var grid = Field<GridControl>(view.ClashResult, "gcClashTestResult");
+                var g = grid.Controls.OfType<DataGridView>().Single();
+                g.Sort(g.Columns.Cast<DataGridViewColumn>().Single(c => ((GridColumn)c.Tag).FieldName == "Distance"), System.ComponentModel.ListSortDirection.Descending);
+                Press("btnClashExporUserView");
+                Assert.EndsWith("-" + Shown(grid)[0]["Distance"] + "m", Tree(view.viewSettingCtrl).GetNodeList()[1].GetDisplayText(0));
+            }
+            finally { assembly.Checked = true; }
         }
 
         [Fact]
