@@ -92,6 +92,18 @@ namespace JalrirelVIZDesign.Tests
             var parts = Shown(Field<GridControl>(view.clashResultPartCtrl, "gcClashTestResult"));
             // Pipe and Plate, 24.5 apart, are now a clearance beside the penetration.
             Assert.Equal(new[] { "Beam-Pipe -4.0", "Pipe-Plate 24.5" }, parts.Select(p => p["ItemName1"] + "-" + p["ItemName2"] + " " + ((float)p["Distance"]).ToString("0.0", System.Globalization.CultureInfo.InvariantCulture)));
+            // The percent range type opens the percent box; the type chosen before is put back.
+            bool percentOpen = false;
+            Answer(() => Press("btnClashOption"), On<Form>(f =>
+            {
+                var type = Field<DevExpress.XtraEditors.ComboBoxEdit>(f, "cbClashResultRangeType");
+                var before = type.EditValue;
+                type.EditValue = type.Properties.Items[2];
+                percentOpen = Field<Control>(f, "barClashResultRangePercent").Enabled;
+                type.EditValue = before;
+                Click(f, "btnClose");
+            }));
+            Assert.True(percentOpen);
         }
 
         [Fact]
