@@ -28,6 +28,14 @@ namespace JalrirelVIZDesign.Tests
             Field<SimpleButton>(view.MoveCtrl, "btnOK").PerformClick();
             Assert.Equal("5,0,0", Moved(view, "Nut"));
             Assert.Equal("0,0,0", Moved(view, "Bolt"));
+            // A fractional offset shown again in the panel stays as it is when only another axis is changed.
+            IVIZZARD.SetSelected(view.vizzard, Index(view, "Nut"), true, true);
+            Field<SpinEdit>(view.MoveCtrl, "txtAxisX").Text = "2.6";
+            Field<SimpleButton>(view.MoveCtrl, "btnOK").PerformClick();
+            Press("btnControlMove");
+            Field<SpinEdit>(view.MoveCtrl, "txtAxisY").Text = "1";
+            Field<SimpleButton>(view.MoveCtrl, "btnOK").PerformClick();
+            Assert.Equal("2.6,1,0", Moved(view, "Nut"));
         }
 
         [Fact]
