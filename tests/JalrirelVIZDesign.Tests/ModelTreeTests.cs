@@ -60,7 +60,14 @@ namespace JalrirelVIZDesign.Tests
             var view = Open();
             view.ctrlModel.TreeCtrl.Selection.Add(TreeNode(view, "Nut"));
             Answer(() => Click(view.Layer3DCtrl, "btnAdd"), On<LayerForm>(f => Click(f, "btnOK")));
-            Assert.Single(Tree(view.Layer3DCtrl).Nodes);
+            var layers = Tree(view.Layer3DCtrl);
+            Assert.Single(layers.Nodes);
+            // A layer hidden from its menu and then deleted gives its part back to the view.
+            layers.Selection.Add(layers.Nodes[0]);
+            Field<ToolStripMenuItem>(view.Layer3DCtrl, "tmSelectedHide").PerformClick();
+            Assert.False(IVIZZARD.IsPartVisible(view.vizzard, Index(TreeNode(view, "Nut"))));
+            Click(view.Layer3DCtrl, "btnDelete");
+            Assert.True(IVIZZARD.IsPartVisible(view.vizzard, Index(TreeNode(view, "Nut"))));
         }
 
         [Fact]
@@ -87,6 +94,12 @@ namespace JalrirelVIZDesign.Tests
             Click(view, 0);
             Assert.Equal(new[] { "note" }, Rows(view.ReviewCtrl.NoteCtrl));
             Assert.Equal(new[] { "nuts", "bolts" }, Rows(panel));
+            // The menu's add-group over a new, selected folder makes the group inside it.
+            Field<ToolStripMenuItem>(panel, "tmAddFolder").PerformClick();
+            Select(view, "Nut");
+            Field<ToolStripMenuItem>(panel, "tmAddGroup").PerformClick();
+            var folder = tree.Nodes.Cast<TreeListNode>().Single(n => ((ReviewVO)n.Tag).Review_Kind == Review_Kind.RK_FOLDER);
+            Assert.Equal(((ReviewVO)folder.Tag).ID, IVIZZARD.GetMarkups(view.vizzard).Single(r => r.ID == ((ReviewVO)Assert.Single(folder.Nodes).Tag).ID).ParentID);
         }
 
         [Fact]
