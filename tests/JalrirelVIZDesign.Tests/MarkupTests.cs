@@ -71,6 +71,9 @@ namespace JalrirelVIZDesign.Tests
             Assert.Equal("inside", Assert.Single(folder.Nodes).GetDisplayText(0));
             var note = IVIZZARD.GetMarkups(view.vizzard).Single(r => r.Review_Kind == Review_Kind.RK_3D_NOTE);
             Assert.Equal(((ReviewVO)folder.Tag).ID, note.ParentID);
+            Field<ToolStripMenuItem>(view.ReviewCtrl.NoteCtrl, "tmAddFolder").PerformClick();
+            var folders = tree.GetNodeList().Where(n => ((ReviewVO)n.Tag).Review_Kind == Review_Kind.RK_FOLDER).Select(n => n.GetDisplayText(0));
+            Assert.Equal(2, folders.Distinct().Count());
         }
 
         [Fact]
