@@ -169,6 +169,9 @@ namespace JalrirelVIZDesign.Tests
                 var control = Field<Jalrirel.VIZDesign.Controls.HoleMeasureEditControl>(editor, "holeMeasureEditControl1");
                 Answer(() => Click(control, "btnExport"), FileAnswer(file));
                 Answer(() => Click(control, "btnExport"), FileAnswer(text));   // the text export writes the coordinates' texts
+                Answer(() => Click(control, "btnImport"), FileAnswer(text));
+                var imported = Assert.Single((List<HoleMeasureVO>)Field<DevExpress.XtraGrid.GridControl>(control, "gcHoleList").DataSource);
+                Assert.Equal(new[] { 10, 20.25, -5 }, new[] { imported.X, imported.Y, imported.Z });
             }
             Assert.Equal("H1,12.5,10,20.25,-5,", File.ReadAllLines(file)[1]);
             Assert.Equal("H1\t12.5\tX=10\tY=20.25\tZ=-5\t", File.ReadAllLines(text)[1]);
