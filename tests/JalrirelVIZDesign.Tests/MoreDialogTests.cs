@@ -19,7 +19,8 @@ using static JalrirelVIZDesign.Tests.Ui;
 
 namespace JalrirelVIZDesign.Tests
 {
-    // The rest of the dialogs with logic of their own, opened from their callers, and the measure tools' double-click.
+    // The rest of the dialogs with logic of their own, opened from their callers, the measure tools' double-click and the
+    // drag of user views out of a folder.
     public class MoreDialogTests
     {
         [Fact]
@@ -88,6 +89,46 @@ namespace JalrirelVIZDesign.Tests
                 }
                 finally { Configuration.UserViewAutoPlayInterval = old; }
             });
+        }
+
+        [Fact]
+        public void UserViewDraggedOutOfItsFolderMovesToTheTopLevel()
+        {
+            var view = Open();
+            Press("btnViewCreate"); Press("btnViewCreate");
+            var ids = IVIZZARD.GetUserViews(view.vizzard).Select(v => v.ID).ToArray();
+            int folder = IVIZZARD.AddReviewFolder(view.vizzard, "Views", -1, FolderKind.UserView);
+            foreach (int id in ids) IVIZZARD.MoveReview(view.vizzard, id, folder);
+            view.viewSettingCtrl.ReDraw();
+            var tree = Tree(view.viewSettingCtrl);
+            tree.ExpandAll();
+            var nodes = tree.GetNodeList().Where(n => ids.Contains(((ReviewVO)n.Tag).ID)).ToList();
+            tree.Selection.Clear(); nodes.ForEach(n => tree.Selection.Add(n));
+            int y = Enumerable.Range(0, tree.Height).First(v => tree.CalcHitInfo(new System.Drawing.Point(40, v)).Node == nodes[0]), below = tree.Height - 2;
+            // Both views selected, the first pressed on its row, dragged to the empty space under the rows and let go there.
+            Answer(() =>
+            {
+                Raise(tree, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 40, y, 0));
+                Raise(tree, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 40, below, 0));
+                Raise(tree, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 40, below, 0));
+            });
+            Assert.All(nodes, n => Assert.Null(n.ParentNode));
+            Assert.Equal(new[] { -1, -1 }, IVIZZARD.GetUserViews(view.vizzard).Where(v => ids.Contains(v.ID)).Select(v => v.ParentID));
+        }
+
+        [Fact]
+        public void ViewOptionsCheckedAndAcceptedStayChecked()
+        {
+            var view = Open();
+            string[] boxes = { "btnViewAnimation", "btnShowAutoFit", "btnInertiaRotate" };
+            bool[] shown = null;
+            WithSettings(() =>
+            {
+                Answer(() => Press("btnViewOption"), On<ViewOptionForm>(f => { foreach (var b in boxes) Field<CheckEdit>(f, b).Checked = true; Click(f, "btnOK"); }));
+                Answer(() => Press("btnViewOption"), On<ViewOptionForm>(f => { shown = boxes.Select(b => Field<CheckEdit>(f, b).Checked).ToArray(); Click(f, "btnCancel"); }));
+            });
+            view.viewOption.LoadOption();
+            Assert.Equal(new[] { true, true, true }, shown);
         }
 
         [Fact]
