@@ -129,5 +129,16 @@ namespace JalrirelVIZDesign.Tests
             Assert.False(AppFixture.Main.OpenFile(Temp("missing.stl")));
             Assert.Equal(before, AppFixture.Main.MdiChildren.Length);
         }
+
+        [Fact]
+        public void TranslationDialogsRememberSavingToTheInputFolder()
+        {
+            WithSettings(() =>
+            {
+                using (var trans = new Frm3DTransHoops()) Field<DevExpress.XtraEditors.CheckEdit>(trans, "cbSavePath").Checked = true;
+                using (var trans = new Frm3DTransHoops()) Assert.True(Field<DevExpress.XtraEditors.CheckEdit>(trans, "cbSavePath").Checked);
+                using (var multi = new Frm3DTransMultiHoops()) Assert.True(Field<DevExpress.XtraEditors.CheckEdit>(multi, "cbSavePath").Checked);
+            });
+        }
     }
 }
