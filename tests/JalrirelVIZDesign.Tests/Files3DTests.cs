@@ -140,5 +140,28 @@ namespace JalrirelVIZDesign.Tests
                 using (var multi = new Frm3DTransMultiHoops()) Assert.True(Field<DevExpress.XtraEditors.CheckEdit>(multi, "cbSavePath").Checked);
             });
         }
+
+        [Fact]
+        public void BatchTranslationToVizReportsTheExport()
+        {
+            Open();
+            var product = MelvoRaVIZDesign.ProductType;
+            MelvoRaVIZDesign.ProductType = Jalrirel.License.Core.ProductTypes.VIZDESIGN_CALC;
+            try
+            {
+                using (var multi = new Frm3DTransMultiHoops())
+                {
+                    Field<DevExpress.XtraEditors.TextEdit>(multi, "txtOutputFile").Text = Path.GetDirectoryName(Temp("batch.VIZ"));
+                    Field<DevExpress.XtraEditors.TextEdit>(multi, "txtOutputFileName").Text = "batch";
+                    Field<DevExpress.XtraEditors.CheckEdit>(multi, "cbOutputVIZ").Checked = true;
+                    string shown = null;
+                    // The result is shown once the wait form's worker ends, after the click returns.
+                    Answer(() => { Click(multi, "btnTrans"); for (var until = DateTime.Now.AddSeconds(10); shown == null && DateTime.Now < until; System.Threading.Thread.Sleep(10)) Application.DoEvents(); },
+                        f => { shown = f.GetType().Name == "MessageBoxForm" ? Field<string>(f, "msgbox_text") : shown; return false; }, Messages());
+                    Assert.Contains("Export completed", shown);
+                }
+            }
+            finally { MelvoRaVIZDesign.ProductType = product; }
+        }
     }
 }
