@@ -226,6 +226,12 @@ namespace JalrirelVIZDesign.Tests
             // The engine plays to the animation's end (one frame past the last key) and the playhead follows it.
             Assert.Equal(view.vizzard.GetAniKeyAnimationTimeLength(), IVIZZARD.GetAniKeyAnimationCurrentTime(view.vizzard));
             Assert.Equal(21, timeline.render.timeScaler.CurrentIndex);
+            // A touchpad's step up, smaller than a wheel notch, zooms in; a text dragged over the timeline is passed by.
+            var scaler = timeline.render.timeScaler;
+            long span = (scaler.ViewEndTime - scaler.ViewStartTime).Ticks;
+            Raise(timeline, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 10, 10, 60));
+            Assert.True((scaler.ViewEndTime - scaler.ViewStartTime).Ticks < span);
+            Raise(timeline, "OnDragEnter", new DragEventArgs(new DataObject(DataFormats.Text, "text"), 0, 10, 10, DragDropEffects.All, DragDropEffects.None));
         }
 
         // The save dialog's answer with the file type of the given pattern chosen from its type list.
