@@ -364,9 +364,6 @@ namespace Jalrirel.VIZDesign.Controls
 
         }
 
-        /// <summary>
-        /// This assumes the ID exists in the tree. A null node reaches GetReviewVO here.
-        /// </summary>
         public void SelectUpdateReviewItemFromAxtiveX(int ID)
         {
             treeListView.Selection.Clear();
@@ -374,6 +371,8 @@ namespace Jalrirel.VIZDesign.Controls
             TreeListNode node = GetTreeNode(ID);
             if (node != null)
                 node.Selected = true;
+            if (node == null)
+                return;
 
             ReviewVO item = GetReviewVO(node);
 
@@ -1060,8 +1059,7 @@ namespace Jalrirel.VIZDesign.Controls
             {
 
                 ReviewVO parent = null;
-                // A node dropped at the root has no parent record. In that case no MoveReview is
-                // sent, and only the order is updated.
+                // A node dropped at the root has no parent record; it is moved to the top level (-1).
                 if (e.Node.ParentNode != null)//루트 아이템 이동 시 부모의 정보를 얻을 수 없음
                     parent = GetReviewVO(e.Node.ParentNode);
 
@@ -1076,13 +1074,10 @@ namespace Jalrirel.VIZDesign.Controls
 
                     return;
                 }
-                // 재배치 전 위치값 이미지로
-                this.BeforeReviewSequence();
-
                 // DragParentNode was set in BeforeDragNode. The review is re-parented only when
                 // the drop changed its parent.
-                if (parent != null && e.Node.ParentNode != this.DragParentNode)
-                    IVIZZARD.MoveReview(vizzard, review.ID, parent.ID);
+                if (e.Node.ParentNode != this.DragParentNode)
+                    IVIZZARD.MoveReview(vizzard, review.ID, parent != null ? parent.ID : -1);
 
                 // The other selected nodes are placed right after the dragged node, keeping their
                 // order in the selection.
@@ -1101,8 +1096,7 @@ namespace Jalrirel.VIZDesign.Controls
                         treeListView.MoveNode(node, e.Node.ParentNode);
                         treeListView.SetNodeIndex(node, index);
                         index++;
-                        if (parent != null)
-                            IVIZZARD.MoveReview(vizzard, item.ID, parent.ID);
+                        IVIZZARD.MoveReview(vizzard, item.ID, parent != null ? parent.ID : -1);
                     }
 
                 }
@@ -1121,6 +1115,8 @@ namespace Jalrirel.VIZDesign.Controls
             try
             {
                 this.DragParentNode = e.Node.ParentNode;
+                // 재배치 전 위치값 이미지로
+                this.BeforeReviewSequence();
             }
             catch (Exception ex)
             {
