@@ -23,13 +23,11 @@ namespace Jalrirel.VIZDesign.Property
         {
             get
             {
-                if (vPos == null)
+                if (vPos == null || vPos.Count < 4)
                 {
                     return new Math3D.Vector3F();
                 }
 
-                // Both this and Distance use points 0 and 3; vPos must hold at least four points
-                // or indexing fails.
                 Jalrirel.VIZDesign.Math3D.Vector3F v = vPos[3] - vPos[0];
                 return new Math3D.Vector3F(System.Math.Abs(v.X), System.Math.Abs(v.Y), System.Math.Abs(v.Z));
             }
@@ -59,7 +57,7 @@ namespace Jalrirel.VIZDesign.Property
         {
             get
             {
-                if (vPos == null)
+                if (vPos == null || vPos.Count < 4)
                 {
                     return 0;
                 }
