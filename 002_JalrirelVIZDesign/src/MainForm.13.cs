@@ -290,13 +290,12 @@ namespace Jalrirel.VIZDesign
                  #region Delegate
                  (task) =>
                  {
-                     resultFile = CrossCadWareDtkInf.ConvertToDXF(fIle, null);
-                     bConvertDelay = false;
+                     try { resultFile = CrossCadWareDtkInf.ConvertToDXF(fIle, null); } finally { bConvertDelay = false; }
                  });
             #endregion
             // The conversion runs on a continuation scheduled by App.Delay while this thread polls
             // the flag every 100 ms, so the call blocks until ConvertToDXF returns and never times
-            // out; a conversion that throws leaves the flag set and the loop never ends.
+            // out.
             while (bConvertDelay)
             {
                 App.Delay(100).Wait();
