@@ -120,6 +120,10 @@ namespace JalrirelVIZDesign.Tests
             var view = Open();
             Answer(() => AppFixture.Main.ImpportFiles(new[] { AppFixture.DataFile("two_solids.stl") }), Messages(null, DialogResult.OK));
             Assert.Single(TreeNames(view), "Nut");
+            var bad = Temp("bad.abc");
+            File.WriteAllText(bad, "not a model");
+            AppFixture.Main.ImpportFiles(new[] { bad });
+            Assert.DoesNotContain(bad, view.OpenedFiles.Keys); // a file that can't be read isn't left as open
         }
 
         [Fact]
