@@ -134,7 +134,12 @@ namespace JalrirelVIZDesign.Tests
             Press("btnSectionAddBase");
             WithStringTable(() =>
             {
-                Answer(() => Press("btnSection2DProjection"), On<Frm2DProjectionSection>(f => Click(f, "btnOK")));
+                Answer(() => Press("btnSection2DProjection"), On<Frm2DProjectionSection>(f =>
+                {
+                    Raise(Field<CheckEdit>(f, "ckViewType2"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                    Assert.False(Field<CheckEdit>(f, "ckViewType").Checked); // the text marker, not the round one, goes to the export
+                    Click(f, "btnOK");
+                }));
             });
             var opened = App.Current.OpenFileName;
             Assert.NotSame(view, App.Current);
