@@ -128,6 +128,11 @@ namespace JalrirelVIZDesign.Tests
             Answer(() => Press("btn2DMeasureOption"), On<Mesasure2DOptionForm>(f => { Field<SpinEdit>(f, "seMeasureLineWidth").EditValue = 4m; Click(f, "btnOK"); }));
             Assert.Equal(4, ISH_VIZ2D.GetMeasureLineWidth2(view.VIZCore2DM));
             Assert.Equal(4, ISH_VIZ2D.GetMeasureLineWidth2(Open2D().VIZCore2DM)); // kept for the next drawing
+            WithSettings(() =>
+            {
+                Answer(() => Press("btn2DMeasureOption"), On<Mesasure2DOptionForm>(f => { Field<SpinEdit>(f, "seMeasureLineWidth").EditValue = 2.5m; Click(f, "btnOK"); }));
+                Assert.Equal(2, ISH_VIZ2D.GetMeasureLineWidth2(Open2D().VIZCore2DM)); // a fractional width is read back, rounded
+            });
         }
 
         [Fact]
