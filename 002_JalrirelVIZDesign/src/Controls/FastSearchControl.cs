@@ -1,4 +1,4 @@
-// Recreated from its callers (VIZDesignViewForm*, MainForm.12.cs direct search box, App.cs fast search panel): the
+// Recreated from its callers (VIZDesignViewForm*, MainForm.UserMenuSearch.cs direct search box, App.cs fast search panel): the
 // fast search panel of a 3D view. It finds the nodes whose name holds (or is) the text through the engine's find
 // calls (IVIZZARD.AddFindConditionForNodeName, FindByCondition, GetFindResultItem), lists them, selects and fits
 // the picked one, shows all of them together, and writes the list to an Excel file (ExportExcel.eXportFastSearch).

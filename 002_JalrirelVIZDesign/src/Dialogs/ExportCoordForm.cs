@@ -1,4 +1,4 @@
-// Recreated from its caller (MainForm.25.cs btnSaveCoord): writes the coordinate measures of the current 3D view
+// Recreated from its caller (MainForm.MeasureAreaMass.cs btnSaveCoord): writes the coordinate measures of the current 3D view
 // (MeasurementControl.GetAllCoordMeasure: positions, circle centres, B/C angles) to a CSV file, one row a measure:
 // No, Kind, Title, X, Y, Z, Diameter, B, C, rounded to the chosen decimal places (invariant culture).
 using System;

@@ -1,4 +1,4 @@
-// Recreated from its caller (MainForm.2.cs btn2DProjection), beside its sibling Frm2DProjectionSection: projects the
+// Recreated from its caller (MainForm.ProjectionDisassembly.cs btn2DProjection), beside its sibling Frm2DProjectionSection: projects the
 // whole model, as the 3D view shows it now, to a 2D PNG drawing (IVIZZARD.Export2DByProjection): view name, scale,
 // rotation, hidden lines, face colours, zero point, text size. The drawing opens as a 2D document, or is saved to a
 // chosen path and opened on request.

@@ -1,4 +1,4 @@
-// Recreated from its caller (VIZDesignViewForm.2.cs, ChangeSeletedObjectAlpha): the transparency of the selected
+// Recreated from its caller (VIZDesignViewForm.VizzardEvents.cs, ChangeSeletedObjectAlpha): the transparency of the selected
 // objects in percent (IVIZZARD.SetSelectedObjectAlpha's scale), applied live while the slider moves; OK keeps
 // it, Cancel (or closing) puts PreviousAlpha back. OnChangedSelectedObjectAlpha follows every change.
 using System;

@@ -1,4 +1,4 @@
-// Recreated from its caller (ClashResultControl.5 FilterEditorCreated): the clash result grid's filter
+// Recreated from its caller (ClashResultControl.GridFilter FilterEditorCreated): the clash result grid's filter
 // editor. It edits the grid's filter string, builds "[Field] op value" conditions from the grid's
 // columns, and hands the string to OnFilterApply on Apply and OK.
 using System;

@@ -1,4 +1,4 @@
-// Recreated from its callers (ClashResultControl.7/.8, ModelTreeControl Excel exports): a modeless
+// Recreated from its callers (ClashResultControl.CommentExport/.ExportCSV, ModelTreeControl Excel exports): a modeless
 // "please wait" window with a message and a marquee bar, shown while an export runs and closed after.
 using DevExpress.XtraEditors;
 

@@ -1,4 +1,4 @@
-// Recreated from its caller (VIZDesignViewForm.2.cs, OnChangingRenameNode): asks for a node's new name.
+// Recreated from its caller (VIZDesignViewForm.VizzardEvents.cs, OnChangingRenameNode): asks for a node's new name.
 // OK only with a name that is not blank and holds neither of the separators of the engine's rows (§ ↕).
 using System;
 using System.Windows.Forms;

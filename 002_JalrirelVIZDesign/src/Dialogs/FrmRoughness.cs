@@ -1,4 +1,4 @@
-// Recreated from its callers (MainForm.21.cs btnRoughness, NoteControl.cs editing an RK_SURFACE_ROUGHNESS note),
+// Recreated from its callers (MainForm.Note.cs btnRoughness, NoteControl.cs editing an RK_SURFACE_ROUGHNESS note),
 // beside its sibling FrmTolerancing: the surface roughness note (ISO 1302 symbol). Its fields are the columns of
 // SCRMCAD3D_REVIEW_ROUGHNESS_STYLE; OK adds a new note (IVIZZARD.AddSurfaceRoughness) or, after
 // SetFrmRoughnessModify, rewrites that note and its title. The roughness value (value 1) is required.

@@ -1,4 +1,4 @@
-// Recreated from its caller (MainForm.8.cs, CreateVertexByEdgeDivision): how a picked edge is divided.
+// Recreated from its caller (MainForm.GeometryEdit.cs, CreateVertexByEdgeDivision): how a picked edge is divided.
 // Mode 0: into Number equal parts (2 or more); Mode 1: a vertex every Length along the edge (more than 0).
 using System;
 using System.Windows.Forms;

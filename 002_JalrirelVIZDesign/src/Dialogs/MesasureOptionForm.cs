@@ -1,4 +1,4 @@
-// Recreated from its callers (VIZDesignViewForm*, MeasurementControl, MainForm.25, MainForm_Event), on the pattern of
+// Recreated from its callers (VIZDesignViewForm*, MeasurementControl, MainForm.MeasureAreaMass, MainForm_Event), on the pattern of
 // NoteOptionForm and of its 2D twin Mesasure2DOptionForm: the options of the 3D measures (decimal places, unit, prefix,
 // unit text, dX dY dZ, text colours and size, text background, oriented bound box). LoadOption reads them from the
 // user settings (USERCONFIGURATION_KEYS.MEASURE_*) and sets them on the view; GetMesasureOption(id) shows one measure's

@@ -1,4 +1,4 @@
-// Recreated from its callers (MainForm.6 visual note / snapshot, Review2DControl and UserView2DControl
+// Recreated from its callers (MainForm.Constructor visual note / snapshot, Review2DControl and UserView2DControl
 // properties): edits the title and description of a 2-D note; a measurement item keeps its title
 // (Enabletitle = false). OK needs a title while the title can be edited.
 using System;

@@ -1,4 +1,4 @@
-// Recreated from its callers (MainForm.25.cs volume by offset, VIZDesignViewForm.cs OnRequsetExtOffset): asks for
+// Recreated from its callers (MainForm.MeasureAreaMass.cs volume by offset, VIZDesignViewForm.cs OnRequsetExtOffset): asks for
 // one offset value; Label is the caption of the value (the callers' own text, "Offset" when none is given).
 using System;
 using System.Windows.Forms;

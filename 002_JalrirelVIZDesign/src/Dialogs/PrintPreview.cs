@@ -1,4 +1,4 @@
-// Recreated from its caller (MainForm.14.cs Print, 3D view; Dialogs/FrmPrint is the 2D one): the print preview of
+// Recreated from its caller (MainForm.FileImportSave.cs Print, 3D view; Dialogs/FrmPrint is the 2D one): the print preview of
 // the 3D view. The view is taken as an image (IVIZZARD.GetCurrentScreenToFile) and laid on one page, fitted into the
 // margins and centred; the preview draws that page itself (it needs no printer), and Print sends the same page through
 // System.Drawing.Printing. Paper, orientation and margins are kept in the user settings (USERCONFIGURATION_KEYS.PRINT_*).

@@ -1,4 +1,4 @@
-// Recreated from its caller (MainForm.30.cs btnRenderOption; the shading switches themselves are ribbon check
+// Recreated from its caller (MainForm.Types.cs btnRenderOption; the shading switches themselves are ribbon check
 // items): the shader light of the 3D view (IVIZZARD.GetShaderLight / SetShaderLight, SHADERLIGHTOPTION):
 // light position and direction, ambient, diffuse and specular colours, shininess and specular gamma.
 // Apply and OK set it on the view; Cancel puts back the light the dialog opened with.
