@@ -73,18 +73,18 @@ namespace AxVIZCore3DMLib
 	public class _DVIZCore3DMEvents_OnGetGeoPick2Point2DirectionEvent { }
 	public partial class AxVIZCore3DM
 	{
-		public event _DVIZCore3DMEvents_OnAddGeoPickSurfacePosVertexPosEdgeLengthCircleRadiusEventHandler OnAddGeoPickSurfacePosVertexPosEdgeLengthCircleRadius { add { Combine(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnAddGeoPickSurfacePosVertexPosEdgeLengthCircleRadius, value); } remove { Remove(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnAddGeoPickSurfacePosVertexPosEdgeLengthCircleRadius, value); } }
-		public event _DVIZCore3DMEvents_OnChangedAnimationPosEventHandler OnChangedAnimationPos { add { Combine(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangedAnimationPos, value); } remove { Remove(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangedAnimationPos, value); } }
-		public event _DVIZCore3DMEvents_OnChangedReviewArrowPositionEventHandler OnChangedReviewArrowPosition { add { Combine(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangedReviewArrowPosition, value); } remove { Remove(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangedReviewArrowPosition, value); } }
-		public event _DVIZCore3DMEvents_OnChangedSectionParamEventHandler OnChangedSectionParam { add { Combine(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangedSectionParam, value); } remove { Remove(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangedSectionParam, value); } }
-		public event _DVIZCore3DMEvents_OnChangedUndoRedoStateEventHandler OnChangedUndoRedoState { add { Combine(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangedUndoRedoState, value); } remove { Remove(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangedUndoRedoState, value); } }
-		public event _DVIZCore3DMEvents_OnExpanedNodeEventHandler OnExpanedNode { add { Combine(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnExpanedNode, value); } remove { Remove(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnExpanedNode, value); } }
-		public event _DVIZCore3DMEvents_OnMISCreateEventHandler OnMISCreate { add { Combine(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnMISCreate, value); } remove { Remove(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnMISCreate, value); } }
-		public event _DVIZCore3DMEvents_OnMouseSelectSectionEventHandler OnMouseSelectSection { add { Combine(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnMouseSelectSection, value); } remove { Remove(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnMouseSelectSection, value); } }
-		public event _DVIZCore3DMEvents_OnOptionReviewEventHandler OnOptionReview { add { Combine(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnOptionReview, value); } remove { Remove(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnOptionReview, value); } }
-		public event _DVIZCore3DMEvents_OnPickColorEventHandler OnPickColor { add { Combine(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnPickColor, value); } remove { Remove(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnPickColor, value); } }
-		public event _DVIZCore3DMEvents_OnTrackingEventHandler OnTracking { add { Combine(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnTracking, value); } remove { Remove(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnTracking, value); } }
-		public event _DVIZCore3DMEvents_OnUndercutBuildProgressEventHandler OnUndercutBuildProgress { add { Combine(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnUndercutBuildProgress, value); } remove { Remove(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnUndercutBuildProgress, value); } }
+		public event _DVIZCore3DMEvents_OnAddGeoPickSurfacePosVertexPosEdgeLengthCircleRadiusEventHandler OnAddGeoPickSurfacePosVertexPosEdgeLengthCircleRadius { add { Combine(ref _DVIZCore3DMEvents_OnAddGeoPickSurfacePosVertexPosEdgeLengthCircleRadius, value); } remove { Remove(ref _DVIZCore3DMEvents_OnAddGeoPickSurfacePosVertexPosEdgeLengthCircleRadius, value); } }
+		public event _DVIZCore3DMEvents_OnChangedAnimationPosEventHandler OnChangedAnimationPos { add { Combine(ref _DVIZCore3DMEvents_OnChangedAnimationPos, value); } remove { Remove(ref _DVIZCore3DMEvents_OnChangedAnimationPos, value); } }
+		public event _DVIZCore3DMEvents_OnChangedReviewArrowPositionEventHandler OnChangedReviewArrowPosition { add { Combine(ref _DVIZCore3DMEvents_OnChangedReviewArrowPosition, value); } remove { Remove(ref _DVIZCore3DMEvents_OnChangedReviewArrowPosition, value); } }
+		public event _DVIZCore3DMEvents_OnChangedSectionParamEventHandler OnChangedSectionParam { add { Combine(ref _DVIZCore3DMEvents_OnChangedSectionParam, value); } remove { Remove(ref _DVIZCore3DMEvents_OnChangedSectionParam, value); } }
+		public event _DVIZCore3DMEvents_OnChangedUndoRedoStateEventHandler OnChangedUndoRedoState { add { Combine(ref _DVIZCore3DMEvents_OnChangedUndoRedoState, value); } remove { Remove(ref _DVIZCore3DMEvents_OnChangedUndoRedoState, value); } }
+		public event _DVIZCore3DMEvents_OnExpanedNodeEventHandler OnExpanedNode { add { Combine(ref _DVIZCore3DMEvents_OnExpanedNode, value); } remove { Remove(ref _DVIZCore3DMEvents_OnExpanedNode, value); } }
+		public event _DVIZCore3DMEvents_OnMISCreateEventHandler OnMISCreate { add { Combine(ref _DVIZCore3DMEvents_OnMISCreate, value); } remove { Remove(ref _DVIZCore3DMEvents_OnMISCreate, value); } }
+		public event _DVIZCore3DMEvents_OnMouseSelectSectionEventHandler OnMouseSelectSection { add { Combine(ref _DVIZCore3DMEvents_OnMouseSelectSection, value); } remove { Remove(ref _DVIZCore3DMEvents_OnMouseSelectSection, value); } }
+		public event _DVIZCore3DMEvents_OnOptionReviewEventHandler OnOptionReview { add { Combine(ref _DVIZCore3DMEvents_OnOptionReview, value); } remove { Remove(ref _DVIZCore3DMEvents_OnOptionReview, value); } }
+		public event _DVIZCore3DMEvents_OnPickColorEventHandler OnPickColor { add { Combine(ref _DVIZCore3DMEvents_OnPickColor, value); } remove { Remove(ref _DVIZCore3DMEvents_OnPickColor, value); } }
+		public event _DVIZCore3DMEvents_OnTrackingEventHandler OnTracking { add { Combine(ref _DVIZCore3DMEvents_OnTracking, value); } remove { Remove(ref _DVIZCore3DMEvents_OnTracking, value); } }
+		public event _DVIZCore3DMEvents_OnUndercutBuildProgressEventHandler OnUndercutBuildProgress { add { Combine(ref _DVIZCore3DMEvents_OnUndercutBuildProgress, value); } remove { Remove(ref _DVIZCore3DMEvents_OnUndercutBuildProgress, value); } }
 		public event EventHandler OnActiveXFocused;
 		public event EventHandler OnBoxSelectionWithImageCapture;
 		public event EventHandler OnChangedSectionPosition;
@@ -97,19 +97,19 @@ namespace AxVIZCore3DMLib
 		public event EventHandler OnUserViewText;
 		static void Combine<T>(ref T field, T value) where T : Delegate { T cur = field, prev; do { prev = cur; cur = Interlocked.CompareExchange(ref field, (T)Delegate.Combine(prev, value), prev); } while (cur != prev); }
 		static void Remove<T>(ref T field, T value) where T : Delegate { T cur = field, prev; do { prev = cur; cur = Interlocked.CompareExchange(ref field, (T)Delegate.Remove(prev, value), prev); } while (cur != prev); }
-		internal void RaiseOnOnSelectedObject(object sender, _DVIZCore3DMEvents_OnSelectedObjectEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnSelectedObject?.Invoke(sender, e);
-		internal void RaiseOnOnKeyDown(object sender, _DVIZCore3DMEvents_OnKeyDownEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnKeyDown?.Invoke(sender, e);
-		internal void RaiseOnOnRateOfProgress(object sender, _DVIZCore3DMEvents_OnRateOfProgressEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnRateOfProgress?.Invoke(sender, e);
-		internal void RaiseOnOnSelectedObjects(object sender, EventArgs e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnSelectedObjects?.Invoke(sender, e);
-		internal void RaiseOnOnChangedReviews(object sender, EventArgs e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangedReviews?.Invoke(sender, e);
-		internal void RaiseOnOnFinishedClashTestTask(object sender, _DVIZCore3DMEvents_OnFinishedClashTestTaskEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnFinishedClashTestTask?.Invoke(sender, e);
-		internal void RaiseOnOnChangedNodeIndex(object sender, _DVIZCore3DMEvents_OnChangedNodeIndexEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangedNodeIndex?.Invoke(sender, e);
-		internal void RaiseOnOnShowValueChanged(object sender, _DVIZCore3DMEvents_OnShowValueChangedEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnShowValueChanged?.Invoke(sender, e);
-		internal void RaiseOnOnRemovedNode(object sender, _DVIZCore3DMEvents_OnRemovedNodeEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnRemovedNode?.Invoke(sender, e);
-		internal void RaiseOnOnChangingRenameNode(object sender, _DVIZCore3DMEvents_OnChangingRenameNodeEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangingRenameNode?.Invoke(sender, e);
-		internal void RaiseOnOnChangedAnimationPos(object sender, _DVIZCore3DMEvents_OnChangedAnimationPosEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangedAnimationPos?.Invoke(sender, e);
-		internal void RaiseOnOnChangedUndoRedoState(object sender, _DVIZCore3DMEvents_OnChangedUndoRedoStateEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangedUndoRedoState?.Invoke(sender, e);
-		internal void RaiseOnOnUndercutBuildProgress(object sender, _DVIZCore3DMEvents_OnUndercutBuildProgressEvent e) => _DVIZCore3DMEvents_OnSelectedObjectEvent_OnUndercutBuildProgress?.Invoke(sender, e);
+		internal void RaiseOnOnSelectedObject(object sender, _DVIZCore3DMEvents_OnSelectedObjectEvent e) => _DVIZCore3DMEvents_OnSelectedObject?.Invoke(sender, e);
+		internal void RaiseOnOnKeyDown(object sender, _DVIZCore3DMEvents_OnKeyDownEvent e) => _DVIZCore3DMEvents_OnKeyDown?.Invoke(sender, e);
+		internal void RaiseOnOnRateOfProgress(object sender, _DVIZCore3DMEvents_OnRateOfProgressEvent e) => _DVIZCore3DMEvents_OnRateOfProgress?.Invoke(sender, e);
+		internal void RaiseOnOnSelectedObjects(object sender, EventArgs e) => _DVIZCore3DMEvents_OnSelectedObjects?.Invoke(sender, e);
+		internal void RaiseOnOnChangedReviews(object sender, EventArgs e) => _DVIZCore3DMEvents_OnChangedReviews?.Invoke(sender, e);
+		internal void RaiseOnOnFinishedClashTestTask(object sender, _DVIZCore3DMEvents_OnFinishedClashTestTaskEvent e) => _DVIZCore3DMEvents_OnFinishedClashTestTask?.Invoke(sender, e);
+		internal void RaiseOnOnChangedNodeIndex(object sender, _DVIZCore3DMEvents_OnChangedNodeIndexEvent e) => _DVIZCore3DMEvents_OnChangedNodeIndex?.Invoke(sender, e);
+		internal void RaiseOnOnShowValueChanged(object sender, _DVIZCore3DMEvents_OnShowValueChangedEvent e) => _DVIZCore3DMEvents_OnShowValueChanged?.Invoke(sender, e);
+		internal void RaiseOnOnRemovedNode(object sender, _DVIZCore3DMEvents_OnRemovedNodeEvent e) => _DVIZCore3DMEvents_OnRemovedNode?.Invoke(sender, e);
+		internal void RaiseOnOnChangingRenameNode(object sender, _DVIZCore3DMEvents_OnChangingRenameNodeEvent e) => _DVIZCore3DMEvents_OnChangingRenameNode?.Invoke(sender, e);
+		internal void RaiseOnOnChangedAnimationPos(object sender, _DVIZCore3DMEvents_OnChangedAnimationPosEvent e) => _DVIZCore3DMEvents_OnChangedAnimationPos?.Invoke(sender, e);
+		internal void RaiseOnOnChangedUndoRedoState(object sender, _DVIZCore3DMEvents_OnChangedUndoRedoStateEvent e) => _DVIZCore3DMEvents_OnChangedUndoRedoState?.Invoke(sender, e);
+		internal void RaiseOnOnUndercutBuildProgress(object sender, _DVIZCore3DMEvents_OnUndercutBuildProgressEvent e) => _DVIZCore3DMEvents_OnUndercutBuildProgress?.Invoke(sender, e);
 		internal void RaiseOnOnActiveXFocused(object sender, EventArgs e) => OnActiveXFocused?.Invoke(sender, e);
 		internal void RaiseOnOnResetTransform(object sender, EventArgs e) => OnResetTransform?.Invoke(sender, e);
 		protected override void CreateSink() { try { eventMulticaster = new AxVIZCore3DMEventMulticaster(this); cookie = new ConnectionPointCookie(ocx, eventMulticaster, typeof(VIZCore3DMLib._DVIZCore3DMEvents)); } catch (Exception) { } }

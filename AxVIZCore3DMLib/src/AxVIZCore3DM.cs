@@ -31,58 +31,58 @@ namespace AxVIZCore3DMLib
 		/// events change the fields only through CompareExchange, never by plain assignment, which
 		/// keeps concurrent subscribe and unsubscribe calls consistent.
 		/// </summary>
-		private _DVIZCore3DMEvents_OnSelectedObjectEventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnSelectedObject;
-		private _DVIZCore3DMEvents_OnKeyDownEventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnKeyDown;
-		private _DVIZCore3DMEvents_OnRateOfProgressEventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnRateOfProgress;
-		private _DVIZCore3DMEvents_OnChangingObjectColorEventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangingObjectColor;
-		private _DVIZCore3DMEvents_OnChangingObjectAlphaEventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangingObjectAlpha;
-		private _DVIZCore3DMEvents_OnChangingMoveObjectEventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangingMoveObject;
-		private _DVIZCore3DMEvents_OnChangingRotateObjectEventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangingRotateObject;
+		private _DVIZCore3DMEvents_OnSelectedObjectEventHandler _DVIZCore3DMEvents_OnSelectedObject;
+		private _DVIZCore3DMEvents_OnKeyDownEventHandler _DVIZCore3DMEvents_OnKeyDown;
+		private _DVIZCore3DMEvents_OnRateOfProgressEventHandler _DVIZCore3DMEvents_OnRateOfProgress;
+		private _DVIZCore3DMEvents_OnChangingObjectColorEventHandler _DVIZCore3DMEvents_OnChangingObjectColor;
+		private _DVIZCore3DMEvents_OnChangingObjectAlphaEventHandler _DVIZCore3DMEvents_OnChangingObjectAlpha;
+		private _DVIZCore3DMEvents_OnChangingMoveObjectEventHandler _DVIZCore3DMEvents_OnChangingMoveObject;
+		private _DVIZCore3DMEvents_OnChangingRotateObjectEventHandler _DVIZCore3DMEvents_OnChangingRotateObject;
 		/// <summary>
 		/// Events that carry no extra arguments use the standard EventHandler signature. The rest
 		/// use their own generated handler types.
 		/// </summary>
-		private EventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnSelectedObjects;
-		private EventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangedReviews;
-		private EventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnUnseletedAllReview;
-		private _DVIZCore3DMEvents_OnSeletedReviewEventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnSeletedReview;
-		private _DVIZCore3DMEvents_OnAddSeletedReviewEventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnAddSeletedReview;
-		private EventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnCancelReview;
-		private _DVIZCore3DMEvents_OnHidedReviewEventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnHidedReview;
-		private _DVIZCore3DMEvents_OnEditingReviewEventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnEditingReview;
-		private _DVIZCore3DMEvents_OnRemovedReviewEventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnRemovedReview;
-		private _DVIZCore3DMEvents_OnFinishedClashTestTaskEventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnFinishedClashTestTask;
-		private _DVIZCore3DMEvents_OnChangedNodeIndexEventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangedNodeIndex;
-		private _DVIZCore3DMEvents_OnProcessMessageEventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnProcessMessage;
-		private _DVIZCore3DMEvents_OnShowValueChangedEventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnShowValueChanged;
-		private _DVIZCore3DMEvents_OnRemovedNodeEventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnRemovedNode;
-		private _DVIZCore3DMEvents_OnChangingRenameNodeEventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangingRenameNode;
-		private EventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnSelectedObjectPickGeometryChanged;
-		private _DVIZCore3DMEvents_OnChangedReviewArrowPositionEventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangedReviewArrowPosition;
-		private _DVIZCore3DMEvents_OnChangedSectionParamEventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangedSectionParam;
-		private EventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnFinishedAttachmentBuild;
-		private _DVIZCore3DMEvents_OnExpanedNodeEventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnExpanedNode;
-		private _DVIZCore3DMEvents_OnChangedAnimationPosEventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangedAnimationPos;
-		private _DVIZCore3DMEvents_OnChangedLockedHiddenEventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangedLockedHidden;
-		private EventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangedPickSurface;
-		private _DVIZCore3DMEvents_OnChangedUndoRedoStateEventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangedUndoRedoState;
-		private _DVIZCore3DMEvents_OnMouseSelectSectionEventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnMouseSelectSection;
-		private EventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnReadying;
-		private EventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnCompletedLoaded;
-		private _DVIZCore3DMEvents_OnAddGeoPickSurfacePosVertexPosEdgeLengthCircleRadiusEventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnAddGeoPickSurfacePosVertexPosEdgeLengthCircleRadius;
-		private _DVIZCore3DMEvents_OnGetGeoPick1EdgeDirectionEventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnGetGeoPick1EdgeDirection;
-		private _DVIZCore3DMEvents_OnGetGeoPick2Point2DirectionEventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnGetGeoPick2Point2Direction;
-		private EventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnGetGeoPickCircleUpVector;
-		private _DVIZCore3DMEvents_OnUndercutBuildProgressEventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnUndercutBuildProgress;
-		private EventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnInitAppliedGeometryFilter;
-		private _DVIZCore3DMEvents_OnMISCreateEventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnMISCreate;
-		private EventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnMatchViewToSection;
-		private EventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangedMISShadow;
-		private _DVIZCore3DMEvents_OnPickColorEventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnPickColor;
-		private _DVIZCore3DMEvents_OnTrackingEventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnTracking;
-		private EventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnFinishedLODModelBuild;
-		private _DVIZCore3DMEvents_OnOptionReviewEventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnOptionReview;
-		private EventHandler _DVIZCore3DMEvents_OnSelectedObjectEvent_OnSortingNode;
+		private EventHandler _DVIZCore3DMEvents_OnSelectedObjects;
+		private EventHandler _DVIZCore3DMEvents_OnChangedReviews;
+		private EventHandler _DVIZCore3DMEvents_OnUnseletedAllReview;
+		private _DVIZCore3DMEvents_OnSeletedReviewEventHandler _DVIZCore3DMEvents_OnSeletedReview;
+		private _DVIZCore3DMEvents_OnAddSeletedReviewEventHandler _DVIZCore3DMEvents_OnAddSeletedReview;
+		private EventHandler _DVIZCore3DMEvents_OnCancelReview;
+		private _DVIZCore3DMEvents_OnHidedReviewEventHandler _DVIZCore3DMEvents_OnHidedReview;
+		private _DVIZCore3DMEvents_OnEditingReviewEventHandler _DVIZCore3DMEvents_OnEditingReview;
+		private _DVIZCore3DMEvents_OnRemovedReviewEventHandler _DVIZCore3DMEvents_OnRemovedReview;
+		private _DVIZCore3DMEvents_OnFinishedClashTestTaskEventHandler _DVIZCore3DMEvents_OnFinishedClashTestTask;
+		private _DVIZCore3DMEvents_OnChangedNodeIndexEventHandler _DVIZCore3DMEvents_OnChangedNodeIndex;
+		private _DVIZCore3DMEvents_OnProcessMessageEventHandler _DVIZCore3DMEvents_OnProcessMessage;
+		private _DVIZCore3DMEvents_OnShowValueChangedEventHandler _DVIZCore3DMEvents_OnShowValueChanged;
+		private _DVIZCore3DMEvents_OnRemovedNodeEventHandler _DVIZCore3DMEvents_OnRemovedNode;
+		private _DVIZCore3DMEvents_OnChangingRenameNodeEventHandler _DVIZCore3DMEvents_OnChangingRenameNode;
+		private EventHandler _DVIZCore3DMEvents_OnSelectedObjectPickGeometryChanged;
+		private _DVIZCore3DMEvents_OnChangedReviewArrowPositionEventHandler _DVIZCore3DMEvents_OnChangedReviewArrowPosition;
+		private _DVIZCore3DMEvents_OnChangedSectionParamEventHandler _DVIZCore3DMEvents_OnChangedSectionParam;
+		private EventHandler _DVIZCore3DMEvents_OnFinishedAttachmentBuild;
+		private _DVIZCore3DMEvents_OnExpanedNodeEventHandler _DVIZCore3DMEvents_OnExpanedNode;
+		private _DVIZCore3DMEvents_OnChangedAnimationPosEventHandler _DVIZCore3DMEvents_OnChangedAnimationPos;
+		private _DVIZCore3DMEvents_OnChangedLockedHiddenEventHandler _DVIZCore3DMEvents_OnChangedLockedHidden;
+		private EventHandler _DVIZCore3DMEvents_OnChangedPickSurface;
+		private _DVIZCore3DMEvents_OnChangedUndoRedoStateEventHandler _DVIZCore3DMEvents_OnChangedUndoRedoState;
+		private _DVIZCore3DMEvents_OnMouseSelectSectionEventHandler _DVIZCore3DMEvents_OnMouseSelectSection;
+		private EventHandler _DVIZCore3DMEvents_OnReadying;
+		private EventHandler _DVIZCore3DMEvents_OnCompletedLoaded;
+		private _DVIZCore3DMEvents_OnAddGeoPickSurfacePosVertexPosEdgeLengthCircleRadiusEventHandler _DVIZCore3DMEvents_OnAddGeoPickSurfacePosVertexPosEdgeLengthCircleRadius;
+		private _DVIZCore3DMEvents_OnGetGeoPick1EdgeDirectionEventHandler _DVIZCore3DMEvents_OnGetGeoPick1EdgeDirection;
+		private _DVIZCore3DMEvents_OnGetGeoPick2Point2DirectionEventHandler _DVIZCore3DMEvents_OnGetGeoPick2Point2Direction;
+		private EventHandler _DVIZCore3DMEvents_OnGetGeoPickCircleUpVector;
+		private _DVIZCore3DMEvents_OnUndercutBuildProgressEventHandler _DVIZCore3DMEvents_OnUndercutBuildProgress;
+		private EventHandler _DVIZCore3DMEvents_OnInitAppliedGeometryFilter;
+		private _DVIZCore3DMEvents_OnMISCreateEventHandler _DVIZCore3DMEvents_OnMISCreate;
+		private EventHandler _DVIZCore3DMEvents_OnMatchViewToSection;
+		private EventHandler _DVIZCore3DMEvents_OnChangedMISShadow;
+		private _DVIZCore3DMEvents_OnPickColorEventHandler _DVIZCore3DMEvents_OnPickColor;
+		private _DVIZCore3DMEvents_OnTrackingEventHandler _DVIZCore3DMEvents_OnTracking;
+		private EventHandler _DVIZCore3DMEvents_OnFinishedLODModelBuild;
+		private _DVIZCore3DMEvents_OnOptionReviewEventHandler _DVIZCore3DMEvents_OnOptionReview;
+		private EventHandler _DVIZCore3DMEvents_OnSortingNode;
 		/// <summary>
 		/// The base constructor takes the class id without braces, while the class attribute above
 		/// uses the braced form. Both must name the same control, or the designer and the runtime
@@ -103,7 +103,7 @@ namespace AxVIZCore3DMLib
 			{ 
 				// This is a snapshot read. The loop below tolerates it being stale, so no lock is
 				// needed.
-				_DVIZCore3DMEvents_OnSelectedObjectEventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnSelectedObject;
+				_DVIZCore3DMEvents_OnSelectedObjectEventHandler current = _DVIZCore3DMEvents_OnSelectedObject;
 				_DVIZCore3DMEvents_OnSelectedObjectEventHandler previous;
 				do
 				{
@@ -112,7 +112,7 @@ namespace AxVIZCore3DMLib
 					// this thread read, so two threads subscribing at once cannot overwrite each
 					// other's handler. If another thread changed the field first, CompareExchange
 					// returns that newer list and the loop retries with it.
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnSelectedObject, (_DVIZCore3DMEvents_OnSelectedObjectEventHandler)System.Delegate.Combine(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObject, (_DVIZCore3DMEvents_OnSelectedObjectEventHandler)System.Delegate.Combine(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
@@ -122,7 +122,7 @@ namespace AxVIZCore3DMLib
 			{ 
 				// When the last handler is removed, Delegate.Remove returns null, so anything that
 				// raises this event must check for null first.
-				_DVIZCore3DMEvents_OnSelectedObjectEventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnSelectedObject;
+				_DVIZCore3DMEvents_OnSelectedObjectEventHandler current = _DVIZCore3DMEvents_OnSelectedObject;
 				_DVIZCore3DMEvents_OnSelectedObjectEventHandler previous;
 				do
 				{
@@ -131,7 +131,7 @@ namespace AxVIZCore3DMLib
 					// handler was added twice, one removal still leaves one subscription active.
 					// Removing a handler that was never added returns the list unchanged, so the
 					// swap succeeds and the loop ends after one pass.
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnSelectedObject, (_DVIZCore3DMEvents_OnSelectedObjectEventHandler)System.Delegate.Remove(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObject, (_DVIZCore3DMEvents_OnSelectedObjectEventHandler)System.Delegate.Remove(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
@@ -146,14 +146,14 @@ namespace AxVIZCore3DMLib
 		
 			add 
 			{ 
-				_DVIZCore3DMEvents_OnKeyDownEventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnKeyDown;
+				_DVIZCore3DMEvents_OnKeyDownEventHandler current = _DVIZCore3DMEvents_OnKeyDown;
 				_DVIZCore3DMEvents_OnKeyDownEventHandler previous;
 				do
 				{
 					previous = current;
 					// The cast is required because Delegate.Combine returns the base Delegate
 					// type.
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnKeyDown, (_DVIZCore3DMEvents_OnKeyDownEventHandler)System.Delegate.Combine(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnKeyDown, (_DVIZCore3DMEvents_OnKeyDownEventHandler)System.Delegate.Combine(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
@@ -161,12 +161,12 @@ namespace AxVIZCore3DMLib
 			{ 
 				// Starts from the current list. A stale value only costs one more pass of the
 				// loop.
-				_DVIZCore3DMEvents_OnKeyDownEventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnKeyDown;
+				_DVIZCore3DMEvents_OnKeyDownEventHandler current = _DVIZCore3DMEvents_OnKeyDown;
 				_DVIZCore3DMEvents_OnKeyDownEventHandler previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnKeyDown, (_DVIZCore3DMEvents_OnKeyDownEventHandler)System.Delegate.Remove(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnKeyDown, (_DVIZCore3DMEvents_OnKeyDownEventHandler)System.Delegate.Remove(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
@@ -181,27 +181,27 @@ namespace AxVIZCore3DMLib
 		
 			add 
 			{ 
-				_DVIZCore3DMEvents_OnRateOfProgressEventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnRateOfProgress;
+				_DVIZCore3DMEvents_OnRateOfProgressEventHandler current = _DVIZCore3DMEvents_OnRateOfProgress;
 				_DVIZCore3DMEvents_OnRateOfProgressEventHandler previous;
 				do
 				{
 					previous = current;
 					// Combine builds a new list and leaves the old one untouched. A caller that is
 					// part way through raising the event with the previous list is not affected.
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnRateOfProgress, (_DVIZCore3DMEvents_OnRateOfProgressEventHandler)System.Delegate.Combine(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnRateOfProgress, (_DVIZCore3DMEvents_OnRateOfProgressEventHandler)System.Delegate.Combine(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
 			remove 
 			{ 
-				_DVIZCore3DMEvents_OnRateOfProgressEventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnRateOfProgress;
+				_DVIZCore3DMEvents_OnRateOfProgressEventHandler current = _DVIZCore3DMEvents_OnRateOfProgress;
 				_DVIZCore3DMEvents_OnRateOfProgressEventHandler previous;
 				do
 				{
 					previous = current;
 					// If value is not subscribed, nothing changes and the loop exits on its first
 					// compare.
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnRateOfProgress, (_DVIZCore3DMEvents_OnRateOfProgressEventHandler)System.Delegate.Remove(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnRateOfProgress, (_DVIZCore3DMEvents_OnRateOfProgressEventHandler)System.Delegate.Remove(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
@@ -216,23 +216,23 @@ namespace AxVIZCore3DMLib
 		
 			add 
 			{ 
-				_DVIZCore3DMEvents_OnChangingObjectColorEventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangingObjectColor;
+				_DVIZCore3DMEvents_OnChangingObjectColorEventHandler current = _DVIZCore3DMEvents_OnChangingObjectColor;
 				_DVIZCore3DMEvents_OnChangingObjectColorEventHandler previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangingObjectColor, (_DVIZCore3DMEvents_OnChangingObjectColorEventHandler)System.Delegate.Combine(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnChangingObjectColor, (_DVIZCore3DMEvents_OnChangingObjectColorEventHandler)System.Delegate.Combine(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
 			remove 
 			{ 
-				_DVIZCore3DMEvents_OnChangingObjectColorEventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangingObjectColor;
+				_DVIZCore3DMEvents_OnChangingObjectColorEventHandler current = _DVIZCore3DMEvents_OnChangingObjectColor;
 				_DVIZCore3DMEvents_OnChangingObjectColorEventHandler previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangingObjectColor, (_DVIZCore3DMEvents_OnChangingObjectColorEventHandler)System.Delegate.Remove(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnChangingObjectColor, (_DVIZCore3DMEvents_OnChangingObjectColorEventHandler)System.Delegate.Remove(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
@@ -246,23 +246,23 @@ namespace AxVIZCore3DMLib
 		
 			add 
 			{ 
-				_DVIZCore3DMEvents_OnChangingObjectAlphaEventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangingObjectAlpha;
+				_DVIZCore3DMEvents_OnChangingObjectAlphaEventHandler current = _DVIZCore3DMEvents_OnChangingObjectAlpha;
 				_DVIZCore3DMEvents_OnChangingObjectAlphaEventHandler previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangingObjectAlpha, (_DVIZCore3DMEvents_OnChangingObjectAlphaEventHandler)System.Delegate.Combine(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnChangingObjectAlpha, (_DVIZCore3DMEvents_OnChangingObjectAlphaEventHandler)System.Delegate.Combine(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
 			remove 
 			{ 
-				_DVIZCore3DMEvents_OnChangingObjectAlphaEventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangingObjectAlpha;
+				_DVIZCore3DMEvents_OnChangingObjectAlphaEventHandler current = _DVIZCore3DMEvents_OnChangingObjectAlpha;
 				_DVIZCore3DMEvents_OnChangingObjectAlphaEventHandler previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangingObjectAlpha, (_DVIZCore3DMEvents_OnChangingObjectAlphaEventHandler)System.Delegate.Remove(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnChangingObjectAlpha, (_DVIZCore3DMEvents_OnChangingObjectAlphaEventHandler)System.Delegate.Remove(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
@@ -277,23 +277,23 @@ namespace AxVIZCore3DMLib
 		
 			add 
 			{ 
-				_DVIZCore3DMEvents_OnChangingMoveObjectEventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangingMoveObject;
+				_DVIZCore3DMEvents_OnChangingMoveObjectEventHandler current = _DVIZCore3DMEvents_OnChangingMoveObject;
 				_DVIZCore3DMEvents_OnChangingMoveObjectEventHandler previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangingMoveObject, (_DVIZCore3DMEvents_OnChangingMoveObjectEventHandler)System.Delegate.Combine(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnChangingMoveObject, (_DVIZCore3DMEvents_OnChangingMoveObjectEventHandler)System.Delegate.Combine(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
 			remove 
 			{ 
-				_DVIZCore3DMEvents_OnChangingMoveObjectEventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangingMoveObject;
+				_DVIZCore3DMEvents_OnChangingMoveObjectEventHandler current = _DVIZCore3DMEvents_OnChangingMoveObject;
 				_DVIZCore3DMEvents_OnChangingMoveObjectEventHandler previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangingMoveObject, (_DVIZCore3DMEvents_OnChangingMoveObjectEventHandler)System.Delegate.Remove(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnChangingMoveObject, (_DVIZCore3DMEvents_OnChangingMoveObjectEventHandler)System.Delegate.Remove(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
@@ -307,23 +307,23 @@ namespace AxVIZCore3DMLib
 		
 			add 
 			{ 
-				_DVIZCore3DMEvents_OnChangingRotateObjectEventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangingRotateObject;
+				_DVIZCore3DMEvents_OnChangingRotateObjectEventHandler current = _DVIZCore3DMEvents_OnChangingRotateObject;
 				_DVIZCore3DMEvents_OnChangingRotateObjectEventHandler previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangingRotateObject, (_DVIZCore3DMEvents_OnChangingRotateObjectEventHandler)System.Delegate.Combine(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnChangingRotateObject, (_DVIZCore3DMEvents_OnChangingRotateObjectEventHandler)System.Delegate.Combine(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
 			remove 
 			{ 
-				_DVIZCore3DMEvents_OnChangingRotateObjectEventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangingRotateObject;
+				_DVIZCore3DMEvents_OnChangingRotateObjectEventHandler current = _DVIZCore3DMEvents_OnChangingRotateObject;
 				_DVIZCore3DMEvents_OnChangingRotateObjectEventHandler previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangingRotateObject, (_DVIZCore3DMEvents_OnChangingRotateObjectEventHandler)System.Delegate.Remove(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnChangingRotateObject, (_DVIZCore3DMEvents_OnChangingRotateObjectEventHandler)System.Delegate.Remove(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
@@ -338,25 +338,25 @@ namespace AxVIZCore3DMLib
 		
 			add 
 			{ 
-				EventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnSelectedObjects;
+				EventHandler current = _DVIZCore3DMEvents_OnSelectedObjects;
 				EventHandler previous;
 				do
 				{
 					previous = current;
 					// The cast cannot fail: both operands are EventHandler, or null, which Combine
 					// passes through.
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnSelectedObjects, (EventHandler)System.Delegate.Combine(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjects, (EventHandler)System.Delegate.Combine(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
 			remove 
 			{ 
-				EventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnSelectedObjects;
+				EventHandler current = _DVIZCore3DMEvents_OnSelectedObjects;
 				EventHandler previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnSelectedObjects, (EventHandler)System.Delegate.Remove(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjects, (EventHandler)System.Delegate.Remove(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
@@ -371,23 +371,23 @@ namespace AxVIZCore3DMLib
 		
 			add 
 			{ 
-				EventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangedReviews;
+				EventHandler current = _DVIZCore3DMEvents_OnChangedReviews;
 				EventHandler previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangedReviews, (EventHandler)System.Delegate.Combine(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnChangedReviews, (EventHandler)System.Delegate.Combine(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
 			remove 
 			{ 
-				EventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangedReviews;
+				EventHandler current = _DVIZCore3DMEvents_OnChangedReviews;
 				EventHandler previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangedReviews, (EventHandler)System.Delegate.Remove(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnChangedReviews, (EventHandler)System.Delegate.Remove(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
@@ -402,23 +402,23 @@ namespace AxVIZCore3DMLib
 		
 			add 
 			{ 
-				EventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnUnseletedAllReview;
+				EventHandler current = _DVIZCore3DMEvents_OnUnseletedAllReview;
 				EventHandler previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnUnseletedAllReview, (EventHandler)System.Delegate.Combine(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnUnseletedAllReview, (EventHandler)System.Delegate.Combine(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
 			remove 
 			{ 
-				EventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnUnseletedAllReview;
+				EventHandler current = _DVIZCore3DMEvents_OnUnseletedAllReview;
 				EventHandler previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnUnseletedAllReview, (EventHandler)System.Delegate.Remove(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnUnseletedAllReview, (EventHandler)System.Delegate.Remove(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
@@ -432,23 +432,23 @@ namespace AxVIZCore3DMLib
 		
 			add 
 			{ 
-				_DVIZCore3DMEvents_OnSeletedReviewEventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnSeletedReview;
+				_DVIZCore3DMEvents_OnSeletedReviewEventHandler current = _DVIZCore3DMEvents_OnSeletedReview;
 				_DVIZCore3DMEvents_OnSeletedReviewEventHandler previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnSeletedReview, (_DVIZCore3DMEvents_OnSeletedReviewEventHandler)System.Delegate.Combine(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSeletedReview, (_DVIZCore3DMEvents_OnSeletedReviewEventHandler)System.Delegate.Combine(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
 			remove 
 			{ 
-				_DVIZCore3DMEvents_OnSeletedReviewEventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnSeletedReview;
+				_DVIZCore3DMEvents_OnSeletedReviewEventHandler current = _DVIZCore3DMEvents_OnSeletedReview;
 				_DVIZCore3DMEvents_OnSeletedReviewEventHandler previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnSeletedReview, (_DVIZCore3DMEvents_OnSeletedReviewEventHandler)System.Delegate.Remove(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSeletedReview, (_DVIZCore3DMEvents_OnSeletedReviewEventHandler)System.Delegate.Remove(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
@@ -462,23 +462,23 @@ namespace AxVIZCore3DMLib
 		
 			add 
 			{ 
-				_DVIZCore3DMEvents_OnAddSeletedReviewEventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnAddSeletedReview;
+				_DVIZCore3DMEvents_OnAddSeletedReviewEventHandler current = _DVIZCore3DMEvents_OnAddSeletedReview;
 				_DVIZCore3DMEvents_OnAddSeletedReviewEventHandler previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnAddSeletedReview, (_DVIZCore3DMEvents_OnAddSeletedReviewEventHandler)System.Delegate.Combine(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnAddSeletedReview, (_DVIZCore3DMEvents_OnAddSeletedReviewEventHandler)System.Delegate.Combine(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
 			remove 
 			{ 
-				_DVIZCore3DMEvents_OnAddSeletedReviewEventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnAddSeletedReview;
+				_DVIZCore3DMEvents_OnAddSeletedReviewEventHandler current = _DVIZCore3DMEvents_OnAddSeletedReview;
 				_DVIZCore3DMEvents_OnAddSeletedReviewEventHandler previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnAddSeletedReview, (_DVIZCore3DMEvents_OnAddSeletedReviewEventHandler)System.Delegate.Remove(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnAddSeletedReview, (_DVIZCore3DMEvents_OnAddSeletedReviewEventHandler)System.Delegate.Remove(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
@@ -492,23 +492,23 @@ namespace AxVIZCore3DMLib
 		
 			add 
 			{ 
-				EventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnCancelReview;
+				EventHandler current = _DVIZCore3DMEvents_OnCancelReview;
 				EventHandler previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnCancelReview, (EventHandler)System.Delegate.Combine(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnCancelReview, (EventHandler)System.Delegate.Combine(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
 			remove 
 			{ 
-				EventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnCancelReview;
+				EventHandler current = _DVIZCore3DMEvents_OnCancelReview;
 				EventHandler previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnCancelReview, (EventHandler)System.Delegate.Remove(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnCancelReview, (EventHandler)System.Delegate.Remove(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
@@ -522,23 +522,23 @@ namespace AxVIZCore3DMLib
 		
 			add 
 			{ 
-				_DVIZCore3DMEvents_OnHidedReviewEventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnHidedReview;
+				_DVIZCore3DMEvents_OnHidedReviewEventHandler current = _DVIZCore3DMEvents_OnHidedReview;
 				_DVIZCore3DMEvents_OnHidedReviewEventHandler previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnHidedReview, (_DVIZCore3DMEvents_OnHidedReviewEventHandler)System.Delegate.Combine(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnHidedReview, (_DVIZCore3DMEvents_OnHidedReviewEventHandler)System.Delegate.Combine(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
 			remove 
 			{ 
-				_DVIZCore3DMEvents_OnHidedReviewEventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnHidedReview;
+				_DVIZCore3DMEvents_OnHidedReviewEventHandler current = _DVIZCore3DMEvents_OnHidedReview;
 				_DVIZCore3DMEvents_OnHidedReviewEventHandler previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnHidedReview, (_DVIZCore3DMEvents_OnHidedReviewEventHandler)System.Delegate.Remove(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnHidedReview, (_DVIZCore3DMEvents_OnHidedReviewEventHandler)System.Delegate.Remove(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
@@ -552,23 +552,23 @@ namespace AxVIZCore3DMLib
 		
 			add 
 			{ 
-				_DVIZCore3DMEvents_OnEditingReviewEventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnEditingReview;
+				_DVIZCore3DMEvents_OnEditingReviewEventHandler current = _DVIZCore3DMEvents_OnEditingReview;
 				_DVIZCore3DMEvents_OnEditingReviewEventHandler previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnEditingReview, (_DVIZCore3DMEvents_OnEditingReviewEventHandler)System.Delegate.Combine(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnEditingReview, (_DVIZCore3DMEvents_OnEditingReviewEventHandler)System.Delegate.Combine(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
 			remove 
 			{ 
-				_DVIZCore3DMEvents_OnEditingReviewEventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnEditingReview;
+				_DVIZCore3DMEvents_OnEditingReviewEventHandler current = _DVIZCore3DMEvents_OnEditingReview;
 				_DVIZCore3DMEvents_OnEditingReviewEventHandler previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnEditingReview, (_DVIZCore3DMEvents_OnEditingReviewEventHandler)System.Delegate.Remove(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnEditingReview, (_DVIZCore3DMEvents_OnEditingReviewEventHandler)System.Delegate.Remove(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
@@ -582,23 +582,23 @@ namespace AxVIZCore3DMLib
 		
 			add 
 			{ 
-				_DVIZCore3DMEvents_OnRemovedReviewEventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnRemovedReview;
+				_DVIZCore3DMEvents_OnRemovedReviewEventHandler current = _DVIZCore3DMEvents_OnRemovedReview;
 				_DVIZCore3DMEvents_OnRemovedReviewEventHandler previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnRemovedReview, (_DVIZCore3DMEvents_OnRemovedReviewEventHandler)System.Delegate.Combine(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnRemovedReview, (_DVIZCore3DMEvents_OnRemovedReviewEventHandler)System.Delegate.Combine(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
 			remove 
 			{ 
-				_DVIZCore3DMEvents_OnRemovedReviewEventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnRemovedReview;
+				_DVIZCore3DMEvents_OnRemovedReviewEventHandler current = _DVIZCore3DMEvents_OnRemovedReview;
 				_DVIZCore3DMEvents_OnRemovedReviewEventHandler previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnRemovedReview, (_DVIZCore3DMEvents_OnRemovedReviewEventHandler)System.Delegate.Remove(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnRemovedReview, (_DVIZCore3DMEvents_OnRemovedReviewEventHandler)System.Delegate.Remove(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
@@ -613,23 +613,23 @@ namespace AxVIZCore3DMLib
 		
 			add 
 			{ 
-				_DVIZCore3DMEvents_OnFinishedClashTestTaskEventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnFinishedClashTestTask;
+				_DVIZCore3DMEvents_OnFinishedClashTestTaskEventHandler current = _DVIZCore3DMEvents_OnFinishedClashTestTask;
 				_DVIZCore3DMEvents_OnFinishedClashTestTaskEventHandler previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnFinishedClashTestTask, (_DVIZCore3DMEvents_OnFinishedClashTestTaskEventHandler)System.Delegate.Combine(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnFinishedClashTestTask, (_DVIZCore3DMEvents_OnFinishedClashTestTaskEventHandler)System.Delegate.Combine(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
 			remove 
 			{ 
-				_DVIZCore3DMEvents_OnFinishedClashTestTaskEventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnFinishedClashTestTask;
+				_DVIZCore3DMEvents_OnFinishedClashTestTaskEventHandler current = _DVIZCore3DMEvents_OnFinishedClashTestTask;
 				_DVIZCore3DMEvents_OnFinishedClashTestTaskEventHandler previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnFinishedClashTestTask, (_DVIZCore3DMEvents_OnFinishedClashTestTaskEventHandler)System.Delegate.Remove(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnFinishedClashTestTask, (_DVIZCore3DMEvents_OnFinishedClashTestTaskEventHandler)System.Delegate.Remove(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
@@ -643,23 +643,23 @@ namespace AxVIZCore3DMLib
 		
 			add 
 			{ 
-				_DVIZCore3DMEvents_OnChangedNodeIndexEventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangedNodeIndex;
+				_DVIZCore3DMEvents_OnChangedNodeIndexEventHandler current = _DVIZCore3DMEvents_OnChangedNodeIndex;
 				_DVIZCore3DMEvents_OnChangedNodeIndexEventHandler previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangedNodeIndex, (_DVIZCore3DMEvents_OnChangedNodeIndexEventHandler)System.Delegate.Combine(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnChangedNodeIndex, (_DVIZCore3DMEvents_OnChangedNodeIndexEventHandler)System.Delegate.Combine(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
 			remove 
 			{ 
-				_DVIZCore3DMEvents_OnChangedNodeIndexEventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangedNodeIndex;
+				_DVIZCore3DMEvents_OnChangedNodeIndexEventHandler current = _DVIZCore3DMEvents_OnChangedNodeIndex;
 				_DVIZCore3DMEvents_OnChangedNodeIndexEventHandler previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangedNodeIndex, (_DVIZCore3DMEvents_OnChangedNodeIndexEventHandler)System.Delegate.Remove(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnChangedNodeIndex, (_DVIZCore3DMEvents_OnChangedNodeIndexEventHandler)System.Delegate.Remove(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
@@ -673,23 +673,23 @@ namespace AxVIZCore3DMLib
 		
 			add 
 			{ 
-				_DVIZCore3DMEvents_OnProcessMessageEventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnProcessMessage;
+				_DVIZCore3DMEvents_OnProcessMessageEventHandler current = _DVIZCore3DMEvents_OnProcessMessage;
 				_DVIZCore3DMEvents_OnProcessMessageEventHandler previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnProcessMessage, (_DVIZCore3DMEvents_OnProcessMessageEventHandler)System.Delegate.Combine(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnProcessMessage, (_DVIZCore3DMEvents_OnProcessMessageEventHandler)System.Delegate.Combine(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
 			remove 
 			{ 
-				_DVIZCore3DMEvents_OnProcessMessageEventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnProcessMessage;
+				_DVIZCore3DMEvents_OnProcessMessageEventHandler current = _DVIZCore3DMEvents_OnProcessMessage;
 				_DVIZCore3DMEvents_OnProcessMessageEventHandler previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnProcessMessage, (_DVIZCore3DMEvents_OnProcessMessageEventHandler)System.Delegate.Remove(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnProcessMessage, (_DVIZCore3DMEvents_OnProcessMessageEventHandler)System.Delegate.Remove(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
@@ -703,23 +703,23 @@ namespace AxVIZCore3DMLib
 		
 			add 
 			{ 
-				_DVIZCore3DMEvents_OnShowValueChangedEventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnShowValueChanged;
+				_DVIZCore3DMEvents_OnShowValueChangedEventHandler current = _DVIZCore3DMEvents_OnShowValueChanged;
 				_DVIZCore3DMEvents_OnShowValueChangedEventHandler previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnShowValueChanged, (_DVIZCore3DMEvents_OnShowValueChangedEventHandler)System.Delegate.Combine(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnShowValueChanged, (_DVIZCore3DMEvents_OnShowValueChangedEventHandler)System.Delegate.Combine(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
 			remove 
 			{ 
-				_DVIZCore3DMEvents_OnShowValueChangedEventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnShowValueChanged;
+				_DVIZCore3DMEvents_OnShowValueChangedEventHandler current = _DVIZCore3DMEvents_OnShowValueChanged;
 				_DVIZCore3DMEvents_OnShowValueChangedEventHandler previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnShowValueChanged, (_DVIZCore3DMEvents_OnShowValueChangedEventHandler)System.Delegate.Remove(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnShowValueChanged, (_DVIZCore3DMEvents_OnShowValueChangedEventHandler)System.Delegate.Remove(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
@@ -733,23 +733,23 @@ namespace AxVIZCore3DMLib
 		
 			add 
 			{ 
-				_DVIZCore3DMEvents_OnRemovedNodeEventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnRemovedNode;
+				_DVIZCore3DMEvents_OnRemovedNodeEventHandler current = _DVIZCore3DMEvents_OnRemovedNode;
 				_DVIZCore3DMEvents_OnRemovedNodeEventHandler previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnRemovedNode, (_DVIZCore3DMEvents_OnRemovedNodeEventHandler)System.Delegate.Combine(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnRemovedNode, (_DVIZCore3DMEvents_OnRemovedNodeEventHandler)System.Delegate.Combine(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
 			remove 
 			{ 
-				_DVIZCore3DMEvents_OnRemovedNodeEventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnRemovedNode;
+				_DVIZCore3DMEvents_OnRemovedNodeEventHandler current = _DVIZCore3DMEvents_OnRemovedNode;
 				_DVIZCore3DMEvents_OnRemovedNodeEventHandler previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnRemovedNode, (_DVIZCore3DMEvents_OnRemovedNodeEventHandler)System.Delegate.Remove(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnRemovedNode, (_DVIZCore3DMEvents_OnRemovedNodeEventHandler)System.Delegate.Remove(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
@@ -765,23 +765,23 @@ namespace AxVIZCore3DMLib
 		
 			add 
 			{ 
-				_DVIZCore3DMEvents_OnChangingRenameNodeEventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangingRenameNode;
+				_DVIZCore3DMEvents_OnChangingRenameNodeEventHandler current = _DVIZCore3DMEvents_OnChangingRenameNode;
 				_DVIZCore3DMEvents_OnChangingRenameNodeEventHandler previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangingRenameNode, (_DVIZCore3DMEvents_OnChangingRenameNodeEventHandler)System.Delegate.Combine(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnChangingRenameNode, (_DVIZCore3DMEvents_OnChangingRenameNodeEventHandler)System.Delegate.Combine(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
 			remove 
 			{ 
-				_DVIZCore3DMEvents_OnChangingRenameNodeEventHandler current = _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangingRenameNode;
+				_DVIZCore3DMEvents_OnChangingRenameNodeEventHandler current = _DVIZCore3DMEvents_OnChangingRenameNode;
 				_DVIZCore3DMEvents_OnChangingRenameNodeEventHandler previous;
 				do
 				{
 					previous = current;
-					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnSelectedObjectEvent_OnChangingRenameNode, (_DVIZCore3DMEvents_OnChangingRenameNodeEventHandler)System.Delegate.Remove(previous, value), previous);
+					current = Interlocked.CompareExchange(ref _DVIZCore3DMEvents_OnChangingRenameNode, (_DVIZCore3DMEvents_OnChangingRenameNodeEventHandler)System.Delegate.Remove(previous, value), previous);
 				}
 				while ((object)current != (object)previous);
 			}
