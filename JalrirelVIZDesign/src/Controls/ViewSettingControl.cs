@@ -158,17 +158,17 @@ namespace Jalrirel.VIZDesign.Controls
       this.treeListView.Nodes.Clear();
       List<ReviewVO> userViews = IVIZZARD.GetUserViews(this.vizzard);
       this.list = userViews;
-      foreach (ReviewVO item1 in userViews)
+      foreach (ReviewVO userView in userViews)
       {
         // A cached snapshot wins over the engine's image file, so a redraw does not ask the engine
         // again for an image it already gave.
-        if (this.ImageLIst.ContainsKey(item1.ID))
-          item1.UserViewSnapshot = this.ImageLIst[item1.ID];
-        else if (item1.Review_Kind == Review_Kind.RK_USER_VIEW && item1.UserViewSnapshot == null)
+        if (this.ImageLIst.ContainsKey(userView.ID))
+          userView.UserViewSnapshot = this.ImageLIst[userView.ID];
+        else if (userView.Review_Kind == Review_Kind.RK_USER_VIEW && userView.UserViewSnapshot == null)
         {
           // The engine writes the item's image to a file. It is read once, cached, and then the
           // file is removed.
-          string path = IVIZZARD.GetReviewItemImage(this.vizzard, item1.ID);
+          string path = IVIZZARD.GetReviewItemImage(this.vizzard, userView.ID);
           if (File.Exists(path))
           {
             Bitmap bitmap = (Bitmap) null;
@@ -178,8 +178,8 @@ namespace Jalrirel.VIZDesign.Controls
               bitmap = new Bitmap((Stream) fileStream);
             if (bitmap != null)
             {
-              item1.UserViewSnapshot = bitmap;
-              this.ImageLIst.Add(item1.ID, item1.UserViewSnapshot);
+              userView.UserViewSnapshot = bitmap;
+              this.ImageLIst.Add(userView.ID, userView.UserViewSnapshot);
             }
             // A failed delete is ignored. The bitmap is already in the cache, so only a stray temp
             // file remains.
@@ -194,9 +194,9 @@ namespace Jalrirel.VIZDesign.Controls
         }
         // Only top-level items (ParentID -1) start a branch. Binding then attaches their
         // descendants recursively.
-        if (item1.ParentID == -1)
+        if (userView.ParentID == -1)
         {
-          TreeListNode node = this.NewNode((TreeListNode) null, item1);
+          TreeListNode node = this.NewNode((TreeListNode) null, userView);
           this.Binding(node, userViews);
         }
       }
@@ -208,16 +208,16 @@ namespace Jalrirel.VIZDesign.Controls
     /// Depth-first attach of every item whose ParentID equals this node's ID. It scans the full
     /// list at each level, so the cost grows with depth times list size.
     /// </summary>
-    private void Binding(TreeListNode node, List<ReviewVO> item)
+    private void Binding(TreeListNode node, List<ReviewVO> userViews)
     {
       ReviewVO reviewVo = this.GetReviewVO(node);
-      for (int index = 0; index < item.Count; ++index)
+      for (int index = 0; index < userViews.Count; ++index)
       {
-        if (reviewVo.ID == item[index].ParentID)
+        if (reviewVo.ID == userViews[index].ParentID)
         {
-          TreeListNode node1 = this.NewNode(node, item[index]);
-          if (node1 != null)
-            this.Binding(node1, item);
+          TreeListNode childNode = this.NewNode(node, userViews[index]);
+          if (childNode != null)
+            this.Binding(childNode, userViews);
         }
       }
     }
@@ -262,18 +262,18 @@ namespace Jalrirel.VIZDesign.Controls
     public ReviewVO NewFolder(string NewFolderName)
     {
       // The folder is added at root (parent -1).
-      int num = IVIZZARD.AddReviewFolder(this.vizzard, NewFolderName, -1, FolderKind.UserView);
+      int folderId = IVIZZARD.AddReviewFolder(this.vizzard, NewFolderName, -1, FolderKind.UserView);
       // If the engine returns ID 0, the folder is added again and the item with ID 0 is deleted.
       // The kept folder therefore never has ID 0.
-      if (num == 0)
+      if (folderId == 0)
       {
-        num = IVIZZARD.AddReviewFolder(this.vizzard, NewFolderName, -1, FolderKind.UserView);
+        folderId = IVIZZARD.AddReviewFolder(this.vizzard, NewFolderName, -1, FolderKind.UserView);
         IVIZZARD.DeleteReview(this.vizzard, 0);
       }
       ReviewVO reviewVo = new ReviewVO();
       reviewVo.Title = NewFolderName;
       reviewVo.Review_Kind = Review_Kind.RK_FOLDER;
-      reviewVo.ID = num;
+      reviewVo.ID = folderId;
       this.list.Add(reviewVo);
       TreeListNode node = this.treeListView.AppendNode(new object[1]
       {
@@ -349,29 +349,29 @@ namespace Jalrirel.VIZDesign.Controls
       this.NoUpdate = true;
       this.IsUserViewWithDraw = true;
       string newUserName = this.GetNewUserName();
-      int num1 = IVIZZARD.AddUserViewWithDraw(this.vizzard, newUserName, newUserName);
-      int num2 = -1;
+      int viewId = IVIZZARD.AddUserViewWithDraw(this.vizzard, newUserName, newUserName);
+      int parentId = -1;
       if (ParentNode != null)
       {
         ReviewVO reviewVo = this.GetReviewVO(ParentNode);
-        num2 = reviewVo.ID;
+        parentId = reviewVo.ID;
         // The engine creates the view at root. It is moved into the folder only when a parent is
         // given, and ParentID is set to match.
-        IVIZZARD.MoveReview(this.vizzard, num1, reviewVo.ID);
+        IVIZZARD.MoveReview(this.vizzard, viewId, reviewVo.ID);
       }
-      ReviewVO reviewVo1 = new ReviewVO();
-      reviewVo1.ParentID = num2;
-      reviewVo1.ID = num1;
-      reviewVo1.Title = newUserName;
-      reviewVo1.Review_Kind = Review_Kind.RK_USER_VIEW;
-      this.CurrentUserViewWithDraw = reviewVo1;
+      ReviewVO userView = new ReviewVO();
+      userView.ParentID = parentId;
+      userView.ID = viewId;
+      userView.Title = newUserName;
+      userView.Review_Kind = Review_Kind.RK_USER_VIEW;
+      this.CurrentUserViewWithDraw = userView;
       if (this.list == null)
         this.list = new List<ReviewVO>();
-      this.list.Add(reviewVo1);
+      this.list.Add(userView);
       this.ClearSelection();
-      TreeListNode ParentNode1 = this.NewNode(ParentNode, reviewVo1);
+      TreeListNode newNode = this.NewNode(ParentNode, userView);
       this.NoUpdate = false;
-      this.SetThumnail(ParentNode1);
+      this.SetThumnail(newNode);
       if (ParentNode != null)
       {
         ParentNode.Expanded = true;
@@ -379,11 +379,11 @@ namespace Jalrirel.VIZDesign.Controls
       }
       else
       {
-        this.SetThumnail(ParentNode1);
-        ParentNode1.Selected = true;
+        this.SetThumnail(newNode);
+        newNode.Selected = true;
       }
       this.Cursor = Cursors.Default;
-      return reviewVo1;
+      return userView;
     }
 
     public ReviewVO NewUserView()
@@ -400,7 +400,7 @@ namespace Jalrirel.VIZDesign.Controls
     /// </summary>
     public string GetNewUserName()
     {
-      int num = 0;
+      int lastNumber = 0;
       for (int index = 0; index < this.list.Count; ++index)
       {
         // The regex anchors only the start, so a title with extra text after the digits still
@@ -409,13 +409,13 @@ namespace Jalrirel.VIZDesign.Controls
         string title = this.list[index].Title;
         if (Regex.IsMatch(title, pattern))
         {
-          int int32 = Convert.ToInt32(title.Replace(ResourceManager.GetResource("193_View탭_실시간리뷰_사용자뷰", "List") + "주연수단", ""));
-          if (num < int32)
-            num = int32;
+          int number = Convert.ToInt32(title.Replace(ResourceManager.GetResource("193_View탭_실시간리뷰_사용자뷰", "List") + "주연수단", ""));
+          if (lastNumber < number)
+            lastNumber = number;
         }
       }
       // "0000" pads to at least 4 digits. After 9999 the name simply has 5 digits.
-      return ResourceManager.GetResource("193_View탭_실시간리뷰_사용자뷰", "List") + "주연수단" + Convert.ToInt32(num + 1).ToString("0000");
+      return ResourceManager.GetResource("193_View탭_실시간리뷰_사용자뷰", "List") + "주연수단" + Convert.ToInt32(lastNumber + 1).ToString("0000");
     }
 
     /// <summary>
@@ -438,17 +438,17 @@ namespace Jalrirel.VIZDesign.Controls
       this.Cursor = Cursors.WaitCursor;
       this.NoUpdate = true;
       string newUserName = this.GetNewUserName();
-      int num1 = IVIZZARD.AddUserView(this.vizzard, newUserName);
-      int num2 = -1;
+      int viewId = IVIZZARD.AddUserView(this.vizzard, newUserName);
+      int parentId = -1;
       if (ParentNode != null)
       {
         ReviewVO reviewVo = this.GetReviewVO(ParentNode);
-        num2 = reviewVo.ID;
-        IVIZZARD.MoveReview(this.vizzard, num1, reviewVo.ID);
+        parentId = reviewVo.ID;
+        IVIZZARD.MoveReview(this.vizzard, viewId, reviewVo.ID);
       }
       // The engine writes the new item's image to a file. If no file exists, the view gets a null
       // snapshot.
-      string path = IVIZZARD.SetReviewItemImage(App.vizzard, num1, false);
+      string path = IVIZZARD.SetReviewItemImage(App.vizzard, viewId, false);
       Bitmap bitmap = (Bitmap) null;
       if (File.Exists(path))
       {
@@ -456,20 +456,20 @@ namespace Jalrirel.VIZDesign.Controls
           bitmap = new Bitmap((Stream) fileStream);
       }
       // Add throws if this ID is already cached. It relies on the engine returning a fresh ID.
-      this.ImageLIst.Add(num1, bitmap);
-      ReviewVO reviewVo1 = new ReviewVO();
-      reviewVo1.ParentID = num2;
-      reviewVo1.ID = num1;
-      reviewVo1.Title = newUserName;
-      reviewVo1.UserViewSnapshot = bitmap;
-      reviewVo1.Review_Kind = Review_Kind.RK_USER_VIEW;
+      this.ImageLIst.Add(viewId, bitmap);
+      ReviewVO userView = new ReviewVO();
+      userView.ParentID = parentId;
+      userView.ID = viewId;
+      userView.Title = newUserName;
+      userView.UserViewSnapshot = bitmap;
+      userView.Review_Kind = Review_Kind.RK_USER_VIEW;
       if (this.list == null)
         this.list = new List<ReviewVO>();
-      this.list.Add(reviewVo1);
+      this.list.Add(userView);
       this.ClearSelection();
-      TreeListNode ParentNode1 = this.NewNode(ParentNode, reviewVo1);
+      TreeListNode newNode = this.NewNode(ParentNode, userView);
       this.NoUpdate = false;
-      this.SetThumnail(ParentNode1);
+      this.SetThumnail(newNode);
       if (ParentNode != null)
       {
         this.SetThumnail(ParentNode);
@@ -478,8 +478,8 @@ namespace Jalrirel.VIZDesign.Controls
       }
       else
       {
-        this.SetThumnail(ParentNode1);
-        ParentNode1.Selected = true;
+        this.SetThumnail(newNode);
+        newNode.Selected = true;
       }
       // The temp image is deleted only after it has been read into the bitmap. A failure to delete
       // is ignored.
@@ -492,7 +492,7 @@ namespace Jalrirel.VIZDesign.Controls
       {
       }
       this.Cursor = Cursors.Default;
-      return reviewVo1;
+      return userView;
     }
 
     /// <summary>
@@ -740,11 +740,11 @@ namespace Jalrirel.VIZDesign.Controls
     /// </summary>
     private TreeListNode GetTreeNode(int id)
     {
-      foreach (TreeListNode node1 in this.treeListView.Nodes)
+      foreach (TreeListNode node in this.treeListView.Nodes)
       {
-        if (this.GetReviewVO(node1).ID == id)
-          return node1;
-        TreeListNode treeNode = this.GetTreeNode(node1, id);
+        if (this.GetReviewVO(node).ID == id)
+          return node;
+        TreeListNode treeNode = this.GetTreeNode(node, id);
         if (treeNode != null)
           return treeNode;
       }
@@ -1052,37 +1052,37 @@ namespace Jalrirel.VIZDesign.Controls
       try
       {
         TreeListNode ParentNode = (TreeListNode) null;
-        ReviewVO reviewVO1 = (ReviewVO) null;
+        ReviewVO selectedVo = (ReviewVO) null;
         if (this.seletedNode != null)
         {
-          reviewVO1 = this.GetReviewVO(this.seletedNode);
-          if (reviewVO1.Review_Kind == Review_Kind.RK_FOLDER)
+          selectedVo = this.GetReviewVO(this.seletedNode);
+          if (selectedVo.Review_Kind == Review_Kind.RK_FOLDER)
             ParentNode = this.seletedNode;
         }
-        int num1 = 0;
+        int lastNumber = 0;
         for (int index = 0; index < this.list.Count; ++index)
         {
           string pattern = "^" + ResourceManager.GetResource("197_View탭_실시간리뷰_폴더명", "Folder") + "주연수단(?<VALUE>\\d+)";
           string title = this.list[index].Title;
           if (Regex.IsMatch(title, pattern))
           {
-            int int32 = Convert.ToInt32(title.Replace(ResourceManager.GetResource("197_View탭_실시간리뷰_폴더명", "Folder") + "주연수단", ""));
-            if (num1 < int32)
-              num1 = int32;
+            int number = Convert.ToInt32(title.Replace(ResourceManager.GetResource("197_View탭_실시간리뷰_폴더명", "Folder") + "주연수단", ""));
+            if (lastNumber < number)
+              lastNumber = number;
           }
         }
-        string newFolderName = ResourceManager.GetResource("197_View탭_실시간리뷰_폴더명", "Folder") + "주연수단" + Convert.ToInt32(num1 + 1).ToString("0000");
+        string newFolderName = ResourceManager.GetResource("197_View탭_실시간리뷰_폴더명", "Folder") + "주연수단" + Convert.ToInt32(lastNumber + 1).ToString("0000");
         // Parent 0 is passed for root here, while NewFolder passes -1.
-        int num2 = IVIZZARD.AddReviewFolder(this.vizzard, newFolderName, ParentNode != null ? reviewVO1.ID : 0, FolderKind.UserView);
-        if (num2 == 0)
+        int folderId = IVIZZARD.AddReviewFolder(this.vizzard, newFolderName, ParentNode != null ? selectedVo.ID : 0, FolderKind.UserView);
+        if (folderId == 0)
         {
-          num2 = IVIZZARD.AddReviewFolder(this.vizzard, newFolderName, ParentNode != null ? reviewVO1.ID : 0, FolderKind.UserView);
+          folderId = IVIZZARD.AddReviewFolder(this.vizzard, newFolderName, ParentNode != null ? selectedVo.ID : 0, FolderKind.UserView);
           IVIZZARD.DeleteReview(this.vizzard, 0);
         }
         ReviewVO reviewVo = new ReviewVO();
         reviewVo.Title = newFolderName;
         reviewVo.Review_Kind = Review_Kind.RK_FOLDER;
-        reviewVo.ID = num2;
+        reviewVo.ID = folderId;
         this.list.Add(reviewVo);
         TreeListNode node = this.treeListView.AppendNode(new object[1]
         {
@@ -1300,9 +1300,9 @@ namespace Jalrirel.VIZDesign.Controls
     {
       for (int index = 0; index < node.Nodes.Count; ++index)
       {
-        TreeListNode node1 = node.Nodes[index];
-        list.Add(node1);
-        this.SetSubNode(node1, list);
+        TreeListNode childNode = node.Nodes[index];
+        list.Add(childNode);
+        this.SetSubNode(childNode, list);
       }
     }
 
