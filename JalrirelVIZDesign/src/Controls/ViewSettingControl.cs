@@ -578,12 +578,12 @@ namespace Jalrirel.VIZDesign.Controls
 
     private int CompareNode(TreeListNode x, TreeListNode y)
     {
-      ReviewVO reviewVo1 = this.GetReviewVO(x);
-      ReviewVO reviewVo2 = this.GetReviewVO(y);
-      int num = reviewVo1.CompareTo((object) reviewVo2);
-      if (num != 0)
-        return num;
-      return reviewVo1.CompareTo((object) reviewVo2);
+      ReviewVO xVo = this.GetReviewVO(x);
+      ReviewVO yVo = this.GetReviewVO(y);
+      int result = xVo.CompareTo((object) yVo);
+      if (result != 0)
+        return result;
+      return xVo.CompareTo((object) yVo);
     }
 
     /// <summary>
@@ -677,20 +677,20 @@ namespace Jalrirel.VIZDesign.Controls
     /// </summary>
     private void SetThumnail(TreeListNode node)
     {
-      int num1 = 20;
+      int groupSize = 20;
       this.galleryControl1.Gallery.Groups.Clear();
       if (node == null)
         return;
       this.galleryControl1.BeginInit();
-      GalleryItemGroup galleryItemGroup1 = new GalleryItemGroup();
-      this.galleryControl1.Gallery.Groups.Add(galleryItemGroup1);
+      GalleryItemGroup galleryItemGroup = new GalleryItemGroup();
+      this.galleryControl1.Gallery.Groups.Add(galleryItemGroup);
       ReviewVO reviewVo = this.GetReviewVO(node);
       if (reviewVo.Review_Kind == Review_Kind.RK_FOLDER)
       {
-        int num2 = 0;
+        int viewCount = 0;
         // Worked example: 45 child views give groups "Folder ~ 20", "20 ~ 40" and "40 ~ 60". Only
         // later groups show real counts.
-        galleryItemGroup1.Caption = "Folder ~ " + num1.ToString();
+        galleryItemGroup.Caption = "Folder ~ " + groupSize.ToString();
         for (int index = 0; index < node.Nodes.Count; ++index)
         {
           ReviewVO item = this.GetReviewVO(node.Nodes[index]);
@@ -698,18 +698,18 @@ namespace Jalrirel.VIZDesign.Controls
           {
             // A new group starts every 20 views counted. The view counter is used rather than the
             // loop index, so subfolders do not shift the split.
-            if (index != 0 && num2 % num1 == 0 && galleryItemGroup1.Items.Count > 0)
+            if (index != 0 && viewCount % groupSize == 0 && galleryItemGroup.Items.Count > 0)
             {
-              galleryItemGroup1 = new GalleryItemGroup();
-              galleryItemGroup1.Caption = string.Format("{0} ~ {1}", (object) num2, (object) (num2 + num1));
-              this.galleryControl1.Gallery.Groups.Add(galleryItemGroup1);
+              galleryItemGroup = new GalleryItemGroup();
+              galleryItemGroup.Caption = string.Format("{0} ~ {1}", (object) viewCount, (object) (viewCount + groupSize));
+              this.galleryControl1.Gallery.Groups.Add(galleryItemGroup);
             }
             GalleryItem galleryItem = new GalleryItem();
             galleryItem.Image = (Image) item.UserViewSnapshot;
             galleryItem.Tag = (object) item;
             galleryItem.Caption = item.Title;
-            galleryItemGroup1.Items.Add(galleryItem);
-            ++num2;
+            galleryItemGroup.Items.Add(galleryItem);
+            ++viewCount;
           }
         }
       }
@@ -719,7 +719,7 @@ namespace Jalrirel.VIZDesign.Controls
         galleryItem.Image = (Image) reviewVo.UserViewSnapshot;
         galleryItem.Tag = (object) reviewVo;
         galleryItem.Caption = reviewVo.Title;
-        galleryItemGroup1.Items.Add(galleryItem);
+        galleryItemGroup.Items.Add(galleryItem);
       }
       this.galleryControl1.EndInit();
     }
@@ -836,11 +836,11 @@ namespace Jalrirel.VIZDesign.Controls
     {
       try
       {
-        ReviewVO reviewVO1 = (ReviewVO) null;
+        ReviewVO parentVo = (ReviewVO) null;
         if (e.Node.ParentNode != null)
-          reviewVO1 = this.GetReviewVO(e.Node.ParentNode);
+          parentVo = this.GetReviewVO(e.Node.ParentNode);
         ReviewVO reviewVo = this.GetReviewVO(e.Node);
-        if (reviewVO1 != null && reviewVO1.Review_Kind != Review_Kind.RK_FOLDER)
+        if (parentVo != null && parentVo.Review_Kind != Review_Kind.RK_FOLDER)
         {
           int num = (int) XtraMessageBox.Show(ResourceManager.GetResource("199_탐색기_액션_이동", "Can't Move"), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
           this.ReDraw();
@@ -850,15 +850,15 @@ namespace Jalrirel.VIZDesign.Controls
           // The engine parent changes only when the parent differs from the one recorded in
           // BeforeDragNode.
           if (e.Node.ParentNode != this.DragParentNode)
-            IVIZZARD.MoveReview(this.vizzard, reviewVo.ID, reviewVO1 != null ? reviewVO1.ID : -1);
+            IVIZZARD.MoveReview(this.vizzard, reviewVo.ID, parentVo != null ? parentVo.ID : -1);
           int nodeIndex = this.treeListView.GetNodeIndex(e.Node);
           // The other selected nodes follow the dropped one and are placed right after it in
           // selection order. The dropped node itself only moves the insert point, and the target
           // parent is skipped.
-          for (int index1 = 0; index1 < this.treeListView.Selection.Count; ++index1)
+          for (int index = 0; index < this.treeListView.Selection.Count; ++index)
           {
-            TreeListNode selection = this.treeListView.Selection[index1];
-            ReviewVO reviewVo1 = this.GetReviewVO(selection);
+            TreeListNode selection = this.treeListView.Selection[index];
+            ReviewVO selectedVo = this.GetReviewVO(selection);
             if (selection != e.Node.ParentNode)
             {
               if (selection == e.Node)
@@ -870,7 +870,7 @@ namespace Jalrirel.VIZDesign.Controls
                 this.treeListView.MoveNode(selection, e.Node.ParentNode);
                 this.treeListView.SetNodeIndex(selection, nodeIndex);
                 ++nodeIndex;
-                IVIZZARD.MoveReview(this.vizzard, reviewVo1.ID, reviewVO1 != null ? reviewVO1.ID : -1);
+                IVIZZARD.MoveReview(this.vizzard, selectedVo.ID, parentVo != null ? parentVo.ID : -1);
               }
             }
           }
@@ -1490,32 +1490,32 @@ namespace Jalrirel.VIZDesign.Controls
         // default 0.
         this.nAutoPlayIndex = 0;
       }
-      bool flag = false;
+      bool anySelected = false;
       for (int index = 0; index < this.treeListView.Nodes.Count; ++index)
       {
         if (this.treeListView.Nodes[index].Selected)
         {
-          flag = true;
+          anySelected = true;
           break;
         }
       }
-      if (flag)
+      if (anySelected)
       {
-        for (int index1 = 0; index1 < this.treeListView.Nodes.Count; ++index1)
+        for (int index = 0; index < this.treeListView.Nodes.Count; ++index)
         {
-          if (this.treeListView.Nodes[index1].Selected)
+          if (this.treeListView.Nodes[index].Selected)
           {
-            ReviewVO reviewVo = this.GetReviewVO(this.treeListView.Nodes[index1]);
+            ReviewVO reviewVo = this.GetReviewVO(this.treeListView.Nodes[index]);
             if (reviewVo != null)
             {
               if (reviewVo.Review_Kind == Review_Kind.RK_FOLDER)
               {
-                for (int index2 = 0; index2 < this.treeListView.Nodes[index1].Nodes.Count; ++index2)
-                  this.listTreeNode.Add(this.treeListView.Nodes[index1].Nodes[index2]);
+                for (int childIndex = 0; childIndex < this.treeListView.Nodes[index].Nodes.Count; ++childIndex)
+                  this.listTreeNode.Add(this.treeListView.Nodes[index].Nodes[childIndex]);
               }
-              else if (!this.listTreeNode.Contains(this.treeListView.Nodes[index1]))
+              else if (!this.listTreeNode.Contains(this.treeListView.Nodes[index]))
               {
-                this.tnAuto = this.treeListView.Nodes[index1];
+                this.tnAuto = this.treeListView.Nodes[index];
                 this.listTreeNode.Add(this.tnAuto);
               }
             }
@@ -1524,19 +1524,19 @@ namespace Jalrirel.VIZDesign.Controls
       }
       else
       {
-        for (int index1 = 0; index1 < this.treeListView.Nodes.Count; ++index1)
+        for (int index = 0; index < this.treeListView.Nodes.Count; ++index)
         {
-          ReviewVO reviewVo = this.GetReviewVO(this.treeListView.Nodes[index1]);
+          ReviewVO reviewVo = this.GetReviewVO(this.treeListView.Nodes[index]);
           if (reviewVo != null)
           {
             if (reviewVo.Review_Kind == Review_Kind.RK_FOLDER)
             {
-              for (int index2 = 0; index2 < this.treeListView.Nodes[index1].Nodes.Count; ++index2)
-                this.listTreeNode.Add(this.treeListView.Nodes[index1].Nodes[index2]);
+              for (int childIndex = 0; childIndex < this.treeListView.Nodes[index].Nodes.Count; ++childIndex)
+                this.listTreeNode.Add(this.treeListView.Nodes[index].Nodes[childIndex]);
             }
-            else if (!this.listTreeNode.Contains(this.treeListView.Nodes[index1]))
+            else if (!this.listTreeNode.Contains(this.treeListView.Nodes[index]))
             {
-              this.tnAuto = this.treeListView.Nodes[index1];
+              this.tnAuto = this.treeListView.Nodes[index];
               this.listTreeNode.Add(this.tnAuto);
             }
           }
