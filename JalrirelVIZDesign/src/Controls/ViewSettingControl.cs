@@ -1655,145 +1655,145 @@ namespace Jalrirel.VIZDesign.Controls
         if (this.DragItemHitInfo.InGalleryItem)
         {
           Point client = dragSource.PointToClient(Cursor.Position);
-          ReviewVO tag = this.DragItemHitInfo.GalleryItem.Tag as ReviewVO;
+          ReviewVO draggedVo = this.DragItemHitInfo.GalleryItem.Tag as ReviewVO;
           // Index of the dragged item among its tree siblings. If it is not found (-1), nothing is
           // drawn.
-          int num1 = this.treeListView.GetNodeIndex(this.GetTreeNode(tag.ID));
-          if (num1 < 0)
+          int dragIndex = this.treeListView.GetNodeIndex(this.GetTreeNode(draggedVo.ID));
+          if (dragIndex < 0)
             return;
-          Point point1 = new Point();
-          Point point2 = new Point();
-          Point p1 = new Point();
-          int num3 = -1;
+          Point lineStart = new Point();
+          Point lineEnd = new Point();
+          Point nearestOffset = new Point();
+          int dropIndex = -1;
           if (this.DragItemHitInfo.InGalleryGroup)
           {
-            Point p = new Point();
-            Point p2 = new Point();
+            Point edge = new Point();
+            Point offset = new Point();
             int x = 0;
             int y = 0;
             // The item grid is laid out row by row. x steps by ItemMaxSize.Width and wraps when
             // the next item would pass RealColsWidth, and y starts at minus the scroll offset.
             GalleryControlGalleryViewInfo galleryViewInfo = new GalleryControlGalleryViewInfo(dragSource.Gallery);
             galleryViewInfo.CalcViewInfo(dragSource.ClientRectangle);
-            int num4 = y - ((StandaloneGallery) dragSource.Gallery).ScrollYPosition;
-            bool flag = false;
+            int rowY = y - ((StandaloneGallery) dragSource.Gallery).ScrollYPosition;
+            bool pastDragged = false;
             for (int index = 0; index < this.DragItemHitInfo.GalleryItemGroup.Items.Count; ++index)
             {
-              ReviewVO tag1 = this.DragItemHitInfo.GalleryItemGroup.Items[index].Tag as ReviewVO;
-              TreeListNode treeNode = this.GetTreeNode(tag1.ID);
+              ReviewVO itemVo = this.DragItemHitInfo.GalleryItemGroup.Items[index].Tag as ReviewVO;
+              TreeListNode treeNode = this.GetTreeNode(itemVo.ID);
               if (x + galleryViewInfo.ItemMaxSize.Width > galleryViewInfo.RealColsWidth)
               {
                 x = 0;
-                num4 += galleryViewInfo.ItemMaxSize.Height;
+                rowY += galleryViewInfo.ItemMaxSize.Height;
                 // The "past the dragged item" flag resets on each new row, so the index shift
                 // below applies only within the dragged item's own row.
-                flag = false;
+                pastDragged = false;
               }
               // Once the dragged item is passed, a left edge maps to the previous tree index,
               // because removing the dragged item shifts the later ones down by one.
-              if (tag1.ID == tag.ID)
-                flag = true;
+              if (itemVo.ID == draggedVo.ID)
+                pastDragged = true;
               // Rows scrolled above the top are skipped.
-              if (num4 >= 0)
+              if (rowY >= 0)
               {
-                p.X = x;
-                p.Y = num4 + galleryViewInfo.ItemMaxSize.Height / 2;
-                if (num3 < 0)
+                edge.X = x;
+                edge.Y = rowY + galleryViewInfo.ItemMaxSize.Height / 2;
+                if (dropIndex < 0)
                 {
-                  p1.X = Math.Abs(client.X - p.X);
-                  p1.Y = Math.Abs(client.Y - p.Y);
-                  point1.X = x;
-                  point1.Y = num4;
-                  point2.X = x;
-                  point2.Y = num4 + galleryViewInfo.ItemMaxSize.Height;
-                  if (flag && tag1.ID != tag.ID)
+                  nearestOffset.X = Math.Abs(client.X - edge.X);
+                  nearestOffset.Y = Math.Abs(client.Y - edge.Y);
+                  lineStart.X = x;
+                  lineStart.Y = rowY;
+                  lineEnd.X = x;
+                  lineEnd.Y = rowY + galleryViewInfo.ItemMaxSize.Height;
+                  if (pastDragged && itemVo.ID != draggedVo.ID)
                   {
                     if (treeNode != null)
-                      num3 = this.treeListView.GetNodeIndex(treeNode) - 1;
+                      dropIndex = this.treeListView.GetNodeIndex(treeNode) - 1;
                   }
                   else if (treeNode != null)
-                    num3 = this.treeListView.GetNodeIndex(treeNode);
+                    dropIndex = this.treeListView.GetNodeIndex(treeNode);
                 }
                 else
                 {
-                  p2.X = Math.Abs(client.X - p.X);
-                  p2.Y = Math.Abs(client.Y - p.Y);
+                  offset.X = Math.Abs(client.X - edge.X);
+                  offset.Y = Math.Abs(client.Y - edge.Y);
                   // Distance is the mean of |dx| and |dy|. The closest edge wins. For example,
                   // offsets (10,4) give 7 and (3,2) give 2.5, so the second edge is chosen.
-                  if ((double) (p1.X + p1.Y) / 2.0 > (double) (p2.X + p2.Y) / 2.0)
+                  if ((double) (nearestOffset.X + nearestOffset.Y) / 2.0 > (double) (offset.X + offset.Y) / 2.0)
                   {
-                    p1 = p2;
-                    point1.X = x;
-                    point1.Y = num4;
-                    point2.X = x;
-                    point2.Y = num4 + galleryViewInfo.ItemMaxSize.Height;
-                    if (flag && tag1.ID != tag.ID)
+                    nearestOffset = offset;
+                    lineStart.X = x;
+                    lineStart.Y = rowY;
+                    lineEnd.X = x;
+                    lineEnd.Y = rowY + galleryViewInfo.ItemMaxSize.Height;
+                    if (pastDragged && itemVo.ID != draggedVo.ID)
                     {
                       if (treeNode != null)
-                        num3 = this.treeListView.GetNodeIndex(treeNode) - 1;
+                        dropIndex = this.treeListView.GetNodeIndex(treeNode) - 1;
                     }
                     else if (treeNode != null)
-                      num3 = this.treeListView.GetNodeIndex(treeNode);
+                      dropIndex = this.treeListView.GetNodeIndex(treeNode);
                   }
                 }
                 // The item's right edge is the other candidate. It maps to the index after the
                 // item, or to the item's own index once the dragged item is passed.
-                p.X = x + galleryViewInfo.ItemMaxSize.Width;
-                p.Y = num4 + galleryViewInfo.ItemMaxSize.Height / 2;
-                if (num3 < 0)
+                edge.X = x + galleryViewInfo.ItemMaxSize.Width;
+                edge.Y = rowY + galleryViewInfo.ItemMaxSize.Height / 2;
+                if (dropIndex < 0)
                 {
-                  p1.X = Math.Abs(client.X - p.X);
-                  p1.Y = Math.Abs(client.Y - p.Y);
-                  point1.X = x + galleryViewInfo.ItemMaxSize.Width;
-                  point1.Y = num4;
-                  point2.X = x + galleryViewInfo.ItemMaxSize.Width;
-                  point2.Y = num4 + galleryViewInfo.ItemMaxSize.Height;
-                  if (flag)
+                  nearestOffset.X = Math.Abs(client.X - edge.X);
+                  nearestOffset.Y = Math.Abs(client.Y - edge.Y);
+                  lineStart.X = x + galleryViewInfo.ItemMaxSize.Width;
+                  lineStart.Y = rowY;
+                  lineEnd.X = x + galleryViewInfo.ItemMaxSize.Width;
+                  lineEnd.Y = rowY + galleryViewInfo.ItemMaxSize.Height;
+                  if (pastDragged)
                   {
                     if (treeNode != null)
-                      num3 = this.treeListView.GetNodeIndex(treeNode);
+                      dropIndex = this.treeListView.GetNodeIndex(treeNode);
                   }
                   else if (treeNode != null)
-                    num3 = this.treeListView.GetNodeIndex(treeNode) + 1;
+                    dropIndex = this.treeListView.GetNodeIndex(treeNode) + 1;
                 }
                 else
                 {
-                  p2.X = Math.Abs(client.X - p.X);
-                  p2.Y = Math.Abs(client.Y - p.Y);
-                  if ((double) (p1.X + p1.Y) / 2.0 > (double) (p2.X + p2.Y) / 2.0)
+                  offset.X = Math.Abs(client.X - edge.X);
+                  offset.Y = Math.Abs(client.Y - edge.Y);
+                  if ((double) (nearestOffset.X + nearestOffset.Y) / 2.0 > (double) (offset.X + offset.Y) / 2.0)
                   {
-                    p1 = p2;
-                    point1.X = x + galleryViewInfo.ItemMaxSize.Width;
-                    point1.Y = num4;
-                    point2.X = x + galleryViewInfo.ItemMaxSize.Width;
-                    point2.Y = num4 + galleryViewInfo.ItemMaxSize.Height;
-                    if (flag)
+                    nearestOffset = offset;
+                    lineStart.X = x + galleryViewInfo.ItemMaxSize.Width;
+                    lineStart.Y = rowY;
+                    lineEnd.X = x + galleryViewInfo.ItemMaxSize.Width;
+                    lineEnd.Y = rowY + galleryViewInfo.ItemMaxSize.Height;
+                    if (pastDragged)
                     {
                       if (treeNode != null)
-                        num3 = this.treeListView.GetNodeIndex(treeNode);
+                        dropIndex = this.treeListView.GetNodeIndex(treeNode);
                     }
                     else if (treeNode != null)
-                      num3 = this.treeListView.GetNodeIndex(treeNode) + 1;
+                      dropIndex = this.treeListView.GetNodeIndex(treeNode) + 1;
                   }
                 }
               }
               x += galleryViewInfo.ItemMaxSize.Width;
             }
-            if (num3 >= 0 && num1 != num3)
+            if (dropIndex >= 0 && dragIndex != dropIndex)
             {
               // Clamped so a drop past the last item lands on the last index.
-              if (num3 >= this.treeListView.Nodes.Count)
-                num3 = this.treeListView.Nodes.Count - 1;
+              if (dropIndex >= this.treeListView.Nodes.Count)
+                dropIndex = this.treeListView.Nodes.Count - 1;
               // The bar is shifted 20 px down, and 5 px right at the leftmost column, before
               // drawing.
-              point1.Y += 20;
-              point2.Y += 20;
-              if (point1.X == 0)
+              lineStart.Y += 20;
+              lineEnd.Y += 20;
+              if (lineStart.X == 0)
               {
-                point1.X += 5;
-                point2.X += 5;
+                lineStart.X += 5;
+                lineEnd.X += 5;
               }
-              e.Cache.Graphics.DrawLine(new Pen(Color.PowderBlue, 3f), point1, point2);
+              e.Cache.Graphics.DrawLine(new Pen(Color.PowderBlue, 3f), lineStart, lineEnd);
             }
           }
         }
@@ -1969,119 +1969,119 @@ namespace Jalrirel.VIZDesign.Controls
           GalleryControl galleryControl = (GalleryControl) sender;
           if (this.DragItemHitInfo.InGalleryItem)
           {
-            Point point1 = galleryControl.PointToClient(new Point(e.X, e.Y));
-            ReviewVO tag = this.DragItemHitInfo.GalleryItem.Tag as ReviewVO;
-            int num4 = this.treeListView.GetNodeIndex(this.GetTreeNode(tag.ID));
-            if (num4 < 0)
+            Point client = galleryControl.PointToClient(new Point(e.X, e.Y));
+            ReviewVO draggedVo = this.DragItemHitInfo.GalleryItem.Tag as ReviewVO;
+            int dragIndex = this.treeListView.GetNodeIndex(this.GetTreeNode(draggedVo.ID));
+            if (dragIndex < 0)
               return;
-            Point point2 = new Point();
-            int num5 = -1;
+            Point nearestOffset = new Point();
+            int dropIndex = -1;
             if (this.DragItemHitInfo.InGalleryGroup)
             {
-              Point point3 = new Point();
-              Point point4 = new Point();
+              Point edge = new Point();
+              Point offset = new Point();
               int x = 0;
               int y = 0;
               GalleryControlGalleryViewInfo galleryViewInfo = new GalleryControlGalleryViewInfo(galleryControl.Gallery);
               galleryViewInfo.CalcViewInfo(galleryControl.ClientRectangle);
-              int num6 = y - ((StandaloneGallery) galleryControl.Gallery).ScrollYPosition;
-              bool flag = false;
+              int rowY = y - ((StandaloneGallery) galleryControl.Gallery).ScrollYPosition;
+              bool pastDragged = false;
               for (int index = 0; index < this.DragItemHitInfo.GalleryItemGroup.Items.Count; ++index)
               {
-                ReviewVO tag1 = this.DragItemHitInfo.GalleryItemGroup.Items[index].Tag as ReviewVO;
-                TreeListNode treeNode = this.GetTreeNode(tag1.ID);
+                ReviewVO itemVo = this.DragItemHitInfo.GalleryItemGroup.Items[index].Tag as ReviewVO;
+                TreeListNode treeNode = this.GetTreeNode(itemVo.ID);
                 if (x + galleryViewInfo.ItemMaxSize.Width > galleryViewInfo.RealColsWidth)
                 {
                   x = 0;
-                  num6 += galleryViewInfo.ItemMaxSize.Height;
-                  flag = false;
+                  rowY += galleryViewInfo.ItemMaxSize.Height;
+                  pastDragged = false;
                 }
-                if (tag1.ID == tag.ID)
-                  flag = true;
-                if (num6 >= 0)
+                if (itemVo.ID == draggedVo.ID)
+                  pastDragged = true;
+                if (rowY >= 0)
                 {
-                  point3.X = x;
-                  point3.Y = num6 + galleryViewInfo.ItemMaxSize.Height / 2;
-                  if (num5 < 0)
+                  edge.X = x;
+                  edge.Y = rowY + galleryViewInfo.ItemMaxSize.Height / 2;
+                  if (dropIndex < 0)
                   {
-                    point2.X = Math.Abs(point1.X - point3.X);
-                    point2.Y = Math.Abs(point1.Y - point3.Y);
-                    if (flag && tag1.ID != tag.ID)
+                    nearestOffset.X = Math.Abs(client.X - edge.X);
+                    nearestOffset.Y = Math.Abs(client.Y - edge.Y);
+                    if (pastDragged && itemVo.ID != draggedVo.ID)
                     {
                       if (treeNode != null)
-                        num5 = this.treeListView.GetNodeIndex(treeNode) - 1;
+                        dropIndex = this.treeListView.GetNodeIndex(treeNode) - 1;
                     }
                     else if (treeNode != null)
-                      num5 = this.treeListView.GetNodeIndex(treeNode);
+                      dropIndex = this.treeListView.GetNodeIndex(treeNode);
                   }
                   else
                   {
-                    point4.X = Math.Abs(point1.X - point3.X);
-                    point4.Y = Math.Abs(point1.Y - point3.Y);
-                    if ((double) (point2.X + point2.Y) / 2.0 > (double) (point4.X + point4.Y) / 2.0)
+                    offset.X = Math.Abs(client.X - edge.X);
+                    offset.Y = Math.Abs(client.Y - edge.Y);
+                    if ((double) (nearestOffset.X + nearestOffset.Y) / 2.0 > (double) (offset.X + offset.Y) / 2.0)
                     {
-                      point2 = point4;
-                      if (flag && tag1.ID != tag.ID)
+                      nearestOffset = offset;
+                      if (pastDragged && itemVo.ID != draggedVo.ID)
                       {
                         if (treeNode != null)
-                          num5 = this.treeListView.GetNodeIndex(treeNode) - 1;
+                          dropIndex = this.treeListView.GetNodeIndex(treeNode) - 1;
                       }
                       else if (treeNode != null)
-                        num5 = this.treeListView.GetNodeIndex(treeNode);
+                        dropIndex = this.treeListView.GetNodeIndex(treeNode);
                     }
                   }
-                  point3.X = x + galleryViewInfo.ItemMaxSize.Width;
-                  point3.Y = num6 + galleryViewInfo.ItemMaxSize.Height / 2;
-                  if (num5 < 0)
+                  edge.X = x + galleryViewInfo.ItemMaxSize.Width;
+                  edge.Y = rowY + galleryViewInfo.ItemMaxSize.Height / 2;
+                  if (dropIndex < 0)
                   {
-                    point2.X = Math.Abs(point1.X - point3.X);
-                    point2.Y = Math.Abs(point1.Y - point3.Y);
-                    if (flag)
+                    nearestOffset.X = Math.Abs(client.X - edge.X);
+                    nearestOffset.Y = Math.Abs(client.Y - edge.Y);
+                    if (pastDragged)
                     {
                       if (treeNode != null)
-                        num5 = this.treeListView.GetNodeIndex(treeNode);
+                        dropIndex = this.treeListView.GetNodeIndex(treeNode);
                     }
                     else if (treeNode != null)
-                      num5 = this.treeListView.GetNodeIndex(treeNode) + 1;
+                      dropIndex = this.treeListView.GetNodeIndex(treeNode) + 1;
                   }
                   else
                   {
-                    point4.X = Math.Abs(point1.X - point3.X);
-                    point4.Y = Math.Abs(point1.Y - point3.Y);
-                    if ((double) (point2.X + point2.Y) / 2.0 > (double) (point4.X + point4.Y) / 2.0)
+                    offset.X = Math.Abs(client.X - edge.X);
+                    offset.Y = Math.Abs(client.Y - edge.Y);
+                    if ((double) (nearestOffset.X + nearestOffset.Y) / 2.0 > (double) (offset.X + offset.Y) / 2.0)
                     {
-                      point2 = point4;
-                      if (flag)
+                      nearestOffset = offset;
+                      if (pastDragged)
                       {
                         if (treeNode != null)
-                          num5 = this.treeListView.GetNodeIndex(treeNode);
+                          dropIndex = this.treeListView.GetNodeIndex(treeNode);
                       }
                       else if (treeNode != null)
-                        num5 = this.treeListView.GetNodeIndex(treeNode) + 1;
+                        dropIndex = this.treeListView.GetNodeIndex(treeNode) + 1;
                     }
                   }
                 }
                 x += galleryViewInfo.ItemMaxSize.Width;
               }
-              if (num5 >= 0 && num4 != num5)
+              if (dropIndex >= 0 && dragIndex != dropIndex)
               {
-                if (num5 >= this.treeListView.Nodes.Count)
-                  num5 = this.treeListView.Nodes.Count - 1;
+                if (dropIndex >= this.treeListView.Nodes.Count)
+                  dropIndex = this.treeListView.Nodes.Count - 1;
                 // The order is snapshotted before SetNodeIndex so UpdateReviewSequence can send
                 // both orders.
                 this.BeforeReviewSequence();
-                if (this.GetTreeNode(tag.ID).ParentNode == null)
+                if (this.GetTreeNode(draggedVo.ID).ParentNode == null)
                 {
                   // A root item is reordered among the roots and the gallery shows the root set.
                   // Otherwise it is reordered among its parent's children and the gallery shows
                   // that parent.
-                  this.treeListView.SetNodeIndex(this.treeListView.Nodes[num4], num5);
+                  this.treeListView.SetNodeIndex(this.treeListView.Nodes[dragIndex], dropIndex);
                   this.SetRootThumnail();
                 }
                 else
                 {
-                  this.treeListView.SetNodeIndex(this.GetTreeNode(tag.ID).ParentNode.Nodes[num4], num5);
-                  this.SetThumnail(this.GetTreeNode(tag.ID).ParentNode);
+                  this.treeListView.SetNodeIndex(this.GetTreeNode(draggedVo.ID).ParentNode.Nodes[dragIndex], dropIndex);
+                  this.SetThumnail(this.GetTreeNode(draggedVo.ID).ParentNode);
                 }
                 this.UpdateReviewSequence();
                 galleryControl.Gallery.ScrollTo(this.DragItemHitInfo.GalleryItem, true);
