@@ -34,15 +34,15 @@ namespace Jalrirel.VIZDesign
         public bool IsOutputXML(string file)
         {
             FileInfo info = new FileInfo(file);
-            string str = Configuration.ConfigurationXMLPath + @"\" + info.Name.Substring(0, info.Name.Length - info.Extension.Length) + ".xml";
-            bool flag = false;
+            string xmlPath = Configuration.ConfigurationXMLPath + @"\" + info.Name.Substring(0, info.Name.Length - info.Extension.Length) + ".xml";
+            bool isOutput = false;
             // This is true only for the exact path built by the last UDAProcess call. The
             // comparison is case-sensitive.
-            if (this.m_OutputXMLPath == str)
+            if (this.m_OutputXMLPath == xmlPath)
             {
-                flag = true;
+                isOutput = true;
             }
-            return flag;
+            return isOutput;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -51,24 +51,24 @@ namespace Jalrirel.VIZDesign
             // Both flags are reset so SetUDAData and callers wait for a fresh conversion.
             this.m_bUDA = false;
             this.m_IsOpen = false;
-            string str = Convert.ToString(filePath);
-            this.m_FilePath = str;
-            FileInfo info = new FileInfo(str);
+            string modelPath = Convert.ToString(filePath);
+            this.m_FilePath = modelPath;
+            FileInfo info = new FileInfo(modelPath);
             // The output XML is named after the model file without its extension and is placed in
             // the configuration folder. IsOutputXML rebuilds the same path to compare against it.
             this.m_OutputXMLPath = Configuration.ConfigurationXMLPath + @"\" + info.Name.Substring(0, info.Name.Length - info.Extension.Length) + ".xml";
-            DirectoryInfo info2 = new DirectoryInfo(Configuration.ConfigurationXMLPath);
-            if (!info2.Exists)
+            DirectoryInfo xmlFolder = new DirectoryInfo(Configuration.ConfigurationXMLPath);
+            if (!xmlFolder.Exists)
             {
-                info2.Create();
+                xmlFolder.Create();
             }
-            string str2 = "VIZMInterface.exe";
-            string str3 = Process.GetCurrentProcess().Id.ToString();
+            string exeName = "VIZMInterface.exe";
+            string processId = Process.GetCurrentProcess().Id.ToString();
             string directoryName = info.DirectoryName;
             // Arguments, in order: model path, output XML path, model folder, exe name, and this
             // process's id. The first four are quoted so paths with spaces stay intact.
             // string.Format has no placeholders here, so it returns the string unchanged.
-            this.m_Argument = string.Format("\"" + str + "\"" + " \"" + this.m_OutputXMLPath + "\"" + " \"" + directoryName + "\"" + " \"" + str2 + "\"" + " " + str3, new object[0]);
+            this.m_Argument = string.Format("\"" + modelPath + "\"" + " \"" + this.m_OutputXMLPath + "\"" + " \"" + directoryName + "\"" + " \"" + exeName + "\"" + " " + processId, new object[0]);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
