@@ -101,8 +101,8 @@ namespace Jalrirel.VIZDesign
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetUDAData()
         {
-            bool flag = false;
-            while (!flag)
+            bool done = false;
+            while (!done)
             {
                 // Work starts only once m_ThUda has stopped, meaning the converter has finished
                 // writing the XML. m_bUDA keeps the apply step from running twice. If m_ThUda is
@@ -119,41 +119,41 @@ namespace Jalrirel.VIZDesign
                     XmlDocument document = new XmlDocument();
                     document.Load(this.m_OutputXMLPath);
                     XmlNodeList elementsByTagName = document.GetElementsByTagName("Section");
-                    Dictionary<int, Dictionary<string, string>> dictionary = new Dictionary<int, Dictionary<string, string>>();
-                    Dictionary<int, string> dictionary2 = new Dictionary<int, string>();
-                    int num = 0;
-                    int num3 = 0;
+                    Dictionary<int, Dictionary<string, string>> sectionProperties = new Dictionary<int, Dictionary<string, string>>();
+                    Dictionary<int, string> sectionNodeNames = new Dictionary<int, string>();
+                    int sectionCount = 0;
+                    int childIndex = 0;
                     foreach (XmlNode node in elementsByTagName)
                     {
                         XmlNodeList childNodes = node.ChildNodes;
-                        Dictionary<string, string> dictionary3 = new Dictionary<string, string>();
+                        Dictionary<string, string> properties = new Dictionary<string, string>();
                         // The node name is taken from the first attribute of the Section's parent
                         // element, so attribute order in the XML decides which model node a
                         // section matches.
-                        string str = node.ParentNode.Attributes[0].Value;
-                        foreach (XmlNode node3 in childNodes)
+                        string sectionNodeName = node.ParentNode.Attributes[0].Value;
+                        foreach (XmlNode child in childNodes)
                         {
-                            int num4;
-                            XmlAttributeCollection attributes = node3.Attributes;
-                            int num5 = attributes.Count;
-                            for (num4 = 0; num4 < num5; num4++)
+                            int attributeIndex;
+                            XmlAttributeCollection attributes = child.Attributes;
+                            int attributeCount = attributes.Count;
+                            for (attributeIndex = 0; attributeIndex < attributeCount; attributeIndex++)
                             {
-                                XmlAttribute attribute = attributes[num4];
+                                XmlAttribute attribute = attributes[attributeIndex];
                                 // Each key is the attribute name plus the index of its child
                                 // within the section, so "Name0", "Value0", "Type0" belong to the
                                 // first child. A repeated attribute name on one child would make
                                 // Add throw.
-                                string key = string.Format("{0}{1}", attribute.Name, num3);
-                                dictionary3.Add(key, attribute.Value);
+                                string key = string.Format("{0}{1}", attribute.Name, childIndex);
+                                properties.Add(key, attribute.Value);
                             }
-                            num3++;
+                            childIndex++;
                         }
-                        dictionary2.Add(num, str);
-                        dictionary.Add(num, dictionary3);
-                        num++;
+                        sectionNodeNames.Add(sectionCount, sectionNodeName);
+                        sectionProperties.Add(sectionCount, properties);
+                        sectionCount++;
                         // The child index restarts for each section, so keys are unique only
                         // within one section's dictionary.
-                        num3 = 0;
+                        childIndex = 0;
                     }
                     List<NodeVO> allObjects = IVIZZARD.GetAllObjects(App.vizzard);
                     int count = allObjects.Count;
@@ -161,57 +161,57 @@ namespace Jalrirel.VIZDesign
                     {
                         // Each model node is compared with every section, so a node whose name
                         // matches several sections gets all of their properties.
-                        for (int j = 0; j < num; j++)
+                        for (int j = 0; j < sectionCount; j++)
                         {
                             string nodeName = allObjects[i].NodeName;
-                            string strB = dictionary2[j];
-                            if (nodeName.Equals(strB))
+                            string sectionNodeName = sectionNodeNames[j];
+                            if (nodeName.Equals(sectionNodeName))
                             {
-                                int num9 = dictionary[j].Count;
-                                Dictionary<string, string> dictionary4 = new Dictionary<string, string>();
-                                dictionary4 = dictionary[j];
-                                num3 = 0;
-                                string str3 = "";
-                                string str4 = "";
-                                for (int k = 0; k < num9; k++)
+                                int propertyCount = sectionProperties[j].Count;
+                                Dictionary<string, string> properties = new Dictionary<string, string>();
+                                properties = sectionProperties[j];
+                                childIndex = 0;
+                                string propertyName = "";
+                                string propertyValue = "";
+                                for (int k = 0; k < propertyCount; k++)
                                 {
-                                    string str5 = "Name";
-                                    bool flag2 = false;
+                                    string attributeName = "Name";
+                                    bool hasValue = false;
                                     // Attributes are read in fixed groups of three per child: k%3
                                     // of 0 is Name, 1 is Value, 2 is Type. Type is only used to
-                                    // advance num3, so with 2 children (6 keys) num3 runs
+                                    // advance childIndex, so with 2 children (6 keys) childIndex runs
                                     // 0,0,0,1,1,1.
                                     switch ((k % 3))
                                     {
                                         case 0:
                                             {
-                                                str5 = "Name";
-                                                string str6 = string.Format("{0}{1}", str5, num3);
-                                                str3 = dictionary4[str6];
+                                                attributeName = "Name";
+                                                string nameKey = string.Format("{0}{1}", attributeName, childIndex);
+                                                propertyName = properties[nameKey];
                                                 break;
                                             }
                                         case 1:
                                             {
-                                                str5 = "Value";
-                                                string str7 = string.Format("{0}{1}", str5, num3);
-                                                str4 = dictionary4[str7];
-                                                flag2 = true;
+                                                attributeName = "Value";
+                                                string valueKey = string.Format("{0}{1}", attributeName, childIndex);
+                                                propertyValue = properties[valueKey];
+                                                hasValue = true;
                                                 break;
                                             }
                                         case 2:
-                                            str5 = "Type";
-                                            num3++;
+                                            attributeName = "Type";
+                                            childIndex++;
                                             break;
                                     }
                                     // A property is written only after its Value step has run
-                                    // (flag2), and only when its Name is not "NONE" or empty, so a
+                                    // (hasValue), and only when its Name is not "NONE" or empty, so a
                                     // pair whose name is filtered out is skipped and never sent.
-                                    if ((((str3.CompareTo("NONE") != 0) && !str3.Equals("")) && (str3 != "")) && flag2)
+                                    if ((((propertyName.CompareTo("NONE") != 0) && !propertyName.Equals("")) && (propertyName != "")) && hasValue)
                                     {
-                                        IVIZZARD.UpdatePropertyValue(App.vizzard, allObjects[i].Index, str3, str4, 0, 0);
-                                        flag2 = false;
-                                        str3 = "";
-                                        str4 = "";
+                                        IVIZZARD.UpdatePropertyValue(App.vizzard, allObjects[i].Index, propertyName, propertyValue, 0, 0);
+                                        hasValue = false;
+                                        propertyName = "";
+                                        propertyValue = "";
                                     }
                                 }
                             }
@@ -219,8 +219,8 @@ namespace Jalrirel.VIZDesign
                         // The integer division happens before the float cast, so progress steps in
                         // whole percents. For example, i=2 of count=3 gives 300/3=100. If count is
                         // 0 the loop never runs, so there is no division.
-                        int num10 = Convert.ToInt32(((float)(((i + 1) * 100) / count)));
-                        IVIZZARD.SetProgressValue(App.vizzard, num10);
+                        int percent = Convert.ToInt32(((float)(((i + 1) * 100) / count)));
+                        IVIZZARD.SetProgressValue(App.vizzard, percent);
                     }
                     this.m_bUDA = true;
                 }
@@ -228,7 +228,7 @@ namespace Jalrirel.VIZDesign
                 // sleeping.
                 if ((this.m_ThUda.ThreadState == System.Threading.ThreadState.Stopped) && this.m_bUDA)
                 {
-                    flag = true;
+                    done = true;
                 }
             }
             IVIZZARD.HideProgressFileDlg(App.vizzard);
