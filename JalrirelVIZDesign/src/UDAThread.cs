@@ -237,97 +237,97 @@ namespace Jalrirel.VIZDesign
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetImportUDAData()
         {
-            bool flag = false;
+            bool done = false;
             if (!System.IO.File.Exists(this.m_OutputXMLPath))
             {
-                flag = true;
+                done = true;
             }
             else
             {
-                // The loop body always sets flag, so it runs exactly once when the XML exists.
-                while (!flag)
+                // The loop body always sets done, so it runs exactly once when the XML exists.
+                while (!done)
                 {
                     XmlDocument document = new XmlDocument();
                     document.Load(this.m_OutputXMLPath);
                     XmlNodeList elementsByTagName = document.GetElementsByTagName("Section");
-                    Dictionary<int, Dictionary<string, string>> dictionary = new Dictionary<int, Dictionary<string, string>>();
-                    Dictionary<int, string> dictionary2 = new Dictionary<int, string>();
-                    int num = 0;
-                    int num4 = 0;
+                    Dictionary<int, Dictionary<string, string>> sectionProperties = new Dictionary<int, Dictionary<string, string>>();
+                    Dictionary<int, string> sectionNodeNames = new Dictionary<int, string>();
+                    int sectionCount = 0;
+                    int childIndex = 0;
                     foreach (XmlNode node in elementsByTagName)
                     {
                         XmlNodeList childNodes = node.ChildNodes;
-                        Dictionary<string, string> dictionary3 = new Dictionary<string, string>();
-                        string str = node.ParentNode.Attributes[0].Value;
-                        foreach (XmlNode node3 in childNodes)
+                        Dictionary<string, string> properties = new Dictionary<string, string>();
+                        string sectionNodeName = node.ParentNode.Attributes[0].Value;
+                        foreach (XmlNode child in childNodes)
                         {
-                            int num5;
-                            XmlAttributeCollection attributes = node3.Attributes;
-                            int num6 = attributes.Count;
-                            for (num5 = 0; num5 < num6; num5++)
+                            int attributeIndex;
+                            XmlAttributeCollection attributes = child.Attributes;
+                            int attributeCount = attributes.Count;
+                            for (attributeIndex = 0; attributeIndex < attributeCount; attributeIndex++)
                             {
-                                XmlAttribute attribute = attributes[num5];
-                                string key = string.Format("{0}{1}", attribute.Name, num4);
-                                dictionary3.Add(key, attribute.Value);
+                                XmlAttribute attribute = attributes[attributeIndex];
+                                string key = string.Format("{0}{1}", attribute.Name, childIndex);
+                                properties.Add(key, attribute.Value);
                             }
-                            num4++;
+                            childIndex++;
                         }
-                        dictionary2.Add(num, str);
-                        dictionary.Add(num, dictionary3);
-                        num++;
-                        num4 = 0;
+                        sectionNodeNames.Add(sectionCount, sectionNodeName);
+                        sectionProperties.Add(sectionCount, properties);
+                        sectionCount++;
+                        childIndex = 0;
                     }
                     // m_NodeVOList must be set before this call, or Count throws.
-                    List<NodeVO> list = this.m_NodeVOList;
-                    int count = list.Count;
+                    List<NodeVO> nodes = this.m_NodeVOList;
+                    int count = nodes.Count;
                     for (int i = 0; i < count; i++)
                     {
-                        for (int j = 0; j < num; j++)
+                        for (int j = 0; j < sectionCount; j++)
                         {
-                            string nodeName = list[i].NodeName;
-                            string strB = dictionary2[j];
-                            if (nodeName.Equals(strB))
+                            string nodeName = nodes[i].NodeName;
+                            string sectionNodeName = sectionNodeNames[j];
+                            if (nodeName.Equals(sectionNodeName))
                             {
-                                int num10 = dictionary[j].Count;
-                                Dictionary<string, string> dictionary4 = new Dictionary<string, string>();
-                                dictionary4 = dictionary[j];
-                                for (int k = 0; k < num10; k++)
+                                int propertyCount = sectionProperties[j].Count;
+                                Dictionary<string, string> properties = new Dictionary<string, string>();
+                                properties = sectionProperties[j];
+                                for (int k = 0; k < propertyCount; k++)
                                 {
-                                    string str3 = "Name";
+                                    string attributeName = "Name";
                                     switch ((k % 3))
                                     {
                                         case 0:
-                                            str3 = "Name";
+                                            attributeName = "Name";
                                             break;
 
                                         case 1:
-                                            str3 = "Value";
+                                            attributeName = "Value";
                                             break;
 
                                         case 2:
-                                            str3 = "Type";
+                                            attributeName = "Type";
                                             break;
                                     }
                                     // Attributes come in groups of three per child, so k / 3 is
                                     // the index of the child whose keys are looked up.
-                                    num4 = k / 3;
-                                    string str4 = string.Format("{0}{1}", str3, num4);
-                                    string str5 = dictionary4[str4];
-                                    if (str3 == "Value")
+                                    childIndex = k / 3;
+                                    string key = string.Format("{0}{1}", attributeName, childIndex);
+                                    string attributeValue = properties[key];
+                                    if (attributeName == "Value")
                                     {
-                                        string str6 = dictionary4[string.Format("{0}{1}", "Name", num4)];
-                                        if (((str6.CompareTo("NONE") != 0) && !str6.Equals("")) && (str6 != ""))
+                                        string propertyName = properties[string.Format("{0}{1}", "Name", childIndex)];
+                                        if (((propertyName.CompareTo("NONE") != 0) && !propertyName.Equals("")) && (propertyName != ""))
                                         {
                                             // The property name is the attribute's Name value, as
                                             // in SetUDAData.
-                                            IVIZZARD.UpdatePropertyValue(App.vizzard, list[i].Index, str6, str5, 0, 0);
+                                            IVIZZARD.UpdatePropertyValue(App.vizzard, nodes[i].Index, propertyName, attributeValue, 0, 0);
                                         }
                                     }
                                 }
                             }
                         }
                     }
-                    flag = true;
+                    done = true;
                 }
             }
         }
