@@ -168,8 +168,7 @@ namespace Jalrirel.VIZDesign
                             if (nodeName.Equals(sectionNodeName))
                             {
                                 int propertyCount = sectionProperties[j].Count;
-                                Dictionary<string, string> properties = new Dictionary<string, string>();
-                                properties = sectionProperties[j];
+                                Dictionary<string, string> properties = sectionProperties[j];
                                 childIndex = 0;
                                 string propertyName = "";
                                 string propertyValue = "";
@@ -289,8 +288,7 @@ namespace Jalrirel.VIZDesign
                             if (nodeName.Equals(sectionNodeName))
                             {
                                 int propertyCount = sectionProperties[j].Count;
-                                Dictionary<string, string> properties = new Dictionary<string, string>();
-                                properties = sectionProperties[j];
+                                Dictionary<string, string> properties = sectionProperties[j];
                                 for (int k = 0; k < propertyCount; k++)
                                 {
                                     string attributeName = "Name";

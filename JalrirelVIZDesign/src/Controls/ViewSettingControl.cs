@@ -842,7 +842,7 @@ namespace Jalrirel.VIZDesign.Controls
         ReviewVO reviewVo = this.GetReviewVO(e.Node);
         if (parentVo != null && parentVo.Review_Kind != Review_Kind.RK_FOLDER)
         {
-          int num = (int) XtraMessageBox.Show(ResourceManager.GetResource("199_탐색기_액션_이동", "Can't Move"), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+          XtraMessageBox.Show(ResourceManager.GetResource("199_탐색기_액션_이동", "Can't Move"), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
           this.ReDraw();
         }
         else
@@ -1555,7 +1555,7 @@ namespace Jalrirel.VIZDesign.Controls
         if (this.treeListView.Nodes.Count == 0)
         {
           this.timerAutoPlay.Enabled = false;
-          int num = (int) XtraMessageBox.Show(ResourceManager.GetResource("203_", "There is no user view."), ResourceManager.GetResource("204_", "Warning"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+          XtraMessageBox.Show(ResourceManager.GetResource("203_", "There is no user view."), ResourceManager.GetResource("204_", "Warning"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
         else
         {
@@ -1615,7 +1615,7 @@ namespace Jalrirel.VIZDesign.Controls
     {
       try
       {
-        int num = (int) new FrmUserViewAutoPlay().ShowDialog();
+        new FrmUserViewAutoPlay().ShowDialog();
       }
       catch (Exception ex)
       {
