@@ -236,7 +236,7 @@ this.cbLanguage_SelectedIndexChanged;
 		}
 		public int OptionCulling;
 		protected bool m_bLoadOptionInit;
-		private System.Action ape;
+		private System.Action languageChanged;
 		private DevExpress.Utils.ImageCollection imageGradation;
 		private DevExpress.XtraLayout.LayoutControl layoutControl1;
 		private DevExpress.XtraEditors.SplitContainerControl splitContainer1;

@@ -486,8 +486,8 @@ namespace Jalrirel.VIZDesign.Controls
             this.Cursor = Cursors.WaitCursor;
 
             // The wait cursor covers the time the subscribers take to run.
-            if (ape != null)
-                ape();
+            if (languageChanged != null)
+                languageChanged();
 
             this.Cursor = Cursors.Default;
         }
@@ -498,8 +498,8 @@ namespace Jalrirel.VIZDesign.Controls
 
         public event Action LanguageChanged
         {
-            add { ape += value; }
-            remove { ape -= value; }
+            add { languageChanged += value; }
+            remove { languageChanged -= value; }
         }
 
         private void txtUndoRedo_EditValueChanging(object sender, ChangingEventArgs e)
