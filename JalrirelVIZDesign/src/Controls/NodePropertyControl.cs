@@ -281,12 +281,12 @@ namespace Jalrirel.VIZDesign.Controls
                         if (this.SeletedIndex == -1)
                         {
                             IVIZZARD.UpdatePropertyValue(vizzard, 0, obj.Key, obj.Value,
-                                ckRecursive.Checked ? (int)1 : (int)0, (int)1);
+                                ckRecursive.Checked ? 1 : 0, 1);
                         }
                         else
                         {
                             IVIZZARD.UpdatePropertyValue(vizzard, this.SeletedIndex, obj.Key, obj.Value,
-                                ckRecursive.Checked ? (int)1 : (int)0, (int)1);
+                                ckRecursive.Checked ? 1 : 0, 1);
                         }
                         obj.IsValueChange = false;
                     }
@@ -295,12 +295,12 @@ namespace Jalrirel.VIZDesign.Controls
                         if (this.SeletedIndex == -1)
                         {
                             IVIZZARD.ChangePropertyKey(vizzard, 0, obj.OldKey, obj.Key,
-                                      ckRecursive.Checked ? (int)1 : (int)0, (int)1);
+                                      ckRecursive.Checked ? 1 : 0, 1);
                         }
                         else
                         {
                             IVIZZARD.ChangePropertyKey(vizzard, this.SeletedIndex, obj.OldKey, obj.Key,
-                                    ckRecursive.Checked ? (int)1 : (int)0, (int)0);
+                                    ckRecursive.Checked ? 1 : 0, 0);
                         }
                     }
                     // The key flag is cleared for every row, including new rows and unchanged
@@ -314,12 +314,12 @@ namespace Jalrirel.VIZDesign.Controls
                         if (this.SeletedIndex == -1)
                         {
                             IVIZZARD.UpdatePropertyValue(vizzard, 0, obj.Key, obj.Value,
-                                ckRecursive.Checked ? (int)1 : (int)0, (int)1);
+                                ckRecursive.Checked ? 1 : 0, 1);
                         }
                         else
                         {
                             IVIZZARD.UpdatePropertyValue(vizzard, this.SeletedIndex, obj.Key, obj.Value,
-                                ckRecursive.Checked ? (int)1 : (int)0, (int)0);
+                                ckRecursive.Checked ? 1 : 0, 0);
                         }
                         obj.IsValueChange = false;
                     }
@@ -332,12 +332,12 @@ namespace Jalrirel.VIZDesign.Controls
                     if (this.SeletedIndex == -1)
                     {
                         IVIZZARD.RemovePropertyKey(vizzard, 0, deleteUserPropertyList[i].Key,
-                                ckRecursive.Checked ? (int)1 : (int)0, (int)0);
+                                ckRecursive.Checked ? 1 : 0, 0);
                     }
                     else
                     {
                         IVIZZARD.RemovePropertyKey(vizzard, this.SeletedIndex, deleteUserPropertyList[i].Key,
-                                ckRecursive.Checked ? (int)1 : (int)0, (int)0);
+                                ckRecursive.Checked ? 1 : 0, 0);
                     }
                 }
 

@@ -187,9 +187,9 @@ namespace Jalrirel.VIZDesign.Interface
             // Each colour field is an OLE colour integer. ColorTranslator.FromOle reverses the
             // ToOle conversion that SetShaderLight uses, so a value read here can be passed back
             // unchanged.
-            Opt.m_cAmbient = ColorTranslator.FromOle((int)Convert.ToInt32(arrSplit[6]));
-            Opt.m_cDiffuse = ColorTranslator.FromOle((int)Convert.ToInt32(arrSplit[7]));
-            Opt.m_cSpecular = ColorTranslator.FromOle((int)Convert.ToInt32(arrSplit[8]));
+            Opt.m_cAmbient = ColorTranslator.FromOle(Convert.ToInt32(arrSplit[6]));
+            Opt.m_cDiffuse = ColorTranslator.FromOle(Convert.ToInt32(arrSplit[7]));
+            Opt.m_cSpecular = ColorTranslator.FromOle(Convert.ToInt32(arrSplit[8]));
             Opt.m_fShininess = Convert.ToSingle(arrSplit[9]);
             Opt.m_fSpecularGamma = Convert.ToSingle(arrSplit[10]);
             return Opt;
