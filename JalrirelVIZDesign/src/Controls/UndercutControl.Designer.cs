@@ -61,20 +61,13 @@ namespace Jalrirel.VIZDesign.Controls
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void InitControl()
 		{
-			int undercurAxisDirection = IVIZZARD.GetUndercutAxisDirection(this.vizzard);
-			this.btnUndercutAxis.SelectedIndex = undercurAxisDirection;
-			Color undercurDisplayColor = IVIZZARD.GetUndercurDisplayColor(this.vizzard, 0);
-			this.btnTopColor.EditValue = undercurDisplayColor;
-			Color undercurDisplayColor2 = IVIZZARD.GetUndercurDisplayColor(this.vizzard, 1);
-			this.btnUndercutColor.EditValue = undercurDisplayColor2;
-			Color undercurDisplayColor3 = IVIZZARD.GetUndercurDisplayColor(this.vizzard, 2);
-			this.btnSideColor.EditValue = undercurDisplayColor3;
-			Color undercurDisplayColor4 = IVIZZARD.GetUndercurDisplayColor(this.vizzard, 3);
-			this.btnBottomColor.EditValue = undercurDisplayColor4;
-			bool flag = IVIZZARD.IsShowUndercutPlane(this.vizzard);
-			this.ckUndercutPlane.Checked = flag;
-			float undercurSideTolAngle = IVIZZARD.GetUndercurSideTolAngle(this.vizzard);
-			this.txtUndercurSideTolAngle.Text = undercurSideTolAngle.ToString();
+			this.btnUndercutAxis.SelectedIndex = IVIZZARD.GetUndercutAxisDirection(this.vizzard);
+			this.btnTopColor.EditValue = IVIZZARD.GetUndercurDisplayColor(this.vizzard, 0);
+			this.btnUndercutColor.EditValue = IVIZZARD.GetUndercurDisplayColor(this.vizzard, 1);
+			this.btnSideColor.EditValue = IVIZZARD.GetUndercurDisplayColor(this.vizzard, 2);
+			this.btnBottomColor.EditValue = IVIZZARD.GetUndercurDisplayColor(this.vizzard, 3);
+			this.ckUndercutPlane.Checked = IVIZZARD.IsShowUndercutPlane(this.vizzard);
+			this.txtUndercurSideTolAngle.Text = IVIZZARD.GetUndercurSideTolAngle(this.vizzard).ToString();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -95,20 +88,13 @@ namespace Jalrirel.VIZDesign.Controls
 			try
 			{
 				IVIZZARD.SetUndercutViewMode(this.vizzard, false);
-			    var flag = this.ckUndercutPlane.Checked;
-				IVIZZARD.ShowUndercutPlane(this.vizzard, flag);
-				var undercutAxisDirection = this.btnUndercutAxis.SelectedIndex;
-				IVIZZARD.SetUndercutAxisDirection(this.vizzard, undercutAxisDirection);
-				Color undercurDisplayColor = (Color)this.btnTopColor.EditValue;
-				IVIZZARD.SetUndercutDisplayColor(this.vizzard, 0, undercurDisplayColor);
-				var undercurDisplayColor2 = (Color)this.btnUndercutColor.EditValue;
-				IVIZZARD.SetUndercutDisplayColor(this.vizzard, 1, undercurDisplayColor2);
-				var undercurDisplayColor3 = (Color)this.btnSideColor.EditValue;
-				IVIZZARD.SetUndercutDisplayColor(this.vizzard, 2, undercurDisplayColor3);
-				var undercurDisplayColor4 = (Color)this.btnBottomColor.EditValue;
-				IVIZZARD.SetUndercutDisplayColor(this.vizzard, 3, undercurDisplayColor4);
-				var undercurSideTolAngle = (float)Convert.ToDouble(this.txtUndercurSideTolAngle.Text);
-				IVIZZARD.SetUndercutSideTolAngle(this.vizzard, undercurSideTolAngle);
+				IVIZZARD.ShowUndercutPlane(this.vizzard, this.ckUndercutPlane.Checked);
+				IVIZZARD.SetUndercutAxisDirection(this.vizzard, this.btnUndercutAxis.SelectedIndex);
+				IVIZZARD.SetUndercutDisplayColor(this.vizzard, 0, (Color)this.btnTopColor.EditValue);
+				IVIZZARD.SetUndercutDisplayColor(this.vizzard, 1, (Color)this.btnUndercutColor.EditValue);
+				IVIZZARD.SetUndercutDisplayColor(this.vizzard, 2, (Color)this.btnSideColor.EditValue);
+				IVIZZARD.SetUndercutDisplayColor(this.vizzard, 3, (Color)this.btnBottomColor.EditValue);
+				IVIZZARD.SetUndercutSideTolAngle(this.vizzard, (float)Convert.ToDouble(this.txtUndercurSideTolAngle.Text));
 				this.Parent.Hide();
 			}
 			catch (Exception ex)
@@ -123,23 +109,15 @@ namespace Jalrirel.VIZDesign.Controls
 			try
 			{
 				IVIZZARD.SetUndercutViewMode(this.vizzard, true);
-				var flag = this.ckUndercutPlane.Checked;
-				IVIZZARD.ShowUndercutPlane(this.vizzard, flag);
+				IVIZZARD.ShowUndercutPlane(this.vizzard, this.ckUndercutPlane.Checked);
 
-			    var flag2 = this.ckOnlyVisible.Checked;
-				IVIZZARD.SetOnlyVisibleNodeUndercut(this.vizzard, flag2);
-				var undercutAxisDirection = this.btnUndercutAxis.SelectedIndex;
-				IVIZZARD.SetUndercutAxisDirection(this.vizzard, undercutAxisDirection);
-				Color undercurDisplayColor = (Color)this.btnTopColor.EditValue;
-				IVIZZARD.SetUndercutDisplayColor(this.vizzard, 0, undercurDisplayColor);
-				var undercurDisplayColor2 = (Color)this.btnUndercutColor.EditValue;
-				IVIZZARD.SetUndercutDisplayColor(this.vizzard, 1, undercurDisplayColor2);
-				var undercurDisplayColor3 = (Color)this.btnSideColor.EditValue;
-				IVIZZARD.SetUndercutDisplayColor(this.vizzard, 2, undercurDisplayColor3);
-				var undercurDisplayColor4 = (Color)this.btnBottomColor.EditValue;
-				IVIZZARD.SetUndercutDisplayColor(this.vizzard, 3, undercurDisplayColor4);
-				var undercurSideTolAngle = (float)Convert.ToDouble(this.txtUndercurSideTolAngle.Text);
-				IVIZZARD.SetUndercutSideTolAngle(this.vizzard, undercurSideTolAngle);
+				IVIZZARD.SetOnlyVisibleNodeUndercut(this.vizzard, this.ckOnlyVisible.Checked);
+				IVIZZARD.SetUndercutAxisDirection(this.vizzard, this.btnUndercutAxis.SelectedIndex);
+				IVIZZARD.SetUndercutDisplayColor(this.vizzard, 0, (Color)this.btnTopColor.EditValue);
+				IVIZZARD.SetUndercutDisplayColor(this.vizzard, 1, (Color)this.btnUndercutColor.EditValue);
+				IVIZZARD.SetUndercutDisplayColor(this.vizzard, 2, (Color)this.btnSideColor.EditValue);
+				IVIZZARD.SetUndercutDisplayColor(this.vizzard, 3, (Color)this.btnBottomColor.EditValue);
+				IVIZZARD.SetUndercutSideTolAngle(this.vizzard, (float)Convert.ToDouble(this.txtUndercurSideTolAngle.Text));
 				base.Cursor = Cursors.WaitCursor;
 				SplashScreenManager.ShowForm(this, typeof(Jalrirel.VIZDesign.Main.WaitForm1), true, true);
 				IVIZZARD.BuildUndercutMeshWithCurrentSetting(this.vizzard);
@@ -156,8 +134,7 @@ namespace Jalrirel.VIZDesign.Controls
 		{
 			try
 			{
-                var undercutAxisDirection = this.btnUndercutAxis.SelectedIndex;
-				IVIZZARD.SetUndercutAxisDirection(this.vizzard, undercutAxisDirection);
+				IVIZZARD.SetUndercutAxisDirection(this.vizzard, this.btnUndercutAxis.SelectedIndex);
 				IVIZZARD.EnableRender(this.vizzard, true);
 			}
 			catch (Exception ex)
@@ -171,8 +148,7 @@ namespace Jalrirel.VIZDesign.Controls
 		{
 			try
 			{
-                var flag = this.ckUndercutPlane.Checked;
-				IVIZZARD.ShowUndercutPlane(this.vizzard, flag);
+				IVIZZARD.ShowUndercutPlane(this.vizzard, this.ckUndercutPlane.Checked);
 			}
 			catch (Exception ex)
 			{
@@ -185,8 +161,7 @@ namespace Jalrirel.VIZDesign.Controls
 		{
 			try
 			{
-				var undercurDisplayColor = (Color)this.btnTopColor.EditValue;
-				IVIZZARD.SetUndercutDisplayColor(this.vizzard, 0, undercurDisplayColor);
+				IVIZZARD.SetUndercutDisplayColor(this.vizzard, 0, (Color)this.btnTopColor.EditValue);
 			}
 			catch (Exception ex)
 			{
@@ -199,8 +174,7 @@ namespace Jalrirel.VIZDesign.Controls
 		{
 			try
 			{
-                var undercurDisplayColor = (Color)this.btnBottomColor.EditValue;
-				IVIZZARD.SetUndercutDisplayColor(this.vizzard, 3, undercurDisplayColor);
+				IVIZZARD.SetUndercutDisplayColor(this.vizzard, 3, (Color)this.btnBottomColor.EditValue);
 			}
 			catch (Exception ex)
 			{
@@ -213,8 +187,7 @@ namespace Jalrirel.VIZDesign.Controls
 		{
 			try
 			{
-				var undercurDisplayColor = (Color)this.btnUndercutColor.EditValue;
-				IVIZZARD.SetUndercutDisplayColor(this.vizzard, 1, undercurDisplayColor);
+				IVIZZARD.SetUndercutDisplayColor(this.vizzard, 1, (Color)this.btnUndercutColor.EditValue);
 			}
 			catch (Exception ex)
 			{
@@ -227,8 +200,7 @@ namespace Jalrirel.VIZDesign.Controls
 		{
 			try
 			{
-                var undercurDisplayColor = (Color)this.btnSideColor.EditValue;
-				IVIZZARD.SetUndercutDisplayColor(this.vizzard, 2, undercurDisplayColor);
+				IVIZZARD.SetUndercutDisplayColor(this.vizzard, 2, (Color)this.btnSideColor.EditValue);
 			}
 			catch (Exception ex)
 			{
