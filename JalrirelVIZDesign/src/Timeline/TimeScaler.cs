@@ -1019,7 +1019,7 @@ namespace Timeline
         /// <param name="x"></param> 길이
         public void MoveViewPosition(int nType, float x)
         {
-            if (nType == 0)
+            if (nType == MoveDirection.Left)
             {
                 try
                 {
@@ -1059,7 +1059,7 @@ namespace Timeline
         /// <param name="x"></param>
         public void MoveViewPanning(int nType, float x)
         {
-            if (nType == 0)
+            if (nType == MoveDirection.Left)
             {
                 try
                 {
