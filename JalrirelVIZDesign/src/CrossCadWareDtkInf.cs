@@ -42,11 +42,11 @@ namespace Jalrirel.VIZDesign
             {
                 // Every native call branches on bitness; the x64 and x86 classes must keep
                 // identical signatures.
-                result = (int)CrossCadWareDtkInfX64._dtkGetVersion();
+                result = CrossCadWareDtkInfX64._dtkGetVersion();
             }
             else
             {
-                result = (int)CrossCadWareDtkInfX86._dtkGetVersion();
+                result = CrossCadWareDtkInfX86._dtkGetVersion();
             }
             return result;
         }
@@ -58,11 +58,11 @@ namespace Jalrirel.VIZDesign
             int result = 0;
             if (Environment.Is64BitProcess)
             {
-                result = (int)CrossCadWareDtkInfX64._dtkGetRelease();
+                result = CrossCadWareDtkInfX64._dtkGetRelease();
             }
             else
             {
-                result = (int)CrossCadWareDtkInfX86._dtkGetRelease();
+                result = CrossCadWareDtkInfX86._dtkGetRelease();
             }
             return result;
         }
@@ -78,11 +78,11 @@ namespace Jalrirel.VIZDesign
 
             if (Environment.Is64BitProcess)
             {
-                result = (int)CrossCadWareDtkInfX64._dtkCheckFormat(builderinInputFile);
+                result = CrossCadWareDtkInfX64._dtkCheckFormat(builderinInputFile);
             }
             else
             {
-                result = (int)CrossCadWareDtkInfX86._dtkCheckFormat(builderinInputFile);
+                result = CrossCadWareDtkInfX86._dtkCheckFormat(builderinInputFile);
             }
 
             return (Dtk_Format)result;

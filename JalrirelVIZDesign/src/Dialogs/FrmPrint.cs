@@ -1247,7 +1247,7 @@ public partial class FrmPrint : Form
 			
 			// Right-aligns the banner about 2.5% in from the summed left and right margins,
 			// converted from hundredths of an inch to inches.
-			float printX_Pos = (margins.Right + margins.Left - (margins.Right + margins.Left) * 0.025f) / 100.0f - (float)textWidth;
+			float printX_Pos = (margins.Right + margins.Left - (margins.Right + margins.Left) * 0.025f) / 100.0f - textWidth;
 
 			float printY_Pos = (margins.Top + margins.Bottom) * 0.018f / 100.0f;
 			// Index 1 of cbBannerLocation is the second item (the bottom position); any other

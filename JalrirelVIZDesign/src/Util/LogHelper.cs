@@ -98,7 +98,7 @@ namespace Jalrirel.VIZDesign.Util
                     // Links in any other collection type leave both tags empty, and the click is
                     // still logged with the caption alone.
                     strPageTag = pageGroup.Page.Text;
-                    strGroupTag = (string)pageGroup.Text;
+                    strGroupTag = pageGroup.Text;
                 }
 
                 // The frequently used commands group is reported under the "entire" page, whatever
