@@ -59,15 +59,15 @@ namespace Jalrirel.VIZDesign.Dialogs
             // Every property of type CADVersion shown in the grid is edited through RepCombo. With
             // the text editor disabled, only the listed versions can be picked, and
             // treeList1_FocusedNodeChanged refills that list per node.
-            DevExpress.XtraVerticalGrid.Rows.DefaultEditor item = new DevExpress.XtraVerticalGrid.Rows.DefaultEditor(typeof(CADVersion), RepCombo);
-            propertyGridControl1.DefaultEditors.Add(item);
+            DevExpress.XtraVerticalGrid.Rows.DefaultEditor versionEditor = new DevExpress.XtraVerticalGrid.Rows.DefaultEditor(typeof(CADVersion), RepCombo);
+            propertyGridControl1.DefaultEditors.Add(versionEditor);
             // The root node carries the common options, and each format node below it carries that
             // format's options. The grid edits the tagged object in place, which is what
             // btnTrans_Click later reads.
-            DevExpress.XtraTreeList.Nodes.TreeListNode treeListNode = treeList1.AppendNode(new object[1] { "옵션" }, null, Configuration.ExportOptionCommon);
+            DevExpress.XtraTreeList.Nodes.TreeListNode rootNode = treeList1.AppendNode(new object[1] { "옵션" }, null, Configuration.ExportOptionCommon);
             if (Configuration.ExportOptionSTEP != null)
             {
-                treeList1.AppendNode(new object[1] { "STEP" }, treeListNode, Configuration.ExportOptionSTEP);
+                treeList1.AppendNode(new object[1] { "STEP" }, rootNode, Configuration.ExportOptionSTEP);
             }
             // STEP options are offered under any licence, while CATIA V5, ACIS, MOX, HOOPS, JT and
             // SolidWorks need CheckCAD2CADPro. SolidWorks also needs the Parasolid kernel.
@@ -75,12 +75,12 @@ namespace Jalrirel.VIZDesign.Dialogs
             {
                 if (Configuration.ExportOptionCATIAV5 != null)
                 {
-                    treeList1.AppendNode(new object[1] { "CATIAV5" }, treeListNode, Configuration.ExportOptionCATIAV5);
+                    treeList1.AppendNode(new object[1] { "CATIAV5" }, rootNode, Configuration.ExportOptionCATIAV5);
                     cbOutputFormat.Properties.Items.Add("CATIA V5");
                 }
                 if (Configuration.ExportOptionACIS != null)
                 {
-                    treeList1.AppendNode(new object[1] { "ACIS" }, treeListNode, Configuration.ExportOptionACIS);
+                    treeList1.AppendNode(new object[1] { "ACIS" }, rootNode, Configuration.ExportOptionACIS);
                     cbOutputFormat.Properties.Items.Add("ACIS");
                 }
                 cbOutputFormat.Properties.Items.Add("MOX");
@@ -88,30 +88,30 @@ namespace Jalrirel.VIZDesign.Dialogs
                 cbOutputFormat.Properties.Items.Add("JT");
                 if (App.IsPSkernel() && Configuration.ExportOptionParasoiid != null)
                 {
-                    treeList1.AppendNode(new object[1] { "SolidWorks" }, treeListNode, Configuration.ExportOptionParasoiid);
+                    treeList1.AppendNode(new object[1] { "SolidWorks" }, rootNode, Configuration.ExportOptionParasoiid);
                     cbOutputFormat.Properties.Items.Add("SolidWorks");
                 }
             }
             treeList1.ExpandAll();
-            treeList1.FocusedNode = treeListNode;
-            string value = UserConf.Get(USERCONFIGURATION_KEYS.EXPORT_SAVE_INPUTFOLDER.ToString());
+            treeList1.FocusedNode = rootNode;
+            string saveInputFolder = UserConf.Get(USERCONFIGURATION_KEYS.EXPORT_SAVE_INPUTFOLDER.ToString());
             // The setting is stored from bool.ToString(), which gives "True" or "False", hence the
             // case-insensitive match. Setting Checked here fires cbSavePath_CheckedChanged, which
             // writes the same value back.
-            if (!string.IsNullOrEmpty(value) && value.Equals("true", StringComparison.OrdinalIgnoreCase))
+            if (!string.IsNullOrEmpty(saveInputFolder) && saveInputFolder.Equals("true", StringComparison.OrdinalIgnoreCase))
             {
                 cbSavePath.Checked = true;
             }
             try
             {
-                string text = string.Empty;
+                string outputFolder = string.Empty;
                 if (App.Current != null)
                 {
                     // A null OpenFileName yields a null directory and an empty box. Any exception
                     // clears the box and is rethrown, so the dialog is never constructed.
-                    text = Path.GetDirectoryName(App.Current.OpenFileName);
+                    outputFolder = Path.GetDirectoryName(App.Current.OpenFileName);
                 }
-                txtOutputFile.Text = text;
+                txtOutputFile.Text = outputFolder;
             }
             catch (Exception)
             {
@@ -242,56 +242,56 @@ namespace Jalrirel.VIZDesign.Dialogs
                 // The output is built from the folder plus the input name without its extension.
                 // For example, C:\in\part.x_t with folder D:\out gives D:\out\part, and the format
                 // branch below may then add an extension.
-                string text = txtOutputFile.Text + Path.DirectorySeparatorChar + fileInfo.Name.Substring(0, fileInfo.Name.Length - fileInfo.Extension.Length);
+                string outputPath = txtOutputFile.Text + Path.DirectorySeparatorChar + fileInfo.Name.Substring(0, fileInfo.Name.Length - fileInfo.Extension.Length);
                 if (cbSavePath.Checked)
                 {
-                    text = fileInfo.DirectoryName + Path.DirectorySeparatorChar + fileInfo.Name.Substring(0, fileInfo.Name.Length - fileInfo.Extension.Length);
+                    outputPath = fileInfo.DirectoryName + Path.DirectorySeparatorChar + fileInfo.Name.Substring(0, fileInfo.Name.Length - fileInfo.Extension.Length);
                 }
-                string text2 = "\"";
+                string quote = "\"";
                 // The current process id is sent quoted after -VIZ on every engine call.
-                string text3 = System.Diagnostics.Process.GetCurrentProcess().Id.ToString();
-                int num = 0;
+                string processId = System.Diagnostics.Process.GetCurrentProcess().Id.ToString();
+                int converted = 0;
                 int format = new List<string> { "STEP", "IGES", "CATIA V5", "ACIS", "MOX", "HOOPS", "JT", "SolidWorks" }.IndexOf(cbOutputFormat.SelectedItem as string);
                 if (format == 0)
                 {
-                    text += ".step";
-                    string text4 = $"-I{text2}{txtInputFile.Text}{text2} -O{text2}{text}{text2} -Type step -VIZ {text2}{text3}{text2}";
+                    outputPath += ".step";
+                    string arguments = $"-I{quote}{txtInputFile.Text}{quote} -O{quote}{outputPath}{quote} -Type step -VIZ {quote}{processId}{quote}";
                     // The version is sent only when STEP options exist, matching the null check
                     // the constructor applies before adding its node.
                     if (Configuration.ExportOptionSTEP != null)
                     {
-                        text4 += $" -CF {Configuration.ExportOptionSTEP.CADVersion.Value}";
+                        arguments += $" -CF {Configuration.ExportOptionSTEP.CADVersion.Value}";
                     }
-                    CoomonOption(ref text4);
+                    CoomonOption(ref arguments);
 
                     // Success is judged only by whether the expected file exists after the engine
                     // exits; the engine's exit code is never read.
-                    Process(text4);
+                    Process(arguments);
 
-                    if (File.Exists(text))
+                    if (File.Exists(outputPath))
                     {
-                        num = 1;
+                        converted = 1;
                     }
                     else
                     {
-                        num = 0;
+                        converted = 0;
                     }
                 }
                 else if (format == 1)
                 {
-                    text += ".igs";
-                    string text5 = $"-I{text2}{txtInputFile.Text}{text2} -O{text2}{text}{text2} -Type iges -VIZ {text2}{text3}{text2}";
-                    CoomonOption(ref text5);
+                    outputPath += ".igs";
+                    string arguments = $"-I{quote}{txtInputFile.Text}{quote} -O{quote}{outputPath}{quote} -Type iges -VIZ {quote}{processId}{quote}";
+                    CoomonOption(ref arguments);
 
-                    Process(text5);
+                    Process(arguments);
 
-                    if (File.Exists(text))
+                    if (File.Exists(outputPath))
                     {
-                        num = 1;
+                        converted = 1;
                     }
                     else
                     {
-                        num = 0;
+                        converted = 0;
                     }
                 }
                 else if (format == 2)
@@ -299,94 +299,94 @@ namespace Jalrirel.VIZDesign.Dialogs
                     // For CATIA V5, ACIS and JT no extension is passed in -O, so the engine
                     // chooses it. Success is therefore probed under every extension it may write:
                     // .CATPart or .CATProduct, .sat or .sab, and .jt.
-                    string text6 = $"-I{text2}{txtInputFile.Text}{text2} -O{text2}{text}{text2} -Type catiav5 -VIZ {text2}{text3}{text2}";
-                    text6 += $" -CF {Configuration.ExportOptionCATIAV5.CADVersion.Value}";
-                    CoomonOption(ref text6);
+                    string arguments = $"-I{quote}{txtInputFile.Text}{quote} -O{quote}{outputPath}{quote} -Type catiav5 -VIZ {quote}{processId}{quote}";
+                    arguments += $" -CF {Configuration.ExportOptionCATIAV5.CADVersion.Value}";
+                    CoomonOption(ref arguments);
 
-                    Process(text6);
+                    Process(arguments);
 
-                    if (File.Exists(text + ".CATPart"))
+                    if (File.Exists(outputPath + ".CATPart"))
                     {
-                        num = 1;
+                        converted = 1;
                     }
-                    else if (File.Exists(text + ".CATProduct"))
+                    else if (File.Exists(outputPath + ".CATProduct"))
                     {
-                        num = 1;
+                        converted = 1;
                     }
                     else
                     {
-                        num = 0;
+                        converted = 0;
                     }
                 }
                 else if (format == 3)
                 {
-                    string text7 = $"-I{text2}{txtInputFile.Text}{text2} -O{text2}{text}{text2} -Type acis -VIZ {text2}{text3}{text2}";
-                    text7 += $" -CF {Configuration.ExportOptionACIS.CADVersion.Value}";
-                    CoomonOption(ref text7);
+                    string arguments = $"-I{quote}{txtInputFile.Text}{quote} -O{quote}{outputPath}{quote} -Type acis -VIZ {quote}{processId}{quote}";
+                    arguments += $" -CF {Configuration.ExportOptionACIS.CADVersion.Value}";
+                    CoomonOption(ref arguments);
 
-                    Process(text7);
+                    Process(arguments);
 
-                    if (File.Exists(text + ".sat"))
+                    if (File.Exists(outputPath + ".sat"))
                     {
-                        num = 1;
+                        converted = 1;
                     }
-                    else if (File.Exists(text + ".sab"))
+                    else if (File.Exists(outputPath + ".sab"))
                     {
-                        num = 1;
+                        converted = 1;
                     }
                     else
                     {
-                        num = 0;
+                        converted = 0;
                     }
                 }
                 else if (format == 4)
                 {
-                    text += ".mox";
-                    string text8 = $"-I{text2}{txtInputFile.Text}{text2} -O{text2}{text}{text2} -Type mox -VIZ {text2}{text3}{text2}";
-                    CoomonOption(ref text8);
+                    outputPath += ".mox";
+                    string arguments = $"-I{quote}{txtInputFile.Text}{quote} -O{quote}{outputPath}{quote} -Type mox -VIZ {quote}{processId}{quote}";
+                    CoomonOption(ref arguments);
 
-                    Process(text8);
+                    Process(arguments);
 
-                    if (File.Exists(text))
+                    if (File.Exists(outputPath))
                     {
-                        num = 1;
+                        converted = 1;
                     }
                     else
                     {
-                        num = 0;
+                        converted = 0;
                     }
                 }
                 else if (format == 5)
                 {
-                    text += ".hsf";
-                    string text9 = $"-I{text2}{txtInputFile.Text}{text2} -O{text2}{text}{text2} -Type hoops -VIZ {text2}{text3}{text2}";
-                    CoomonOption(ref text9);
+                    outputPath += ".hsf";
+                    string arguments = $"-I{quote}{txtInputFile.Text}{quote} -O{quote}{outputPath}{quote} -Type hoops -VIZ {quote}{processId}{quote}";
+                    CoomonOption(ref arguments);
 
-                    Process(text9);
+                    Process(arguments);
 
-                    if (File.Exists(text))
+                    if (File.Exists(outputPath))
                     {
-                        num = 1;
+                        converted = 1;
                     }
                     else
                     {
-                        num = 0;
+                        converted = 0;
                     }
                 }
                 else if (format == 6)
                 {
-                    string text10 = $"-I{text2}{txtInputFile.Text}{text2} -O{text2}{text}{text2} -Type jt -VIZ {text2}{text3}{text2}";
-                    CoomonOption(ref text10);
+                    string arguments = $"-I{quote}{txtInputFile.Text}{quote} -O{quote}{outputPath}{quote} -Type jt -VIZ {quote}{processId}{quote}";
+                    CoomonOption(ref arguments);
 
-                    Process(text10);
+                    Process(arguments);
 
-                    if (File.Exists(text + ".jt"))
+                    if (File.Exists(outputPath + ".jt"))
                     {
-                        num = 1;
+                        converted = 1;
                     }
                     else
                     {
-                        num = 0;
+                        converted = 0;
                     }
                 }
                 else if (format == 7)
@@ -395,31 +395,31 @@ namespace Jalrirel.VIZDesign.Dialogs
                     // engine and checked afterwards, so the two stay in step.
                     if (Configuration.ExportOptionParasoiid.IsBinary)
                     {
-                        text += ".SLDPRT";
+                        outputPath += ".SLDPRT";
                     }
                     else
                     {
-                        text += ".prt";
+                        outputPath += ".prt";
                     }
-                    string text11 = $"-I{text2}{txtInputFile.Text}{text2} -O{text2}{text}{text2} -Type parasolid -VIZ {text2}{text3}{text2}";
-                    text11 += $" -CF {Configuration.ExportOptionParasoiid.CADVersion.Value}";
-                    CoomonOption(ref text11);
+                    string arguments = $"-I{quote}{txtInputFile.Text}{quote} -O{quote}{outputPath}{quote} -Type parasolid -VIZ {quote}{processId}{quote}";
+                    arguments += $" -CF {Configuration.ExportOptionParasoiid.CADVersion.Value}";
+                    CoomonOption(ref arguments);
 
-                    Process(text11);
+                    Process(arguments);
 
-                    if (File.Exists(text))
+                    if (File.Exists(outputPath))
                     {
-                        num = 1;
+                        converted = 1;
                     }
                     else
                     {
-                        num = 0;
+                        converted = 0;
                     }
                 }
                 // The cursor is reset here and in the catch block, because this method sets it but
                 // has no finally.
                 base.Cursor = Cursors.Default;
-                if (num == 1)
+                if (converted == 1)
                 {
                     XtraMessageBox.Show(this, ResourceManager.GetResource("KEY_UI_WINFORM_MSG_TRANSLATION_COMPLETED", "변환이 완료었습니다."));
                 }
@@ -486,31 +486,31 @@ namespace Jalrirel.VIZDesign.Dialogs
             {
                 return;
             }
-            List<CADVersion> list = new List<CADVersion>();
+            List<CADVersion> versions = new List<CADVersion>();
             // The common node keeps an empty version list because it has no CADVersion property.
             if (!(e.Node.Tag is ExportOptionCommon))
             {
                 if (e.Node.Tag is ExportOptionCATIAV5)
                 {
-                    list = ((ExportOptionCATIAV5)e.Node.Tag).GetVersions();
+                    versions = ((ExportOptionCATIAV5)e.Node.Tag).GetVersions();
                 }
                 else if (e.Node.Tag is ExportOptionACIS)
                 {
-                    list = ((ExportOptionACIS)e.Node.Tag).GetVersions();
+                    versions = ((ExportOptionACIS)e.Node.Tag).GetVersions();
                 }
                 else if (e.Node.Tag is ExportOptionParasoiid)
                 {
-                    list = ((ExportOptionParasoiid)e.Node.Tag).GetVersions();
+                    versions = ((ExportOptionParasoiid)e.Node.Tag).GetVersions();
                 }
                 else if (e.Node.Tag is ExportOptionSTEP)
                 {
-                    list = ((ExportOptionSTEP)e.Node.Tag).GetVersions();
+                    versions = ((ExportOptionSTEP)e.Node.Tag).GetVersions();
                 }
             }
             // The object is bound before RepCombo is refilled. The combo only supplies dropdown
             // items, so the order matters for what the list holds, not for binding.
             propertyGridControl1.SelectedObject = e.Node.Tag;
-            RepCombo.Items.AddRange(list);
+            RepCombo.Items.AddRange(versions);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
