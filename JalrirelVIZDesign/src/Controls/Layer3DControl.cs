@@ -160,8 +160,8 @@ namespace Jalrirel.VIZDesign.Controls
 		private void DeleteLayer(TreeListNode LayerNode)
 		{
 			Layer3D layer = GetLayer(LayerNode);
-			List<int> list = new List<int>();
-			List<int> list2 = new List<int>();
+			List<int> showIDs = new List<int>();
+			List<int> remainIDs = new List<int>();
 			for (int i = 0; i < layer.NodeList.Count; i++)
 			{
 				TreeListNode node = layer.NodeList[i];
@@ -170,12 +170,12 @@ namespace Jalrirel.VIZDesign.Controls
 				nodeVO.LayerIndex = 0;
 				if (nodeVO.IsLockedHidden)
 				{
-					list.Add(nodeVO.Index);
+					showIDs.Add(nodeVO.Index);
 					nodeVO.IsLockedHidden = false;
 				}
 			}
 			layer.NodeList.Clear();
-			IVIZZARD.RemoveLockedHiddenNodes(vizzard, list, list2);
+			IVIZZARD.RemoveLockedHiddenNodes(vizzard, showIDs, remainIDs);
 			LayerMng.RemoveLayer(layer);
 			treeListView.DeleteNode(LayerNode);
 		}
@@ -193,8 +193,8 @@ namespace Jalrirel.VIZDesign.Controls
 		/// </summary>
 		public CheckState GetCheckState(Layer3D layer)
 		{
-			int num = 0;
-			int num2 = 0;
+			int checkedCount = 0;
+			int uncheckedCount = 0;
 			for (int i = 0; i < layer.NodeList.Count; i++)
 			{
 				TreeListNode treeListNode = layer.NodeList[i];
@@ -204,18 +204,18 @@ namespace Jalrirel.VIZDesign.Controls
 				}
 				if (treeListNode.Checked)
 				{
-					num++;
+					checkedCount++;
 				}
 				else
 				{
-					num2++;
+					uncheckedCount++;
 				}
-				if (num > 0 && num2 > 0)
+				if (checkedCount > 0 && uncheckedCount > 0)
 				{
 					return CheckState.Indeterminate;
 				}
 			}
-			if (num == layer.NodeList.Count)
+			if (checkedCount == layer.NodeList.Count)
 			{
 				return CheckState.Checked;
 			}
@@ -245,12 +245,12 @@ namespace Jalrirel.VIZDesign.Controls
 		private void UpdateShow(TreeListNode listNode)
 		{
 			Layer3D layer = GetLayer(listNode);
-			List<int> list = new List<int>();
-			List<int> list2 = new List<int>();
+			List<int> bodyIDs = new List<int>();
+			List<int> remainIDs = new List<int>();
 			for (int i = 0; i < layer.NodeList.Count; i++)
 			{
 				NodeVO nodeVO = GetNodeVO(layer.NodeList[i]);
-				list.Add(nodeVO.Index);
+				bodyIDs.Add(nodeVO.Index);
 				if (!listNode.Checked)
 				{
 					nodeVO.IsLockedHidden = true;
@@ -262,10 +262,10 @@ namespace Jalrirel.VIZDesign.Controls
 			}
 			if (!listNode.Checked)
 			{
-				IVIZZARD.AddLockedHiddenNodes(vizzard, list);
+				IVIZZARD.AddLockedHiddenNodes(vizzard, bodyIDs);
 				return;
 			}
-			IVIZZARD.RemoveLockedHiddenNodes(vizzard, list, list2);
+			IVIZZARD.RemoveLockedHiddenNodes(vizzard, bodyIDs, remainIDs);
 		}
 
 		private void treeListView_AfterCheckNode(object sender, NodeEventArgs e)
@@ -307,7 +307,7 @@ namespace Jalrirel.VIZDesign.Controls
 			{
 				IVIZZARD.EnableRender(vizzard, false);
 				treeListView.AfterCheckNode -= new NodeEventHandler(treeListView_AfterCheckNode);
-				List<int> list = new List<int>();
+				List<int> showIDs = new List<int>();
 				List<int> removeID = new List<int>();
 				for (int i = 0; i < treeListView.Nodes.Count; i++)
 				{
@@ -319,11 +319,11 @@ namespace Jalrirel.VIZDesign.Controls
 						{
 							NodeVO nodeVO = GetNodeVO(layer.NodeList[j]);
 							nodeVO.IsLockedHidden = false;
-							list.Add(nodeVO.Index);
+							showIDs.Add(nodeVO.Index);
 						}
 					}
 				}
-				IVIZZARD.RemoveLockedHiddenNodes(vizzard, list, removeID);
+				IVIZZARD.RemoveLockedHiddenNodes(vizzard, showIDs, removeID);
 				treeListView.AfterCheckNode += new NodeEventHandler(treeListView_AfterCheckNode);
 				IVIZZARD.EnableRender(vizzard, true);
 			}
@@ -339,7 +339,7 @@ namespace Jalrirel.VIZDesign.Controls
 			{
 				IVIZZARD.EnableRender(vizzard, false);
 				treeListView.AfterCheckNode -= new NodeEventHandler(treeListView_AfterCheckNode);
-				List<int> list = new List<int>();
+				List<int> showIDs = new List<int>();
 				List<int> removeID = new List<int>();
 				for (int i = 0; i < treeListView.Selection.Count; i++)
 				{
@@ -351,11 +351,11 @@ namespace Jalrirel.VIZDesign.Controls
 						{
 							NodeVO nodeVO = GetNodeVO(layer.NodeList[j]);
 							nodeVO.IsLockedHidden = false;
-							list.Add(nodeVO.Index);
+							showIDs.Add(nodeVO.Index);
 						}
 					}
 				}
-				IVIZZARD.RemoveLockedHiddenNodes(vizzard, list, removeID);
+				IVIZZARD.RemoveLockedHiddenNodes(vizzard, showIDs, removeID);
 				treeListView.AfterCheckNode += new NodeEventHandler(treeListView_AfterCheckNode);
 				IVIZZARD.EnableRender(vizzard, true);
 			}
@@ -397,7 +397,7 @@ namespace Jalrirel.VIZDesign.Controls
 		}
 
 		/// <summary>
-		/// Flips every row. When flag is true, the row was hidden and is now shown.
+		/// Flips every row. When shown is true, the row was hidden and is now shown.
 		/// </summary>
 		private void tmRevert_Click(object sender, EventArgs e)
 		{
@@ -405,36 +405,36 @@ namespace Jalrirel.VIZDesign.Controls
 			{
 				IVIZZARD.EnableRender(vizzard, false);
 				treeListView.AfterCheckNode -= new NodeEventHandler(treeListView_AfterCheckNode);
-				List<int> list = new List<int>();
-				List<int> list2 = new List<int>();
+				List<int> showIDs = new List<int>();
+				List<int> hideIDs = new List<int>();
 				for (int i = 0; i < treeListView.Nodes.Count; i++)
 				{
 					Layer3D layer = GetLayer(treeListView.Nodes[i]);
-					bool flag = !treeListView.Nodes[i].Checked;
-					treeListView.Nodes[i].Checked = flag;
+					bool shown = !treeListView.Nodes[i].Checked;
+					treeListView.Nodes[i].Checked = shown;
 					for (int j = 0; j < layer.NodeList.Count; j++)
 					{
 						NodeVO nodeVO = GetNodeVO(layer.NodeList[j]);
-						nodeVO.IsLockedHidden = !flag;
-						if (flag)
+						nodeVO.IsLockedHidden = !shown;
+						if (shown)
 						{
-							list.Add(nodeVO.Index);
+							showIDs.Add(nodeVO.Index);
 						}
 						else
 						{
-							list2.Add(nodeVO.Index);
+							hideIDs.Add(nodeVO.Index);
 						}
 					}
 				}
 				// Bodies that become hidden are added first. The same list is then passed as the
 				// second argument when the newly shown bodies are removed.
-				if (list2.Count > 0)
+				if (hideIDs.Count > 0)
 				{
-					IVIZZARD.AddLockedHiddenNodes(vizzard, list2);
+					IVIZZARD.AddLockedHiddenNodes(vizzard, hideIDs);
 				}
-				if (list.Count > 0)
+				if (showIDs.Count > 0)
 				{
-					IVIZZARD.RemoveLockedHiddenNodes(vizzard, list, list2);
+					IVIZZARD.RemoveLockedHiddenNodes(vizzard, showIDs, hideIDs);
 				}
 				treeListView.AfterCheckNode += new NodeEventHandler(treeListView_AfterCheckNode);
 				IVIZZARD.EnableRender(vizzard, true);
@@ -484,33 +484,33 @@ namespace Jalrirel.VIZDesign.Controls
 				{
 					IVIZZARD.DeselectAll(vizzard);
 					Layer3D layer = GetLayer(treeListView.Selection[0]);
-					List<int> list = new List<int>();
+					List<int> selectIDs = new List<int>();
 					for (int i = 0; i < layer.NodeList.Count; i++)
 					{
 						NodeVO nodeVO = GetNodeVO(layer.NodeList[i]);
-						list.Add(nodeVO.Index);
+						selectIDs.Add(nodeVO.Index);
 						LayerMng.ModelTreeCtrl.TreeCtrl.Selection.Add(layer.NodeList[i]);
 					}
 					IVIZZARD.DeselectAll(vizzard);
 					// The selection is replaced, not extended. ShowAutoFit from the current view
 					// option decides whether the view refits to it.
-					IVIZZARD.SetSelectedMulti(vizzard, list.ToArray(), true, false, showAutoFit);
+					IVIZZARD.SetSelectedMulti(vizzard, selectIDs.ToArray(), true, false, showAutoFit);
 				}
 				else
 				{
-					List<int> list2 = new List<int>();
+					List<int> selectIDs = new List<int>();
 					for (int j = 0; j < treeListView.Selection.Count; j++)
 					{
 						Layer3D layer = GetLayer(treeListView.Selection[j]);
 						for (int k = 0; k < layer.NodeList.Count; k++)
 						{
 							NodeVO nodeVO = GetNodeVO(layer.NodeList[k]);
-							list2.Add(nodeVO.Index);
+							selectIDs.Add(nodeVO.Index);
 							LayerMng.ModelTreeCtrl.TreeCtrl.Selection.Add(layer.NodeList[k]);
 						}
 					}
 					IVIZZARD.DeselectAll(vizzard);
-					IVIZZARD.SetSelectedMulti(vizzard, list2.ToArray(), true, false, showAutoFit);
+					IVIZZARD.SetSelectedMulti(vizzard, selectIDs.ToArray(), true, false, showAutoFit);
 					base.Cursor = Cursors.Default;
 				}
 				// Delete is available only while a layer row is selected.
@@ -543,16 +543,16 @@ namespace Jalrirel.VIZDesign.Controls
 
 		private List<NodeVO> GetAllBody(List<TreeListNode> nodes)
 		{
-			List<NodeVO> list = new List<NodeVO>();
+			List<NodeVO> bodies = new List<NodeVO>();
 			foreach (TreeListNode node in nodes)
 			{
 				NodeVO nodeVO = GetNodeVO(node);
 				if (nodeVO != null && nodeVO.NodeType == NodeType.BODY)
 				{
-					list.Add(nodeVO);
+					bodies.Add(nodeVO);
 				}
 			}
-			return list;
+			return bodies;
 		}
 
 		/// <summary>
@@ -561,33 +561,33 @@ namespace Jalrirel.VIZDesign.Controls
 		/// </summary>
 		private List<TreeListNode> GetAllSelectedBodyNode()
 		{
-			List<TreeListNode> list = new List<TreeListNode>();
+			List<TreeListNode> bodyNodes = new List<TreeListNode>();
 			foreach (TreeListNode node in LayerMng.ModelTreeCtrl.TreeCtrl.Selection)
 			{
 				if (GetNodeVO(node) != null)
 				{
-					GetSelectBody(node, list);
+					GetSelectBody(node, bodyNodes);
 				}
 			}
-			return list;
+			return bodyNodes;
 		}
 
 		/// <summary>
 		/// A BODY node is collected as it is and its children are not searched. Any other node is
 		/// searched recursively.
 		/// </summary>
-		private void GetSelectBody(TreeListNode node, List<TreeListNode> list)
+		private void GetSelectBody(TreeListNode node, List<TreeListNode> bodyNodes)
 		{
 			if (GetNodeVO(node).NodeType == NodeType.BODY)
 			{
-				list.Add(node);
+				bodyNodes.Add(node);
 				return;
 			}
-			foreach (TreeListNode node2 in node.Nodes)
+			foreach (TreeListNode childNode in node.Nodes)
 			{
-				if (GetNodeVO(node2) != null)
+				if (GetNodeVO(childNode) != null)
 				{
-					GetSelectBody(node2, list);
+					GetSelectBody(childNode, bodyNodes);
 				}
 			}
 		}
@@ -596,9 +596,9 @@ namespace Jalrirel.VIZDesign.Controls
 		{
 			try
 			{
-				List<TreeListNode> list = GetAllSelectedBodyNode();
+				List<TreeListNode> bodyNodes = GetAllSelectedBodyNode();
 				// A layer needs at least one body, so nothing opens until bodies are selected.
-				if (list.Count == 0)
+				if (bodyNodes.Count == 0)
 				{
 					XtraMessageBox.Show(ResourceManager.GetResource("빌드", "선택된항목이없습니다"), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
@@ -609,47 +609,47 @@ namespace Jalrirel.VIZDesign.Controls
 					{
 						return;
 					}
-					int num = layerForm.GetLayerNum();
-					List<TreeListNode> list2 = new List<TreeListNode>();
+					int layerNumber = layerForm.GetLayerNum();
+					List<TreeListNode> movedNodes = new List<TreeListNode>();
 					// A body belongs to one layer at a time. It is first taken out of every
 					// existing layer, and the nodes that RemoveList returns are the ones it
 					// actually removed.
-					foreach (Layer3D current in LayerMng.Layers)
+					foreach (Layer3D layer in LayerMng.Layers)
 					{
-						List<TreeListNode> collection = current.RemoveList(list);
-						list2.AddRange(collection);
+						List<TreeListNode> collection = layer.RemoveList(bodyNodes);
+						movedNodes.AddRange(collection);
 					}
-					List<int> list3 = new List<int>();
-					List<int> list4 = new List<int>();
-					foreach (TreeListNode current2 in list2)
+					List<int> showIDs = new List<int>();
+					List<int> remainIDs = new List<int>();
+					foreach (TreeListNode movedNode in movedNodes)
 					{
-						NodeVO nodeVO = GetNodeVO(current2);
+						NodeVO nodeVO = GetNodeVO(movedNode);
 						nodeVO.HasLayer = false;
 						nodeVO.LayerIndex = 0;
 						// Bodies that were locked hidden by their old layer are shown again before
 						// they join the new one.
 						if (nodeVO.IsLockedHidden)
 						{
-							list3.Add(nodeVO.Index);
+							showIDs.Add(nodeVO.Index);
 							nodeVO.IsLockedHidden = false;
 						}
 					}
-					if (list3.Count > 0)
+					if (showIDs.Count > 0)
 					{
-						IVIZZARD.RemoveLockedHiddenNodes(vizzard, list3, list4);
+						IVIZZARD.RemoveLockedHiddenNodes(vizzard, showIDs, remainIDs);
 					}
-					List<int> list5 = new List<int>();
-					foreach (TreeListNode current3 in list)
+					List<int> ids = new List<int>();
+					foreach (TreeListNode bodyNode in bodyNodes)
 					{
-						NodeVO nodeVO2 = GetNodeVO(current3);
-						nodeVO2.HasLayer = true;
-						nodeVO2.LayerIndex = num;
+						NodeVO nodeVO = GetNodeVO(bodyNode);
+						nodeVO.HasLayer = true;
+						nodeVO.LayerIndex = layerNumber;
 						// The engine's AddLayer takes body Ids, while the hide and show calls
 						// elsewhere take Index.
-						list5.Add(nodeVO2.Id);
-						LayerMng.Add(current3, nodeVO2);
+						ids.Add(nodeVO.Id);
+						LayerMng.Add(bodyNode, nodeVO);
 					}
-					IVIZZARD.AddLayer(vizzard, num, list5.ToArray());
+					IVIZZARD.AddLayer(vizzard, layerNumber, ids.ToArray());
 					// The rows are rebuilt so that the new layer appears and each check reflects
 					// its first body's hidden state.
 					ReDraw();
