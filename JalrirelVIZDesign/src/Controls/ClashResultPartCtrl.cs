@@ -139,15 +139,15 @@ namespace Jalrirel.VIZDesign.Controls
             InitializeComponent();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void InitClashResultPartCtrl(AxVIZCore3DM ctrl,List<ClashResultVO> list)
+        public void InitClashResultPartCtrl(AxVIZCore3DM ctrl,List<ClashResultVO> results)
         {
             vizzard = ctrl;
-            listPart = list;
+            listPart = results;
             // Position alignment is taken from the first result only. With an empty list, the
             // previous alignment is kept.
-            if(list.Count > 0)
+            if(results.Count > 0)
             {
-                if(list[0].IsFrameLocation)
+                if(results[0].IsFrameLocation)
                 {
                     gcClashTestResultPosX.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
                     gcClashTestResultPosY.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
@@ -181,9 +181,9 @@ namespace Jalrirel.VIZDesign.Controls
             gcClashTestResult.RefreshDataSource();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void SetData(List<ClashResultVO> list)
+        public void SetData(List<ClashResultVO> results)
         {
-            listPart = list;
+            listPart = results;
             gcClashTestResult.DataSource = listPart;
             gcClashTestResult.RefreshDataSource();
         }
@@ -306,8 +306,8 @@ namespace Jalrirel.VIZDesign.Controls
             List<ClashResultVO> deleteList = new List<ClashResultVO>();
             for (int i = 0; i < gvClashTestResult.GetSelectedRows().Length; i++)
             {
-                ClashResultVO value = gvClashTestResult.GetRow(gvClashTestResult.GetSelectedRows()[i]) as ClashResultVO;
-                deleteList.Add((ClashResultVO)value);
+                ClashResultVO selectedResult = gvClashTestResult.GetRow(gvClashTestResult.GetSelectedRows()[i]) as ClashResultVO;
+                deleteList.Add((ClashResultVO)selectedResult);
             }
 
             // Walks the collected rows from last to first and hands each one to the scene by
@@ -347,8 +347,8 @@ namespace Jalrirel.VIZDesign.Controls
                 // indicator.
                 if (e.RowHandle >= 0)
                 {
-                    object value = gidView.GetRow(e.RowHandle);
-                    if (!(value is ClashResultVO))
+                    object row = gidView.GetRow(e.RowHandle);
+                    if (!(row is ClashResultVO))
                     {
                         return;
                     }
@@ -421,27 +421,27 @@ namespace Jalrirel.VIZDesign.Controls
                 // set. Clicks on other cells do nothing here.
                 if (e.Column.FieldName == "IsSnapshot1" && selectedResult.IsSnapshot1)
                 {
-                    Form value = new FrmImageViewer(null, selectedResult.SnapshotPath1);
-                    value.StartPosition = FormStartPosition.CenterScreen;
-                    value.ShowDialog();
+                    Form imageViewer = new FrmImageViewer(null, selectedResult.SnapshotPath1);
+                    imageViewer.StartPosition = FormStartPosition.CenterScreen;
+                    imageViewer.ShowDialog();
                 }
                 else if (e.Column.FieldName == "IsSnapshot2" && selectedResult.IsSnapshot2)
                 {
-                    Form value2 = new FrmImageViewer(null, selectedResult.SnapshotPath2);
-                    value2.StartPosition = FormStartPosition.CenterScreen;
-                    value2.ShowDialog();
+                    Form imageViewer = new FrmImageViewer(null, selectedResult.SnapshotPath2);
+                    imageViewer.StartPosition = FormStartPosition.CenterScreen;
+                    imageViewer.ShowDialog();
                 }
                 else if (e.Column.FieldName == "IsSnapshot3" && selectedResult.IsSnapshot3)
                 {
-                    Form value3 = new FrmImageViewer(null, selectedResult.SnapshotPath3);
-                    value3.StartPosition = FormStartPosition.CenterScreen;
-                    value3.ShowDialog();
+                    Form imageViewer = new FrmImageViewer(null, selectedResult.SnapshotPath3);
+                    imageViewer.StartPosition = FormStartPosition.CenterScreen;
+                    imageViewer.ShowDialog();
                 }
                 else if (e.Column.FieldName == "IsSnapshot4" && selectedResult.IsSnapshot4)
                 {
-                    Form value3 = new FrmImageViewer(null, selectedResult.SnapshotPath4);
-                    value3.StartPosition = FormStartPosition.CenterScreen;
-                    value3.ShowDialog();
+                    Form imageViewer = new FrmImageViewer(null, selectedResult.SnapshotPath4);
+                    imageViewer.StartPosition = FormStartPosition.CenterScreen;
+                    imageViewer.ShowDialog();
                 }
             }
             catch (Exception ex)
@@ -847,13 +847,13 @@ namespace Jalrirel.VIZDesign.Controls
                     string strCommentEdit = string.Empty;
                     for (int i = 0; i < gvClashTestResult.GetSelectedRows().Length; i++)
                     {
-                        ClashResultVO value = gvClashTestResult.GetRow(gvClashTestResult.GetSelectedRows()[i]) as ClashResultVO;
+                        ClashResultVO selectedResult = gvClashTestResult.GetRow(gvClashTestResult.GetSelectedRows()[i]) as ClashResultVO;
                         
-                        strCommentEdit = value.Comment;
+                        strCommentEdit = selectedResult.Comment;
                         if((i+1)<gvClashTestResult.GetSelectedRows().Length)
                         {
-                            ClashResultVO value2 = gvClashTestResult.GetRow(gvClashTestResult.GetSelectedRows()[i + 1]) as ClashResultVO;
-                            if (!value.Comment.ToString().Equals(value2.Comment))
+                            ClashResultVO nextResult = gvClashTestResult.GetRow(gvClashTestResult.GetSelectedRows()[i + 1]) as ClashResultVO;
+                            if (!selectedResult.Comment.ToString().Equals(nextResult.Comment))
                             {
                                 bEqual = false;
                                 break;
@@ -871,8 +871,8 @@ namespace Jalrirel.VIZDesign.Controls
                 }
                 else
                 {
-                    ClashResultVO value = gvClashTestResult.GetRow(gvClashTestResult.GetSelectedRows()[0]) as ClashResultVO;
-                    dialogClashComment = new FrmClashComment(value.Comment);
+                    ClashResultVO selectedResult = gvClashTestResult.GetRow(gvClashTestResult.GetSelectedRows()[0]) as ClashResultVO;
+                    dialogClashComment = new FrmClashComment(selectedResult.Comment);
                 }
                 
                 dialogClashComment.ShowDialog();
@@ -882,9 +882,9 @@ namespace Jalrirel.VIZDesign.Controls
                     // scene. The literal 1 is passed through to the scene call unchanged.
                     for(int i=0;i< gvClashTestResult.GetSelectedRows().Length;i++)
                     {
-                        ClashResultVO value = gvClashTestResult.GetRow(gvClashTestResult.GetSelectedRows()[i]) as ClashResultVO;
-                        value.Comment = dialogClashComment.strComment;
-                        IVIZZARD.SetClashTestResultComment(vizzard, value.TaskID, value.TranslationID, value.ResultID, 1, value.Comment);
+                        ClashResultVO selectedResult = gvClashTestResult.GetRow(gvClashTestResult.GetSelectedRows()[i]) as ClashResultVO;
+                        selectedResult.Comment = dialogClashComment.strComment;
+                        IVIZZARD.SetClashTestResultComment(vizzard, selectedResult.TaskID, selectedResult.TranslationID, selectedResult.ResultID, 1, selectedResult.Comment);
                     }
                 }
 
@@ -905,9 +905,9 @@ namespace Jalrirel.VIZDesign.Controls
                 // right-clicked.
                 for (int i = 0; i < gvClashTestResult.GetSelectedRows().Length; i++)
                 {
-                    ClashResultVO value = gvClashTestResult.GetRow(gvClashTestResult.GetSelectedRows()[i]) as ClashResultVO;
-                    value.Comment = string.Empty;
-                    IVIZZARD.ClearClashTestResultComment(vizzard, value.TaskID, value.TranslationID, value.ResultID,1);
+                    ClashResultVO selectedResult = gvClashTestResult.GetRow(gvClashTestResult.GetSelectedRows()[i]) as ClashResultVO;
+                    selectedResult.Comment = string.Empty;
+                    IVIZZARD.ClearClashTestResultComment(vizzard, selectedResult.TaskID, selectedResult.TranslationID, selectedResult.ResultID,1);
                 }
 
                 gvClashTestResult.RefreshData();
