@@ -218,9 +218,8 @@ namespace Jalrirel.VIZDesign.Controls
                 // made.
                 if (gvClashTestResult.GetSelectedRows().Length != 0)
                 {
-                    ClashResultVO value = gvClashTestResult.GetRow(gvClashTestResult.GetSelectedRows()[0]) as ClashResultVO;
+                    ClashResultVO selectResult = gvClashTestResult.GetRow(gvClashTestResult.GetSelectedRows()[0]) as ClashResultVO;
 
-                    ClashResultVO selectResult = (ClashResultVO)value;
                     if(selectResult == null)
                     {
                         return;
@@ -234,7 +233,7 @@ namespace Jalrirel.VIZDesign.Controls
                     IVIZZARD.SetClashTestResultPointInfo(vizzard, nshow, selectResult.PointX, selectResult.PointY, selectResult.PointZ, 10, 1, Convert.ToSingle(color.A) / 255, Convert.ToSingle(color.R) / 255, Convert.ToSingle(color.G) / 255, Convert.ToSingle(color.B) / 255, selectResult.ShapeType, selectResult.Distance);
                 }
             }
-            catch (Exception System)
+            catch (Exception)
             {
             }
         }
@@ -256,7 +255,7 @@ namespace Jalrirel.VIZDesign.Controls
                 }
                 IVIZZARD.SetClashTestResultPointInfo(vizzard, nshow, fHotPointX, fHotPointY, fHotPointZ, fRadius, 1, Convert.ToSingle(color.A) / 255, Convert.ToSingle(color.R) / 255, Convert.ToSingle(color.G) / 255, Convert.ToSingle(color.B) / 255, ShapeType, fDistance);
             }
-            catch (Exception System)
+            catch (Exception)
             {
             }
         }
@@ -292,7 +291,7 @@ namespace Jalrirel.VIZDesign.Controls
 
                 IVIZZARD.SetClashTestResultPointsInfo(vizzard, nTaskID, nSubID, strResultIds, nPointCount,bshow , fRadius, 1, Convert.ToSingle(color.A) / 255, Convert.ToSingle(color.R) / 255, Convert.ToSingle(color.G) / 255, Convert.ToSingle(color.B) / 255);
             }
-            catch(Exception System)
+            catch(Exception)
             {
 
             }
@@ -307,7 +306,7 @@ namespace Jalrirel.VIZDesign.Controls
             for (int i = 0; i < gvClashTestResult.GetSelectedRows().Length; i++)
             {
                 ClashResultVO selectedResult = gvClashTestResult.GetRow(gvClashTestResult.GetSelectedRows()[i]) as ClashResultVO;
-                deleteList.Add((ClashResultVO)selectedResult);
+                deleteList.Add(selectedResult);
             }
 
             // Walks the collected rows from last to first and hands each one to the scene by
@@ -315,7 +314,7 @@ namespace Jalrirel.VIZDesign.Controls
             // so the grid's selection is read only once, before any deletion runs.
             for (int i = deleteList.Count-1; i>=0; i--)
             {
-                ClashResultVO _selectedResult = (ClashResultVO)deleteList[i];
+                ClashResultVO _selectedResult = deleteList[i];
                 IVIZZARD.DeleteClashTestResultItem(vizzard, _selectedResult.TaskID, _selectedResult.ResultID,_selectedResult.TranslationID);
                 // Each result is removed from the working list once it has been sent, so the list
                 // is empty by the time the loop ends.
@@ -446,7 +445,7 @@ namespace Jalrirel.VIZDesign.Controls
             }
             catch (Exception ex)
             {
-                App.frmMain.ShowException((Exception)ex);
+                App.frmMain.ShowException(ex);
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
