@@ -95,9 +95,9 @@ namespace Jalrirel.VIZDesign
 
         private string GetStringValue(XmlNode node, string AttributeName)
         {
-            XmlNode node2 = node.Attributes.GetNamedItem(AttributeName);
-            if (node2 != null) {
-                return node2.Value;
+            XmlNode attribute = node.Attributes.GetNamedItem(AttributeName);
+            if (attribute != null) {
+                return attribute.Value;
             } else {
                 return string.Empty;
             }
@@ -214,8 +214,8 @@ namespace Jalrirel.VIZDesign
             if (toolbarLocationNode != null && !string.IsNullOrEmpty(toolbarLocationNode.InnerText)) {
                 // The location is stored as the enum's integer. Text that is not a number makes
                 // Convert.ToInt32 throw, and nothing here catches it.
-                int value = Convert.ToInt32(toolbarLocationNode.InnerText);
-                _RMM.ribbon.ToolbarLocation = (RibbonQuickAccessToolbarLocation)value;
+                int toolbarLocation = Convert.ToInt32(toolbarLocationNode.InnerText);
+                _RMM.ribbon.ToolbarLocation = (RibbonQuickAccessToolbarLocation)toolbarLocation;
             }
         }
 
@@ -251,7 +251,7 @@ namespace Jalrirel.VIZDesign
                     XmlNodeList menuItemList = groupNode.ChildNodes;
                     foreach (XmlNode itemNode in menuItemList) {
                         string menuid = GetStringValue(itemNode, "Id");
-                        bool UserVisible2 = GetboolValue(itemNode, "UserVisible");
+                        bool GroupUserVisible = GetboolValue(itemNode, "UserVisible");
                         SHRIbbonPageGroupEntity _mg = null;
                         if (GetboolValue(itemNode, "IsCustom")) {
                             string caption = GetStringValue(itemNode, "Caption");
@@ -265,31 +265,31 @@ namespace Jalrirel.VIZDesign
                         }
 
                         if (_mg != null) {
-                            _mg.UserVisible = UserVisible2;
-                            _mg.Group.Visible = UserVisible2;
+                            _mg.UserVisible = GroupUserVisible;
+                            _mg.Group.Visible = GroupUserVisible;
                             XmlNodeList menuList = itemNode.ChildNodes;
                             foreach (XmlNode menunode in menuList) {
-                                int id3 = GetintValue(menunode, "Id");
-                                bool UserVisible3 = GetboolValue(menunode, "UserVisible");
+                                int itemId = GetintValue(menunode, "Id");
+                                bool ItemUserVisible = GetboolValue(menunode, "UserVisible");
                                 bool isCustom = GetboolValue(menunode, "IsCustom");
                                 SHRibbonMenuEntity me;
-                                if (id3 != -1 && _RMM.dicMenus.ContainsKey(id3)) {
-                                    me = _RMM.dicMenus[id3];
+                                if (itemId != -1 && _RMM.dicMenus.ContainsKey(itemId)) {
+                                    me = _RMM.dicMenus[itemId];
                                     if (!me.CanUse) continue;
                                     // Custom items and items in custom groups get a new link.
                                     // Built-in items in built-in groups already have links, and
                                     // only their visibility is set.
                                     if (me.IsCustom) {
-                                        _mg.Group.ItemLinks.Add(me.item).Visible = UserVisible3;
+                                        _mg.Group.ItemLinks.Add(me.item).Visible = ItemUserVisible;
                                     } else {
                                         if (_mg.IsCustom) {
-                                            _mg.Group.ItemLinks.Add(me.item).Visible = UserVisible3;
+                                            _mg.Group.ItemLinks.Add(me.item).Visible = ItemUserVisible;
                                         } else {
                                             // Every link to this item in the group gets the stored
                                             // visibility, not just the first.
                                             foreach (BarItemLink link in _mg.Group.ItemLinks) {
                                                 if (link.Item == me.item) {
-                                                    link.Visible = UserVisible3;
+                                                    link.Visible = ItemUserVisible;
                                                 }
                                             }
                                         }
@@ -342,30 +342,30 @@ namespace Jalrirel.VIZDesign
             XmlNode pagesNode = root.InsertAfter(pages, root.LastChild);
 
             foreach (RibbonPage page in _RMM.ribbon.Pages) {
-                SHRIbbonPageEntity page1 = (SHRIbbonPageEntity)page.Tag;
-                if (!page1.CanUse) continue;
+                SHRIbbonPageEntity pageEntity = (SHRIbbonPageEntity)page.Tag;
+                if (!pageEntity.CanUse) continue;
                 XmlElement pageElement = doc.CreateElement("Page");
                 XmlNode pageNode = pagesNode.InsertAfter(pageElement, pagesNode.LastChild);
                 // The page's Name is written as Id. Loading looks up built-in pages and groups by
                 // this same name.
-                pageElement.SetAttribute("Id", page1.Name);
-                pageElement.SetAttribute("UserVisible", page1.UserVisible.ToString());
+                pageElement.SetAttribute("Id", pageEntity.Name);
+                pageElement.SetAttribute("UserVisible", pageEntity.UserVisible.ToString());
                 // Caption and IsCustom are written only for custom elements. For built-ins a
                 // missing IsCustom reads as false on load.
-                if (page1.IsCustom) {
-                    pageElement.SetAttribute("IsCustom", page1.IsCustom.ToString());
+                if (pageEntity.IsCustom) {
+                    pageElement.SetAttribute("IsCustom", pageEntity.IsCustom.ToString());
                     pageElement.SetAttribute("Caption", page.Text);
                 }
 
                 foreach (RibbonPageGroup group in page.Groups) {
-                    SHRIbbonPageGroupEntity group1 = (SHRIbbonPageGroupEntity)group.Tag;
-                    if (!group1.CanUse) continue;
+                    SHRIbbonPageGroupEntity groupEntity = (SHRIbbonPageGroupEntity)group.Tag;
+                    if (!groupEntity.CanUse) continue;
                     XmlElement groupElement = doc.CreateElement("MenuGroup");
                     XmlNode groupNode = pageNode.InsertAfter(groupElement, pageNode.LastChild);
-                    groupElement.SetAttribute("Id", group1.Name);
-                    groupElement.SetAttribute("UserVisible", group1.UserVisible.ToString());
-                    if (group1.IsCustom) {
-                        groupElement.SetAttribute("IsCustom", group1.IsCustom.ToString());
+                    groupElement.SetAttribute("Id", groupEntity.Name);
+                    groupElement.SetAttribute("UserVisible", groupEntity.UserVisible.ToString());
+                    if (groupEntity.IsCustom) {
+                        groupElement.SetAttribute("IsCustom", groupEntity.IsCustom.ToString());
                         groupElement.SetAttribute("Caption", group.Text.ToString());
                     }
                     foreach (BarItemLink link in group.ItemLinks) {
@@ -387,48 +387,48 @@ namespace Jalrirel.VIZDesign
 
         private void SaveQuickMenu(XmlDocument doc, XmlNode root)
         {
-            XmlElement percentNode = doc.CreateElement("QuickMenu");
-            XmlNode root2 = root.InsertAfter(percentNode, root.LastChild);
+            XmlElement quickMenu = doc.CreateElement("QuickMenu");
+            XmlNode quickMenuNode = root.InsertAfter(quickMenu, root.LastChild);
 
-            foreach (BarItemLink item in _RMM.ribbon.QuickToolbarItemLinks) {
+            foreach (BarItemLink link in _RMM.ribbon.QuickToolbarItemLinks) {
                 // The element is added before the entity lookup, so an unknown item leaves a
                 // MenuItem with no attributes.
                 XmlElement menu = doc.CreateElement("MenuItem");
-                root2.InsertAfter(menu, root2.LastChild);
-                SHRibbonMenuEntity me = _RMM.GetSHRibbonMenu(item.Item);
+                quickMenuNode.InsertAfter(menu, quickMenuNode.LastChild);
+                SHRibbonMenuEntity me = _RMM.GetSHRibbonMenu(link.Item);
                 if (me != null) {
                     menu.SetAttribute("Id", me.Id.ToString());
-                    menu.SetAttribute("Visible", item.Visible.ToString());
-                    menu.SetAttribute("BeginGroup", item.BeginGroup.ToString());
+                    menu.SetAttribute("Visible", link.Visible.ToString());
+                    menu.SetAttribute("BeginGroup", link.BeginGroup.ToString());
                 }
             }
         }
 
         private void SaveRibbonOptions(XmlDocument doc, XmlNode root)
         {
-            XmlElement elem = doc.CreateElement("Options");
-            XmlNode node = root.InsertAfter(elem, root.LastChild);
+            XmlElement options = doc.CreateElement("Options");
+            XmlNode optionsNode = root.InsertAfter(options, root.LastChild);
 
-            XmlElement elem2 = doc.CreateElement("DrawGroupCaptions");
-            XmlNode node2 = node.InsertAfter(elem2, node.LastChild);
+            XmlElement drawGroupCaptions = doc.CreateElement("DrawGroupCaptions");
+            XmlNode drawGroupCaptionsNode = optionsNode.InsertAfter(drawGroupCaptions, optionsNode.LastChild);
             // Only an explicit False is stored as "false". Default and True both become "true".
             if (_RMM.ribbon.DrawGroupCaptions == DefaultBoolean.False) {
-                node2.InnerText = "false";
+                drawGroupCaptionsNode.InnerText = "false";
             } else {
-                node2.InnerText = "true";
+                drawGroupCaptionsNode.InnerText = "true";
             }
 
             // The active skin of the application-wide default look-and-feel is saved, not one set
             // on the ribbon control.
             string skinname = DevExpress.LookAndFeel.UserLookAndFeel.Default.ActiveSkinName;
-            XmlElement elem3 = doc.CreateElement("SkinName");
-            XmlNode node3 = node.InsertAfter(elem3, node.LastChild);
-            node3.InnerText = skinname;
+            XmlElement skin = doc.CreateElement("SkinName");
+            XmlNode skinNode = optionsNode.InsertAfter(skin, optionsNode.LastChild);
+            skinNode.InnerText = skinname;
 
             int toolbarLocation = (int)_RMM.ribbon.ToolbarLocation;
-            XmlElement elem4 = doc.CreateElement("ToolbarLocation");
-            XmlNode node4 = node.InsertAfter(elem4, node.LastChild);
-            node4.InnerText = toolbarLocation.ToString();
+            XmlElement location = doc.CreateElement("ToolbarLocation");
+            XmlNode locationNode = optionsNode.InsertAfter(location, optionsNode.LastChild);
+            locationNode.InnerText = toolbarLocation.ToString();
         }
 
     }
