@@ -360,43 +360,43 @@ namespace Timeline.Control
             Font font = new Font(base64Tool.Decode("USQg"), 7, FontStyle.Regular);
 
             //시간마커 순서 정렬
-            List<Marker> list = new List<Marker>();
+            List<Marker> markers = new List<Marker>();
             foreach (KeyValuePair<int, Marker> m in dicMarker)
-                list.Add(m.Value);
+                markers.Add(m.Value);
             // Markers are drawn in index order, so later labels overlap earlier ones.
-            list.Sort(new MarkerComparer());
+            markers.Sort(new MarkerComparer());
 
             //시간마커 드로잉
-            for (int i = 0; i < list.Count; i++)
+            for (int i = 0; i < markers.Count; i++)
             {
                 // Markers before the rounded view start or after the view end are skipped. Their
                 // hit rectangles then keep their previous values.
-                if (list[i].StartTime < timeScaler.GetReviseDateTime(timeScaler.ViewStartTime))
+                if (markers[i].StartTime < timeScaler.GetReviseDateTime(timeScaler.ViewStartTime))
                     continue;
-                if (list[i].StartTime > timeScaler.ViewEndTime)
+                if (markers[i].StartTime > timeScaler.ViewEndTime)
                     continue;
 
                 // The marker is centred on its frame cell by adding half a frame width.
-                fx = GetXPosition(list[i].StartTime.Ticks) + GetIndexWidth() / 2;
+                fx = GetXPosition(markers[i].StartTime.Ticks) + GetIndexWidth() / 2;
                 SizeF sizef = new SizeF();
-                string str2 = list[i].Title;
-                sizef = g.MeasureString(str2, font);
+                string title = markers[i].Title;
+                sizef = g.MeasureString(title, font);
                 float xpos = fx + 7;
 
                 // This blanks a strip behind the label so that earlier labels do not show through.
                 g.FillRectangle(s, fx - 5, 1f, sizef.Width, m_ViewMarkerHeight - 3);
 
                 fy = m_ViewCurrentStartHeight + 4;
-                if (list[i].IsSelect)
-                    g.DrawString(str2, font, MarkerSelectTextBrush, xpos, fy);
+                if (markers[i].IsSelect)
+                    g.DrawString(title, font, MarkerSelectTextBrush, xpos, fy);
                 else
-                    g.DrawString(str2, font, MarkerTextBrush, xpos, fy);
+                    g.DrawString(title, font, MarkerTextBrush, xpos, fy);
 
                 //마우스 이벤트 검색을 위한 좌표 리스트화
                 float _height = (m_ViewMarkerHeight - 2);
                 // The label rectangle stored here is what ContainsMarkerString tests mouse X
                 // against.
-                list[i].SetStringRect(xpos, fy, sizef.Width, _height);
+                markers[i].SetStringRect(xpos, fy, sizef.Width, _height);
 
                 //세모 그리기
                 markerPen = new Pen(MarkerPolygonColor);
@@ -405,7 +405,7 @@ namespace Timeline.Control
                 optr[1] = new PointF(fx + 5, m_ViewCurrentEndHeight - 18);
                 optr[2] = new PointF(fx, m_ViewCurrentEndHeight - 8);
 
-                if (list[i].IsSelect)
+                if (markers[i].IsSelect)
                 {
                     markerPen = new Pen(MarkerSelectPolygonColor);
                     g.DrawPolygon(markerPen, optr);
@@ -416,7 +416,7 @@ namespace Timeline.Control
                 }
 
                 //마우스 이벤트 검색을 위한 좌표 생성
-                list[i].SetTriangleRect(fx - 5, m_ViewCurrentEndHeight - 18, 10, 10);
+                markers[i].SetTriangleRect(fx - 5, m_ViewCurrentEndHeight - 18, 10, 10);
             }
 
             //선택된 시간 마커
@@ -430,15 +430,15 @@ namespace Timeline.Control
 
                 fx = GetXPosition(SelectMarker.StartTime.Ticks) + GetIndexWidth() / 2;
                 SizeF sizef = new SizeF();
-                string str = SelectMarker.Title;
-                sizef = g.MeasureString(str, font);
+                string title = SelectMarker.Title;
+                sizef = g.MeasureString(title, font);
                 float xpos = fx + 7;
 
                 g.FillRectangle(s, fx - 5, 1f, sizef.Width, m_ViewMarkerHeight - 3);
 
                 fy = m_ViewCurrentStartHeight + 4;
 
-                g.DrawString(str, font, MarkerTextBrush, xpos, fy);
+                g.DrawString(title, font, MarkerTextBrush, xpos, fy);
 
                 //마우스 이벤트 검색을 위한 좌표 리스트화
                 float _height = (m_ViewMarkerHeight - 2);
@@ -484,7 +484,7 @@ namespace Timeline.Control
         ///AddMarker Method
         ///</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void AddMarker(String str)
+        public void AddMarker(String title)
         {
             // Only one marker can exist per frame index. Adding at an occupied index does nothing.
             if (dicMarker.ContainsKey(timeScaler.MarkerIndex))
@@ -493,7 +493,7 @@ namespace Timeline.Control
             Marker marker = new Marker();
             marker.Index = timeScaler.MarkerIndex;
             marker.StartTime = new DateTime(GetIndexStartTick(marker.Index));
-            marker.Title = str;
+            marker.Title = title;
             // The core key is created at the frame's start time in seconds, and its ID is kept for
             // later core calls.
             marker.ID = IVIZZARD.CreateMakerAniKey(eXmockup, GetCoreTime(marker.StartTime.Ticks), marker.Title);
@@ -504,10 +504,10 @@ namespace Timeline.Control
         ///EditMarker Method
         ///</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void EditMarker(String str)
+        public void EditMarker(String title)
         {
             if (dicMarker.ContainsKey(timeScaler.MarkerIndex))
-                dicMarker[timeScaler.MarkerIndex].Title = str;
+                dicMarker[timeScaler.MarkerIndex].Title = title;
         }//end void EditMarker()
 
         ///<summary>
@@ -2743,22 +2743,22 @@ namespace Timeline.Control
                 {
                     g.DrawLine(scalePen, new PointF(fx, m_ViewCurrentStartHeight), new PointF(fx, m_ViewCurrentEndHeight - 1));
                     SizeF sizef = new SizeF();
-                    string str = timeScaler.GetTimeString(st[i]);
-                    sizef = g.MeasureString(str, font);
+                    string timeText = timeScaler.GetTimeString(st[i]);
+                    sizef = g.MeasureString(timeText, font);
                     float xpos = 0f;
                     if (interval != 0)
                         xpos = fx + interval / 2 - sizef.Width / 2;
                     else
                         xpos = fx + 3;
-                    g.DrawString(str, font, Brushes.Black, xpos, fy - 5);
+                    g.DrawString(timeText, font, Brushes.Black, xpos, fy - 5);
                 }
                 else
                 {
                     g.DrawLine(scalePen, new PointF(fx, fy), new PointF(fx, m_ViewCurrentEndHeight - 1));
-                    string str = timeScaler.GetTimeString(st[i]);
-                    g.MeasureString(str, font);
+                    string timeText = timeScaler.GetTimeString(st[i]);
+                    g.MeasureString(timeText, font);
                     float xpos = fx + 3;
-                    g.DrawString(str, font, Brushes.Black, xpos, fy - 10);
+                    g.DrawString(timeText, font, Brushes.Black, xpos, fy - 10);
                 }
             }
         }//end void RenderTimeScaler()
