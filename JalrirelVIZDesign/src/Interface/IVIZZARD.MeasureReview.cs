@@ -646,8 +646,8 @@ namespace Jalrirel.VIZDesign.Interface
         {
             // Returns the ID that the control gives back for the new comment, cast from uint to
             // int.
-            uint widthedText = ctrl.AddMarkupComment(((uint)ReViewID), Descirption, Author);
-            return (int)widthedText;
+            uint newCommentID = ctrl.AddMarkupComment(((uint)ReViewID), Descirption, Author);
+            return (int)newCommentID;
         }
         /// <summary>
         /// 리뷰항목에 탑재된 해당 Comment를 삭제
