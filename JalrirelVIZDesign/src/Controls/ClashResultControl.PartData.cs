@@ -418,23 +418,23 @@ namespace Jalrirel.VIZDesign.Controls
         private ClashResultVO GetChildPartData(ClashResultVO assembly)
         {
             ClashResultVO vo = new ClashResultVO();
-            float num = 0f;
+            float maxDistance = 0f;
             // Picks the part with the largest absolute Distance, and the strict comparison keeps
             // the earlier part on a tie. For example, distances -3.0, 2.5 and 3.0 give 3.0, 2.5
             // and 3.0, so the part at index 0 is chosen. An empty listPart returns the new, empty
             // ClashResultVO made above.
             for (int i = 0; i < assembly.listPart.Count; i++)
             {
-                ClashResultVO vo2 = assembly.listPart[i];
+                ClashResultVO part = assembly.listPart[i];
                 if (i == 0)
                 {
-                    num = Math.Abs(vo2.Distance);
-                    vo = vo2;
+                    maxDistance = Math.Abs(part.Distance);
+                    vo = part;
                 }
-                else if (num < Math.Abs(vo2.Distance))
+                else if (maxDistance < Math.Abs(part.Distance))
                 {
-                    num = Math.Abs(vo2.Distance);
-                    vo = vo2;
+                    maxDistance = Math.Abs(part.Distance);
+                    vo = part;
                 }
             }
             return vo;
@@ -491,10 +491,10 @@ namespace Jalrirel.VIZDesign.Controls
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void RefreshCountData()
         {
-            List<ClashResultVO> list = this.gcClashTestResult.DataSource as List<ClashResultVO>;
+            List<ClashResultVO> results = this.gcClashTestResult.DataSource as List<ClashResultVO>;
             // All is the count of the whole data source, not only the rows left by the grid
             // filter.
-            this.All = list.Count;
+            this.All = results.Count;
             this.a = 0;
             this.b = 0;
             this.c = 0;
@@ -505,7 +505,7 @@ namespace Jalrirel.VIZDesign.Controls
             // give All 10, nExcept 2 and All - nExcept 8.
             for (int i = 0; i < this.All; i++)
             {
-                ClashResultVO vo = list[i];
+                ClashResultVO vo = results[i];
                 if (vo.ResultType == ClashResultType.근접)
                 {
                     this.a++;
@@ -537,23 +537,23 @@ namespace Jalrirel.VIZDesign.Controls
                 // as one for a label whose handle is not yet created, ends in the empty catch
                 // below.
                 this.lbResult.Invoke(new EventHandler(delegate (object sender, EventArgs e) {
-                    string text = string.Empty;
+                    string summary = string.Empty;
                     if (Configuration.ClashTestResultExportFormat == CLASHTESTRESULTEXPORT_FORMAT.PDF)
                     {
                         // The three formats pass the same thirteen arguments in the same order,
                         // and each format string refers to them by position. An export format
                         // outside these three leaves text empty.
-                        text = string.Format(k0Z3Dpjw7F(0x2949c) + k0Z3Dpjw7F(0x294ec) + k0Z3Dpjw7F(0x294ee) + k0Z3Dpjw7F(0x29526) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x2953c) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x2954e) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x2953c) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29562) + k0Z3Dpjw7F(0x2956e) + k0Z3Dpjw7F(0x29576) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29578) + k0Z3Dpjw7F(0x2956e) + k0Z3Dpjw7F(0x29576) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29586) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29594) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29562) + k0Z3Dpjw7F(0x2956e) + k0Z3Dpjw7F(0x29576) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x295a2) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x295a6) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29578) + k0Z3Dpjw7F(0x2956e) + k0Z3Dpjw7F(0x29576) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x295ac) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x295ae) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29598), new object[] { CLASHTESTTYPE.SINGLE.GetDescription(), MainForm.ClashTestTaskID, Configuration.ClashTestResultName, Configuration.ClashTestResultCreater, Configuration.ClashTestResultAffiliation, DateTime.Now, (Configuration.ClashTestResultElements == CLASHRESULTELEMENTS_TYPE.PART) ? UITextManage.GetStringTable(0x51E) : UITextManage.GetStringTable(0x51F), this.All, nExcept, this.All - nExcept, this.a, this.b, this.c });
+                        summary = string.Format(k0Z3Dpjw7F(0x2949c) + k0Z3Dpjw7F(0x294ec) + k0Z3Dpjw7F(0x294ee) + k0Z3Dpjw7F(0x29526) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x2953c) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x2954e) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x2953c) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29562) + k0Z3Dpjw7F(0x2956e) + k0Z3Dpjw7F(0x29576) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29578) + k0Z3Dpjw7F(0x2956e) + k0Z3Dpjw7F(0x29576) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29586) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29594) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29562) + k0Z3Dpjw7F(0x2956e) + k0Z3Dpjw7F(0x29576) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x295a2) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x295a6) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29578) + k0Z3Dpjw7F(0x2956e) + k0Z3Dpjw7F(0x29576) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x295ac) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x295ae) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29598), new object[] { CLASHTESTTYPE.SINGLE.GetDescription(), MainForm.ClashTestTaskID, Configuration.ClashTestResultName, Configuration.ClashTestResultCreater, Configuration.ClashTestResultAffiliation, DateTime.Now, (Configuration.ClashTestResultElements == CLASHRESULTELEMENTS_TYPE.PART) ? UITextManage.GetStringTable(0x51E) : UITextManage.GetStringTable(0x51F), this.All, nExcept, this.All - nExcept, this.a, this.b, this.c });
                     }
                     else if (Configuration.ClashTestResultExportFormat == CLASHTESTRESULTEXPORT_FORMAT.CSV_NO_OBJECT_INFO)
                     {
-                        text = string.Format(k0Z3Dpjw7F(0x2949c) + k0Z3Dpjw7F(0x294ec) + k0Z3Dpjw7F(0x294ee) + k0Z3Dpjw7F(0x29526) + k0Z3Dpjw7F(0x2963a) + k0Z3Dpjw7F(0x2964c) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x2954e) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x2953c) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29562) + k0Z3Dpjw7F(0x2956e) + k0Z3Dpjw7F(0x29576) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29578) + k0Z3Dpjw7F(0x2956e) + k0Z3Dpjw7F(0x29576) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29586) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29594) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29562) + k0Z3Dpjw7F(0x2956e) + k0Z3Dpjw7F(0x29576) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x295a2) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x295a6) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29578) + k0Z3Dpjw7F(0x2956e) + k0Z3Dpjw7F(0x29576) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x295ac) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x295ae) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29598), new object[] { CLASHTESTTYPE.SINGLE.GetDescription(), MainForm.ClashTestTaskID, Configuration.ClashTestResultName, Configuration.ClashTestResultCreater, Configuration.ClashTestResultAffiliation, DateTime.Now, (Configuration.ClashTestResultElements == CLASHRESULTELEMENTS_TYPE.PART) ? UITextManage.GetStringTable(0x51E) : UITextManage.GetStringTable(0x51F), this.All, nExcept, this.All - nExcept, this.a, this.b, this.c });
+                        summary = string.Format(k0Z3Dpjw7F(0x2949c) + k0Z3Dpjw7F(0x294ec) + k0Z3Dpjw7F(0x294ee) + k0Z3Dpjw7F(0x29526) + k0Z3Dpjw7F(0x2963a) + k0Z3Dpjw7F(0x2964c) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x2954e) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x2953c) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29562) + k0Z3Dpjw7F(0x2956e) + k0Z3Dpjw7F(0x29576) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29578) + k0Z3Dpjw7F(0x2956e) + k0Z3Dpjw7F(0x29576) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29586) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29594) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29562) + k0Z3Dpjw7F(0x2956e) + k0Z3Dpjw7F(0x29576) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x295a2) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x295a6) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29578) + k0Z3Dpjw7F(0x2956e) + k0Z3Dpjw7F(0x29576) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x295ac) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x295ae) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29598), new object[] { CLASHTESTTYPE.SINGLE.GetDescription(), MainForm.ClashTestTaskID, Configuration.ClashTestResultName, Configuration.ClashTestResultCreater, Configuration.ClashTestResultAffiliation, DateTime.Now, (Configuration.ClashTestResultElements == CLASHRESULTELEMENTS_TYPE.PART) ? UITextManage.GetStringTable(0x51E) : UITextManage.GetStringTable(0x51F), this.All, nExcept, this.All - nExcept, this.a, this.b, this.c });
                     }
                     else if (Configuration.ClashTestResultExportFormat == CLASHTESTRESULTEXPORT_FORMAT.CSV_NO_IMAGE)
                     {
-                        text = string.Format(k0Z3Dpjw7F(0x2949c) + k0Z3Dpjw7F(0x294ec) + k0Z3Dpjw7F(0x294ee) + k0Z3Dpjw7F(0x29526) + k0Z3Dpjw7F(0x2963a) + k0Z3Dpjw7F(0x2964c) + k0Z3Dpjw7F(0x29654) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x2953c) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x2954e) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x2953c) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29562) + k0Z3Dpjw7F(0x2956e) + k0Z3Dpjw7F(0x29576) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29678) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29594) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29678) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29586) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29562) + k0Z3Dpjw7F(0x2956e) + k0Z3Dpjw7F(0x29576) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x295a2) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x295a6) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29578) + k0Z3Dpjw7F(0x2956e) + k0Z3Dpjw7F(0x29576) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x295ac) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x295ae) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29598), new object[] { CLASHTESTTYPE.SINGLE.GetDescription(), MainForm.ClashTestTaskID, Configuration.ClashTestResultName, Configuration.ClashTestResultCreater, Configuration.ClashTestResultAffiliation, DateTime.Now, (Configuration.ClashTestResultElements == CLASHRESULTELEMENTS_TYPE.PART) ? UITextManage.GetStringTable(0x51E) : UITextManage.GetStringTable(0x51F), this.All, nExcept, this.All - nExcept, this.a, this.b, this.c });
+                        summary = string.Format(k0Z3Dpjw7F(0x2949c) + k0Z3Dpjw7F(0x294ec) + k0Z3Dpjw7F(0x294ee) + k0Z3Dpjw7F(0x29526) + k0Z3Dpjw7F(0x2963a) + k0Z3Dpjw7F(0x2964c) + k0Z3Dpjw7F(0x29654) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x2953c) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x2954e) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x2953c) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29562) + k0Z3Dpjw7F(0x2956e) + k0Z3Dpjw7F(0x29576) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29678) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29594) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29678) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29586) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29562) + k0Z3Dpjw7F(0x2956e) + k0Z3Dpjw7F(0x29576) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x295a2) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x295a6) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x29578) + k0Z3Dpjw7F(0x2956e) + k0Z3Dpjw7F(0x29576) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x295ac) + k0Z3Dpjw7F(0x29530) + k0Z3Dpjw7F(0x295ae) + k0Z3Dpjw7F(0x29556) + k0Z3Dpjw7F(0x29598), new object[] { CLASHTESTTYPE.SINGLE.GetDescription(), MainForm.ClashTestTaskID, Configuration.ClashTestResultName, Configuration.ClashTestResultCreater, Configuration.ClashTestResultAffiliation, DateTime.Now, (Configuration.ClashTestResultElements == CLASHRESULTELEMENTS_TYPE.PART) ? UITextManage.GetStringTable(0x51E) : UITextManage.GetStringTable(0x51F), this.All, nExcept, this.All - nExcept, this.a, this.b, this.c });
                     }
-                    this.lbResult.Text = text;
+                    this.lbResult.Text = summary;
                 }));
             }
             catch (Exception)
