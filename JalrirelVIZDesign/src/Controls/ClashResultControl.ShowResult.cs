@@ -57,7 +57,7 @@ namespace Jalrirel.VIZDesign.Controls
 		/// until done. The title is therefore always set before the grid is rebound. Invoke throws
 		/// if the control's handle has not been created yet.
 		/// </summary>
-		private void ShowClashResult(List<ClashResultVO> list, string title, bool bAssembly)
+		private void ShowClashResult(List<ClashResultVO> results, string title, bool bAssembly)
 		{
 			((System.Windows.Forms.Control)lbResult).Invoke((Delegate)(EventHandler)delegate
 			{
@@ -67,11 +67,11 @@ namespace Jalrirel.VIZDesign.Controls
 			{
 				gcClashTestResultStatus.FieldName = "Common.ClashTestStatus";
 				// An empty list leaves the alignment from the previous call in place.
-				if (list.Count != 0)
+				if (results.Count != 0)
 				{
 					// Only the first item decides alignment for all three position columns, so a
 					// list mixing frame and plain locations is aligned by its first entry.
-					if (list[0].IsFrameLocation)
+					if (results[0].IsFrameLocation)
 					{
 						gcClashTestResultPosX.AppearanceCell.TextOptions.HAlignment = HorzAlignment.Near;
 						gcClashTestResultPosY.AppearanceCell.TextOptions.HAlignment = HorzAlignment.Near;
@@ -89,24 +89,24 @@ namespace Jalrirel.VIZDesign.Controls
 			{
 				if (bAssembly)
 				{
-					foreach (ClashResultVO item in list)
+					foreach (ClashResultVO result in results)
 					{
 						// Display strings are filled in before binding in both branches. In the
 						// assembly branch they are written to the input items ahead of the mapping
 						// call.
-						item.ResultFlagString = GetStrClashResultFlag(item.ResultFlag);
-						item.ResultTypeString = GetStrClashResultType(item.ResultType);
+						result.ResultFlagString = GetStrClashResultFlag(result.ResultFlag);
+						result.ResultTypeString = GetStrClashResultType(result.ResultType);
 					}
-					gcClashTestResult.DataSource = ClashDataAssemblyMapping(list);
+					gcClashTestResult.DataSource = ClashDataAssemblyMapping(results);
 				}
 				else
 				{
-					foreach (ClashResultVO item2 in list)
+					foreach (ClashResultVO result in results)
 					{
-						item2.ResultFlagString = GetStrClashResultFlag(item2.ResultFlag);
-						item2.ResultTypeString = GetStrClashResultType(item2.ResultType);
+						result.ResultFlagString = GetStrClashResultFlag(result.ResultFlag);
+						result.ResultTypeString = GetStrClashResultType(result.ResultType);
 					}
-					gcClashTestResult.DataSource = list;
+					gcClashTestResult.DataSource = results;
 				}
 				InitControl(bAssembly);
 				SetColumnFilterInfo();
@@ -150,7 +150,7 @@ namespace Jalrirel.VIZDesign.Controls
 			});
 		}
 
-		private void ShowResultCount(List<ClashResultVO> list, int nExcept)
+		private void ShowResultCount(List<ClashResultVO> results, int nExcept)
 		{
 			((System.Windows.Forms.Control)lbResult).Invoke((Delegate)(EventHandler)delegate
 			{
@@ -158,16 +158,16 @@ namespace Jalrirel.VIZDesign.Controls
 				// count, then the exclusion count only when it is non-zero.
 				if (nExcept == 0)
 				{
-					((System.Windows.Forms.Control)lbResult).Text = string.Format("Dialog.ClashResult.Lb.Result", strTitle, a, b, c, list.Count, clashTaskVO.ResultList.Count, ResourceManager.GetResource(string.Intern("Common.FilteringCount"), "Common.FilteringCount"), ResourceManager.GetResource(string.Intern("Common.ClashGrouping"), "Common.ClashGrouping"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping1"), "Dialog.ClashResult.Rdo.AfterGrouping1"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping2"), "Dialog.ClashResult.Rdo.AfterGrouping2"));
+					((System.Windows.Forms.Control)lbResult).Text = string.Format("Dialog.ClashResult.Lb.Result", strTitle, a, b, c, results.Count, clashTaskVO.ResultList.Count, ResourceManager.GetResource(string.Intern("Common.FilteringCount"), "Common.FilteringCount"), ResourceManager.GetResource(string.Intern("Common.ClashGrouping"), "Common.ClashGrouping"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping1"), "Dialog.ClashResult.Rdo.AfterGrouping1"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping2"), "Dialog.ClashResult.Rdo.AfterGrouping2"));
 				}
 				else
 				{
-					((System.Windows.Forms.Control)lbResult).Text = string.Format("Dialog.ClashResult.Lb.Result1", strTitle, a, b, c, list.Count, clashTaskVO.ResultList.Count, nExcept, ResourceManager.GetResource(string.Intern("Common.FilteringCount"), "Common.FilteringCount"), ResourceManager.GetResource(string.Intern("Common.ClashGrouping"), "Common.ClashGrouping"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping1"), "Dialog.ClashResult.Rdo.AfterGrouping1"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping2"), "Dialog.ClashResult.Rdo.AfterGrouping2"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.ExceptView1"), "DIALOG_CLASH_RESULT_RDO_EXCEPT_VIEW1"));
+					((System.Windows.Forms.Control)lbResult).Text = string.Format("Dialog.ClashResult.Lb.Result1", strTitle, a, b, c, results.Count, clashTaskVO.ResultList.Count, nExcept, ResourceManager.GetResource(string.Intern("Common.FilteringCount"), "Common.FilteringCount"), ResourceManager.GetResource(string.Intern("Common.ClashGrouping"), "Common.ClashGrouping"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping1"), "Dialog.ClashResult.Rdo.AfterGrouping1"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping2"), "Dialog.ClashResult.Rdo.AfterGrouping2"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.ExceptView1"), "DIALOG_CLASH_RESULT_RDO_EXCEPT_VIEW1"));
 				}
 			});
 		}
 
-		private void ShowFilteredResultCount(List<ClashResultVO> list, int nExcept)
+		private void ShowFilteredResultCount(List<ClashResultVO> results, int nExcept)
 		{
 			((System.Windows.Forms.Control)lbResult).Invoke((Delegate)(EventHandler)delegate
 			{
@@ -175,10 +175,10 @@ namespace Jalrirel.VIZDesign.Controls
 				// nExcept is non-zero.
 				if (nExcept == 0)
 				{
-					((System.Windows.Forms.Control)lbResult).Text = string.Format("Dialog.ClashResult.Lb.Result", strTitle, a, b, c, list.Count, clashTaskVO.ResultList.Count, ResourceManager.GetResource(string.Intern("Common.FilteringCount"), "Common.FilteringCount"), ResourceManager.GetResource(string.Intern("Common.ClashGrouping"), "Common.ClashGrouping"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping1"), "Dialog.ClashResult.Rdo.AfterGrouping1"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping2"), "Dialog.ClashResult.Rdo.AfterGrouping2"));
+					((System.Windows.Forms.Control)lbResult).Text = string.Format("Dialog.ClashResult.Lb.Result", strTitle, a, b, c, results.Count, clashTaskVO.ResultList.Count, ResourceManager.GetResource(string.Intern("Common.FilteringCount"), "Common.FilteringCount"), ResourceManager.GetResource(string.Intern("Common.ClashGrouping"), "Common.ClashGrouping"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping1"), "Dialog.ClashResult.Rdo.AfterGrouping1"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping2"), "Dialog.ClashResult.Rdo.AfterGrouping2"));
 					return;
 				}
-				((System.Windows.Forms.Control)lbResult).Text = string.Format("Dialog.ClashResult.Lb.Result1", strTitle, a, b, c, list.Count, clashTaskVO.ResultList.Count, nExcept, ResourceManager.GetResource(string.Intern("Common.FilteringCount"), "Common.FilteringCount"), ResourceManager.GetResource(string.Intern("Common.ClashGrouping"), "Common.ClashGrouping"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping1"), "Dialog.ClashResult.Rdo.AfterGrouping1"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping2"), "Dialog.ClashResult.Rdo.AfterGrouping2"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.ExceptView1"), "DIALOG_CLASH_RESULT_RDO_EXCEPT_VIEW1"));
+				((System.Windows.Forms.Control)lbResult).Text = string.Format("Dialog.ClashResult.Lb.Result1", strTitle, a, b, c, results.Count, clashTaskVO.ResultList.Count, nExcept, ResourceManager.GetResource(string.Intern("Common.FilteringCount"), "Common.FilteringCount"), ResourceManager.GetResource(string.Intern("Common.ClashGrouping"), "Common.ClashGrouping"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping1"), "Dialog.ClashResult.Rdo.AfterGrouping1"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping2"), "Dialog.ClashResult.Rdo.AfterGrouping2"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.ExceptView1"), "DIALOG_CLASH_RESULT_RDO_EXCEPT_VIEW1"));
 			});
 		}
 
