@@ -149,18 +149,18 @@ namespace Jalrirel.VIZDesign.Controls
         /// each child. The scan covers the whole list at every level, so the cost grows with items
         /// times depth.
         /// </summary>
-        void Binding(TreeListNode node, List<ReviewVO> item)
+        void Binding(TreeListNode node, List<ReviewVO> items)
         {
             ReviewVO itemObj = GetReviewVO(node);
 
-            for (int i = 0; i < item.Count; i++)
+            for (int i = 0; i < items.Count; i++)
             {
-                if (itemObj.ID == item[i].ParentID)
+                if (itemObj.ID == items[i].ParentID)
                 {
-                    TreeListNode newNode = NewNode(node, item[i]);
+                    TreeListNode newNode = NewNode(node, items[i]);
                     if (newNode != null)
                     {
-                        Binding(newNode, item);
+                        Binding(newNode, items);
                     }
                 }
             }
@@ -168,11 +168,11 @@ namespace Jalrirel.VIZDesign.Controls
 
         TreeListNode NewNode(TreeListNode ParentNode, ReviewVO item)
         {
-            string text = string.Empty;
+            string caption = string.Empty;
 
             if (!string.IsNullOrEmpty(item.Title))
             {
-                text = item.Title.Replace("\r\n", " ");
+                caption = item.Title.Replace("\r\n", " ");
             }
             else if (item.Review_Kind == VIZMConnector.Review_Kind.RK_SURFACE_NOTE)
             {
@@ -180,10 +180,10 @@ namespace Jalrirel.VIZDesign.Controls
                 // extended style is off.
                 SCRMCAD3D_REVIEW_EXT_STYLE_1 extStyle = null;
                 extStyle = IVIZZARD.GetReviewItemExtStyle(this.vizzard, item.ID);
-                text = extStyle.UseExtStyle ? extStyle.RoundText : string.Empty;
+                caption = extStyle.UseExtStyle ? extStyle.RoundText : string.Empty;
             }
 
-            TreeListNode node = treeListView.AppendNode(new object[] { text }, ParentNode, item);
+            TreeListNode node = treeListView.AppendNode(new object[] { caption }, ParentNode, item);
             node.Checked = item.Show;
             node.Selected = item.Select;
 
@@ -723,16 +723,16 @@ namespace Jalrirel.VIZDesign.Controls
             if (m_BeforeReviewSequence.Count < 1)
                 return;
 
-            var list = new List<int>();
+            var newSequence = new List<int>();
 
             var allNodes = this.treeListView.GetNodeList();
             for (var i = 0; i < allNodes.Count; i++)
             {
                 ReviewVO review = this.GetReviewVO(allNodes[i]);
-                list.Add(review.ID);
+                newSequence.Add(review.ID);
             }
 
-            IVIZZARD.OrderReview(this.vizzard, m_BeforeReviewSequence.ToArray(), list.ToArray(), list.Count);
+            IVIZZARD.OrderReview(this.vizzard, m_BeforeReviewSequence.ToArray(), newSequence.ToArray(), newSequence.Count);
             // Clear
             this.m_BeforeReviewSequence.Clear();
         }
