@@ -22,12 +22,12 @@ namespace Jalrirel.VIZDesign.Controls
 
 		private void ClearGroupControl1Text(object sender, System.EventArgs e)
 		{
-			((System.Windows.Forms.Control)groupControl1).Text = "";
+			groupControl1.Text = "";
 		}
 
 		private void ClearGroupControl2Text(object sender, System.EventArgs e)
 		{
-			((System.Windows.Forms.Control)groupControl2).Text = "";
+			groupControl2.Text = "";
 		}
 
 		/// <summary>
@@ -49,7 +49,7 @@ namespace Jalrirel.VIZDesign.Controls
 		/// </summary>
 		private void ApplyClashResultFilter(object sender, System.EventArgs e)
 		{
-			((DevExpress.XtraGrid.Views.Base.ColumnView)gvClashTestResult).ActiveFilterString = Configuration.ClashResultFilterString1;
+			gvClashTestResult.ActiveFilterString = Configuration.ClashResultFilterString1;
 		}
 
 		/// <summary>
@@ -59,11 +59,11 @@ namespace Jalrirel.VIZDesign.Controls
 		/// </summary>
 		private void ShowClashResult(List<ClashResultVO> results, string title, bool bAssembly)
 		{
-			((System.Windows.Forms.Control)lbResult).Invoke((Delegate)(EventHandler)delegate
+			lbResult.Invoke((EventHandler)delegate
 			{
-				((System.Windows.Forms.Control)lbResult).Text = title;
+				lbResult.Text = title;
 			});
-			((System.Windows.Forms.Control)gcClashTestResult).Invoke((Delegate)(EventHandler)delegate
+			gcClashTestResult.Invoke((EventHandler)delegate
 			{
 				gcClashTestResultStatus.FieldName = "Common.ClashTestStatus";
 				// An empty list leaves the alignment from the previous call in place.
@@ -85,7 +85,7 @@ namespace Jalrirel.VIZDesign.Controls
 					}
 				}
 			});
-			((System.Windows.Forms.Control)gcClashTestResult).Invoke((Delegate)(EventHandler)delegate
+			gcClashTestResult.Invoke((EventHandler)delegate
 			{
 				if (bAssembly)
 				{
@@ -110,75 +110,75 @@ namespace Jalrirel.VIZDesign.Controls
 				}
 				InitControl(bAssembly);
 				SetColumnFilterInfo();
-				((DevExpress.XtraGrid.Views.Base.ColumnView)gvClashTestResult).FocusedRowChanged += gridView1_FocusedRowChanged;
+				gvClashTestResult.FocusedRowChanged += gridView1_FocusedRowChanged;
 				gcClashTestResult.RefreshDataSource();
 				// With no rows, the current selection and focus are left as they are.
 				if (GetGridCount() > 0)
 				{
-					((DevExpress.XtraGrid.Views.Base.ColumnView)gvClashTestResult).ClearSelection();
+					gvClashTestResult.ClearSelection();
 					// Resetting focus to -1 first makes the next assignment a real change even
 					// when row 0 was already focused, so FocusedRowChanged still fires for the
 					// first row.
-					if (((DevExpress.XtraGrid.Views.Base.ColumnView)gvClashTestResult).FocusedRowHandle <= 0)
+					if (gvClashTestResult.FocusedRowHandle <= 0)
 					{
-						((DevExpress.XtraGrid.Views.Base.ColumnView)gvClashTestResult).FocusedRowHandle = -1;
+						gvClashTestResult.FocusedRowHandle = -1;
 					}
 					// GetVisibleRowHandle(0) gives the first row in the view's current sort and
 					// filter order, which need not be list[0].
-					int visibleRowHandle = ((DevExpress.XtraGrid.Views.Base.ColumnView)gvClashTestResult).GetVisibleRowHandle(0);
-					((DevExpress.XtraGrid.Views.Base.ColumnView)gvClashTestResult).FocusedRowHandle = visibleRowHandle;
-					((DevExpress.XtraGrid.Views.Base.ColumnView)gvClashTestResult).SelectRow(visibleRowHandle);
+					int visibleRowHandle = gvClashTestResult.GetVisibleRowHandle(0);
+					gvClashTestResult.FocusedRowHandle = visibleRowHandle;
+					gvClashTestResult.SelectRow(visibleRowHandle);
 				}
 			});
 		}
 
 		private void ShowAssemblyResultCount(List<ClashResultVO> listAssembly, int nExcept)
 		{
-			((System.Windows.Forms.Control)lbResult).Invoke((Delegate)(EventHandler)delegate
+			lbResult.Invoke((EventHandler)delegate
 			{
 				// A zero exclusion count selects the shorter "Result" key and leaves nExcept out
 				// of the arguments. Any other value, negative included, takes the "Result1" key
 				// with nExcept placed after the total count.
 				if (nExcept == 0)
 				{
-					((System.Windows.Forms.Control)lbResult).Text = string.Format("Dialog.ClashResult.Lb.Result", strTitle, a, b, c, listAssembly.Count, clashTaskVO.ResultList.Count, ResourceManager.GetResource(string.Intern("Common.FilteringCount"), "Common.FilteringCount"), ResourceManager.GetResource(string.Intern("Common.ClashGrouping"), "Common.ClashGrouping"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping1"), "Dialog.ClashResult.Rdo.AfterGrouping1"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping2"), "Dialog.ClashResult.Rdo.AfterGrouping2"));
+					lbResult.Text = string.Format("Dialog.ClashResult.Lb.Result", strTitle, a, b, c, listAssembly.Count, clashTaskVO.ResultList.Count, ResourceManager.GetResource(string.Intern("Common.FilteringCount"), "Common.FilteringCount"), ResourceManager.GetResource(string.Intern("Common.ClashGrouping"), "Common.ClashGrouping"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping1"), "Dialog.ClashResult.Rdo.AfterGrouping1"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping2"), "Dialog.ClashResult.Rdo.AfterGrouping2"));
 				}
 				else
 				{
-					((System.Windows.Forms.Control)lbResult).Text = string.Format("Dialog.ClashResult.Lb.Result1", strTitle, a, b, c, listAssembly.Count, clashTaskVO.ResultList.Count, nExcept, ResourceManager.GetResource(string.Intern("Common.FilteringCount"), "Common.FilteringCount"), ResourceManager.GetResource(string.Intern("Common.ClashGrouping"), "Common.ClashGrouping"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping1"), "Dialog.ClashResult.Rdo.AfterGrouping1"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping2"), "Dialog.ClashResult.Rdo.AfterGrouping2"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.ExceptView1"), "DIALOG_CLASH_RESULT_RDO_EXCEPT_VIEW1"));
+					lbResult.Text = string.Format("Dialog.ClashResult.Lb.Result1", strTitle, a, b, c, listAssembly.Count, clashTaskVO.ResultList.Count, nExcept, ResourceManager.GetResource(string.Intern("Common.FilteringCount"), "Common.FilteringCount"), ResourceManager.GetResource(string.Intern("Common.ClashGrouping"), "Common.ClashGrouping"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping1"), "Dialog.ClashResult.Rdo.AfterGrouping1"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping2"), "Dialog.ClashResult.Rdo.AfterGrouping2"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.ExceptView1"), "DIALOG_CLASH_RESULT_RDO_EXCEPT_VIEW1"));
 				}
 			});
 		}
 
 		private void ShowResultCount(List<ClashResultVO> results, int nExcept)
 		{
-			((System.Windows.Forms.Control)lbResult).Invoke((Delegate)(EventHandler)delegate
+			lbResult.Invoke((EventHandler)delegate
 			{
 				// Same layout as the assembly summary: shown count, then the task's total result
 				// count, then the exclusion count only when it is non-zero.
 				if (nExcept == 0)
 				{
-					((System.Windows.Forms.Control)lbResult).Text = string.Format("Dialog.ClashResult.Lb.Result", strTitle, a, b, c, results.Count, clashTaskVO.ResultList.Count, ResourceManager.GetResource(string.Intern("Common.FilteringCount"), "Common.FilteringCount"), ResourceManager.GetResource(string.Intern("Common.ClashGrouping"), "Common.ClashGrouping"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping1"), "Dialog.ClashResult.Rdo.AfterGrouping1"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping2"), "Dialog.ClashResult.Rdo.AfterGrouping2"));
+					lbResult.Text = string.Format("Dialog.ClashResult.Lb.Result", strTitle, a, b, c, results.Count, clashTaskVO.ResultList.Count, ResourceManager.GetResource(string.Intern("Common.FilteringCount"), "Common.FilteringCount"), ResourceManager.GetResource(string.Intern("Common.ClashGrouping"), "Common.ClashGrouping"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping1"), "Dialog.ClashResult.Rdo.AfterGrouping1"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping2"), "Dialog.ClashResult.Rdo.AfterGrouping2"));
 				}
 				else
 				{
-					((System.Windows.Forms.Control)lbResult).Text = string.Format("Dialog.ClashResult.Lb.Result1", strTitle, a, b, c, results.Count, clashTaskVO.ResultList.Count, nExcept, ResourceManager.GetResource(string.Intern("Common.FilteringCount"), "Common.FilteringCount"), ResourceManager.GetResource(string.Intern("Common.ClashGrouping"), "Common.ClashGrouping"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping1"), "Dialog.ClashResult.Rdo.AfterGrouping1"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping2"), "Dialog.ClashResult.Rdo.AfterGrouping2"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.ExceptView1"), "DIALOG_CLASH_RESULT_RDO_EXCEPT_VIEW1"));
+					lbResult.Text = string.Format("Dialog.ClashResult.Lb.Result1", strTitle, a, b, c, results.Count, clashTaskVO.ResultList.Count, nExcept, ResourceManager.GetResource(string.Intern("Common.FilteringCount"), "Common.FilteringCount"), ResourceManager.GetResource(string.Intern("Common.ClashGrouping"), "Common.ClashGrouping"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping1"), "Dialog.ClashResult.Rdo.AfterGrouping1"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping2"), "Dialog.ClashResult.Rdo.AfterGrouping2"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.ExceptView1"), "DIALOG_CLASH_RESULT_RDO_EXCEPT_VIEW1"));
 				}
 			});
 		}
 
 		private void ShowFilteredResultCount(List<ClashResultVO> results, int nExcept)
 		{
-			((System.Windows.Forms.Control)lbResult).Invoke((Delegate)(EventHandler)delegate
+			lbResult.Invoke((EventHandler)delegate
 			{
 				// The return ends the zero-exclusion case, so the line below is reached only when
 				// nExcept is non-zero.
 				if (nExcept == 0)
 				{
-					((System.Windows.Forms.Control)lbResult).Text = string.Format("Dialog.ClashResult.Lb.Result", strTitle, a, b, c, results.Count, clashTaskVO.ResultList.Count, ResourceManager.GetResource(string.Intern("Common.FilteringCount"), "Common.FilteringCount"), ResourceManager.GetResource(string.Intern("Common.ClashGrouping"), "Common.ClashGrouping"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping1"), "Dialog.ClashResult.Rdo.AfterGrouping1"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping2"), "Dialog.ClashResult.Rdo.AfterGrouping2"));
+					lbResult.Text = string.Format("Dialog.ClashResult.Lb.Result", strTitle, a, b, c, results.Count, clashTaskVO.ResultList.Count, ResourceManager.GetResource(string.Intern("Common.FilteringCount"), "Common.FilteringCount"), ResourceManager.GetResource(string.Intern("Common.ClashGrouping"), "Common.ClashGrouping"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping1"), "Dialog.ClashResult.Rdo.AfterGrouping1"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping2"), "Dialog.ClashResult.Rdo.AfterGrouping2"));
 					return;
 				}
-				((System.Windows.Forms.Control)lbResult).Text = string.Format("Dialog.ClashResult.Lb.Result1", strTitle, a, b, c, results.Count, clashTaskVO.ResultList.Count, nExcept, ResourceManager.GetResource(string.Intern("Common.FilteringCount"), "Common.FilteringCount"), ResourceManager.GetResource(string.Intern("Common.ClashGrouping"), "Common.ClashGrouping"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping1"), "Dialog.ClashResult.Rdo.AfterGrouping1"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping2"), "Dialog.ClashResult.Rdo.AfterGrouping2"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.ExceptView1"), "DIALOG_CLASH_RESULT_RDO_EXCEPT_VIEW1"));
+				lbResult.Text = string.Format("Dialog.ClashResult.Lb.Result1", strTitle, a, b, c, results.Count, clashTaskVO.ResultList.Count, nExcept, ResourceManager.GetResource(string.Intern("Common.FilteringCount"), "Common.FilteringCount"), ResourceManager.GetResource(string.Intern("Common.ClashGrouping"), "Common.ClashGrouping"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping1"), "Dialog.ClashResult.Rdo.AfterGrouping1"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping2"), "Dialog.ClashResult.Rdo.AfterGrouping2"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.ExceptView1"), "DIALOG_CLASH_RESULT_RDO_EXCEPT_VIEW1"));
 			});
 		}
 
@@ -188,15 +188,15 @@ namespace Jalrirel.VIZDesign.Controls
 		/// </summary>
 		private void ShowSelectedResultCount(int[] indexes, int nExcept)
 		{
-			((System.Windows.Forms.Control)lbResult).Invoke((Delegate)(EventHandler)delegate
+			lbResult.Invoke((EventHandler)delegate
 			{
 				if (nExcept == 0)
 				{
-					((System.Windows.Forms.Control)lbResult).Text = string.Format("Dialog.ClashResult.Lb.Result", clashTaskVO.Title, a, b, c, indexes.Length, clashTaskVO.ResultList.Count, ResourceManager.GetResource(string.Intern("Common.FilteringCount"), "Common.FilteringCount"), ResourceManager.GetResource(string.Intern("Common.ClashGrouping"), "Common.ClashGrouping"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping1"), "Dialog.ClashResult.Rdo.AfterGrouping1"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping2"), "Dialog.ClashResult.Rdo.AfterGrouping2"));
+					lbResult.Text = string.Format("Dialog.ClashResult.Lb.Result", clashTaskVO.Title, a, b, c, indexes.Length, clashTaskVO.ResultList.Count, ResourceManager.GetResource(string.Intern("Common.FilteringCount"), "Common.FilteringCount"), ResourceManager.GetResource(string.Intern("Common.ClashGrouping"), "Common.ClashGrouping"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping1"), "Dialog.ClashResult.Rdo.AfterGrouping1"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping2"), "Dialog.ClashResult.Rdo.AfterGrouping2"));
 				}
 				else
 				{
-					((System.Windows.Forms.Control)lbResult).Text = string.Format("Dialog.ClashResult.Lb.Result1", clashTaskVO.Title, a, b, c, indexes.Length, clashTaskVO.ResultList.Count, nExcept, ResourceManager.GetResource(string.Intern("Common.FilteringCount"), "Common.FilteringCount"), ResourceManager.GetResource(string.Intern("Common.ClashGrouping"), "Common.ClashGrouping"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping1"), "Dialog.ClashResult.Rdo.AfterGrouping1"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping2"), "Dialog.ClashResult.Rdo.AfterGrouping2"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.ExceptView1"), "DIALOG_CLASH_RESULT_RDO_EXCEPT_VIEW1"));
+					lbResult.Text = string.Format("Dialog.ClashResult.Lb.Result1", clashTaskVO.Title, a, b, c, indexes.Length, clashTaskVO.ResultList.Count, nExcept, ResourceManager.GetResource(string.Intern("Common.FilteringCount"), "Common.FilteringCount"), ResourceManager.GetResource(string.Intern("Common.ClashGrouping"), "Common.ClashGrouping"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping1"), "Dialog.ClashResult.Rdo.AfterGrouping1"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.AfterGrouping2"), "Dialog.ClashResult.Rdo.AfterGrouping2"), ResourceManager.GetResource(string.Intern("Dialog.ClashResult.Rdo.ExceptView1"), "DIALOG_CLASH_RESULT_RDO_EXCEPT_VIEW1"));
 				}
 			});
 		}
