@@ -177,7 +177,8 @@ namespace Jalrirel.VIZDesign.Controls
 
             LoadClashResult();
             // The focused-row handler is detached before the rebinding below, so swapping the data
-            // source does not run it for rows that are being replaced.
+            // source does not run it for rows that are being replaced; it is attached again once
+            // the grid is rebound.
             gvClashTestResult.FocusedRowChanged -= gridView1_FocusedRowChanged;
 
             // Each UI update goes through Control.Invoke so this method can be called from a
@@ -312,6 +313,7 @@ namespace Jalrirel.VIZDesign.Controls
                     // that was already bound.
                     gcClashTestResult.DataSource =  null;
                     gcClashTestResult.DataSource = clashTaskVO.BindingList;
+                    gvClashTestResult.FocusedRowChanged += gridView1_FocusedRowChanged;
 
                 }));
             }
