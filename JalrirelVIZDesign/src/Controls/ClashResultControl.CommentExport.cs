@@ -106,7 +106,7 @@ namespace Jalrirel.VIZDesign.Controls
                     if (Configuration.ClashTestResultAssembly)
                     {
                         Jalrirel.VIZDesign.Interface.IVIZZARD.ClearClashTestResultComment(vizzard, rvo.TaskID, rvo.TranslationID, rvo.ResultID, 2);
-                      SetPartData(ContextselectResult);
+                      SetPartData(rvo);
                     }
                     else
                     {
