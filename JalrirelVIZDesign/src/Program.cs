@@ -137,9 +137,7 @@ namespace Jalrirel.VIZDesign
             else
             {
                 string[] languageList = ResourceManager.GetLanguageList();
-                // The check is greater than 0, so a saved value that matches the first entry of
-                // the list also falls back to US English.
-                if (Array.IndexOf(languageList, mgLang) > 0)
+                if (Array.IndexOf(languageList, mgLang) >= 0)
                 {
                     ResourceManager.Language = mgLang;
                 }
