@@ -59,9 +59,9 @@ namespace Jalrirel.VIZDesign
 			// file is open in a 3D view; otherwise the stored values stay as they were.
 			if (Jalrirel.VIZDesign.App.Current != null && this.IsOpenFile && Jalrirel.VIZDesign.App.IsCurrent3DView())
 			{
-				UserConf.Set(USERCONFIGURATION_KEYS.CLASHRESULT_APPROACH_CHECK.ToString(), Jalrirel.VIZDesign.App.GetCurrent3DVIZDesignView().ClashResult.GetApproachCheckState().ToString());
-				UserConf.Set(USERCONFIGURATION_KEYS.CLASHRESULT_CONTACT_CHECK.ToString(), Jalrirel.VIZDesign.App.GetCurrent3DVIZDesignView().ClashResult.GetContackCheckState().ToString());
-				UserConf.Set(USERCONFIGURATION_KEYS.CLASHRESULT_PERMEATE_CHECK.ToString(), Jalrirel.VIZDesign.App.GetCurrent3DVIZDesignView().ClashResult.GetPermeateCheckState().ToString());
+				UserConf.Set(USERCONFIGURATION_KEYS.CLASHRESULT_APPROACH_CHECK.ToString(), Convert.ToInt32(Jalrirel.VIZDesign.App.GetCurrent3DVIZDesignView().ClashResult.GetApproachCheckState()).ToString());
+				UserConf.Set(USERCONFIGURATION_KEYS.CLASHRESULT_CONTACT_CHECK.ToString(), Convert.ToInt32(Jalrirel.VIZDesign.App.GetCurrent3DVIZDesignView().ClashResult.GetContackCheckState()).ToString());
+				UserConf.Set(USERCONFIGURATION_KEYS.CLASHRESULT_PERMEATE_CHECK.ToString(), Convert.ToInt32(Jalrirel.VIZDesign.App.GetCurrent3DVIZDesignView().ClashResult.GetPermeateCheckState()).ToString());
 			}
 
 			UserConf.Set(USERCONFIGURATION_KEYS.DIALOGS_SET_AXIS_MOVE_DEFAULT.ToString(),App.option.AxisMoveDefault.ToString());
@@ -71,32 +71,32 @@ namespace Jalrirel.VIZDesign
 			UserConf.Set(USERCONFIGURATION_KEYS.HOME_SHOW_EXPLORE.ToString(), btnExplore.Checked.ToString());
 			UserConf.Set(USERCONFIGURATION_KEYS.HOME_SHOW_PANELPROPERTY.ToString(), btnPanelProperty.Checked.ToString());
 			UserConf.Set(USERCONFIGURATION_KEYS.HOME_SHOW_PANELMARKUP.ToString(), btnPanelMarkup.Checked.ToString());
-			UserConf.Set(USERCONFIGURATION_KEYS.HOME_SHOW_SCREENAXIS.ToString(), btnScreenAxis.Checked.ToString());
-			UserConf.Set(USERCONFIGURATION_KEYS.HOME_SHOW_SCREENVIEWCONTROL.ToString(), btnScreenViewControl.Checked.ToString());
+			UserConf.Set(USERCONFIGURATION_KEYS.HOME_SHOW_SCREENAXIS.ToString(), Convert.ToInt32(btnScreenAxis.Checked).ToString());
+			UserConf.Set(USERCONFIGURATION_KEYS.HOME_SHOW_SCREENVIEWCONTROL.ToString(), Convert.ToInt32(btnScreenViewControl.Checked).ToString());
 
 			UserConf.Set(USERCONFIGURATION_KEYS.VIEW_SHOW_PANELVIEW.ToString(), btnPanelView.Checked.ToString());
 
 			// Colors are saved as OLE color integers rather than Color names.
 			UserConf.Set(USERCONFIGURATION_KEYS.CONTROL_SET_COLOR.ToString(), Jalrirel.VIZDesign.Interface.IVIZZARD.GetOleColor((Color)btnControlColor.EditValue).ToString());
 			UserConf.Set(USERCONFIGURATION_KEYS.MARKUP_SET_MARKUPAUTOSTARTING.ToString(), btnMarkupAutoStarting.Checked.ToString());
-			UserConf.Set(USERCONFIGURATION_KEYS.MEASURE_SET_ADDREVIEW.ToString(), btnMeasureAdd.Checked.ToString());
-			UserConf.Set(USERCONFIGURATION_KEYS.MEASURE_SET_REPEAT.ToString(), RepeatMeasure.ToString());
+			UserConf.Set(USERCONFIGURATION_KEYS.MEASURE_SET_ADDREVIEW.ToString(), Convert.ToInt32(btnMeasureAdd.Checked).ToString());
+			UserConf.Set(USERCONFIGURATION_KEYS.MEASURE_SET_REPEAT.ToString(), Convert.ToInt32(RepeatMeasure).ToString());
 			UserConf.Set(USERCONFIGURATION_KEYS.SECTION_SHOW_PANELSECTION.ToString(), btnPanelSection.Checked.ToString());
-			UserConf.Set(USERCONFIGURATION_KEYS.SECTION_SET_SECTIONSHOWSECTIONLINE.ToString(), btnSectionShowSectionLine.Checked.ToString());
-			UserConf.Set(USERCONFIGURATION_KEYS.SECTION_SET_SECTIONSHOWSECTION.ToString(), btnSectionShowSection.Checked.ToString());
+			UserConf.Set(USERCONFIGURATION_KEYS.SECTION_SET_SECTIONSHOWSECTIONLINE.ToString(), Convert.ToInt32(btnSectionShowSectionLine.Checked).ToString());
+			UserConf.Set(USERCONFIGURATION_KEYS.SECTION_SET_SECTIONSHOWSECTION.ToString(), Convert.ToInt32(btnSectionShowSection.Checked).ToString());
 
-			UserConf.Set(USERCONFIGURATION_KEYS.SECTION_SET_SECTIONLINEMODE.ToString(), btnSectionLineMode.Checked.ToString());
+			UserConf.Set(USERCONFIGURATION_KEYS.SECTION_SET_SECTIONLINEMODE.ToString(), Convert.ToInt32(btnSectionLineMode.Checked).ToString());
 
 			UserConf.Set(USERCONFIGURATION_KEYS.SECTION_SET_SECTIONLINECOLOR.ToString(), IVIZZARD.GetOleColor((Color)btnSectionLineColor.EditValue).ToString());
 
-			UserConf.Set(USERCONFIGURATION_KEYS.SECTION_SET_FILLPLANE.ToString(), btnSectionFiilsPlane.Checked.ToString());
-			UserConf.Set(USERCONFIGURATION_KEYS.SECTION_SET_FILLPLANECOLORMODE.ToString(), btnSectionFillPlaneColorMode.Checked.ToString());
+			UserConf.Set(USERCONFIGURATION_KEYS.SECTION_SET_FILLPLANE.ToString(), Convert.ToInt32(btnSectionFiilsPlane.Checked).ToString());
+			UserConf.Set(USERCONFIGURATION_KEYS.SECTION_SET_FILLPLANECOLORMODE.ToString(), Convert.ToInt32(btnSectionFillPlaneColorMode.Checked).ToString());
 
 			UserConf.Set(USERCONFIGURATION_KEYS.CLASH_SET_CLRASHVIEWTYPE.ToString(), ClashViewType.ToString());
 			UserConf.Set(USERCONFIGURATION_KEYS.CLASH_SET_ASSEMBLY.ToString(), ckAssembly.Checked.ToString());
 			UserConf.Set(USERCONFIGURATION_KEYS.CLASHR_ONLYVISIBLE.ToString(), ClashOnlyVisible.ToString());
 
-			UserConf.Set(USERCONFIGURATION_KEYS.DISASSEMBLYSELECTED.ToString(), DisassemblySelected.ToString());
+			UserConf.Set(USERCONFIGURATION_KEYS.DISASSEMBLYSELECTED.ToString(), Convert.ToInt32(DisassemblySelected).ToString());
 			UserConf.Set(USERCONFIGURATION_KEYS.DISASSEMBLYDISTANCE.ToString(), DisassemblyDistance.ToString());
 
 			UserConf.Set(USERCONFIGURATION_KEYS.USERVIEW_AUTOPLAYINTERVAL.ToString(), Configuration.UserViewAutoPlayInterval.ToString());
