@@ -505,7 +505,7 @@ namespace Jalrirel.VIZDesign.Controls {
                 Util.UserConf.Set(USERCONFIGURATION_KEYS.EXPORT_HOOPS_IGES_WriteTessellation.ToString(), ehop18.WriteTessellation.ToString());
 
                 ExportOptionHoops ehop19 = Configuration.ExportOptionHoops_JT;
-                Util.UserConf.Set(USERCONFIGURATION_KEYS.EXPORT_HOOPS_JT_WritingMode.ToString(), ehop19.SaveAnalyticsToNurbs.ToString());
+                Util.UserConf.Set(USERCONFIGURATION_KEYS.EXPORT_HOOPS_JT_WritingMode.ToString(), ehop19.WritingMode.ToString());
                 // FileVersion is read through .Value with no check, so it must be set when this
                 // runs. STEP and U3D below read their FileVersion the same way.
                 Util.UserConf.Set(USERCONFIGURATION_KEYS.EXPORT_HOOPS_JT_FileVersion.ToString(), ehop19.FileVersion.Value.ToString());

@@ -109,7 +109,7 @@ namespace Jalrirel.VIZDesign.Controls
         /// <summary>
         /// Sets each property of target from the key "prefix + property name" (any letter case). Versions
         /// are stored as their number and taken from target's version list; a value that does not read as
-        /// the property's type (EXPORT_HOOPS_JT_WritingMode holds a flag) leaves the property as it is.
+        /// the property's type leaves the property as it is.
         /// </summary>
         static void LoadOptionObject(object target, string prefix, string propertyPrefix = "")
         {
