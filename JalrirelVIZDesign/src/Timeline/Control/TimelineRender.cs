@@ -1969,14 +1969,14 @@ namespace Timeline.Control
             GetKeyIndex(ref KeyStart, ref KeyEnd);
 
             // The loop walks from the last key index down to the selection start. Each key moves
-            // right by (copyEnd - copyStart), so a key is always moved before a lower one can land
-            // on its slot. For example, with a copied span of 2..4 and a selection at 6, a key at
-            // 9 moves to 11 before the key at 7 moves to 9.
+            // right by the copied span's length (copyEnd - copyStart + 1), so a key is always moved
+            // before a lower one can land on its slot. For example, with a copied span of 2..4 and
+            // a selection at 6, a key at 9 moves to 12 before the key at 7 moves to 10.
             for (int i = KeyEnd; i >= nStart; i--)
             {
-                // This reduces to i + (copyEnd - copyStart). The shift is the copied span's length
-                // minus one, so the pasted block fills the slots opened from nStart onward.
-                int copyIndex = nStart + (i - nStart) + (copyEnd - copyStart);
+                // This reduces to i + (copyEnd - copyStart + 1), so the pasted block fills the slots
+                // opened from nStart onward.
+                int copyIndex = nStart + (i - nStart) + (copyEnd - copyStart) + 1;
 
                 if (this.dicKeyItem.ContainsKey(i))
                 {
@@ -2505,7 +2505,7 @@ namespace Timeline.Control
                     copyKeyItem.EndTime = copyKeyItem.StartTime.AddTicks(ticks);
                     if (dicKeyItem.ContainsKey(copyKeyItem.Index))
                     {
-                        nList.Add(copyKeyItem.ID);
+                        nList.Add(dicKeyItem[copyKeyItem.Index].ID);
                         dicKeyItem.Remove(copyKeyItem.Index);
                     }
                     // The old slot is freed after any occupant of the target is removed, so
@@ -2524,7 +2524,7 @@ namespace Timeline.Control
                     copyCameraItem.EndTime = copyCameraItem.StartTime.AddTicks(ticks);
                     if (dicCameraItem.ContainsKey(copyCameraItem.Index))
                     {
-                        nCamera.Add(copyCameraItem.ID);
+                        nCamera.Add(dicCameraItem[copyCameraItem.Index].ID);
                         dicCameraItem.Remove(copyCameraItem.Index);
                     }
                     dicCameraItem.Remove(listMoveCameraItem[i].IndexTmp);
