@@ -319,9 +319,8 @@ namespace Jalrirel.VIZDesign
             {
                 ControlHandle = false;
             }
-            // The normal-angle tool does not call SetNewReviwCheck, unlike the other pick tools
-            // here.
             App.vizzard.AddGeoSurfaceNormalMeasure();
+            App.GetCurrent3DVIZDesignView().ReviewCtrl.MeasurementCtrl.SetNewReviwCheck();
 
             LogHelper.InsertFunctionLog(e);
 
