@@ -1685,9 +1685,6 @@ namespace Jalrirel.VIZDesign.Controls
               {
                 x = 0;
                 rowY += galleryViewInfo.ItemMaxSize.Height;
-                // The "past the dragged item" flag resets on each new row, so the index shift
-                // below applies only within the dragged item's own row.
-                pastDragged = false;
               }
               // Once the dragged item is passed, a left edge maps to the previous tree index,
               // because removing the dragged item shifts the later ones down by one.
@@ -1994,7 +1991,6 @@ namespace Jalrirel.VIZDesign.Controls
                 {
                   x = 0;
                   rowY += galleryViewInfo.ItemMaxSize.Height;
-                  pastDragged = false;
                 }
                 if (itemVo.ID == draggedVo.ID)
                   pastDragged = true;
