@@ -327,9 +327,9 @@ namespace Jalrirel.VIZDesign
 				float pY = Convert.ToSingle(array[1]);
 				float pZ = Convert.ToSingle(array[2]);
 
-				// The "#.####" format keeps at most four decimals and drops trailing zeros, e.g.
-				// 12.50000 shows as "12.5"; a zero value prints as an empty string.
-				string s = String.Format(Resources.Strings.XYZ, pX.ToString("#.####"), pY.ToString("#.####"), pZ.ToString("#.####"));
+				// The "0.####" format keeps at most four decimals and drops trailing zeros, e.g.
+				// 12.50000 shows as "12.5" and a zero value as "0".
+				string s = String.Format(Resources.Strings.XYZ, pX.ToString("0.####"), pY.ToString("0.####"), pZ.ToString("0.####"));
 				App.frmMain.SetModelinfoCaption(s);
 			}
 			catch(Exception)
