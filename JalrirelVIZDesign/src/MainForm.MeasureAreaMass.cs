@@ -389,7 +389,7 @@ namespace Jalrirel.VIZDesign
                 App.GetCurrent3DVIZDesignView().ReviewCtrl.MeasurementCtrl.SetNewReviwCheck();
 
                 LogHelper.InsertFunctionLog(e);
-                this.ShowStatusBarMessage(btnCurvedSurfaceAreaMeasure.Caption, btnCurvedSurfaceAreaMeasure.Description);
+                this.ShowStatusBarMessage(btnCurvedSurfaceVolumeMeasure.Caption, btnCurvedSurfaceVolumeMeasure.Description);
             }
             catch (Exception ex)
             {
