@@ -67,6 +67,21 @@ namespace JalrirelVIZDesign.Tests
         }
 
         [Fact]
+        public void SelectingAClashResultRowShowsItsPairSelectedInTheView()
+        {
+            var view = Clash();
+            Assert.Single(Shown(Field<GridControl>(view.ClashResult, "gcClashTestResult")));
+            Assert.Empty(IVIZZARD.GetSelectedObjects(view.vizzard, false));
+            // The only row has focus after the rebinding: the user moves off it and selects it again.
+            var gv = Field<DevExpress.XtraGrid.Views.Grid.GridView>(view.ClashResult, "gvClashTestResult");
+            gv.FocusedRowHandle = -1;
+            gv.FocusedRowHandle = 0;
+            // The clash is shown in the 3D view: the result view mode is on and its two parts are selected.
+            Assert.True(IVIZZARD.GetClashTestResultViewMode(view.vizzard));
+            Assert.Equal(new[] { "Beam", "Pipe" }, IVIZZARD.GetSelectedObjects(view.vizzard, false).Select(n => n.NodeName).OrderBy(n => n));
+        }
+
+        [Fact]
         public void HtmlExportWritesTheShownResultsToTheChosenFile()
         {
             Clash();
