@@ -89,6 +89,32 @@ namespace JalrirelVIZDesign.Tests
             }
         }
 
+        // The start sets the saved language (the option page's key) before the product chooser, which cancelled ends it;
+        // the first language of the list is kept too.
+        [Fact]
+        public void SavedLanguageThatIsTheFirstOfTheListIsKeptAtTheNextStart()
+        {
+            string first = Jalrirel.VIZDesign.Util.ResourceManager.GetLanguageList()[0];
+            string xml = Jalrirel.VIZDesign.Util.ResourceManager.XMLPath, skin = DevExpress.LookAndFeel.UserLookAndFeel.Default.ActiveSkinName;
+            try
+            {
+                Jalrirel.VIZDesign.Util.ResourceManager.Language = Constants.LANGUAGE_ENGLISH_US;
+                WithRegistry(() =>
+                {
+                    var shown = Answer(() => Program.Main(new string[0]), On<SelectProductForm>(f => f.DialogResult = DialogResult.Cancel));
+                    Assert.IsType<SelectProductForm>(Assert.Single(shown));
+                    Assert.Equal(first, Jalrirel.VIZDesign.Util.ResourceManager.Language);
+                }, RegistrayString.LanguageStr, first, "CURRENT_PRODUCT", "2", "ShortcutMenu", "0");
+            }
+            finally
+            {
+                Jalrirel.VIZDesign.Util.ResourceManager.Language = Constants.LANGUAGE_ENGLISH_US;
+                // Main's other settings for the process: the string table's path and the skin.
+                Jalrirel.VIZDesign.Util.ResourceManager.XMLPath = xml;
+                DevExpress.LookAndFeel.UserLookAndFeel.Default.SetSkinStyle(skin);
+            }
+        }
+
         [Fact]
         public void StartArgumentInTheUrlSchemeIsDecodedAndOtherArgumentsStayAsGiven()
         {
