@@ -173,6 +173,44 @@ namespace JalrirelVIZDesign.Tests
             });
         }
 
+        // The ribbon's flags come back on the next start as the closing window left them: the screen axis, which the start
+        // turns off only for a stored "0", and the repeat measure, which it turns on only for a stored "1".
+        [Fact]
+        public void RibbonFlagsLeftOnClosingComeBackOnTheNextStart()
+        {
+            // What the start's reader sets besides the two flags (from keys the save doesn't write), put back afterwards.
+            var kept = new[] { "ScreenAxis", "RepeatMeasure", "ViewAnimation", "ShowAutoFit", "InertiaRotate", "ZoomRatio", "ViewRotateDegree" }
+                .ToDictionary(p => typeof(MainForm).GetProperty(p), p => typeof(MainForm).GetProperty(p).GetValue(Main));
+            string docking = Configuration.DevDockingXML, material = Configuration.MaterialTextLocation;
+            bool loaded = Configuration.IsLoadUserMenu;
+            WithSettings(() =>
+            {
+                try
+                {
+                    string dir = Path.GetDirectoryName(Configuration.ConfigurationXMLPath);
+                    Configuration.DevDockingXML = Path.Combine(dir, "Docking.xml");
+                    Configuration.MaterialTextLocation = Path.Combine(dir, "Material.txt");
+                    Configuration.IsLoadUserMenu = true;
+                    Main.ScreenAxis = false;
+                    Main.RepeatMeasure = true;
+                    Call(Main, "SaveUserMenu");
+                    RereadSettings();
+                    Main.ScreenAxis = true;
+                    Main.RepeatMeasure = false;
+                    Call(Main, "LoadUserMenu");
+                    Assert.False(Main.ScreenAxis);
+                    Assert.True(Main.RepeatMeasure);
+                }
+                finally
+                {
+                    foreach (var p in kept) p.Key.SetValue(Main, p.Value);
+                    Configuration.DevDockingXML = docking;
+                    Configuration.MaterialTextLocation = material;
+                    Configuration.IsLoadUserMenu = loaded;
+                }
+            });
+        }
+
         [Fact]
         public void RecentFilesKeepTheNewestTenAndPinnedOnesAcrossASaveAndLoad()
         {
