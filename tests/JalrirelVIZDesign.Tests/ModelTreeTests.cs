@@ -45,6 +45,16 @@ namespace JalrirelVIZDesign.Tests
         }
 
         [Fact]
+        public void AfterTickingTheOtherObjectsFolderTheTreeStillFollowsTheViewersVisibility()
+        {
+            var view = Open();
+            var tree = view.ctrlModel.TreeCtrl;
+            ClickCheck(tree, tree.Nodes.Cast<TreeListNode>().Single(n => n.Tag is MISCNodeEntity));
+            IVIZZARD.SetVisible(view.vizzard, Index(TreeNode(view, "Nut")), false, false);
+            Assert.False(TreeNode(view, "Nut").Checked);
+        }
+
+        [Fact]
         public void PropertyPanelShowsTheSelectedPart()
         {
             var view = Open();

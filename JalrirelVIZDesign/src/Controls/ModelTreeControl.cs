@@ -1421,11 +1421,13 @@ namespace Jalrirel.VIZDesign.Controls
             {
                 NotUpdate = true;
                 IVIZZARD.SetShowMISC(vizzard, miscNode.ID, node.Checked);
+                NotUpdate = false;
             }
             else if (pmiNode != null)
             {
                 NotUpdate = true;
                 SetPMIVisible(pmiNode, node.Checked);
+                NotUpdate = false;
             }
             else
             {
@@ -1481,9 +1483,6 @@ namespace Jalrirel.VIZDesign.Controls
                 // off.
                 this.tlModelTree.AfterCheckNode -= new NodeEventHandler(tlModelTree_AfterCheckNode);
                 this.tlModelTree.BeginUpdate();
-                // NotUpdate is cleared here because the MISC and PMI branches of UpdateShow set it
-                // to true and never reset it. Without this reset, SetVisibleOnlyTree would keep
-                // ignoring viewer callbacks after a MISC or PMI checkbox click.
                 NotUpdate = false;
                 IVIZZARD.EnableRender(vizzard, false);
                 bool lastcheck = e.Node.Checked;
