@@ -133,6 +133,10 @@ namespace JalrirelVIZDesign.Tests
             Assert.DoesNotContain("Nut", TreeNames(view));
             Assert.Contains("Bolt", TreeNames(view));
             Assert.Equal(-1, IVIZZARD.GetNode(view.vizzard, index).Index);
+            // The tree's export of the file row then lists the part that is left.
+            var export = new object[] { "", view.ctrlModel.TreeCtrl.Nodes[0], 0 };
+            Call(view.ctrlModel, "ModelTreeExcelData", export);
+            Assert.Equal("§0§Model§1§two_solids.stl§2§Bolt", export[0]);
         }
 
         [Fact]

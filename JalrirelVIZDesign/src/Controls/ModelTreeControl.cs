@@ -2334,7 +2334,7 @@ namespace Jalrirel.VIZDesign.Controls
             // level 1 adds "§0§Asm§1§Part".
             szExceldata += "§" + _level.ToString() + "§" + vo.NodeName;
             int nSuperLevel = _level + 1;
-            for (int i = 0; i < vo.ChildCount; i++)
+            for (int i = 0; i < _node.Nodes.Count; i++)
             {
                 ModelTreeExcelData(ref szExceldata, _node.Nodes[i], nSuperLevel);
             }
