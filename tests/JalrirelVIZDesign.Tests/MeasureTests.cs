@@ -1,3 +1,4 @@
+using AxVIZCore3DMLib;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -42,6 +43,8 @@ namespace JalrirelVIZDesign.Tests
             Click(view, 0);
             Assert.Empty(Rows(view.ReviewCtrl.MeasurementCtrl));
             Click(view, -0.5f);
+            Assert.Equal(new[] { "6.00 mm" }, Rows(view.ReviewCtrl.MeasurementCtrl));
+            Call(view, "vizzard_OnChangedReviewArrowPosition", view.vizzard, new _DVIZCore3DMEvents_OnChangedReviewArrowPositionEvent { nReviewID = (uint)IVIZZARD.GetMarkups(view.vizzard)[0].ID });
             Assert.Equal(new[] { "6.00 mm" }, Rows(view.ReviewCtrl.MeasurementCtrl));
         }
 

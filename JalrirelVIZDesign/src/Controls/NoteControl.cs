@@ -561,10 +561,12 @@ namespace Jalrirel.VIZDesign.Controls
                 Title = ext_style_1.RoundText;
             }
 
-            // The ID is taken to be in this tree. A missing node would make this throw.
             TreeListNode node = GetTreeNode(ReviewID);
-            GetReviewVO(node).Title = Title;
-            node.SetValue(0, Title);
+            if (node != null)
+            {
+                GetReviewVO(node).Title = Title;
+                node.SetValue(0, Title);
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
