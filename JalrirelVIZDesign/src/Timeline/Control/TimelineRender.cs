@@ -583,8 +583,8 @@ namespace Timeline.Control
             try
             {
                 // The marker is re-keyed in the dictionary under its new index. If another marker
-                // already holds that index, Add throws and the exception is swallowed.
-                if (dicMarker.ContainsKey(timeScaler.MarkerSelectIndex))
+                // already holds that index, the marker stays where it was.
+                if (dicMarker.ContainsKey(timeScaler.MarkerSelectIndex) && !dicMarker.ContainsKey(nIndex))
                 {
                     Marker marker = dicMarker[timeScaler.MarkerSelectIndex];
                     marker.Index = nIndex;
