@@ -2121,18 +2121,17 @@ namespace Timeline.Control
                     tmpCameraItem.Add(cameraItem.Index, cameraItem);
                 }
             }
-            // Keys outside the selected index range carry over unchanged. Keys inside the range
-            // but outside the box rows are dropped from the new maps.
+            // Keys outside the selected index range or outside the box rows carry over unchanged.
             foreach (KeyValuePair<int, KeyItem> keyItem in dicKeyItem)
             {
-                if (keyItem.Key < nStart || keyItem.Key > nEnd)
+                if (keyItem.Key < nStart || keyItem.Key > nEnd || !ContainsKeyItemInSelectBox(keyItem.Key))
                 {
                     tmpKeyItem.Add(keyItem.Key, keyItem.Value);
                 }
             }
             foreach (KeyValuePair<int, CameraItem> cameraItem in dicCameraItem)
             {
-                if (cameraItem.Key < nStart || cameraItem.Key > nEnd)
+                if (cameraItem.Key < nStart || cameraItem.Key > nEnd || !ContainsCameraItemInSelectBox(cameraItem.Key))
                 {
                     tmpCameraItem.Add(cameraItem.Key, cameraItem.Value);
                 }
