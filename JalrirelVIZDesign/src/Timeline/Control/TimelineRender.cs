@@ -1711,10 +1711,11 @@ namespace Timeline.Control
                                         copyKeyItem.EndTime = copyKeyItem.StartTime.AddTicks(ticks);
                                         copyKeyItem.ItemColor = Color.Blue;
                                         copyKeyItem.ID = copyID;
-                                        // A pasted key replaces any key at its destination in the
-                                        // dictionary. The replaced core key is not deleted.
+                                        // A pasted key replaces any key at its destination, in the
+                                        // dictionary and in the core.
                                         if (dicKeyItem.ContainsKey(copyKeyItem.Index))
                                         {
+                                            IVIZZARD.DeleteAniKey(eXmockup, dicKeyItem[copyKeyItem.Index].ID);
                                             dicKeyItem.Remove(copyKeyItem.Index);
                                         }
                                         dicKeyItem.Add(copyKeyItem.Index, copyKeyItem);
@@ -1742,6 +1743,7 @@ namespace Timeline.Control
                                         copyCameraItem.ID = copyID;
                                         if (dicCameraItem.ContainsKey(copyCameraItem.Index))
                                         {
+                                            IVIZZARD.DeleteAniKey(eXmockup, dicCameraItem[copyCameraItem.Index].ID);
                                             dicCameraItem.Remove(copyCameraItem.Index);
                                         }
                                         dicCameraItem.Add(copyCameraItem.Index, copyCameraItem);
