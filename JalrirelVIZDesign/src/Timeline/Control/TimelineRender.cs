@@ -3088,12 +3088,12 @@ namespace Timeline.Control
                     // This scales each index by tick / nEnd. The product is formed in long because
                     // tick is long. For example, key 20 with nEnd 4,000,000 and tick 2,000,000
                     // becomes 10. When two keys land on the same index, the later one replaces the
-                    // earlier one in keyList.
+                    // earlier one in keyList, and the earlier one's core key is deleted.
                     int newIndex = Convert.ToInt32(key.Key * tick / nEnd);
                     if (keyList.ContainsKey(newIndex))
                     {
-                        // The replaced item keeps its old Index value. Only the dictionary key
-                        // reflects newIndex here.
+                        IVIZZARD.DeleteAniKey(eXmockup, keyList[newIndex].ID);
+                        key.Value.Index = newIndex;
                         keyList[newIndex] = key.Value;                        
                     }
                     else
@@ -3124,6 +3124,8 @@ namespace Timeline.Control
                     int newIndex = Convert.ToInt32(key.Key * tick / nEnd);
                     if (cameraList.ContainsKey(newIndex))
                     {
+                        IVIZZARD.DeleteAniKey(eXmockup, cameraList[newIndex].ID);
+                        key.Value.Index = newIndex;
                         cameraList[newIndex] = key.Value;
                     }
                     else
