@@ -44,6 +44,125 @@ namespace JalrirelVIZDesign.Tests
         }
 
         [Fact]
+        public void RescalingTheAnimationOntoFewerFramesKeepsTheEngineInStepWithTheTimeline()
+        {
+            var t = new TimelineMouse(Open());
+            // Model keys at frames 0, 2 and 3, camera keys at 2 and 3; halving the length puts 2 and 3 both on frame 1.
+            t.Tool("tsKeyItem"); t.Tool("tsAfterFrame", 2); t.Tool("tsKeyItem"); t.Tool("tsCamera"); t.Tool("tsAfterFrame"); t.Tool("tsKeyItem"); t.Tool("tsCamera");
+            int a0 = t.Render.dicKeyItem[0].ID, a3 = t.Render.dicKeyItem[3].ID, c3 = t.Render.dicCameraItem[3].ID;
+            t.Render.ReSetAnimation(t.Render.GetIndexStartTick(4) / 2);
+            Assert.Equal(new[] { (a0, 0), (a3, 1) }, t.ModelKeys());
+            Assert.Equal(new[] { (c3, 1) }, t.CameraKeys());
+        }
+
+        [Fact]
+        public void ReversingTheModelRowLeavesTheCameraKeysOfTheSameFrames()
+        {
+            var t = new TimelineMouse(Open());
+            // Model keys at frames 0 and 1, a camera key at 1; a box over the model row from frame 2 to 0, reversed.
+            t.Tool("tsKeyItem"); t.Tool("tsAfterFrame"); t.Tool("tsKeyItem"); t.Tool("tsCamera");
+            int a0 = t.Render.dicKeyItem[0].ID, a1 = t.Render.dicKeyItem[1].ID, c1 = t.Render.dicCameraItem[1].ID;
+            t.Drag(2, 0, 0, 0);
+            t.Menu("tsReversalTime");
+            Assert.Equal(new[] { (a1, 1), (a0, 2) }, t.ModelKeys());
+            Assert.Equal(new[] { (c1, 1) }, t.CameraKeys());
+        }
+
+        [Fact]
+        public void PastingKeysByBoxOverKeysRemovesTheReplacedKeysFromTheEngine()
+        {
+            var t = new TimelineMouse(Open());
+            // Model and camera keys at frames 0 and 3; frames 0..1 copied and pasted by a box at frames 3..4.
+            t.Tool("tsKeyItem"); t.Tool("tsCamera"); t.Tool("tsAfterFrame", 3); t.Tool("tsKeyItem"); t.Tool("tsCamera");
+            int a0 = t.Render.dicKeyItem[0].ID, c0 = t.Render.dicCameraItem[0].ID;
+            t.Drag(1, 0, 0, 1);
+            t.Menu("tsCopyKey");
+            t.Drag(4, 0, 3, 1);
+            t.Render.PasteKeyByBox();
+            var model = t.ModelKeys();
+            var camera = t.CameraKeys();
+            Assert.Equal(new[] { 0, 3 }, model.Select(k => k.Item2));
+            Assert.Equal(new[] { 0, 3 }, camera.Select(k => k.Item2));
+            Assert.Equal((a0, c0), (model[0].Item1, camera[0].Item1));
+        }
+
+        [Fact]
+        public void MarkerDraggedOntoAnotherMarkerStaysWhereItWas()
+        {
+            var t = new TimelineMouse(Open());
+            // Markers made by clicks on frames 2 and 8 of the marker row; the one at 8 dragged by its flag onto 2.
+            foreach (int frame in new[] { 2, 8 })
+            {
+                t.Raise("OnMouseDown", t.AtMarker(frame));
+                t.Raise("OnMouseUp", t.AtMarker(frame));
+            }
+            t.Raise("OnMouseMove", t.AtMarker(8));   // a move redraws the timeline, placing the flags
+            t.Raise("OnMouseDown", t.AtMarker(8));
+            t.Raise("OnMouseMove", t.AtMarker(2));
+            t.Raise("OnMouseUp", t.AtMarker(2));
+            Assert.Equal(new[] { 2, 8 }, t.Render.dicMarker.Keys.OrderBy(k => k));
+            Assert.Equal(8, t.Render.dicMarker[8].Index);
+        }
+
+        // The animation timeline of a view, zoomed in until a frame is 10 px wide, driven by its buttons, its menu and the mouse.
+        sealed class TimelineMouse
+        {
+            readonly VIZDesignViewForm view;
+            readonly Timeline.Control.TimelineControl timeline;
+            public readonly Timeline.Control.TimelineRender Render;
+            readonly int menu, top;
+
+            public TimelineMouse(VIZDesignViewForm view)
+            {
+                this.view = view;
+                Press("barAddAnimation");
+                timeline = view.animationTimeLineCtrl;
+                Render = timeline.render;
+                for (int i = 0; i < 2; i++) Raise("OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 10, 10, 120));
+                menu = Field<Control>(timeline, "tsMenu").Height;
+                top = menu + Render.m_ViewMarkerHeight + Render.m_TimeScalerHeight;
+            }
+
+            public void Tool(string name, int times = 1) { for (int i = 0; i < times; i++) Field<ToolStripItem>(timeline, name).PerformClick(); }
+            public void Raise(string name, EventArgs e) => Ui.Raise(timeline, name, e);
+
+            // The pointer put on a frame's middle at the given height of the control, as a button's event there.
+            MouseEventArgs AtHeight(int frame, int y)
+            {
+                var p = new System.Drawing.Point((int)(Render.GetXPosition(Render.GetIndexStartTick(frame)) + Render.GetIndexWidth() / 2), y);
+                Cursor.Position = timeline.PointToScreen(p);
+                return new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0);
+            }
+            // In the key band's row (0 model keys, 1 camera keys), or on a marker's flag.
+            public MouseEventArgs At(int frame, int row) => AtHeight(frame, top + Render.m_TimeItemHeight * (2 * row + 1) / 4);
+            public MouseEventArgs AtMarker(int frame) => AtHeight(frame, menu + Render.m_ViewMarkerHeight - 13);
+
+            public void Drag(int fromFrame, int fromRow, int toFrame, int toRow)
+            {
+                Raise("OnMouseDown", At(fromFrame, fromRow));
+                Raise("OnMouseMove", At(toFrame, toRow));
+                Raise("OnMouseUp", At(toFrame, toRow));
+            }
+            public void Menu(string item)
+            {
+                Call(Field<ContextMenuStrip>(timeline, "cmTimeline"), "OnOpening", new System.ComponentModel.CancelEventArgs());
+                Field<ToolStripItem>(timeline, item).PerformClick();
+            }
+
+            // The keys as (id, frame), the engine's (its rows, in time order), checked against the timeline's.
+            (int, int)[] Keys<T>(string rows, Dictionary<int, T> shown, Func<T, int> id)
+            {
+                float frameTime = Render.GetCoreTime(Render.timeScaler.IndexDefaultTick);
+                var keys = IVIZZARD.GetRowData(rows).Where(row => row != "").Select(row => new Timeline.ValueObject.KeyItem(row))
+                    .Select(k => (k.ID, (int)Math.Round(k.fStartTime / frameTime))).ToArray();
+                Assert.Equal(shown.OrderBy(k => k.Key).Select(k => (id(k.Value), k.Key)).ToArray(), keys);
+                return keys;
+            }
+            public (int, int)[] ModelKeys() => Keys(IVIZZARD.GetAnimationModelDataString(view.vizzard), Render.dicKeyItem, k => k.ID);
+            public (int, int)[] CameraKeys() => Keys(IVIZZARD.GetAnimationCameraDataString(view.vizzard), Render.dicCameraItem, k => k.ID);
+        }
+
+        [Fact]
         public void RenderOptionAppliesTheLightLiveAndOnlyOkKeepsIt()
         {
             var view = Open();
