@@ -1878,7 +1878,8 @@ namespace Timeline.Control
       render.timeScaler.MousePosition = (PointF)GetMousePostion();
       render.SetCurrentIndex();
       render.RenderIndex();
-      render.Refresh();
+      using (Graphics g = this.CreateGraphics())
+        render.Refresh(g);
     }
 
     private void TimelineControl_DragLeave(object sender, EventArgs e)

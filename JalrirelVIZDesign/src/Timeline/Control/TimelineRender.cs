@@ -309,10 +309,10 @@ namespace Timeline.Control
         ///Refresh Method
         ///</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void Refresh()
+        public void Refresh(Graphics g)
         {
-            // This redraws the last composed buffer without re-rendering. It uses the m_ViewHeight
-            // set by RenderMarker.
+            // This redraws the last composed buffer onto the target without re-rendering. It uses
+            // the m_ViewHeight set by RenderMarker.
             g.DrawImage(backTimeScalerBuffer, 0, m_ViewTopPos, m_ViewWidth, m_ViewHeight);
         }//end void Refresh()
 
