@@ -320,6 +320,16 @@ namespace JalrirelVIZDesign.Tests
             Assert.Equal(new[] { 0, 1, 3, 4, 5 }, model.Select(k => k.Item2));
             Assert.Equal(new[] { a0, b1, a1 }, new[] { model[0].Item1, model[1].Item1, model[4].Item1 });
             Assert.Equal(new[] { (c1, 5) }, CameraKeys());
+
+            // Frames 2..5 boxed: a click on a boxed key keeps every key, and a drag by one frame moves the adjacent keys on by one.
+            Drag(2, 0, 5, 1);
+            Drag(4, 0, 4, 0);
+            Assert.Equal(model, ModelKeys());
+            Assert.Equal(new[] { (c1, 5) }, CameraKeys());
+            Drag(3, 0, 4, 0);
+            model = model.Select(k => k.Item2 < 3 ? k : (k.Item1, k.Item2 + 1)).ToArray();
+            Assert.Equal(model, ModelKeys());
+            Assert.Equal(new[] { (c1, 6) }, CameraKeys());
         }
 
         // The save dialog's answer with the file type of the given pattern chosen from its type list.

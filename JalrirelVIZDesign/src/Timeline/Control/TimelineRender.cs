@@ -2494,6 +2494,9 @@ namespace Timeline.Control
             {
                 List<int> nList = new List<int>();
                 List<int> nCamera = new List<int>();
+                // The previews go leading one first in the move's direction, so each stored item has
+                // left its slot before another moved item lands on it.
+                listMoveKeyItem.Sort((a, b) => Math.Sign(a.IndexTmp - a.Index) * (a.IndexTmp - b.IndexTmp));
                 for (int i = 0; i < listMoveKeyItem.Count; i++)
                 {
                     // Each preview looks up its stored item by the original index. A missing entry
@@ -2504,7 +2507,7 @@ namespace Timeline.Control
                     copyKeyItem.StartTime = new DateTime(GetIndexStartTick(copyKeyItem.Index));
                     long ticks = (long)GetIndexTick();
                     copyKeyItem.EndTime = copyKeyItem.StartTime.AddTicks(ticks);
-                    if (dicKeyItem.ContainsKey(copyKeyItem.Index))
+                    if (dicKeyItem.ContainsKey(copyKeyItem.Index) && dicKeyItem[copyKeyItem.Index] != copyKeyItem)
                     {
                         nList.Add(dicKeyItem[copyKeyItem.Index].ID);
                         dicKeyItem.Remove(copyKeyItem.Index);
@@ -2516,6 +2519,7 @@ namespace Timeline.Control
                     dicKeyItem.Add(copyKeyItem.Index, copyKeyItem);
                 }
 
+                listMoveCameraItem.Sort((a, b) => Math.Sign(a.IndexTmp - a.Index) * (a.IndexTmp - b.IndexTmp));
                 for (int i = 0; i < listMoveCameraItem.Count; i++)
                 {
                     CameraItem copyCameraItem = dicCameraItem[listMoveCameraItem[i].IndexTmp];
@@ -2523,7 +2527,7 @@ namespace Timeline.Control
                     copyCameraItem.StartTime = new DateTime(GetIndexStartTick(copyCameraItem.Index));
                     long ticks = (long)GetIndexTick();
                     copyCameraItem.EndTime = copyCameraItem.StartTime.AddTicks(ticks);
-                    if (dicCameraItem.ContainsKey(copyCameraItem.Index))
+                    if (dicCameraItem.ContainsKey(copyCameraItem.Index) && dicCameraItem[copyCameraItem.Index] != copyCameraItem)
                     {
                         nCamera.Add(dicCameraItem[copyCameraItem.Index].ID);
                         dicCameraItem.Remove(copyCameraItem.Index);
