@@ -270,6 +270,7 @@ namespace JalrirelVIZDesign.Tests
             }
             void Drag(int fromFrame, int fromRow, int toFrame, int toRow)
             {
+                Raise(timeline, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 0, 0, 0));   // the pointer's way there redraws the timeline
                 Raise(timeline, "OnMouseDown", At(fromFrame, fromRow));
                 Raise(timeline, "OnMouseMove", At(toFrame, toRow));
                 Raise(timeline, "OnMouseUp", At(toFrame, toRow));
@@ -330,6 +331,11 @@ namespace JalrirelVIZDesign.Tests
             model = model.Select(k => k.Item2 < 3 ? k : (k.Item1, k.Item2 + 1)).ToArray();
             Assert.Equal(model, ModelKeys());
             Assert.Equal(new[] { (c1, 6) }, CameraKeys());
+
+            // Frames 0..3 boxed and dragged by the key at 1 onto frame 0: the key at 0 can't go before it, so the keys stay.
+            Drag(3, 0, 0, 0);
+            Drag(1, 0, 0, 0);
+            Assert.Equal(model, ModelKeys());
         }
 
         // The save dialog's answer with the file type of the given pattern chosen from its type list.

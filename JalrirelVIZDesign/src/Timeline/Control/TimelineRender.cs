@@ -2316,6 +2316,9 @@ namespace Timeline.Control
                 return;
 
             int nMagam = nIndex - timeScaler.MoveItemSelectIndex;
+            // A shift that would put a previewed key before frame 0 is not applied.
+            if (listMoveKeyItem.Exists(k => k.Index + nMagam < 0))
+                return;
             timeScaler.MoveItemSelectIndex = nIndex;
 
             if (SelectBox != null)
