@@ -336,6 +336,18 @@ namespace JalrirelVIZDesign.Tests
             Drag(3, 0, 0, 0);
             Drag(1, 0, 0, 0);
             Assert.Equal(model, ModelKeys());
+
+            // A camera key at frame 1 too; both camera keys boxed and dragged by the one at 6 to frame 4, where the other
+            // can't go, then to 5: both move on by one frame less.
+            Tool("tsCamera").PerformClick();
+            int c2 = render.dicCameraItem[1].ID;
+            Drag(0, 1, 6, 1);
+            Raise(timeline, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 0, 0, 0));
+            Raise(timeline, "OnMouseDown", At(6, 1));
+            Raise(timeline, "OnMouseMove", At(4, 1));
+            Raise(timeline, "OnMouseMove", At(5, 1));
+            Raise(timeline, "OnMouseUp", At(5, 1));
+            Assert.Equal(new[] { (c2, 0), (c1, 5) }, CameraKeys());
         }
 
         // The save dialog's answer with the file type of the given pattern chosen from its type list.

@@ -2311,13 +2311,13 @@ namespace Timeline.Control
             if (nIndex < 0)
                 return;
             // Nothing happens when the drag target frame is unchanged. nMagam is the shift since
-            // the last call, not since the drag started.
+            // the last applied call, not since the drag started.
             if (nIndex == timeScaler.MoveItemSelectIndex)
                 return;
 
             int nMagam = nIndex - timeScaler.MoveItemSelectIndex;
-            // A shift that would put a previewed key before frame 0 is not applied.
-            if (listMoveKeyItem.Exists(k => k.Index + nMagam < 0))
+            // A shift that would put a previewed key or camera before frame 0 is not applied.
+            if (listMoveKeyItem.Exists(k => k.Index + nMagam < 0) || listMoveCameraItem.Exists(c => c.Index + nMagam < 0))
                 return;
             timeScaler.MoveItemSelectIndex = nIndex;
 
@@ -2358,8 +2358,8 @@ namespace Timeline.Control
                 CameraItem moveCamera = listMoveCameraItem[i];
                 int old = moveCamera.Index;
                 moveCamera.Index = moveCamera.Index + nMagam;
-                // A camera preview going below frame 0 is restored, and the method returns. Any
-                // previews later in the list are not shifted on this call.
+                // The check above keeps every preview at frame 0 or later, so this restore is not
+                // reached by a drag.
                 if (moveCamera.Index < 0)
                 {
                     moveCamera.Index = old;
