@@ -49,7 +49,7 @@ namespace JalrirelVIZDesign.Tests
             try
             {
                 int asked = 0;
-                Answer(() => Press("btnControlMarkupSurface"), On<FrmAttributeMulti>(f => { asked++; Click(f, "btnSelectModel"); }));
+                Answer(() => Press("btnControlMarkupSurface"), On<FrmAttributeMulti>(f => { asked++; Assert.True(Field<Control>(f, "btnSelectModel").Visible); Click(f, "btnSelectModel"); }));
                 Click(view, 0);
                 Click(view, -0.5f);
                 Assert.Equal(1, asked);

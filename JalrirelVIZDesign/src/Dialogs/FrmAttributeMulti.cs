@@ -73,14 +73,14 @@ namespace Jalrirel.VIZDesign.Dialogs
             this.Text = strTitle;
             this.txtDescription.Text = strText;
 
-            // The note-symbol controls are shown only for surface notes, which also hide the
-            // select-model button.
+            // The note-symbol controls and the select-model button are shown only for surface
+            // notes.
             this.ckNoteSymbol.Visible = false;
             this.txtNoteSymbol.Visible = false;
             this.ckSymbolAutoIncrease.Visible = false;
             if (mode == Review_Kind.RK_SURFACE_NOTE)
             {
-                this.btnSelectModel.Visible = false;
+                this.btnSelectModel.Visible = true;
                 this.txtDescription.Text = Description;
                 this.ckNoteSymbol.Visible = true;
                 this.txtNoteSymbol.Visible = true;
