@@ -135,6 +135,16 @@ namespace JalrirelVIZDesign.Tests
         }
 
         [Fact]
+        public void AFileWhoseExtensionOnlyBeginsADrawingTypeIsNotOpenedAsADrawing()
+        {
+            var file = Temp("plan.dx");
+            File.WriteAllText(file, "not a drawing");
+            int before = AppFixture.Main.MdiChildren.Length;
+            Assert.False(AppFixture.Main.OpenFile(file));
+            Assert.Equal(before, AppFixture.Main.MdiChildren.Length);
+        }
+
+        [Fact]
         public void TranslationDialogsRememberSavingToTheInputFolder()
         {
             WithSettings(() =>

@@ -79,9 +79,9 @@ namespace Jalrirel.VIZDesign.Util
 
         public bool ContainExtension(string ext)
         {
-            // This is a case-insensitive substring test on the whole filter text, not an exact
-            // match, so ".pr" would also match a "*.prt" entry.
-            return this.Extensions.ToUpper().Contains(ext.ToUpper());
+            // Each listed extension must match the whole of ext, ignoring case, so ".pr" or an
+            // empty extension matches no "*.prt" entry.
+            return extesionlist.Exists(e => ("." + e.Ext).Equals(ext, StringComparison.OrdinalIgnoreCase));
         }
 
         public string GetFilter()
