@@ -23,9 +23,9 @@ namespace Jalrirel.VIZDesign.Util
         }
 
         /// <summary>
-        /// Runs act on a worker thread. Exceptions in act are caught by BackgroundWorker and not
-        /// rethrown. completed runs on the creating thread's synchronization context, which is the
-        /// UI thread when called from it.
+        /// Runs act on a worker thread. Exceptions in act are caught by BackgroundWorker and shown
+        /// before completed, which runs on the creating thread's synchronization context, the UI
+        /// thread when called from it. Without completed, an exception in act is not seen.
         /// </summary>
         public static void SHBgWorker(this Control ctrl, Action act, Action completed = null)
         {
@@ -39,6 +39,8 @@ namespace Jalrirel.VIZDesign.Util
             {
                 bgWorker.RunWorkerCompleted += (sender, e) =>
                 {
+                    if (e.Error != null)
+                        App.frmMain.ShowException(e.Error);
                     completed();
                 };
             }
