@@ -745,14 +745,13 @@ namespace Jalrirel.VIZDesign
                             try
                             {
                                 // Rendering stays locked while the child window is created and
-                                // shown; the exception path calls App.UnlockWindows instead, and
-                                // an early return when the view fails to open leaves the render
-                                // lock set.
+                                // shown; the exception path calls App.UnlockWindows instead.
                                 IVIZZARD.LockRender(App.vizzard, true);
 
                                 view_3D.MdiParent = this;
                                 if (view_3D.IsOpened == false)
                                 {
+                                    IVIZZARD.LockRender(App.vizzard, false);
                                     view_3D.Close();
                                     return res;
                                 }
