@@ -95,6 +95,18 @@ namespace JalrirelVIZDesign.Tests
         }
 
         [Fact]
+        public void HtmlExportOfARowThatCannotBeWrittenIsNeitherCountedNorReportedAsDone()
+        {
+            var view = Clash();
+            var gv = Field<DevExpress.XtraGrid.Views.Grid.GridView>(view.ClashResult, "gvClashTestResult");
+            ((VIZMConnector.ClashResultVO)gv.GetRow(0)).Comment = null;
+            string file = Temp("clash_row_failed.htm");
+            var dialogs = Answer(() => Press("btnClashExporHTML"), FileAnswer(file), Messages());
+            Assert.Equal(2, dialogs.Count);   // the file dialog, then the failure message (not "open the report?")
+            Assert.Contains(": 0.</span>", File.ReadAllText(file));
+        }
+
+        [Fact]
         public void ClashSetupSavesTheRangeToleranceAndTheNextTestFindsTheClearance()
         {
             var view = Open("clash_overlap.stl");

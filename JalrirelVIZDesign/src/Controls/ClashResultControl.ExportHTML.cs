@@ -209,9 +209,10 @@ namespace Jalrirel.VIZDesign.Controls
                                     ResourceManager.GetResource("lm.gv.comment.name", "评语") + "</td><td><div align=\"center\">{8}</div></td></tr></table><br />";
 
             // Counts every row that enters the try block below, before anything there can throw. A
-            // row that fails still uses up its number and is included in the total shown in the
-            // report, but it adds no table.
+            // row that fails gives its number back, so the total shown in the report counts only
+            // the tables written, and the export is then reported as failed.
             int nCnt = 0;
+            bool bRowFailed = false;
 
             int[] int_Sortoperator = GridViewUtil.GetFilerSotringList(this.gvClashTestResult);
             for (int i = 0; i < int_Sortoperator.Length; i++)
@@ -321,7 +322,9 @@ namespace Jalrirel.VIZDesign.Controls
                 }
                 catch (Exception ex) 
                 {
-                    // catch the exception and just ignore it here, since the program should go on 
+                    // the program should go on writing the other rows
+                    nCnt--;
+                    bRowFailed = true;
                 } 
             }
 
@@ -391,7 +394,7 @@ namespace Jalrirel.VIZDesign.Controls
                                           {2}
                                         </body></html>";
 
-            // Shows the number of rows processed followed by a period, so 5 rows give 5.
+            // Shows the number of rows written followed by a period, so 5 rows give 5.
             strExportHtml = string.Format(strExportHtml, nCnt + ".", updateInfo, sbHtmlTable.ToString());
 
             string strExportHtmlContent = @"";
@@ -404,7 +407,7 @@ namespace Jalrirel.VIZDesign.Controls
             // declared in the page head.
             System.IO.File.WriteAllText(saveFileDialog.FileName, strExportHtmlContent.ToString());
 
-            if (System.IO.File.Exists(saveFileDialog.FileName))
+            if (!bRowFailed && System.IO.File.Exists(saveFileDialog.FileName))
             {
                 DialogResult openChoice =
                                         XtraMessageBox.Show(ResourceManager.GetResource("msg.exportsc.sucessed", ".") + "</br>" +
