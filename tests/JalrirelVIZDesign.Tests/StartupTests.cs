@@ -265,6 +265,29 @@ namespace JalrirelVIZDesign.Tests
         }
 
         [Fact]
+        public void HoleListExportedWithoutTitleImportsEveryRow()
+        {
+            using (var editor = new frmHoleMeasureEditor())
+            {
+                var control = Field<HoleMeasureEditControl>(editor, "holeMeasureEditControl1");
+                var grid = Field<DevExpress.XtraGrid.GridControl>(control, "gcHoleList");
+                var rows = ((List<HoleMeasureVO>)grid.DataSource).ToList();   // the 100 rows the editor starts with
+                rows.ForEach(h => { h.TextX = "X=" + h.X; h.TextY = "Y=" + h.Y; h.TextZ = "Z=" + h.Z; });   // as the measurement fills them
+                Field<CheckBox>(control, "cbTitleOption").Checked = true;
+                foreach (var (ext, import) in new (string, Action<string>)[] { (".xlsx", control.ExcelImport), (".csv", control.CsvImport), (".txt", control.TextImport) })
+                {
+                    string file = Temp("holes_untitled" + ext);
+                    control.SetList(rows.ToList());
+                    Answer(() => Call(control, "btnExport_Click", null, EventArgs.Empty), FileAnswer(file));
+                    import(file);
+                    var holes = (List<HoleMeasureVO>)grid.DataSource;
+                    Assert.Equal(100, holes.Count);
+                    Assert.Equal("NO01", holes[0].HoleNo);
+                }
+            }
+        }
+
+        [Fact]
         public void AnOfferedLicenceIsRefusedAndTheProgramStaysUnlicensed()
         {
             // FrmLicense's Load shows the runner's version (App.ApplicationAllVersion cannot parse it), so the dialog is

@@ -205,12 +205,12 @@ namespace Jalrirel.VIZDesign.Controls
                 Workbook wb = new Workbook(strImportFilePath, loadOptions);
                 Worksheet ws = wb.Worksheets[0];
 
-                int intengthcnt = 1;
+                int intengthcnt = cbTitleOption.Checked ? 0 : 1;
                 while (true)
                 {
-                    // Rows are read from row 1 onward (row 0 is taken as the header) until the
-                    // first empty cell in column 0, so a blank hole number ends the import even if
-                    // later rows hold data.
+                    // Rows are read from row 1 onward (row 0 is taken as the header unless the
+                    // file is without title) until the first empty cell in column 0, so a blank
+                    // hole number ends the import even if later rows hold data.
                     if (ws.Cells[intengthcnt, 0].Value == null)
                         break;
 
@@ -247,9 +247,8 @@ namespace Jalrirel.VIZDesign.Controls
 
                 for (int i = 0; i < lines.Count(); i++)
                 {
-                    // Line 0 is always skipped as a header, so a file exported without its title
-                    // loses its first data row on import.
-                    if (i != 0)
+                    // Line 0 is skipped as a header unless the file is without title.
+                    if (i != 0 || cbTitleOption.Checked)
                     {
                         // A plain comma split: an Etc value or number containing a comma shifts
                         // the fields, and a line with fewer than six fields throws, which drops
@@ -286,7 +285,7 @@ namespace Jalrirel.VIZDesign.Controls
 
                 for (int i = 0; i < lines.Count(); i++)
                 {
-                    if (i != 0)
+                    if (i != 0 || cbTitleOption.Checked)
                     {
                         // Lines containing commas have their tabs stripped before splitting on
                         // commas (comma separated with tab padding; tabs inside Etc are lost as
