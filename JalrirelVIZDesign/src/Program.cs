@@ -259,14 +259,14 @@ namespace Jalrirel.VIZDesign
 
             if ((args.Length >= 1) && (!string.IsNullOrEmpty(args[0])))
             {
-                // In a scheme link the whole argument is lower-cased, so the returned path loses
+                // In a scheme link the scheme is matched in any case, and the returned path keeps
                 // its original case. A non-scheme argument is returned unchanged.
-                string fileName = args[0].ToLower();
+                string fileName = args[0];
 
 
-                if (fileName.Contains(string.Format("{0}://", Constants.URLSCHEME_KEY.ToLower())))
+                if (fileName.ToLower().Contains(string.Format("{0}://", Constants.URLSCHEME_KEY.ToLower())))
                 {
-                    string fileName_Change = fileName.Replace(string.Format("{0}://", Constants.URLSCHEME_KEY.ToLower()), "");
+                    string fileName_Change = System.Text.RegularExpressions.Regex.Replace(fileName, string.Format("{0}://", Constants.URLSCHEME_KEY), "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 
                     int nLastIndex = fileName_Change.LastIndexOf(@"/");
 

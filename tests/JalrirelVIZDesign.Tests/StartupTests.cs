@@ -119,8 +119,8 @@ namespace JalrirelVIZDesign.Tests
         public void StartArgumentInTheUrlSchemeIsDecodedAndOtherArgumentsStayAsGiven()
         {
             string Param(string arg) => (string)Call(typeof(Program), "GetUrlSchemeParameter", (object)new[] { arg });
-            Assert.Equal("c:/models/part a.stl", Param("UrlScheme_3dfastview://C%3A/Models/Part%20A.STL/"));
-            Assert.Equal("http://host/a b.viz", Param("urlscheme_3dfastview://http%3A%2F%2Fhost%2FA%20B.viz"));
+            Assert.Equal("C:/Models/Part A.STL", Param("UrlScheme_3dfastview://C%3A/Models/Part%20A.STL/"));
+            Assert.Equal("http://host/A B.viz", Param("urlscheme_3dfastview://http%3A%2F%2Fhost%2FA%20B.viz"));
             Assert.Equal(@"C:\Models\Part%20A.STL", Param(@"C:\Models\Part%20A.STL"));
             Assert.Equal("", Param(""));
         }
