@@ -104,6 +104,40 @@ namespace JalrirelVIZDesign.Tests
             Assert.Equal(8, t.Render.dicMarker[8].Index);
         }
 
+        [Fact]
+        public void MarkerMovedOrDeletedStaysSoWhenTheAnimationIsSelectedAgain()
+        {
+            var view = Open();
+            var t = new TimelineMouse(view);
+            var list = Field<DevExpress.XtraTreeList.TreeList>(view.animationListCtrl, "tlAnimation");
+            // The animation clicked again in its list, which reads its markers back from the engine.
+            void Select()
+            {
+                int y = Enumerable.Range(0, list.Height).First(v => list.CalcHitInfo(new System.Drawing.Point(40, v)).Node != null);
+                Cursor.Position = list.PointToScreen(new System.Drawing.Point(40, y));
+                Call(view.animationListCtrl, "tlAnimation_Click", null, EventArgs.Empty);
+            }
+            // Markers made by clicks on frames 2, 9 and 16; the one at 16 dragged by its flag to 13, the one at 2 deleted by
+            // the menu, then all of them.
+            foreach (int frame in new[] { 2, 9, 16 })
+            {
+                t.Raise("OnMouseDown", t.AtMarker(frame));
+                t.Raise("OnMouseUp", t.AtMarker(frame));
+            }
+            t.Raise("OnMouseMove", t.AtMarker(16));
+            t.Raise("OnMouseDown", t.AtMarker(16));
+            t.Raise("OnMouseMove", t.AtMarker(13));
+            t.Raise("OnMouseUp", t.AtMarker(13));
+            t.Raise("OnMouseMove", t.AtMarker(2));
+            t.Menu("tsDeleteMarker");
+            Select();
+            Assert.Equal(new[] { 9, 13 }, t.Render.dicMarker.Keys.OrderBy(k => k));
+            t.Raise("OnMouseMove", t.AtMarker(9));
+            t.Menu("tsDeleteAllMarker");
+            Select();
+            Assert.Empty(t.Render.dicMarker);
+        }
+
         // The animation timeline of a view, zoomed in until a frame is 10 px wide, driven by its buttons, its menu and the mouse.
         sealed class TimelineMouse
         {

@@ -589,6 +589,7 @@ namespace Timeline.Control
                     Marker marker = dicMarker[timeScaler.MarkerSelectIndex];
                     marker.Index = nIndex;
                     marker.StartTime = new DateTime(GetIndexStartTick(marker.Index));
+                    IVIZZARD.MoveAniKey(eXmockup, marker.ID, GetCoreTime(marker.StartTime.Ticks));
                     dicMarker.Remove(timeScaler.MarkerSelectIndex);
                     dicMarker.Add(marker.Index, marker);
                 }
@@ -602,6 +603,10 @@ namespace Timeline.Control
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void DeleteAllMarker()
         {
+            foreach (KeyValuePair<int, Marker> marker in dicMarker)
+            {
+                IVIZZARD.DeleteAniKey(eXmockup, marker.Value.ID);
+            }
             dicMarker.Clear();
         }//end void DeleteAllMarker()
 
@@ -611,6 +616,7 @@ namespace Timeline.Control
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void DeleteMarker()
         {
+            IVIZZARD.DeleteAniKey(eXmockup, dicMarker[timeScaler.MarkerIndex].ID);
             dicMarker.Remove(timeScaler.MarkerIndex);
         }//end void DeleteMarker()
 
