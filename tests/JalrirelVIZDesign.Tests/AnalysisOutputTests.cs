@@ -265,101 +265,69 @@ namespace JalrirelVIZDesign.Tests
         public void MovingAndInsertingTimelineKeysKeepsTheEngineInStepWithTheTimeline()
         {
             var view = Open("two_solids.stl");
-            Press("barAddAnimation");
-            var timeline = view.animationTimeLineCtrl;
-            var render = timeline.render;
-            ToolStripItem Tool(string name) => Field<ToolStripItem>(timeline, name);
+            var t = new TimelineMouse(view);
+            var render = t.Render;
             // Two wheel notches zoom in until a frame is 10 px wide, wide enough to point at.
-            for (int i = 0; i < 2; i++) Raise(timeline, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 10, 10, 120));
             Assert.Equal(10, render.GetIndexWidth());
-            int top = Field<Control>(timeline, "tsMenu").Height + render.m_ViewMarkerHeight + render.m_TimeScalerHeight;
-            // The pointer put on a frame's middle in the key band's row (0 model keys, 1 camera keys), as a button's event there.
-            MouseEventArgs At(int frame, int row)
-            {
-                var p = new System.Drawing.Point((int)(render.GetXPosition(render.GetIndexStartTick(frame)) + render.GetIndexWidth() / 2), top + render.m_TimeItemHeight * (2 * row + 1) / 4);
-                Cursor.Position = timeline.PointToScreen(p);
-                return new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0);
-            }
-            void Drag(int fromFrame, int fromRow, int toFrame, int toRow)
-            {
-                Raise(timeline, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 0, 0, 0));   // the pointer's way there redraws the timeline
-                Raise(timeline, "OnMouseDown", At(fromFrame, fromRow));
-                Raise(timeline, "OnMouseMove", At(toFrame, toRow));
-                Raise(timeline, "OnMouseUp", At(toFrame, toRow));
-            }
-            void Menu(string item)
-            {
-                Call(Field<ContextMenuStrip>(timeline, "cmTimeline"), "OnOpening", new System.ComponentModel.CancelEventArgs());
-                Tool(item).PerformClick();
-            }
-            // The keys as (id, frame): the engine's (its rows, in time order) and the timeline's.
-            float frameTime = render.GetCoreTime(render.timeScaler.IndexDefaultTick);
-            (int, int)[] Engine(string rows) => IVIZZARD.GetRowData(rows).Where(row => row != "").Select(row => new Timeline.ValueObject.KeyItem(row))
-                .Select(k => (k.ID, (int)Math.Round(k.fStartTime / frameTime))).ToArray();
-            (int, int)[] Shown<T>(Dictionary<int, T> keys, Func<T, int> id) => keys.OrderBy(k => k.Key).Select(k => (id(k.Value), k.Key)).ToArray();
-            (int, int)[] ModelKeys() { var keys = Engine(IVIZZARD.GetAnimationModelDataString(view.vizzard)); Assert.Equal(Shown(render.dicKeyItem, k => k.ID), keys); return keys; }
-            (int, int)[] CameraKeys() { var keys = Engine(IVIZZARD.GetAnimationCameraDataString(view.vizzard)); Assert.Equal(Shown(render.dicCameraItem, k => k.ID), keys); return keys; }
 
             // Model keys at frames 0, 1 and 3, camera keys at 1 and 3.
-            Tool("tsKeyItem").PerformClick();
-            Tool("tsAfterFrame").PerformClick();
-            Tool("tsKeyItem").PerformClick();
-            Tool("tsCamera").PerformClick();
-            Tool("tsAfterFrame").PerformClick();
-            Tool("tsAfterFrame").PerformClick();
-            Tool("tsKeyItem").PerformClick();
-            Tool("tsCamera").PerformClick();
+            t.Tool("tsKeyItem");
+            t.Tool("tsAfterFrame");
+            t.Tool("tsKeyItem");
+            t.Tool("tsCamera");
+            t.Tool("tsAfterFrame", 2);
+            t.Tool("tsKeyItem");
+            t.Tool("tsCamera");
             int a0 = render.dicKeyItem[0].ID, a1 = render.dicKeyItem[1].ID, c1 = render.dicCameraItem[1].ID;
             Assert.Equal(5, IVIZZARD.GetAniKeyNum(view.vizzard));
 
             // A box drawn over frame 1's two keys, then dragged by its model key onto frame 3: the keys there are replaced.
-            Drag(2, 0, 1, 1);
-            Drag(1, 0, 3, 0);
-            Assert.Equal(new[] { (a0, 0), (a1, 3) }, ModelKeys());
-            Assert.Equal(new[] { (c1, 3) }, CameraKeys());
+            t.Drag(2, 0, 1, 1);
+            t.Drag(1, 0, 3, 0);
+            Assert.Equal(new[] { (a0, 0), (a1, 3) }, t.ModelKeys());
+            Assert.Equal(new[] { (c1, 3) }, t.CameraKeys());
 
             // A model key again at frame 1; frames 0..1 boxed and copied, then inserted at frame 3, which holds keys:
             // they move on by the two copied frames and the copies fill frames 3 and 4.
-            Tool("tsBeforeFrame").PerformClick();
-            Tool("tsBeforeFrame").PerformClick();
-            Tool("tsKeyItem").PerformClick();
+            t.Tool("tsBeforeFrame", 2);
+            t.Tool("tsKeyItem");
             int b1 = render.dicKeyItem[1].ID;
-            Drag(0, 1, 1, 0);
-            Menu("tsCopyKey");
-            Drag(2, 1, 2, 1);   // a click on an empty spot drops the box
-            At(3, 0);
-            Menu("tsInsertKey");
-            var model = ModelKeys();
+            t.Drag(0, 1, 1, 0);
+            t.Menu("tsCopyKey");
+            t.Drag(2, 1, 2, 1);   // a click on an empty spot drops the box
+            t.At(3, 0);
+            t.Menu("tsInsertKey");
+            var model = t.ModelKeys();
             Assert.Equal(new[] { 0, 1, 3, 4, 5 }, model.Select(k => k.Item2));
             Assert.Equal(new[] { a0, b1, a1 }, new[] { model[0].Item1, model[1].Item1, model[4].Item1 });
-            Assert.Equal(new[] { (c1, 5) }, CameraKeys());
+            Assert.Equal(new[] { (c1, 5) }, t.CameraKeys());
 
             // Frames 2..5 boxed: a click on a boxed key keeps every key, and a drag by one frame moves the adjacent keys on by one.
-            Drag(2, 0, 5, 1);
-            Drag(4, 0, 4, 0);
-            Assert.Equal(model, ModelKeys());
-            Assert.Equal(new[] { (c1, 5) }, CameraKeys());
-            Drag(3, 0, 4, 0);
+            t.Drag(2, 0, 5, 1);
+            t.Drag(4, 0, 4, 0);
+            Assert.Equal(model, t.ModelKeys());
+            Assert.Equal(new[] { (c1, 5) }, t.CameraKeys());
+            t.Drag(3, 0, 4, 0);
             model = model.Select(k => k.Item2 < 3 ? k : (k.Item1, k.Item2 + 1)).ToArray();
-            Assert.Equal(model, ModelKeys());
-            Assert.Equal(new[] { (c1, 6) }, CameraKeys());
+            Assert.Equal(model, t.ModelKeys());
+            Assert.Equal(new[] { (c1, 6) }, t.CameraKeys());
 
             // Frames 0..3 boxed and dragged by the key at 1 onto frame 0: the key at 0 can't go before it, so the keys stay.
-            Drag(3, 0, 0, 0);
-            Drag(1, 0, 0, 0);
-            Assert.Equal(model, ModelKeys());
+            t.Drag(3, 0, 0, 0);
+            t.Drag(1, 0, 0, 0);
+            Assert.Equal(model, t.ModelKeys());
 
             // A camera key at frame 1 too; both camera keys boxed and dragged by the one at 6 to frame 4, where the other
             // can't go, then to 5: both move on by one frame less.
-            Tool("tsCamera").PerformClick();
+            t.Tool("tsCamera");
             int c2 = render.dicCameraItem[1].ID;
-            Drag(0, 1, 6, 1);
-            Raise(timeline, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 0, 0, 0));
-            Raise(timeline, "OnMouseDown", At(6, 1));
-            Raise(timeline, "OnMouseMove", At(4, 1));
-            Raise(timeline, "OnMouseMove", At(5, 1));
-            Raise(timeline, "OnMouseUp", At(5, 1));
-            Assert.Equal(new[] { (c2, 0), (c1, 5) }, CameraKeys());
+            t.Drag(0, 1, 6, 1);
+            t.Raise("OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 0, 0, 0));
+            t.Raise("OnMouseDown", t.At(6, 1));
+            t.Raise("OnMouseMove", t.At(4, 1));
+            t.Raise("OnMouseMove", t.At(5, 1));
+            t.Raise("OnMouseUp", t.At(5, 1));
+            Assert.Equal(new[] { (c2, 0), (c1, 5) }, t.CameraKeys());
         }
 
         // The save dialog's answer with the file type of the given pattern chosen from its type list.

@@ -138,64 +138,6 @@ namespace JalrirelVIZDesign.Tests
             Assert.Empty(t.Render.dicMarker);
         }
 
-        // The animation timeline of a view, zoomed in until a frame is 10 px wide, driven by its buttons, its menu and the mouse.
-        sealed class TimelineMouse
-        {
-            readonly VIZDesignViewForm view;
-            readonly Timeline.Control.TimelineControl timeline;
-            public readonly Timeline.Control.TimelineRender Render;
-            readonly int menu, top;
-
-            public TimelineMouse(VIZDesignViewForm view)
-            {
-                this.view = view;
-                Press("barAddAnimation");
-                timeline = view.animationTimeLineCtrl;
-                Render = timeline.render;
-                for (int i = 0; i < 2; i++) Raise("OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 10, 10, 120));
-                menu = Field<Control>(timeline, "tsMenu").Height;
-                top = menu + Render.m_ViewMarkerHeight + Render.m_TimeScalerHeight;
-            }
-
-            public void Tool(string name, int times = 1) { for (int i = 0; i < times; i++) Field<ToolStripItem>(timeline, name).PerformClick(); }
-            public void Raise(string name, EventArgs e) => Ui.Raise(timeline, name, e);
-
-            // The pointer put on a frame's middle at the given height of the control, as a button's event there.
-            MouseEventArgs AtHeight(int frame, int y)
-            {
-                var p = new System.Drawing.Point((int)(Render.GetXPosition(Render.GetIndexStartTick(frame)) + Render.GetIndexWidth() / 2), y);
-                Cursor.Position = timeline.PointToScreen(p);
-                return new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0);
-            }
-            // In the key band's row (0 model keys, 1 camera keys), or on a marker's flag.
-            public MouseEventArgs At(int frame, int row) => AtHeight(frame, top + Render.m_TimeItemHeight * (2 * row + 1) / 4);
-            public MouseEventArgs AtMarker(int frame) => AtHeight(frame, menu + Render.m_ViewMarkerHeight - 13);
-
-            public void Drag(int fromFrame, int fromRow, int toFrame, int toRow)
-            {
-                Raise("OnMouseDown", At(fromFrame, fromRow));
-                Raise("OnMouseMove", At(toFrame, toRow));
-                Raise("OnMouseUp", At(toFrame, toRow));
-            }
-            public void Menu(string item)
-            {
-                Call(Field<ContextMenuStrip>(timeline, "cmTimeline"), "OnOpening", new System.ComponentModel.CancelEventArgs());
-                Field<ToolStripItem>(timeline, item).PerformClick();
-            }
-
-            // The keys as (id, frame), the engine's (its rows, in time order), checked against the timeline's.
-            (int, int)[] Keys<T>(string rows, Dictionary<int, T> shown, Func<T, int> id)
-            {
-                float frameTime = Render.GetCoreTime(Render.timeScaler.IndexDefaultTick);
-                var keys = IVIZZARD.GetRowData(rows).Where(row => row != "").Select(row => new Timeline.ValueObject.KeyItem(row))
-                    .Select(k => (k.ID, (int)Math.Round(k.fStartTime / frameTime))).ToArray();
-                Assert.Equal(shown.OrderBy(k => k.Key).Select(k => (id(k.Value), k.Key)).ToArray(), keys);
-                return keys;
-            }
-            public (int, int)[] ModelKeys() => Keys(IVIZZARD.GetAnimationModelDataString(view.vizzard), Render.dicKeyItem, k => k.ID);
-            public (int, int)[] CameraKeys() => Keys(IVIZZARD.GetAnimationCameraDataString(view.vizzard), Render.dicCameraItem, k => k.ID);
-        }
-
         [Fact]
         public void RenderOptionAppliesTheLightLiveAndOnlyOkKeepsIt()
         {
